@@ -1,0 +1,9 @@
+namespace Common
+{
+    /// <summary>
+    /// Has no members, so an instance carries no state or validity.
+    /// </summary>
+    public class ValidOperatingTime
+    {
+    }
+}

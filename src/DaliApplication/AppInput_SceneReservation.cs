@@ -1,0 +1,151 @@
+using System;
+using System.ComponentModel;
+using Common;
+using DaliControlGear;
+using DaliException;
+using VelteFenControls;
+using Bralatix;
+
+namespace DaliApplication
+{
+  /// <summary>
+  /// Scene-reservation input with a fixed localized title and no script of its own. Only
+  /// scene-reservation light lists can be connected.
+  /// </summary>
+  public class AppInput_SceneReservation: AppInput
+  {
+    static DataItemDiscriptorList dataItemList = null;
+    public static XmlNameFilter connectXmlNameFilter = null;
+
+    public override ValidString TitelFull 
+    {  
+      get 
+    	{  return Titel;
+    	} 
+    }
+
+    public override Boolean IsCrownFunction
+    { 
+      get 
+    	{
+      	return false;
+    	} 
+    }
+
+    [Browsable(false)] public override Boolean CopyWithRegionAllowed 
+    {
+      get 
+      { 
+        return false; 
+      } 
+    }
+        
+    [Browsable(false)] public override XmlNameFilter ConnectXmlNameFilter 
+    {
+      get 
+    	{  return connectXmlNameFilter;
+    	} 
+    }    
+        
+    public static void InitClass()
+    {
+			// The title is read-only, so the editor cannot change the name set in the constructor.
+			if (dataItemList == null)
+			{
+				dataItemList = new DataItemDiscriptorList();
+				InitClassDefault(dataItemList);
+				DataItemDiscriptor discriptor = dataItemList.GetDataItemByName("titel");
+				if (discriptor != null)
+				{
+					discriptor.ReadOnly = true;
+				}
+			}
+      
+      if (connectXmlNameFilter == null)
+      {
+        connectXmlNameFilter = new XmlNameFilter();
+        connectXmlNameFilter.Add("AppAction_SceneReservation_LightList");
+			}
+		}
+
+		public AppInput_SceneReservation()
+      : base()
+    {
+      if (dataItemList == null)
+      {
+        InitClass();
+      }
+      
+      xmlName = "AppInput_SceneReservation";
+      // Here name holds the resolved text, not a resource key.
+      name = Resource.GetString("IDS_N_SceneReservation");
+      base.InitDefault(dataItemList, true, false);
+      // Set after InitDefault so that the localized name replaces the default title.
+      titel.ValidText = Resource.GetString("IDS_N_SceneReservation");
+    }
+
+    public override string TitelBase
+    {
+      get
+      {
+        return Resource.GetString("IDS_N_SceneReservation");
+      }
+    }
+
+    #region Handle Classes
+
+    public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
+    {
+			if (deep <= deepMax)
+			{
+				if (deep > 0)
+				{
+					if (onlyDefault)
+					{
+						list.AddItem(dataItemList.GetDataItemByName("titel"));
+						list.AddItem(dataItemList.GetDataItemByName("comment"));
+						list.AddItem(dataItemList.GetDataItemByName("useInRegion"));
+					}
+					else
+					{
+						list.AddList(dataItemList);
+					}
+				}
+
+				base.FillDataItemDiscriptorList(list, onlyDefault, deep, deepMax);
+			}
+    }
+
+    public override StringObject GetDataItemStringObject(DataItemDiscriptor discriptor)
+    {
+      // Title and full title always show the localized name, whatever title is stored. discriptor
+      // must not be null here.
+      switch (discriptor.Name)
+      {
+        case "titel":
+        case "titelFull":
+          return new StringObject(Resource.GetString("IDS_N_SceneReservation"));
+        default:
+          return base.GetDataItemStringObject(discriptor);
+      }
+    }
+    #endregion
+    
+    public override String ToString()
+    {
+      return Resource.GetString("IDS_N_SceneReservation");
+    }
+
+    #region Check, Generate BRALATIX
+
+    /// <summary>
+    /// Emits no event list.
+    /// </summary>
+    public override Boolean GenerateAddEventList(Bralatix.BralatixData bralatixData, ErrorContainer error, ref Boolean parFlagEvent)
+    {
+      return true;
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,9 @@
+namespace DaliApplication
+{
+    /// <summary>
+    /// Declares no members, so an instance holds no state of its own.
+    /// </summary>
+    public class UserAccessRight
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Common.DaliData;
+using Common.DaliUtilities;
+
+namespace DaliControlGear.Controls
+{
+    /// <summary>
+    /// Passes the newly selected gear to the handler.
+    /// </summary>
+    public delegate void GearContainerControlSelectionChangeEventHandler(ControlGear gear);
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using Common.DaliData;
+using DaliCommands.Device.Commands;
+
+namespace DaliInputDevice.Controls
+{
+    /// <summary>
+    /// The configuration identifier is an unsigned 16-bit value, 0 to 65535.
+    /// </summary>
+    public delegate void ConfigurationIdChangeEventHandler(ushort configurationId);
+}

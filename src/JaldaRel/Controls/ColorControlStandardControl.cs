@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using SyrovioRemote_API.common;
+using SyrovioRemote_API.commands;
+using SyrovioRemote_API.RemoteWin32;
+
+namespace JaldaRel.Controls
+{
+    /// <summary>
+    /// The level arrives as a byte, so it ranges from 0 to 255.
+    /// </summary>
+    public delegate void SliderLevelEventHandler(object sender, byte wert);
+    /// <summary>
+    /// Mired values are passed as int, wider than the byte level.
+    /// </summary>
+    public delegate void SliderMiredEventHandler(object sender, int wert);
+}
