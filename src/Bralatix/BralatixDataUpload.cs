@@ -1,7 +1,6 @@
 using Common;
 using DaliApplication;
 using DaliCommunication;
-using Panel.Entwicklung;
 using System;
 using System.IO;
 using System.Text;

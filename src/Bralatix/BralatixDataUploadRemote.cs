@@ -7,7 +7,6 @@ using System.IO;
 using Common;
 using DaliApplication;
 using DaliCommunication;
-using DaliUnit;
 using CytaVik.Professional;
 
 namespace Bralatix
@@ -1056,7 +1055,7 @@ namespace Bralatix
         /// missing or emptying it first. Parsing stops at the end of the ErrorContainer element or
         /// of the input. Read errors are swallowed and leave whatever was read so far.
         /// </summary>
-        public void ReadUploadErrorFile(DaliUnit_Base parDaliUnit, XmlReader parXmlReader)
+        public void ReadUploadErrorFile(DaliUnit_Base parDaliUnit, System.Xml.XmlReader parXmlReader)
         {
             if (parDaliUnit != null)
             {

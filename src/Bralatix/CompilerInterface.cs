@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Common;
-using DaliProject;
-using DaliLampMonitor;
-using DaliIo;
 
 #region Code_CompilerInterface
 namespace Bralatix

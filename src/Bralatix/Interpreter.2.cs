@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.LogbookTypes;
-using Common.XmlHelper;
+using static Common.LogbookTypes;
 
 namespace Bralatix
 {

@@ -1,14 +1,8 @@
 #define DEBUG_ON
 
-using Dali.Constants;
-using Dali.Utility;
-using Lighting.Core.AppPage;
-using LightingWeb.PageEssential;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Core.GUI;
-using Core.Util;
 
 namespace Bralatix
 {

@@ -5,13 +5,9 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
 using System.Text;
-using Utils;
 using Common;
 
-using BaseDaliBus;
 using DaliCommunication;
-using DaliCommunication.Lan;
-using DaliCommunication.Knx;
 using System.ComponentModel;
 
 namespace Common {

@@ -1,4 +1,3 @@
-using DaliLib;
 
 namespace Common
 {

@@ -10,7 +10,7 @@ namespace Common
 	public class DataItemEditor_Filename :DataItemEditor_Base
 	{
 		#region Properties
-		public override DataItemEditor_Base.TypeDataItemEditor Type
+		public override TypeDataItemEditor Type
 		{
 			get {return TypeDataItemEditor.FileName;}
 		}

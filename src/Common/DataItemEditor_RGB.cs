@@ -8,7 +8,7 @@ namespace Common
 	public class DataItemEditor_RGB : DataItemEditor_Base
 	{
 		#region Properties
-		public override DataItemEditor_Base.TypeDataItemEditor Type
+		public override TypeDataItemEditor Type
 		{
 			get { return TypeDataItemEditor.RGB; }
 		}

@@ -1,4 +1,3 @@
-using Common.Device;
 
 namespace Common
 {

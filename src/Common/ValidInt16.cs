@@ -1,4 +1,3 @@
-using DL3Q;
 using System;
 
 

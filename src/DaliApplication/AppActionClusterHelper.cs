@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using Common;
-using DaliLib;
 
 namespace DaliApplication
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using ViewBoxes;
 
 using Common;
-using DaliBasics;
 
 namespace DaliApplication
 {

@@ -2,7 +2,6 @@ using System;
 using Common;
 using DaliCommunication;
 using Bralatix;
-using TechnikalStyleHelper;
 
 namespace DaliApplication
 {

@@ -3,7 +3,6 @@ namespace DaliApplication
     using System.Drawing;
     using System.Text;
     using Common;
-    using Common.Edit;
     using Bralatix;
 
     public class AppAction_Impuls_LightList : AppAction

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Common;
 using Bralatix;
-using Design;
 
 namespace DaliApplication
 {

@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using Common;
 using Bralatix;
-using Grafic;
 
 using DaliApplication.Forms;
 

@@ -9,7 +9,6 @@ using DaliCommunication;
 using DaliControlDevice;
 using DaliControlGear;
 using DaliInputDevice;
-using DaliUsbAdapter;
 using Bralatix;
 
 namespace DaliApplication

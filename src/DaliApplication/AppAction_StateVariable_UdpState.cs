@@ -2,7 +2,6 @@ using System;
 using Bralatix;
 using Common;
 using DaliCommunication;
-using TechnikalStyleHelper;
 
 namespace DaliApplication
 {

@@ -4,8 +4,6 @@ using System.Diagnostics;
 using Common;
 using Bralatix;
 using DaliCommunication;
-using om;
-using TechnikalStyleHelper;
 
 namespace DaliApplication
 {

@@ -1,11 +1,9 @@
 using System;
 using Common;
 using Bralatix;
-using Lbc.Model;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
-using DaliProfessional.Controls;
 using DaliApplication.Forms;
 using DaliCommunication;
 

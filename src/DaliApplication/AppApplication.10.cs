@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 using Common;
-using ExtensionMethods;
 using DaliCommunication;
 using DaliControlDevice;
 
@@ -10,7 +9,7 @@ namespace DaliApplication
 {
     public partial class AppApplication : ElementDataItems
     {
-        private void ReadXml_DeviceItemListCouplerIec(XmlReader parXml, byte parPortMask)
+        private void ReadXml_DeviceItemListCouplerIec(System.Xml.XmlReader parXml, byte parPortMask)
         {
             ControlDevice tmpControlDevice         = null;
             bool[,] flagShortAdress = new bool[daliUnit.PortSize, 64];
@@ -145,7 +144,7 @@ namespace DaliApplication
         }
 
 
-        private void ReadXml_DeviceItemCouplerIec(XmlReader parXml, ref int parPort, ref int parShortAddress)
+        private void ReadXml_DeviceItemCouplerIec(System.Xml.XmlReader parXml, ref int parPort, ref int parShortAddress)
         {
             int tmpInt32;
             UInt64 tmpUInt64;
@@ -374,7 +373,7 @@ namespace DaliApplication
         /// Reuses the first DeviceErrorContainer whose type is "DeviceSearch", or adds one if there
         /// is none.
         /// </summary>
-        public void ReadXml_DeviceErrorContainer(XmlReader parXml, bool parFlagControlGear, bool parFlagInputDevice, byte parSelectPortMask, ref bool parFlagExistErrorData)
+        public void ReadXml_DeviceErrorContainer(System.Xml.XmlReader parXml, bool parFlagControlGear, bool parFlagInputDevice, byte parSelectPortMask, ref bool parFlagExistErrorData)
         {
             parFlagExistErrorData = false;
             if(daliUnit != null)

@@ -3,22 +3,14 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Mail;
-using DaliHelpForm;
 using Common;
 using DaliCommunication;
 using DaliControlGear;
-using Devices;
 using ViewBoxes;
-using Sequencers;
 using Dali;
-using DaliLanCommunication;
 using Bralatix;
-using HelpPages;
-using TaskBackgrounds;
-using FolderScripts;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
-using Common.SpecialPanel;
 
 namespace DaliApplication
 {

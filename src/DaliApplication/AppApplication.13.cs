@@ -1,9 +1,6 @@
 using Common;
 using Bralatix;
 using ViewBoxes;
-using DaliDevice;
-using DaliAdapter;
-using ViewUserControls;
 using DaliControlGear;
 using System;
 

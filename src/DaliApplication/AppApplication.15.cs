@@ -5,10 +5,7 @@ using System.IO.Compression;
 using System.Text;
 using System.Windows.Forms;
 using Common;
-using BoxConnections;
-using DaliApplication.KNX_BAOS;
 using Bralatix;
-using DaliXmlDescription;
 using ViewBoxes;
 
 namespace DaliApplication {

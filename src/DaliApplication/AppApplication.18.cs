@@ -9,7 +9,6 @@ using Makaretu.Dns;
 using Microsoft.Win32;
 using Professional;
 using System.Security.Policy;
-using DaliUnit;
 using System.Management;
 
 namespace DaliApplication

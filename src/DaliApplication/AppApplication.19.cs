@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using DaliCommunication;
-using DaliCommunication.Sensation;
 using Common;
 using ViewBoxes;
 
@@ -375,7 +374,6 @@ namespace DaliApplication
             public int group;
         }
 
-        public delegate void WebButtonLocalizationResultHandler(AppInput parInput);
 
         /// <summary>
         /// Builds RGB devices from unused three-channel gear in two passes: first by the fixed

@@ -8,7 +8,6 @@ using Common;
 using DaliCommunication;
 using DaliCommunication.Adapter;
 using DaliControlGear;
-using DaliState;
 using KNX_BAOS;
 using Bralatix;
 using ViewBoxes;

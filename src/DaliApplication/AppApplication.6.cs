@@ -1,14 +1,11 @@
 using System;
 
 using Common;
-using Common.LogbookTypes;
+using static Common.LogbookTypes;
 using DaliCommunication;
 using ViewBoxes;
 using DaliInputDevice;
 using DaliControlDevice;
-using DaliOutputDevice;
-using DaliDaliDevice;
-using DaliLineGearDevice;
 
 namespace DaliApplication
 {

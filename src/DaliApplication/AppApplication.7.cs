@@ -100,7 +100,7 @@ public partial class AppApplication : ElementDataItems
     /// Writes three lists in fixed order: control gear, input devices, control devices, each from
     /// its own container. Entries of another type are skipped without a placeholder.
     /// </summary>
-    public void ExportDeviceDataWriteXml(XmlWriter parWriter, XmlFileItemWrite parInfo)
+    public void ExportDeviceDataWriteXml(Common.XmlWriter parWriter, XmlFileItemWrite parInfo)
     {
         daliUnit.daliUnitProperties.gtin.WriteXml(parWriter);
         daliUnit.Titel.WriteXml(parWriter);

@@ -1,16 +1,13 @@
 using System;
 using System.Data;
 using Common;
-using WebUI2;
 using KNX_BAOS;
 using System.Linq;
 using System.ComponentModel;
-using IWshRuntimeLibrary;
 using Microsoft.VisualBasic;
 using System.Management;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
-using BitMiracle.LibTiff.Classic;
 using DaliCommunication;
 
 namespace DaliApplication

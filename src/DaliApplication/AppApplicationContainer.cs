@@ -16,7 +16,6 @@ using ViewBoxes;
 using Common.Controls;
 using DaliCommunication.Adapter;
 using CytaVik.Professional;
-using DaliUnit;
 using System.Security.Policy;
 using CloudEmma;
 

@@ -1,4 +1,3 @@
-using XmlInterface;
 using Common;
 using Bralatix;
 

@@ -2,7 +2,6 @@ using System.Security.Cryptography;
 using System.Security;
 
 using Common;
-using DaliLib;
 
 namespace DaliApplication
 {

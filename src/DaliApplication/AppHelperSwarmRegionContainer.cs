@@ -3,7 +3,6 @@ using System.Linq;
 using Common;
 using Bralatix;
 using ViewBoxes;
-using DaliLanguage;
 using Sd = System.Diagnostics;
 namespace DaliApplication
 {

@@ -2,7 +2,6 @@ using Common;
 using Bralatix;
 using System.ComponentModel;
 using System;
-using DaliException;
 
 namespace DaliApplication
 {

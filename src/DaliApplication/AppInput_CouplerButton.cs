@@ -5,7 +5,6 @@ namespace DaliApplication
     using System.Text;
     //
     using Common;
-    using DaliHlpControlDevice;
     using DaliCommunication;
     using DaliInputDevice;
     using DaliControlDevice;

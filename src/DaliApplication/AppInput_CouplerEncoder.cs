@@ -5,7 +5,6 @@ using Common;
 using Bralatix;
 using DaliCommunication;
 using DaliInputDevice;
-using DaliInputDeviceLight;
 
 namespace DaliApplication
 {

@@ -1,9 +1,6 @@
 using Common;
-using CPUSSC;
-using DaliApplication.Properties;
 using DaliCommunication;
 using DaliControlDevice;
-using DaliGlobal;
 using Bralatix;
 using System;
 using System.ComponentModel;

@@ -9,10 +9,8 @@ using System.Security.Permissions;
 using System.Security.AccessControl;
 using Common;
 using DaliCommunication;
-using DaliServiceHost;
 using DaliControlDevice;
 using DaliInputDevice;
-using DaliSensorDevice;
 using Bralatix;
 
 namespace DaliApplication

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using Common;
 using DaliApplication.Forms;
 using DaliControlGear;
-using DaliException;
-using VelteFenControls;
 using Bralatix;
 
 namespace DaliApplication

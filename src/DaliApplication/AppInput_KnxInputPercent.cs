@@ -1,8 +1,6 @@
 namespace DaliApplication
 {
     using Common;
-    using HomeConfigCore;
-    using HomeConfigCore.UIControls;
     using Bralatix;
     using System;
     using System.ComponentModel;

@@ -6,7 +6,6 @@ using Common;
 using DaliApplication;
 using DaliApplication.Forms;
 using DaliControlGear;
-using VelteFenControls;
 using Bralatix;
 
 namespace DaliApplication

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using Common;
 using DaliControlGear;
-using DaliException;
-using VelteFenControls;
 using Bralatix;
 
 namespace DaliApplication

@@ -4,8 +4,6 @@ using System.Text;
 using Common;
 using DaliApplication.Forms;
 using DaliCommunication;
-using DigitalOutputControl;
-using DimmDevice;
 using Bralatix;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using Common;
-using Helper;
 using Bralatix;
 using System;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using Common;
-using Helpers;
 using System;
 
 namespace DaliApplication

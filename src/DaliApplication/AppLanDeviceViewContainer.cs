@@ -1,6 +1,4 @@
 using Common;
-using DALI;
-using Controls;
 
 namespace DaliApplication
 {

@@ -4,17 +4,14 @@ namespace DaliApplication
     using System.Collections.Generic;
 
     using Common;
-    using CsvEngineTypes;
     using KNX_BAOS;
     using DaliCommunication;
-    using DaliXml.Controls;
     using Bralatix;
     using System.ComponentModel;
     using ViewBoxes;
     using System.Text.RegularExpressions;
     using System.Net.Sockets;
     using Makaretu.Dns;
-    using DaliGlobal;
 
 
     //*******************************************************************

@@ -5,7 +5,6 @@ using Common;
 using DaliCommunication;
 using DaliControlGear;
 using Bralatix;
-using MultiLanguage;
 
 
 namespace DaliApplication

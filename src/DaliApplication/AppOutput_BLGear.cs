@@ -9,7 +9,6 @@ namespace DaliApplication {
 	using Common.Controls;
 	using DaliCommunication;
 	using DaliControlGear;
-	using DaliApplication.UserExtensions;
 	using CloudEmma;
 	using ViewBoxes;
 	using DaliApplication.Forms;

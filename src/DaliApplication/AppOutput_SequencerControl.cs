@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Common;
 using Bralatix;
-using DaliCommand;
 
 namespace DaliApplication
 {

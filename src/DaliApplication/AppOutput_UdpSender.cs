@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using Common;
 using Bralatix;
-using DaliLib;
 using ViewBoxes;
 using DaliApplication.Forms;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Common;
-using DaliLib;
 using Bralatix;
 
 using ViewBoxes;

@@ -1,6 +1,5 @@
 using System.Text;
 
-using XmlInterface;
 using Common;
 
 using Bralatix;

@@ -2,7 +2,6 @@ namespace DaliApplication
 {
 	using System;
 	using Dali;
-	using Support;
 	using Common;
 	
 	/// <summary>

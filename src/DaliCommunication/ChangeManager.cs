@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Common;
-using Common.LogbookTypes;
+using static Common.LogbookTypes;
 
 namespace DaliCommunication
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using UsbCommunication;
-using EthernetCommunication;
 
 // namespace
 namespace DaliCommunication

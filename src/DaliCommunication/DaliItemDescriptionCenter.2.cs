@@ -1,6 +1,6 @@
 namespace DaliCommunication
 {
-    public class DaliItemDescriptionCenter
+    public partial class DaliItemDescriptionCenter
     {
         /// <summary>
         /// Static, so every instance and caller shares this single container.

@@ -1,11 +1,7 @@
 using System;
 using System.Text;
-using DaliType28Database;
 using DaliCommunication;
 using Common;
-using DaliDevice;
-using DaliDevice.Parameters;
-using Platform;
 using System.Xml;
 using System.Runtime.InteropServices;
 
@@ -936,7 +932,7 @@ namespace DaliControlDevice
         }
         #region ReadXmlElement
 
-        public override void ReadXmlElement(XmlReader reader)
+        public override void ReadXmlElement(Common.XmlReader reader)
         {
             Element element = null;
 
@@ -991,7 +987,7 @@ namespace DaliControlDevice
         /// Runs after the base reads the attributes, so an instance count loaded from file resizes
         /// the instance containers.
         /// </summary>
-        public override void ReadAttributeXml(XmlReader reader)
+        public override void ReadAttributeXml(Common.XmlReader reader)
         {
             base.ReadAttributeXml(reader);
 

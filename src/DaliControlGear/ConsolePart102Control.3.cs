@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CgiServer.KernelCgiCode.Core;
-using CgiServer.KernelCgiCode.Hardware;
-using CgiServer.KernelCgiCode.Realtime;
 using Common.Controls;
-using DaliGlobal;
-using DaliCgCommon;
-using CgiServer.Common;
-using DaliControlGear.Properties;
 
 namespace DaliControlGear
 {

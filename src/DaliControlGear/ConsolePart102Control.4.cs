@@ -4,12 +4,9 @@ namespace DaliControlGear
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Driver;
-    using Driver.DaliStandard._102_;
     using Common;
     using Microsoft.VisualBasic;
     using System.Collections.Generic;
-    using Driver.DaliStandard._102_.EL_PD;
 
     public partial class ConsolePart102Control : UserControl
     {

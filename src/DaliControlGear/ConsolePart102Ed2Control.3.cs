@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DaliCommunication;
 using Common;
-using DaliControlType;
-using Common.ReflectionEditors;
 
 namespace DaliControlGear
 {

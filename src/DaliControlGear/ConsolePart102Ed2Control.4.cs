@@ -1,7 +1,6 @@
 using System;
 using Common.Controls;
 using System.Windows.Forms;
-using DaliHardwareDevice;
 using Common.Forms;
 using Common;
 

@@ -7,12 +7,6 @@ using Common;
 using Common.Controls;
 using DaliCommunication;
 using DaliCommunication.Controls;
-using DaliCommunication.Dali;
-using DaliGear.Ballast.DistanceControlGear;
-using DaliGear.Ballast.Emergency;
-using DaliGear.Ballast.FluorescentLamp;
-using DaliGear.Ballast.IncandescentLamp;
-using DaliGear.Ballast.LedModule;
 
 namespace DaliControlGear
 {

@@ -1,4 +1,3 @@
-using DaliLib;
 using System;
 using System.Windows.Forms;
 

@@ -34,7 +34,6 @@ namespace DaliControlGear
 
         #endregion
         #region Steuerelemente
-        private IContainer components;
         private TabControl tabControl;
         private TabPage tabLightControl;
         private TabPage tabStatus;

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using Common;
-using DaliMemoryBank;
 using DaliCommunication;
 
 namespace DaliControlGear

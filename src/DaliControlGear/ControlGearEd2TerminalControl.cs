@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DaliCommunication;
-using DaliForm;
-using Temp;
 using Dali.Tools;
 using DaliControlGear.Controls;
 

@@ -1,6 +1,5 @@
 using Common;
 using DaliCommunication;
-using Common.Language;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -189,7 +188,7 @@ namespace DaliControlGear
             dataArray[address].SetReplay(replyType, replyValue);
         }
 
-		public void WriteByte(Controls.HighByteControl2 selector, DaliPortContainer daliPortContainer, byte address, byte wert)
+		public void WriteByte(DaliCommunication.Controls.HighByteControl2 selector, DaliPortContainer daliPortContainer, byte address, byte wert)
 		{
             DaliSequence sequence = new DaliSequence(TypePriority.Low);
 

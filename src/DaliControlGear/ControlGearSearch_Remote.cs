@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DaliCommunication;
-using static DaliCommunication.Adapter;
+using DaliCommunication.Adapter;
 using Common;
 using DaliControlGear;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dali.Tools;
 using DaliCommunication;
 using DaliControlGear.Controls;
-using Temp;
 
 namespace DaliControlGear
 {

@@ -5,7 +5,7 @@ namespace DaliProfessional_Common
     /// Lookup table from a label identifier to its French text. The class keeps no fields, so the
     /// result of a call depends only on its arguments.
     /// </summary>
-    public class DaliProfessional_Generated {
+    public partial class DaliProfessional_Generated {
 /// <summary>
 /// Returns the French text for id, or id itself when no entry matches. The flag is only ever
 /// cleared, on a miss, and nothing here sets it to true. A caller that wants to tell a hit from a

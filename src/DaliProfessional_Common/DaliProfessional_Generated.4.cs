@@ -7,7 +7,7 @@ namespace DaliProfessional_Common
     /// Holds the Spanish table as a single static method. The type declares no fields, so an
     /// instance would carry no state and the method needs none.
     /// </summary>
-    public class DaliProfessional_Generated
+    public partial class DaliProfessional_Generated
     {
         /// <summary>
         /// Returns the Spanish text for a resource key. The key is compared whole against the

@@ -8,7 +8,7 @@ namespace DaliProfessional_Common
   /// and every call reads the same fixed set of entries. Adding a text means adding one case label
   /// with its assignment and break.
   /// </summary>
-  public class DaliProfessional_Generated
+  public partial class DaliProfessional_Generated
   {
     /// <summary>
     /// Looks up the Dutch text for one key by exact, case-sensitive ordinal string comparison. On a

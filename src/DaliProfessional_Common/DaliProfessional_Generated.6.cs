@@ -4,7 +4,7 @@ namespace DaliProfessional_Common
     /// Static lookup table for the Simplified Chinese texts. It holds no fields, so each call
     /// depends only on the key passed in.
     /// </summary>
-    public class DaliProfessional_Generated
+    public partial class DaliProfessional_Generated
     {
         /// <summary>
         /// Maps a text key to its Simplified Chinese text. Matching is exact, ordinal and

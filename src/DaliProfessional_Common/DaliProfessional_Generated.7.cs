@@ -4,7 +4,7 @@ namespace DaliProfessional_Common
 	/// Static lookup table from text keys to English interface texts. It holds no fields, so every
 	/// call depends only on its arguments.
 	/// </summary>
-	public class DaliProfessional_Generated
+	public partial class DaliProfessional_Generated
 	{
 		/// <summary>
 		/// Returns the English text for id, or id itself when the key is unknown. Matching is exact

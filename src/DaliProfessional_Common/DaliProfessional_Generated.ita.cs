@@ -3,7 +3,7 @@ using System.Text;
 
 namespace DaliProfessional_Common
 {
-    public class DaliProfessional_Generated
+    public partial class DaliProfessional_Generated
     {
         /// <summary>
         /// Maps a text key to its Italian wording. The match is an exact, case-sensitive ordinal

@@ -6,7 +6,7 @@ using Common;
 
 namespace DaliProfessional_Common
 {
-	public class DaliProfessional_Generated
+	public partial class DaliProfessional_Generated
 	{
 		public DaliProfessional_Generated()
 		{
@@ -389,8 +389,6 @@ namespace Common
 
 	public delegate void XmlFileItemReadDelegate(XmlReader parReader, XmlFileItemRead parInfo);
 
-	public delegate void XmlFileItemWriteDelegate(XmlWriter parWriter, XmlFileItemWrite parInfo);
-
 	/// <summary>
 	/// The values are powers of two, so modes can be combined by casting, e.g. Crypt | Compress =
 	/// 3. Without [Flags], ToString shows such a combination as its number.
@@ -443,8 +441,6 @@ namespace Common.Controls
 
 	public delegate string ProvideToolTipHandler(Element element, TreeNode node, object tag);
 
-	public delegate void SelectionChangeEventHandler(Element element);
-
 	public delegate void SelectionListChangeEventHandler(ElementContainer elementContainer);
 
 	public delegate void TreeFocusGet(Element element, object tag, TreeNode node);
@@ -490,24 +486,6 @@ namespace Common.Controls
 		Percent = 32u,
 		FadeRate = 64u,
 		FadeTime = 128u
-	}
-
-	public enum TypColorTempControlInputMode : uint
-	{
-		/// <summary>
-		/// Hex keeps the value 2 used by the other input-mode enums. ColorTemperature 64 and Mired
-		/// 128 are the same bits that TypByteFormatInputMode names FadeRate and FadeTime.
-		/// </summary>
-		Hex = 2u,
-		ColorTemperature = 64u,
-		Mired = 128u
-	}
-
-	public enum TypColorXYControlInputMode : uint
-	{
-		Decimal = 1u,
-		Hex = 2u,
-		ColorXY = 64u
 	}
 
 	public enum TypUShortFormatInputMode : uint
@@ -561,8 +539,6 @@ namespace Common.Controls
 	}
 
 	public delegate void UpdateLedNodeHandler(Element parElement, TreeNode parNode, bool parIsExpanded, object parTag);
-
-	public delegate void WertByteChangeEventHandler(object sender, byte wert);
 
 	public delegate void WertIntChangeEventHandler(object sender, int wert);
 }

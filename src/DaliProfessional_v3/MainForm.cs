@@ -5,7 +5,7 @@ namespace DaliProfessional_v3
     using System.Windows.Forms;
     using Common;
     using Common.Forms;
-    using Common.Languages;
+    using static Common.Languages;
     using DaliApplication;
     using DaliApplication.Controls;
     using DaliApplication.Forms;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DaliApplication;
 using CloudEmma;
-using DaliCommunication.Basic;
 
 #pragma warning disable 649, 1591
 

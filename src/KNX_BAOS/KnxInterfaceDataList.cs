@@ -123,7 +123,7 @@ namespace KNX_BAOS
         /// any non-null reader, even if that element is missing or malformed. Entries are appended,
         /// so callers clear the list first.
         /// </summary>
-        public bool ReadXmlFile(XmlReader parXmlReader)
+        public bool ReadXmlFile(System.Xml.XmlReader parXmlReader)
         {
             if (parXmlReader != null)
             {
@@ -169,7 +169,7 @@ namespace KNX_BAOS
         /// Adds one KnxInterfaceData per matching child element and ignores other elements. Stops
         /// at the list's end tag.
         /// </summary>
-        public void ReadXml(XmlReader parXml)
+        public void ReadXml(System.Xml.XmlReader parXml)
         {
             Common.XmlRead.ReadAttrString(parXml, XmlConstants.XmlDate, ref date);
             Common.XmlRead.ReadAttrString(parXml, XmlConstants.XmlTime, ref time);

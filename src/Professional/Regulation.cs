@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Xml;
 using System.Globalization;
-using Professional.Common;
 using RenteLor;
 
 namespace Professional

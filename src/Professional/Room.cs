@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using System.Xml;
-using Professional.Common;
 
 
 

@@ -1,4 +1,3 @@
-using Professional.Common;
 
 
 

@@ -1475,7 +1475,7 @@ namespace VirtualWiring
          }
       //***************************************************************************************************
       // Die Attribute der Element schreiben
-      public override int WriteAttributeXml(XmlWriter writer)
+      public override int WriteAttributeXml(Common.XmlWriter writer)
          {
          int errorCount = base.WriteAttributeXml(writer);
 
@@ -1509,7 +1509,7 @@ namespace VirtualWiring
          }
       //***************************************************************************************************
       // Die Elementdaten aus der XML-Datei lesen
-      public override bool ReadXml(XmlReader reader)
+      public override bool ReadXml(Common.XmlReader reader)
          {
          bool returnValue;
          bool flagLoadReaded = false;

@@ -1,7 +1,6 @@
 using Common;
 using Bralatix;
 using DaliCommunication;
-using ApplicationEvaluation;
 using DaliApplication;
 
 namespace WebUi

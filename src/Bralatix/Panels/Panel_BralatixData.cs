@@ -6,9 +6,7 @@ using System.Security.Cryptography;
 using WeifenLuo.WinFormsUI.Docking;
 
 using Common;
-using DaliUnitHandling;
 using DaliCommunication;
-using RibbonEntries;
 
 namespace Bralatix.Panels
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 using System.Globalization;
-using Common.Design;
 using DaliCommunication;
 
 namespace Common.Controls

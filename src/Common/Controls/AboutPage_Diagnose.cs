@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Common.Design;
 
 namespace Common.Controls
 {

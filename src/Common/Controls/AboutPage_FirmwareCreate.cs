@@ -1,6 +1,4 @@
-using Common.Properties;
 using DaliCommunication.Adapter;
-using ProtocolCenterClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

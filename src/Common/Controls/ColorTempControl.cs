@@ -15,7 +15,6 @@ namespace Common.Controls
 		Dtr2
 	};
 
-	public delegate void EnterEventHandler(ColorTempControl sender);
 
 	/// <summary>
 	/// Text box for one colour temperature, stored as mired, with states for empty, cleared,

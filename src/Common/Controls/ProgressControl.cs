@@ -1,5 +1,4 @@
 using System;
-using Framework;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;

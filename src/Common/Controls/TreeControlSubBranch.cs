@@ -1,4 +1,3 @@
-using Common.Structure;
 using System.Windows.Forms;
 using System.Drawing;
 

@@ -4,7 +4,7 @@ namespace CytaVik.Professional
     using Common;
     using Common.Controls;
     using Common.Forms;
-    using Common.LogbookTypes;
+    using static Common.LogbookTypes;
     using DaliApplication;
     using DaliCommunication;
     using DaliCommunication.Adapter;

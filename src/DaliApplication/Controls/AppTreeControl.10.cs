@@ -8,18 +8,13 @@ using Common;
 using Common.Controls;
 using DaliCommunication;
 using DaliCommunication.Adapter;
-using DaliCommunication.Adapter.Iot2;
 using DaliCommunication.Adapter.Lan;
-using DaliCommunication.DaliCommands;
-using DaliCommunication.DaliFrames;
-using DaliCommunication.Lan;
 using DaliApplication.Forms;
 using Makaretu.Dns;
 using VirtualWiring;
 using SysNet = System.Net.NetworkInformation;
 using Resource = Common.Resource;
 using System.Text;
-using Common.ProgramViewFactory;
 
 namespace DaliApplication.Controls
 {

@@ -3,14 +3,10 @@ using System.Management;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using DaliUnit;
 using CytaVik.Professional;
 using DaliCommunication;
 using DaliApplication.Forms;
-using Common.CustomerDepending;
 using CloudEmma;
-using iSystem;
-using Xml;
 
 namespace DaliApplication.Controls
 {

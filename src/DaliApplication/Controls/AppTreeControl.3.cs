@@ -9,7 +9,6 @@ namespace DaliApplication.Controls
 {
 	public partial class AppTreeControl : UserControl
 	{
-		private AppApplication actualApplication;
 
 		#region Koppler
 		private TreeControlFixBranch MakeInputDaliCouplerBranch(Element element, string category, bool flagSubCoubler)

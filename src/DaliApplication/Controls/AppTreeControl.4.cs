@@ -18,7 +18,6 @@ namespace DaliApplication.Controls
 		/// The label and menu builders read the template flag, the option flags and the area and
 		/// region containers from this application.
 		/// </summary>
-		private AppApplication actualApplication;
 
 		/// <summary>
 		/// Returns the text of the tag in full length.

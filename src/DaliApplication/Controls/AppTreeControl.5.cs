@@ -3,17 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.Controls.TreeGrid;
-using DesignByContract;
 using DaliCommunication;
-using DaliApplication.Dialogs;
-using DaliApplication.Config;
-using Common.GMCodeMaster;
-using DaliApplication.Controls.ConfigurationsMangemant;
-using Remote;
-using Logic;
-using Common.HistoryMangement;
-using DaliApplication.MyDaliLight;
 using CloudEmma;
 
 namespace DaliApplication.Controls

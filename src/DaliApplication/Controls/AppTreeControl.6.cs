@@ -6,10 +6,8 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Controls;
-using Common.Controls.ControlMenu;
-using Common.Controls.ControlBaos;
+using static Common.Controls.ControlMenu;
 
-using DaliApplication.Dialogs;
 
 using DaliCommunication;
 

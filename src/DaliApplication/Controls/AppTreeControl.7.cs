@@ -3,16 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using Common;
 using Common.Controls;
-using DaliLib;
-using ProjectStructure;
-using DaliApplication.Services.Filter;
 using DaliCommunication;
 
-using DualWhiteLib;
-using Control;
-using Control.ObjectClases;
-using Control.PropertyClasses.CCT;
-using Control.LM;
 
 namespace DaliApplication.Controls
 {

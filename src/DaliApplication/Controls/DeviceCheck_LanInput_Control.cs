@@ -1,8 +1,8 @@
 namespace DaliApplication.Controls {
     public partial class DeviceCheck_LanInput_Control : System.Windows.Forms.UserControl {
-        private DaliCommunication.Application.AppApplication application;
+        private DaliApplication.AppApplication application;
         private DaliCommunication.DaliUnit_BaseExtended daliUnit;
-        private DaliCommunication.Application.AppInput_Udp selectAppInput;
+        private DaliApplication.AppInput_Udp selectAppInput;
         private Syrovio.DaliProControl.RemoteLibrary.Communication.UdpServer udpServer;
         private string ipAddress;
         private Common.MessageListenerHelper messageListenerHelper_LanParameter;
@@ -50,7 +50,7 @@ namespace DaliApplication.Controls {
             sliderRGBCircle_ValueRGB.ShowTextEdit = true;
         }
 
-        public void SetApplication(DaliCommunication.Application.AppApplication parApplication) {
+        public void SetApplication(DaliApplication.AppApplication parApplication) {
             if (application != parApplication) {
                 application = parApplication;
             }
@@ -177,9 +177,9 @@ namespace DaliApplication.Controls {
         /// Inputs that are not AppInput_Udp end up as null. Controls for the input type are shown
         /// only for a valid idName on an online unit, otherwise all are hidden.
         /// </summary>
-        public void SetSelection(DaliCommunication.Application.AppInput parAppInput) {
+        public void SetSelection(DaliApplication.AppInput parAppInput) {
             if (selectAppInput != parAppInput) {
-                selectAppInput = parAppInput as DaliCommunication.Application.AppInput_Udp;
+                selectAppInput = parAppInput as DaliApplication.AppInput_Udp;
                 if (selectAppInput != null && selectAppInput.idName.Valid && daliUnit != null && daliUnit.IsOnline()) {
                     // Resetting the last sent values makes the next live tick send the current
                     // slider values to the new input.
@@ -217,7 +217,7 @@ namespace DaliApplication.Controls {
                         SliderEdit_ValueBrightness.Visible = true;
                         if (daliUnit != null && daliUnit.CheckIfFeatureSupported(DaliCommunication.TypeFeatureSupported.AppTestFunctionIoT) == true) {
                             // we have real color temperature limits
-                            DaliCommunication.Application.AppInput_UdpButtonLevelMired appColorTemperature = selectAppInput as DaliCommunication.Application.AppInput_UdpButtonLevelMired;
+                            DaliApplication.AppInput_UdpButtonLevelMired appColorTemperature = selectAppInput as DaliApplication.AppInput_UdpButtonLevelMired;
                             if (appColorTemperature != null) {
                                 // These defaults apply only until CalculateColourTemperatureLimits
                                 // replaces them. Without the IoT feature the slider keeps the

@@ -6,17 +6,14 @@ using System.Windows.Forms;
 using Common;
 using ViewBoxes;
 
-using DaliApplication.Layouter;
 using Resource = Common.Resource;
 using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms.VisualStyles;
 
-using DaliLib.ExportFileDataTypes;
 using System.Management;
 using Time = DaliLib.ExportFileDataTypes.Time;
 using System.IO.Ports;
 using static DaliApplication.ExchangeData;
-using DaliXmlLib.DaliExchangeObjects;
 
 #endregion
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Controls;
-using Common.LogbookTypes;
+using static Common.LogbookTypes;
 using DaliCommunication;
 using DaliCommunication.Adapter.Lan;
 using DaliControlGear;

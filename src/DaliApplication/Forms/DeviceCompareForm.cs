@@ -9,7 +9,7 @@ namespace DaliApplication.Forms
     using System.Drawing;
 
     using Common;
-    using Common.LogbookTypes;
+    using static Common.LogbookTypes;
     using DaliCommunication;
     using DaliControlGear;
     using DaliInputDevice;

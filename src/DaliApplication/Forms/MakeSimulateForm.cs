@@ -5,7 +5,6 @@ using System.Linq;
 
 using Common;
 using DaliCommunication;
-using DaliUnit;
 using Bralatix;
 
 namespace DaliApplication.Forms

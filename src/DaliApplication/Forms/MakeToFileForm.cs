@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CytaVik.Professional;
 using Common;
 using Common.Controls;
-using DaliUnit;
 using Bralatix;
 
 

@@ -5,8 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using AppCommunication;
-using AppDataModel;
 
 using Common;
 

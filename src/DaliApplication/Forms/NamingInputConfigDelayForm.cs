@@ -4,8 +4,6 @@ using System.Timers;
 using System.Threading;
 using System.Windows.Forms;
 
-using AppCommunication;
-using AppDataModel;
 
 using Common;
 #endregion

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DaliLib;
-using DaliCommand;
 using Common;
 using Common.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.Schema;
 
 namespace DaliApplication.Forms
 {

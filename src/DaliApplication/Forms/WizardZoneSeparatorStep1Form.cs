@@ -1,4 +1,3 @@
-using DaliApplication.Events;
 using Common;
 using System;
 using System.Data;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
 using Common;
-using Common.Debugging;
 
 
 namespace DaliApplication.Panels

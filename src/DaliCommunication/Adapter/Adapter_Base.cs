@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Common;
 
-using BitStack;
 
 using DaliCommunication;
 using System.IO;

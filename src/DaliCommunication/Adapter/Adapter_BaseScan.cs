@@ -1,6 +1,5 @@
 using System;
 using Common;
-using DaliUnit_Base;
 
 namespace DaliCommunication.Adapter
 {

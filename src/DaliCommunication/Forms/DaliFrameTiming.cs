@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Common;
-using DaliCommunication.Komponents;
 
 namespace DaliCommunication.Forms
 {

@@ -3,9 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net;
 using Syrovio.DaliProControl.RemoteLibrary.Communication;
-using Syrovio.DaliProControl.RemoteLibrary.Devices;
 using Common;
-using DaliSystem;
 
 namespace DaliCommunication.Forms
 {

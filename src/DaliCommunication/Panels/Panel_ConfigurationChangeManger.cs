@@ -1,6 +1,5 @@
 using Common;
 using Common.Controls;
-using DaliCommunication.DaliApplication;
 using System;
 using System.ComponentModel;
 using System.Drawing;

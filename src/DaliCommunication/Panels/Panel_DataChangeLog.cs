@@ -1,9 +1,7 @@
 using Common;
 using Common.Controls;
-using DaliCommunication.DaliApplication;
-using DaliCommunication.DaliItem;
+using static DaliCommunication.DaliItem;
 using DaliCommunication.Panels;
-using DaliCommunication.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;

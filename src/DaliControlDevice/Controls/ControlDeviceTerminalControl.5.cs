@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.Functions;
-using DaliLib;
-using DaliLib.Generic;
 using DaliCommunication.Adapter;
-using DaliLog;
 using System.Xml.Schema;
-using DaliLib.DT6;
 
 
 namespace DaliControlDevice.Controls

@@ -2,10 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using Common.Classes;
 using Common.Controls;
 using DaliCommunication;
-using HexBinControl.Classes;
 
 namespace DaliControlDevice.Controls
 {

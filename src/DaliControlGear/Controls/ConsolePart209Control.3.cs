@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DaliControlGear.Classes;
 using DaliCommunication;
 
 namespace DaliControlGear.Controls

@@ -1,10 +1,7 @@
-using DaliControlGear.Dali;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
 using System;
-using Common.Devices.ControlGears.LightEmittingDiodeLoadDriver;
-using DaliControlGear.Prefs;
 using System.Drawing;
 
 namespace DaliControlGear.Controls

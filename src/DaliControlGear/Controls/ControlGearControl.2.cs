@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Common;
 using DaliCommunication;
-using DaliControlGear.Dialog;
 
 namespace DaliControlGear.Controls
 {

@@ -1,18 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using DaliLib;
 
 using DaliCommunication;
-using DaliCommunication.Commands.Defaults;
-using DaliCommunication.Commands.Extended;
-using DaliCommunication.Commands.Special;
 using DaliCommunication.Adapter;
 
-using Galritro;
-using DaliTreeView;
 using Common;
-using Common.Config;
 
 #if !__MonoCS__
 using System.Drawing.Drawing2D;

@@ -135,10 +135,6 @@ namespace DaliControlGear.Controls {
     public  OptionControlHelper                           optionControlHelper;
 
     // ****************       DALI        ***********************************************************
-    private enum TypeDimDirection {
-      Up,
-      Down
-    }
 
     private TypeDimDirection           dimDirection;
     private bool                       dimMode;

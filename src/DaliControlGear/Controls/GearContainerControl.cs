@@ -1,5 +1,3 @@
-using Common.DaliData;
-using Common.DaliUtilities;
 
 namespace DaliControlGear.Controls
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using DaliCommunication;
 using DaliCommunication.Controls;
-using DaliControlGear.Elements;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace DaliControlGear.Panels

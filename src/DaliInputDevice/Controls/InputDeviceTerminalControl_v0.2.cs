@@ -798,14 +798,5 @@ namespace DaliInputDevice.Controls
 				daliPortContainer.SendDaliSequence(sequence);
 			}
 		}
-		protected override void Dispose(bool disposing)
-		{
-			// components exists only when the designer created it, hence the null check.
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Xml.Serialization;
 using DaliCommunication;
-using DaliLib;
 using Common.Controls;
-using Remote;
-using Remote.IDD._256;
 
 namespace DaliInputDevice.Controls
 {

@@ -8,7 +8,6 @@ using DaliCommunication;
 using DaliCommunication.Controls;
 using Common;
 using Common.Controls;
-using DaliCommunication.DaliDatabase;
 
 using System.IO.Compression;
 
@@ -48,7 +47,6 @@ namespace DaliInputDevice.Controls
         private bool flagSearchAbbruch = false;
         private byte portCount = 0;
 
-        private IContainer components;
         private TabControl tabControl1;
         private TabPage tabPage_Data;
         private GroupBox groupBox3;

@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 
-using ScriptClasses;
 using DaliCommunication;
 using Common;
 using DaliCommunication.Controls;

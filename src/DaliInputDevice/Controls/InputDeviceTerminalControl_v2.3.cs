@@ -10,31 +10,11 @@ using System.Drawing.Drawing2D;
 
 using Common;
 using Common.Controls;
-using Common.Converter;
-using Common.Enums;
-using Common.File;
 using Common.Forms;
-using Common.Helpers;
-using Common.Name;
-using Common.Port;
-using Common.Queue;
-using Common.View;
-using Common.Xml;
 
-using DaliProfessional.Interface;
 
 using DaliCommunication;
 using DaliCommunication.Controls;
-using DaliCommunication.Enums;
-using DaliCommunication.File;
-using DaliCommunication.Info;
-using DaliCommunication.Info.Device2;
-using DaliCommunication.Label;
-using DaliCommunication.Logging;
-using DaliCommunication.ParserOwner;
-using DaliCommunication.PortContainer;
-using DaliCommunication.Sequence;
-using DaliCommunication.XML;
 
 #endregion
 

@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using DaliInputDevice.Classes;
-using DaliInputDevice.Forms;
-using DaliCommunication.Classes;
-using Common.Management;
 using Common.Controls;
-using Common.Classes;
 
 namespace DaliInputDevice.Controls
 {

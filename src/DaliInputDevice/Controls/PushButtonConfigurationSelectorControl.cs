@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Common.DaliData;
-using DaliCommands.Device.Commands;
 
 namespace DaliInputDevice.Controls
 {

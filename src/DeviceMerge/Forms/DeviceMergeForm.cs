@@ -4,14 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DeviceSearchManagment;
 using Common;
 using Common.Controls;
 using DaliCommunication;
 
 using DaliControlGear;
-using LogManagment;
-using DaliBus;
 using DeviceMerge;
 
 namespace DeviceMerge.Forms

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using SyrovioRemote_API.common;
-using SyrovioRemote_API.commands;
-using SyrovioRemote_API.RemoteWin32;
 
 namespace JaldaRel.Controls
 {

@@ -1,4 +1,3 @@
-using JaldaRel.Properties;
 using System;
 using System.Drawing;
 using System.Threading;

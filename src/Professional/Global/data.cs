@@ -86,7 +86,7 @@ namespace Professional.Global
 
 		// calculate dimm value
 
-		public static int Percent2Value(double parValue, Common.Unit parUnit)
+		public static int Percent2Value(double parValue, Professional.Unit parUnit)
 		{
 			// Without a unit the level range defaults to 85..254. A unit supplies its own minLevel
 			// and maxLevel.
@@ -573,7 +573,7 @@ namespace Professional.Global
         public static ConfigGenerator CfgGenerator { get { return cfgGenerator; } }
 		
 		// lookup event corresponding to the input
-		public static CouplerEvent CouplerEventGet(Common.Unit parUnit, int parEvent)
+		public static CouplerEvent CouplerEventGet(Professional.Unit parUnit, int parEvent)
 		{
 			// parUnit must not be null. Event codes repeat across the event table, for instance 1
 			// is both ShortPress and Movement, so the unit's own event list decides. A PirSensor

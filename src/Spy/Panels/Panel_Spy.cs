@@ -7,7 +7,7 @@ using System.Security.Permissions;
 using System.Text;
 using WeifenLuo.WinFormsUI.Docking;
 using Common;
-using Common.LogbookTypes;
+using static Common.LogbookTypes;
 using DaliApplication;
 using Spy;
 using Spy.Forms;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using DaliProject;
 
 namespace ViewBoxes.Controls
   {

@@ -3,17 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using DaliProject;
 
 namespace ViewBoxes.Controls
   {
   // ############################################
-  public delegate ViewBoxControl MakeNewViewBoxControlEventHandler (ViewBox viewBox, ViewBoxRegionControl viewBoxRegionControl);
-  public delegate void SelectElementEventHandler (object sender, Element element);
-  public delegate bool DeleteViewBoxEventHandler (ViewBox viewBox, ViewBoxRegion viewBoxRegion);
-  public delegate bool DropCopyEventHandler(object sender, DragEventArgs e);
-  public delegate void DragOverCopyEventHandler(object sender, DragEventArgs e);
-  public delegate ContextMenuStrip ProvideLineContectMenuStripHandler(ViewBox viewBox1, ViewBox viewBox2);
 
   // ############################################
   public partial class ViewBoxRegionControl : BoxControlPanel

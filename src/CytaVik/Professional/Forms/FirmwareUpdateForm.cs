@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace CytaVik.Professional.Forms
 {
     using DaliCommunication.Adapter;
-    using DaliCommunication.Adapter.Firmware;
+    using static DaliCommunication.Adapter.Firmware;
 
     public partial class FirmwareUpdateForm : Form
     {

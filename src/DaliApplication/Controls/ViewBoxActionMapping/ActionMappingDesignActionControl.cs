@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Common;
 using Common.Controls;
-using Common.Controls.BoxControl;
+using static Common.Controls.BoxControl;
 using ViewBoxes;
 using ViewBoxes.Controls;
 

@@ -4,11 +4,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	using DaliApplication.Common;
-	using DaliApplication.Common.Controls;
 
-	using DaliApplication.ViewBoxes;
-	using DaliApplication.ViewBoxes.Controls;
 
 	public class ActionMappingOutputControl: 
 		ViewBoxControl

@@ -10,7 +10,6 @@ using ViewBoxes;
 using ViewBoxes.Controls;
 
 using Common.Controls;
-using Common.Controls.Editors;
 using KeyValuePairList = System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<object,object>>;
 
 using DaliCommunication;

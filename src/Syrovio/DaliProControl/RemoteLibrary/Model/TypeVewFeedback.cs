@@ -1,4 +1,3 @@
-using Syrovio.DaliProControl.BusinessLogic.Model;
 
 namespace Syrovio.DaliProControl.RemoteLibrary.Model
 {
