@@ -1,0 +1,40 @@
+using Common;
+using Xunit;
+
+namespace DaliProfessional.Tests
+{
+    // The REST and virtual-wiring replies of a controller are read through Common.JsonConverter.
+    public class JsonConverterTests
+    {
+        [Fact]
+        public void BuiltMessageParsesBackWithItsValues()
+        {
+            JsonItem message = new JsonItem();
+            message.BuildAddProperty("command", "getAppConfiguration");
+            message.BuildAddProperty("port", 27016);
+            message.BuildAddProperty("online", true);
+            string text = message.ToJsonString();
+
+            JsonItem parsed = new JsonConverter().Parse(ref text);
+
+            Assert.NotNull(parsed);
+            Assert.Equal("getAppConfiguration", parsed.GetPropertyString("command"));
+            Assert.Equal(27016, parsed.GetPropertyInt("port", -1));
+            Assert.True(parsed.GetPropertyBool("online", false));
+        }
+
+        [Fact]
+        public void IncompleteBlockYieldsNothingUntilItIsClosed()
+        {
+            JsonConverter converter = new JsonConverter();
+            string text = "{\"state\":\"ok\",\"list\":[1,2";
+            Assert.Null(converter.Parse(ref text));
+
+            text += ",3]}";
+            JsonItem parsed = converter.Parse(ref text);
+            Assert.NotNull(parsed);
+            Assert.Equal(3, parsed.GetPropertyArray("list").GetArrayCount());
+            Assert.Equal(3, parsed.GetPropertyArray("list").GetArrayItemAsNumber(2, -1));
+        }
+    }
+}
