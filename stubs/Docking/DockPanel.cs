@@ -26,6 +26,7 @@ namespace WeifenLuo.WinFormsUI.Docking
         public DockPanel()
         {
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            this.SuspendLayout();
 
             // Controls dock from the last one to the first: left and right take the full height,
             // top and bottom lie between them, the document pane fills the rest.
@@ -52,6 +53,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                 this.Controls.Add(splitter);
                 this.Controls.Add(pane);
             }
+            this.ResumeLayout(false);
         }
 
         public IDockContent ActiveAutoHideContent { get; set; }
