@@ -184,6 +184,13 @@ namespace WeifenLuo.WinFormsUI.Docking
             this.dockHandler.Hide();
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (this.Pane != null)
+                this.Pane.RefreshTabs();
+        }
+
         protected virtual string GetPersistString()
         {
             return this.GetType().ToString();

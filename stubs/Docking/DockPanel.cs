@@ -210,9 +210,17 @@ namespace WeifenLuo.WinFormsUI.Docking
                     writer.WriteAttributeString("IsHidden", handler.IsHidden.ToString());
                     writer.WriteAttributeString("IsActive", (handler.Pane != null && handler.Pane.ActiveContent == content).ToString());
 
+                    // A content writes its settings apart first (see ToolWindow), so a failing
+                    // one leaves the layout intact.
                     DockContent dockContent = content as DockContent;
-                    if (dockContent != null)
-                        dockContent.WriteLayoutXml(writer);
+                    try
+                    {
+                        if (dockContent != null)
+                            dockContent.WriteLayoutXml(writer);
+                    }
+                    catch
+                    {
+                    }
 
                     writer.WriteEndElement();
                 }
