@@ -1,0 +1,521 @@
+// Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
+// - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
+//   disk, configuration, LAN code); every reply is one 100-byte write.
+// - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
+//   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
+// - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
+// Behind it one simulated DALI bus per port (DaliBus.cs). Tests can run it in-process:
+// new ControllerStandIn { TcpPort = 0, ... }.Start(), read the chosen ports, Stop().
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace DaliControllerStandIn
+{
+    public class ControllerStandIn
+    {
+        public const int PackageSize = 100;
+        public int TcpPort = 27005, UdpPort = 3416, HttpPort = 80;
+        public string Gtin = "4008321710871";               // an accepted GTIN (4 port unit, plain TCP)
+        public ulong Serial;
+        public string Title = "StandIn";
+        public int VersionMajor = 3, VersionMinor = 12;
+        public ulong Features;
+        public int PortCount = 4;
+        public Dictionary<int, DaliBus> Buses = new Dictionary<int, DaliBus>();
+        public TextWriter Log;
+
+        // state that the program sets and reads back
+        readonly Dictionary<int, byte[]> options = new Dictionary<int, byte[]>();
+        public byte[] Configuration = new byte[0];
+        public byte[] Disk = new byte[0x10000];
+        TimeSpan clockOffset = TimeSpan.Zero;
+        byte spy;                                               // TypeDaliEventType: 71 SpyOn, 72 SpyOff, 73 SpyOnlySignal
+        bool supplyOn = true, playing = true;
+        string configPassword = "", lanPassword = "";
+        readonly object sync = new object();
+
+        TcpListener tcp, http;
+        UdpClient udp;
+        volatile bool running;
+        readonly List<Socket> clients = new List<Socket>();
+        readonly DateTime start = DateTime.Now;
+
+        public ControllerStandIn()
+        {
+            Serial = 0x0000A10000000000UL | (uint)new Random().Next(0x1000000);
+            spy = 72;
+        }
+
+        public string SerialText { get { return Serial.ToString("X16"); } }
+
+        public DaliBus Bus(int port)
+        {
+            DaliBus bus;
+            if (!Buses.TryGetValue(port, out bus)) Buses[port] = bus = new DaliBus();
+            return bus;
+        }
+
+        #region start / stop
+
+        public void Start()
+        {
+            running = true;
+            SetOption(0, Latin1(Title));
+            SetOption(1, new byte[] { 0 });
+            SetOption(2, new byte[] { 127, 0, 0, 1 });
+            SetOption(3, new byte[] { 255, 0, 0, 0 });
+            SetOption(4, new byte[] { 0, 0, 0, 0 });
+            SetOption(13, new byte[] { 0 });
+            SetOption(15, new byte[] { 224, 1, 1, 1 });
+            SetOption(17, new byte[] { 0xFF });
+            tcp = new TcpListener(IPAddress.Loopback, TcpPort);
+            tcp.Start();
+            TcpPort = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            SetOption(8, new byte[] { (byte)UdpPortOrZero(), (byte)(UdpPortOrZero() >> 8) });
+            SetOption(16, new byte[] { (byte)TcpPort, (byte)(TcpPort >> 8) });
+            Thread(AcceptLoop, "tcp");
+            if (UdpPort >= 0)
+            {
+                udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, UdpPort));
+                UdpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
+                SetOption(8, new byte[] { (byte)UdpPort, (byte)(UdpPort >> 8) });
+                Thread(UdpLoop, "udp");
+            }
+            if (HttpPort >= 0)
+            {
+                http = new TcpListener(IPAddress.Loopback, HttpPort);
+                http.Start();
+                HttpPort = ((IPEndPoint)http.LocalEndpoint).Port;
+                Thread(HttpLoop, "http");
+            }
+            Say("TCP " + TcpPort + ", UDP " + UdpPort + ", HTTP " + HttpPort + ", serial " + SerialText + ", GTIN " + Gtin);
+        }
+
+        int UdpPortOrZero() { return UdpPort < 0 ? 0 : UdpPort; }
+
+        public void Stop()
+        {
+            running = false;
+            try { tcp?.Stop(); } catch { }
+            try { http?.Stop(); } catch { }
+            try { udp?.Close(); } catch { }
+            lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
+        }
+
+        static void Thread(ThreadStart f, string name)
+        {
+            new Thread(f) { IsBackground = true, Name = "StandIn-" + name }.Start();
+        }
+
+        void Say(string s) { if (Log != null) lock (Log) Log.WriteLine(s); }
+
+        static byte[] Latin1(string s)
+        {
+            byte[] b = new byte[s.Length + 1];
+            for (int i = 0; i < s.Length; i++) b[i] = (byte)s[i];
+            return b;
+        }
+
+        void SetOption(int id, byte[] value) { lock (sync) options[id] = value; }
+
+        #endregion
+
+        #region TCP packets
+
+        void AcceptLoop()
+        {
+            while (running)
+            {
+                Socket s;
+                try { s = tcp.AcceptSocket(); } catch { return; }
+                s.NoDelay = true;
+                lock (clients) clients.Add(s);
+                Thread(() => ClientLoop(s), "client");
+            }
+        }
+
+        void ClientLoop(Socket s)
+        {
+            byte[] buffer = new byte[PackageSize];
+            try
+            {
+                while (running)
+                {
+                    int got = 0;
+                    while (got < PackageSize)
+                    {
+                        int n = s.Receive(buffer, got, PackageSize - got, SocketFlags.None);
+                        if (n <= 0) return;
+                        got += n;
+                    }
+                    List<byte[]> replies = new List<byte[]>();
+                    lock (sync) Handle((byte[])buffer.Clone(), replies);
+                    foreach (byte[] r in replies) s.Send(r);
+                }
+            }
+            catch { }
+            finally { lock (clients) clients.Remove(s); try { s.Close(); } catch { } }
+        }
+
+        static byte[] Packet(byte channel, params byte[] payload)
+        {
+            byte[] p = new byte[PackageSize];
+            p[0] = channel;
+            Array.Copy(payload, 0, p, 1, Math.Min(payload.Length, PackageSize - 1));
+            return p;
+        }
+
+        /// <summary>Handles one packet from the program and collects the replies (for tests too).</summary>
+        public void Handle(byte[] p, List<byte[]> replies)
+        {
+            switch (p[0])
+            {
+                case 254: replies.Add(Packet(254, p[1])); break;                              // ping
+                case 0: DaliEventPacket(p, replies); break;
+                case 2: ClockPacket(p, replies); break;
+                case 4: MemoryPacket(p, ref Disk, false, replies, 4); break;
+                case 5: SequencePacket(p, replies); break;
+                case 6: OptionPacket(p, replies); break;
+                case 8: ConfigurationPacket(p, replies); break;
+                case 10: LanCodePacket(p, replies); break;
+                default: Say("channel " + p[0] + " not played"); break;
+            }
+        }
+
+        void OptionPacket(byte[] p, List<byte[]> replies)
+        {
+            int id = p[2] | (p[3] << 8);
+            byte[] value;
+            if (p[1] == 2)
+            {
+                value = new byte[PackageSize - 4];
+                Array.Copy(p, 4, value, 0, value.Length);
+                options[id] = value;
+            }
+            else if (!options.TryGetValue(id, out value)) value = new byte[0];
+            byte[] reply = new byte[3 + value.Length];
+            reply[0] = p[1]; reply[1] = p[2]; reply[2] = p[3];
+            Array.Copy(value, 0, reply, 3, value.Length);
+            replies.Add(Packet(6, reply));
+        }
+
+        void ClockPacket(byte[] p, List<byte[]> replies)
+        {
+            if (p[1] == 0)
+            {
+                try { clockOffset = new DateTime(2000 + p[8], p[7], p[6], p[4], p[3], p[2]) - DateTime.Now; } catch { }
+            }
+            DateTime t = DateTime.Now + clockOffset;
+            int dow = ((int)t.DayOfWeek + 6) % 7;
+            replies.Add(Packet(2, (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)dow, (byte)t.Day, (byte)t.Month, (byte)(t.Year - 2000), 0));
+        }
+
+        // [cmd 0 write / 1 read / 4 size][address u32][count u16][data] as disk and configuration use it
+        void MemoryPacket(byte[] p, ref byte[] store, bool grow, List<byte[]> replies, byte channel)
+        {
+            uint address = BitConverter.ToUInt32(p, 2);
+            int count = BitConverter.ToUInt16(p, 6);
+            byte cmd = p[1];
+            if (cmd == 4)
+            {
+                byte[] size = BitConverter.GetBytes((uint)store.Length);
+                replies.Add(Packet(channel, 3, size[0], size[1], size[2], size[3]));
+                return;
+            }
+            if ((cmd != 0 && cmd != 1) || count > PackageSize - 8)
+            {
+                replies.Add(Packet(channel, 2, cmd));
+                return;
+            }
+            if (address + count > store.Length)
+            {
+                if (!grow || cmd != 0) { replies.Add(Packet(channel, 2, 3)); return; }
+                Array.Resize(ref store, (int)(address + count));
+            }
+            if (cmd == 0) Array.Copy(p, 8, store, address, count);
+            byte[] r = new byte[7 + count];
+            Array.Copy(p, 2, r, 1, 6);
+            Array.Copy(store, address, r, 7, count);
+            replies.Add(Packet(channel, r));
+        }
+
+        void ConfigurationPacket(byte[] p, List<byte[]> replies)
+        {
+            byte cmd = p[1];
+            switch (cmd)
+            {
+                case 0:
+                case 1:
+                case 4:
+                    if (cmd == 0 && BitConverter.ToUInt32(p, 2) == 0) Configuration = new byte[0];   // a new upload starts at 0
+                    MemoryPacket(p, ref Configuration, true, replies, 8);
+                    return;
+                case 5:                                                                            // stop
+                    if (configPassword.Length > 0 && Text(p, 2) != configPassword) { replies.Add(Packet(8, 2, 5)); return; }
+                    playing = false; replies.Add(Packet(8, 5)); return;
+                case 6: playing = true; replies.Add(Packet(8, 6)); return;                         // read and start
+                case 0x12: playing = true; replies.Add(Packet(8, 0x12)); return;                   // go on
+                case 11: replies.Add(Packet(8, Concat(new byte[] { 10 }, Latin1(guid)))); return; // query guid
+                case 10: guid = Text(p, 2); replies.Add(Packet(8, 10)); return;
+                case 0x11: replies.Add(Packet(8, 0x10, locked ? (byte)0 : (byte)1)); return;       // query lock
+                case 0x10: locked = p[2] == 0; replies.Add(Packet(8, 0x10, p[2])); return;
+                case 0x0d: replies.Add(Packet(8, 0x0c, configPassword.Length == 0 ? (byte)0 : (byte)1)); return;
+                case 0x0e:
+                    replies.Add(Packet(8, 0x0c, configPassword.Length == 0 ? (byte)0 : (Text(p, 2) == configPassword ? (byte)1 : (byte)2)));
+                    return;
+                case 0x0f:
+                    if (configPassword.Length > 0 && Text(p, 2) != configPassword) { replies.Add(Packet(8, 0x0c, 2)); return; }
+                    configPassword = Text(p, 18);
+                    replies.Add(Packet(8, 0x0c, configPassword.Length == 0 ? (byte)0 : (byte)1));
+                    return;
+                case 20: case 21: case 22: replies.Add(Packet(8, (byte)(cmd == 20 ? 19 : cmd), (byte)(playing ? 1 : 0))); return; // play state
+                case 24: replies.Add(Packet(8, 23, 1)); return;                                    // connection
+                case 0x19: return;                                                                 // default light on: no reply
+            }
+            replies.Add(Packet(8, 2, cmd));
+        }
+        string guid = "";
+        bool locked;
+
+        static byte[] Concat(byte[] a, byte[] b) { byte[] r = new byte[a.Length + b.Length]; a.CopyTo(r, 0); b.CopyTo(r, a.Length); return r; }
+
+        static string Text(byte[] p, int offset)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int i = offset; i < p.Length && p[i] != 0; i++) sb.Append((char)p[i]);
+            return sb.ToString();
+        }
+
+        // LAN password (channel 10): the stand-in keeps a password set in plain (0x03); a check (0x02)
+        // is never passed while one is set, so the password stays in force.
+        void LanCodePacket(byte[] p, List<byte[]> replies)
+        {
+            if (p[1] == 0x03) lanPassword = Text(p, 2);
+            byte state = lanPassword.Length == 0 ? (byte)0 : (byte)2;
+            replies.Add(Packet(10, 0, state, 0, 0, 0, 0));
+        }
+
+        #endregion
+
+        #region DALI events
+
+        // Reply types (TypeDaliEventType) of the controller's own queries.
+        static readonly Dictionary<byte, byte> queryAnswer = new Dictionary<byte, byte>
+        {
+            { 30, 31 },   // QueryPower -> PowerOn
+            { 50, 51 },   // QueryVersion -> Version
+            { 52, 53 },   // QuerySerial -> Serial
+            { 55, 56 },   // QueryFeature -> Feature
+            { 61, 62 },   // QueryGtin -> Gtin
+            { 100, 101 }, // QueryLineVoltage -> LineVoltageOn
+        };
+
+        static byte[] Event(byte type, byte b0, byte b1, byte b2, byte flag, byte nr, byte bitSize, uint time)
+        {
+            return new byte[] { type, b0, b1, b2, flag, nr, bitSize, 0, (byte)time, (byte)(time >> 8), (byte)(time >> 16), (byte)(time >> 24) };
+        }
+
+        uint Ticks { get { return (uint)((DateTime.Now - start).TotalMilliseconds / 10); } }
+
+        void DaliEventPacket(byte[] p, List<byte[]> replies)
+        {
+            byte type = p[1], nr = p[6], flag = p[5];
+            byte port = (byte)(flag >> 4);
+            byte portFlag = (byte)(port << 4);
+            byte answer;
+            if (queryAnswer.TryGetValue(type, out answer))
+            {
+                byte b0 = 0, b1 = 0, b2 = 0, bs = 0;
+                uint time = 0;
+                switch (type)
+                {
+                    case 50: b0 = (byte)VersionMinor; b1 = (byte)(VersionMinor >> 8); b2 = (byte)VersionMajor; bs = (byte)(VersionMajor >> 8); break;
+                    case 52: b0 = (byte)Serial; b1 = (byte)(Serial >> 8); b2 = (byte)(Serial >> 16); bs = (byte)(Serial >> 24); time = (uint)(Serial >> 32); break;
+                    case 55: b0 = (byte)Features; b1 = (byte)(Features >> 8); b2 = (byte)(Features >> 16); bs = (byte)(Features >> 24); time = (uint)(Features >> 32); break;
+                    case 61:
+                        ulong g = ulong.Parse(Gtin);
+                        b0 = (byte)g; b1 = (byte)(g >> 8); b2 = (byte)(g >> 16); bs = (byte)(g >> 24); time = (uint)(g >> 32) & 0xFFFF; break;
+                }
+                replies.Add(Packet(0, Event(answer, b0, b1, b2, portFlag, nr, bs, time)));
+                return;
+            }
+            switch (type)
+            {
+                case 70: replies.Add(Packet(0, Event(spy, 0, 0, 0, portFlag, nr, 0, Ticks))); return;            // QuerySpy
+                case 71: case 72: case 73: spy = type; replies.Add(Packet(0, Event(spy, 0, 0, 0, portFlag, nr, 0, Ticks))); return;
+                case 80: replies.Add(Packet(0, Event(supplyOn ? (byte)82 : (byte)81, 0, 0, 0, portFlag, nr, 0, Ticks))); return; // QuerySupply
+                case 81: case 82: supplyOn = type == 82; replies.Add(Packet(0, Event(type, 0, 0, 0, portFlag, nr, 0, Ticks))); return;
+                case 5:                                                                                        // TwoByte
+                case 7:                                                                                        // ThreeByte
+                    {
+                        int bits = type == 5 ? 16 : 24;
+                        uint frame = bits == 16 ? (uint)((p[2] << 8) | p[3]) : (uint)((p[2] << 16) | (p[3] << 8) | p[4]);
+                        bool twice = (flag & 2) != 0;
+                        byte value = 0;
+                        BusReply r = BusReply.None;
+                        for (int k = 0; k < (twice ? 2 : 1); k++) r = Bus(port).Send(bits, frame, out value);
+                        replies.Add(Packet(0, Event(type, p[2], p[3], p[4], (byte)(portFlag | 1 | (twice ? 2 : 0)), nr, (byte)bits, Ticks)));
+                        if (r != BusReply.None || IsQuery(bits, frame))
+                            replies.Add(Packet(0, Event(r == BusReply.Value ? (byte)2 : (r == BusReply.Collision ? (byte)4 : (byte)3), value, 0, 0, (byte)(portFlag | 1), nr, 8, Ticks)));
+                        return;
+                    }
+            }
+            // anything else (LED test, timer reset, ...): confirm with the same type and number
+            replies.Add(Packet(0, Event(type, p[2], p[3], p[4], portFlag, nr, 0, Ticks)));
+        }
+
+        static bool IsQuery(int bits, uint frame)
+        {
+            byte a = (byte)(frame >> (bits - 8));
+            if (bits == 16)
+            {
+                byte b = (byte)frame;
+                if ((a & 1) == 0 && a < 0xA0) return false;
+                if (a >= 0xA0 && a <= 0xCF) return a == 0xA9 || a == 0xB9 || a == 0xBB || a == 0xC7;
+                return b >= 144;
+            }
+            byte i = (byte)(frame >> 8), o = (byte)frame;
+            if (a == 0xC1) return i == 0x03 || i == 0x09 || i == 0x0A || i == 0x20;
+            if (a == 0xC5) return true;
+            return (a & 1) == 1 && (i == 0xFE ? o >= 0x30 : o >= 0x80);
+        }
+
+        void Spy(byte port, byte type, byte b0, byte b1, byte b2, byte bits, List<byte[]> replies)
+        {
+            if (spy != 71) return;
+            replies.Add(Packet(0, Event(type, b0, b1, b2, (byte)((port << 4) | 1), 0, bits, Ticks)));
+        }
+
+        #endregion
+
+        #region DALI sequences
+
+        class PendingSequence { public byte nr; public List<byte[]> steps = new List<byte[]>(); }
+        readonly Dictionary<byte, PendingSequence> pending = new Dictionary<byte, PendingSequence>();
+        const byte FreeBuffers = 4;
+
+        void SequencePacket(byte[] p, List<byte[]> replies)
+        {
+            byte type = p[1], port = p[2];
+            switch (type)
+            {
+                case 0x04: pending.Remove(port); replies.Add(Packet(5, 0x87, port)); return;        // Abort -> AbortOk
+                case 0x06: replies.Add(Packet(5, 0x89, port, FreeBuffers)); return;                // QueryFreeBufferSize
+                case 0xFF: break;                                                                  // Data
+                default: return;
+            }
+            byte p0 = p[3], p1 = p[4], count = p[5], index = p[6];
+            PendingSequence seq;
+            if (index == 0 || !pending.TryGetValue(port, out seq))
+            {
+                seq = new PendingSequence { nr = p0 };
+                pending[port] = seq;
+                if ((p1 & 0x80) == 0) replies.Add(Packet(5, 0x81, port, p0));                     // Start_Ok
+            }
+            else if ((p1 & 0x80) == 0) replies.Add(Packet(5, 0x83, port, index));                 // Data_Ack
+            for (int k = 0; k < count && 7 + 4 * k + 3 < PackageSize; k++)
+                seq.steps.Add(new[] { p[7 + 4 * k], p[8 + 4 * k], p[9 + 4 * k], p[10 + 4 * k] });
+            if ((p1 & 0x80) == 0) return;
+            pending.Remove(port);
+            byte[] answers = new byte[2 * seq.steps.Count];
+            List<byte[]> spyEvents = new List<byte[]>();
+            for (int k = 0; k < seq.steps.Count; k++)
+            {
+                byte[] s = seq.steps[k];
+                int bits = s[0] & 0x1F;
+                if (s[0] == 0x11 && (s[3] & 0x80) == 0) bits = 16;                                 // frame without vendor bit
+                if (bits != 16 && bits != 24) { answers[2 * k] = 3; continue; }
+                uint frame = bits == 16 ? (uint)((s[1] << 8) | s[2]) : (uint)((s[1] << 16) | (s[2] << 8) | s[3]);
+                byte value;
+                BusReply r = Bus(port).Send(bits, frame, out value);
+                Spy(port, bits == 16 ? (byte)5 : (byte)7, s[1], s[2], bits == 16 ? (byte)0 : s[3], (byte)bits, spyEvents);
+                answers[2 * k] = r == BusReply.Value ? (byte)2 : (r == BusReply.Collision ? (byte)4 : (byte)3);
+                answers[2 * k + 1] = value;
+                if (r != BusReply.None) Spy(port, r == BusReply.Value ? (byte)2 : (byte)4, value, 0, 0, 8, spyEvents);
+            }
+            replies.AddRange(spyEvents);
+            replies.Add(Packet(5, 0x84, port, seq.nr, 1, FreeBuffers));                             // Finish
+            replies.Add(Packet(5, Concat(new byte[] { 0x88, port, (byte)seq.steps.Count, 0, FreeBuffers, 0 }, answers))); // AnswerBlock
+        }
+
+        #endregion
+
+        #region UDP discovery and HTTP info
+
+        public string ExistLine()
+        {
+            string fw = ((VersionMajor & 0xFF) << 24 | (VersionMinor & 0xFF) << 16).ToString("X8");
+            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + SerialText + " 7F000001 "
+                + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
+        }
+
+        void UdpLoop()
+        {
+            while (running)
+            {
+                try
+                {
+                    IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] data = udp.Receive(ref from);
+                    string text = Encoding.UTF8.GetString(data).TrimEnd('\0');
+                    string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (words.Length >= 2 && string.Compare(words[1], "show", true) == 0)
+                    {
+                        byte[] answer = Encoding.UTF8.GetBytes(ExistLine());
+                        udp.Send(answer, answer.Length, from);
+                    }
+                    else if (words.Length >= 1 && string.Compare(words[words.Length > 1 ? 1 : 0], "ping", true) == 0)
+                    {
+                        byte[] answer = Encoding.UTF8.GetBytes(Title + " PingPong");
+                        udp.Send(answer, answer.Length, from);
+                    }
+                }
+                catch { if (!running) return; }
+            }
+        }
+
+        public string InfoJson()
+        {
+            return "{\"gtin\":\"" + Gtin + "\",\"serial\":\"" + SerialText + "\",\"title\":\"" + Title
+                + "\",\"deviceVersion\":\"" + VersionMajor + "." + VersionMinor + ".0\"}";
+        }
+
+        void HttpLoop()
+        {
+            while (running)
+            {
+                TcpClient c;
+                try { c = http.AcceptTcpClient(); } catch { return; }
+                Thread(() =>
+                {
+                    try
+                    {
+                        using (c)
+                        using (NetworkStream ns = c.GetStream())
+                        {
+                            StreamReader reader = new StreamReader(ns, Encoding.ASCII);
+                            string line = reader.ReadLine() ?? "";
+                            while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                            string[] parts = line.Split(' ');
+                            bool found = parts.Length > 1 && parts[0] == "GET" && parts[1] == "/api/bmsapi/application-controller/info";
+                            byte[] body = Encoding.UTF8.GetBytes(found ? InfoJson() : "");
+                            string head = "HTTP/1.1 " + (found ? "200 OK" : "404 Not Found") + "\r\nContent-Type: application/json\r\nContent-Length: "
+                                + body.Length + "\r\nConnection: close\r\n\r\n";
+                            byte[] h = Encoding.ASCII.GetBytes(head);
+                            ns.Write(h, 0, h.Length);
+                            ns.Write(body, 0, body.Length);
+                        }
+                    }
+                    catch { }
+                }, "http-client");
+            }
+        }
+
+        #endregion
+    }
+}

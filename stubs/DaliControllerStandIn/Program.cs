@@ -1,0 +1,74 @@
+// Stands in for: a LAN DALI controller (one unit with its DALI buses) on 127.0.0.1, for running
+// the program's controller jobs without the device. Start: mono DaliControllerStandIn.exe [options]
+//   --tcp-port N     adapter packets (default 27005; units found by HTTP are reached on 27015)
+//   --udp-port N     text discovery "Show"/"Exist" (default 3416; -1 = off)
+//   --http-port N    GET /api/bmsapi/application-controller/info (default 80; -1 = off)
+//   --gtin G         one of the GTINs the program accepts (default 4008321710871)
+//   --serial HEX     16 hex digits (default random)   --title T   (default StandIn)
+//   --version M.m    firmware version (default 3.12)  --features HEX  feature word (default 0)
+//   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
+//                    g = control gear (DT6), c = colour control gear (DT8, Tc), iN = input device with
+//                    N instances; @n = short address n (else none)
+// Port 0 picks a free port; the chosen ports are printed.
+using System;
+
+namespace DaliControllerStandIn
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            ControllerStandIn c = new ControllerStandIn { Log = Console.Out };
+            string devices = "0:g@0,g,c,i2,i3@1";
+            try
+            {
+                for (int k = 0; k + 1 < args.Length; k += 2)
+                {
+                    string v = args[k + 1];
+                    switch (args[k])
+                    {
+                        case "--tcp-port": c.TcpPort = int.Parse(v); break;
+                        case "--udp-port": c.UdpPort = int.Parse(v); break;
+                        case "--http-port": c.HttpPort = int.Parse(v); break;
+                        case "--gtin": c.Gtin = v; break;
+                        case "--serial": c.Serial = Convert.ToUInt64(v, 16); break;
+                        case "--title": c.Title = v; break;
+                        case "--version": { string[] p = v.Split('.'); c.VersionMajor = int.Parse(p[0]); c.VersionMinor = int.Parse(p[1]); } break;
+                        case "--features": c.Features = Convert.ToUInt64(v, 16); break;
+                        case "--devices": devices = v; break;
+                        default: throw new ArgumentException("unknown option " + args[k]);
+                    }
+                }
+                AddDevices(c, devices);
+                c.Start();
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex.Message);
+                return 1;
+            }
+            Console.WriteLine("Stand-in controller running; Ctrl+C ends it.");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            return 0;
+        }
+
+        /// <summary>Fills the buses from a device set such as "0:g@0,g,c,i2;1:g".</summary>
+        public static void AddDevices(ControllerStandIn c, string spec)
+        {
+            foreach (string portSpec in spec.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] pd = portSpec.Split(':');
+                DaliBus bus = c.Bus(int.Parse(pd[0]));
+                foreach (string d in pd[1].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] ka = d.Split('@');
+                    int address = ka.Length > 1 ? int.Parse(ka[1]) : BusDevice.Mask;
+                    if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
+                    else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
+                    else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))));
+                    else throw new ArgumentException("unknown device " + d);
+                }
+            }
+        }
+    }
+}
