@@ -137,12 +137,6 @@ namespace Common
                 // message.
                 case TypeReply.Nothing:
                     break;
-                case TypeReply.Store:
-                    break;
-                case TypeReply.Ignore:
-                    break;
-                case TypeReply.StoreLow:
-                    break;
                 case TypeReply.Invalid:
                     this.validState = TypeValidState.Invalid;
                     this.wert = 0;

@@ -184,7 +184,7 @@ namespace Common
         /// First half of a two-reply read. It returns false only when a value byte was taken;
         /// Invalid and unhandled reply types return true.
         /// </summary>
-        public bool ClearSetReplayHigh(TypeReply replyType, byte replyValue, bool changeMessage)
+        public bool ClearSetReplayHigh(TypeReply replyType, byte replyValue, bool parCheckRange)
         {
             bool handled = true;
 
@@ -199,7 +199,7 @@ namespace Common
                     // The reply goes into the high byte and the low byte is zero, e.g. 0x12 gives
                     // 0x1200.
                     this.wert = (UInt16)(replyValue << 8);
-                    if (changeMessage)
+                    if (parCheckRange)
                     {
                         SendChangeMessage();
                     }
@@ -209,7 +209,7 @@ namespace Common
                 case TypeReply.Invalid:
                     this.validState = TypeValidState.Invalid;
                     this.wert = 0;
-                    if (changeMessage)
+                    if (parCheckRange)
                     {
                         SendChangeMessage();
                     }
