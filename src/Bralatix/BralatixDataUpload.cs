@@ -917,7 +917,7 @@ namespace Bralatix
             parOutput.Xml.WriteAttributeString("Version", "1");
             parOutput.Xml.WriteAttributeString("Name", "NoName");
             parOutput.Xml.WriteAttributeString("Date", DateTime.Now.ToString());
-            parOutput.Xml.WriteAttributeString("Creator", Version.GetApplicationName() + " v" + Version.GetProgVersion(true, true));
+            parOutput.Xml.WriteAttributeString("Creator", Common.Version.GetApplicationName() + " v" + Common.Version.GetProgVersion(true, true));
             parOutput.Xml.WriteAttributeString("Computer", Environment.MachineName.ToString());
             parOutput.Xml.WriteAttributeString("User", Environment.UserName.ToString());
             parOutput.Xml.WriteAttributeString("Domain", Environment.UserDomainName.ToString());

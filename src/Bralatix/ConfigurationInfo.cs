@@ -266,7 +266,7 @@ namespace Bralatix
             domain.ValidText = Environment.UserDomainName;          
 
             // Creator
-            creator.ValidText = Version.GetApplicationName() + " v" + Version.GetProgVersion(true, true);
+            creator.ValidText = Common.Version.GetApplicationName() + " v" + Common.Version.GetProgVersion(true, true);
 
             // Only the file name part is stored; the directory is dropped.
             fullFileName.ValidText = Path.GetFileName(parFullFileName);

@@ -83,6 +83,17 @@ namespace Common
             SetValidColour = source as ValidColour;
         }
 
+        /// <summary>
+        /// Colour temperature in mired (ColourMode 1).
+        /// </summary>
+        public void SetMired(UInt16 parMired)
+        {
+            colourMode = 1;
+            mired.ValidWert = parMired;
+            validState = TypeValidState.Valid;
+            SendChangeMessage();
+        }
+
         public void SetRgb(byte r, byte g, byte b)
         {
             colourMode = 3;
