@@ -25,7 +25,7 @@ namespace Common {
         /// True if any required flag is held, not all of them. AccessRight.none always gives false.
         /// </summary>
         public static bool CheckAccess(AccessRight parAccessNeeded) {
-            if ((access & parAccessNeeded) != AccessRight.none) {
+            if ((access & parAccessNeeded) != AccessRight.None) {
                 return true;
             }
             return false;
