@@ -6,6 +6,7 @@ using System.IO;
 using System.Xml;
 using XmlWriter = Common.XmlWriter;
 using XmlReader = Common.XmlReader;
+using Adapter = DaliCommunication.Adapter;
 
 namespace Bralatix
 {

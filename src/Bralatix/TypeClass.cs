@@ -563,5 +563,29 @@ namespace Bralatix
         // 27.04.2012 gesetzt um Komparte auf ListNr eine Endlesskommando zu erzeugen
         ReStartEventListNr = 100002,
     }
+    /// <summary>
+    /// Section type byte of the container sections, the same numbers as BralatixConst.HeaderType_*.
+    /// </summary>
+    public enum BralatixType : byte
+    {
+        EventUdp = BralatixConst.HeaderType_UdpMessage,
+        UdpXmlDescription = BralatixConst.HeaderType_UdpXmlDescription,
+        UdpReceive = BralatixConst.HeaderType_UdpReceive,
+        UdpSend = BralatixConst.HeaderType_UdpSend,
+        KnxReceive = BralatixConst.HeaderType_KnxReceive,
+        ConstDataContainer = BralatixConst.HeaderType_ConstData,
+        UdpXmlUnitDescription = BralatixConst.HeaderType_UdpXmlGearDescription,
+        LightControllListCotainer = BralatixConst.HeaderType_LightControlList,
+    }
+
+    /// <summary>
+    /// First byte of a binary block: the GUID section type, and the configuration command that
+    /// writes one persistent variable.
+    /// </summary>
+    public enum TypeBinarGroup : byte
+    {
+        Guid = BralatixConst.HeaderType_Guid,
+        PersistentValue = (byte)DaliCommunication.TypeConfigurationCommand.PersistentVariable,
+    }
     #endregion // Enum
 }

@@ -1,0 +1,9 @@
+namespace Bralatix
+{
+    public partial class Interpreter
+    {
+        private void FillCmdList()
+        {
+        }
+    }
+}
