@@ -137,7 +137,9 @@ namespace Bralatix
 
         private void AddCompilerCommands()
         {
-
+            // Commands of the interpreter's command tree that the keyword list below does not
+            // name.
+            Add(BRALATIX_Type.Keyword, BRALATIX_ID.Cmd_NoOperation,                        "nooperation", true);
         }
 
         private void AddSyntaxList()

@@ -708,7 +708,7 @@ namespace DaliApplication
                                             break;
                                     }
 
-                                    bralatixData.AddBralatixSourceLine(tab, "ReadSignalValue( " + settingVariableName + "[1] )");
+                                    bralatixData.AddBralatixSourceLine(tab, "ReadSignalEvent( " + settingVariableName + "[1] )");
                                     // The jump label is written at column 0. While element 0 of
                                     // the settings array reads 3 the button step repeats, so speed
                                     // keeps changing as long as the press lasts.

@@ -214,7 +214,7 @@ namespace DaliApplication
                 for (byte a = 0; a < 32; a++)
                 {
                     if ((relayMask & (uint)(1 << a)) != 0)
-                        bralatixData.AddBralatixSourceLine(tab, "EnableRelayEnergieSaver( " + (a+1).ToString() + ", " + "1" + " )");
+                        bralatixData.AddBralatixSourceLine(tab, "EnableRelayEnergySaver( " + (a+1).ToString() + ", " + "1" + " )");
                 }
                 bralatixData.AddBralatixSourceLine(tab, "Delay( 600 )");
                 bralatixData.AddBralatixSourceLine(tab, "//<-");
