@@ -4,7 +4,11 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 	using System.Drawing;
 	using System.Windows.Forms;
 
+	using Common;
+	using Common.Controls;
 
+	using ViewBoxes;
+	using ViewBoxes.Controls;
 
 	public class ActionMappingOutputControl: 
 		ViewBoxControl
