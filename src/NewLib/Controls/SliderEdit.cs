@@ -6,17 +6,12 @@ using System.Windows.Forms;
 namespace NewLib.Controls
 {
     /// <summary>
-    /// Carries a level change: the new value and the "don't change" state.
+    /// Carries a level change: the new value (sliderValue) and the "don't change" state.
     /// </summary>
-    public class SliderEditValueChangedEventArgs : EventArgs
+    public class SliderEditValueChangedEventArgs : SliderTuneableWhiteValueChangedEventArgs
     {
-        public double sliderValue;
-        public CheckState dontChange;
-
-        public SliderEditValueChangedEventArgs(double parValue, CheckState parDontChange)
+        public SliderEditValueChangedEventArgs(double parValue, CheckState parDontChange) : base(parValue, parDontChange)
         {
-            sliderValue = parValue;
-            dontChange = parDontChange;
         }
     }
 
