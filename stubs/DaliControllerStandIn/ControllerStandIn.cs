@@ -4,6 +4,7 @@
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
+// - REST over HTTPS/HTTP (ControllerStandIn.Rest.cs), virtual wiring JSON (ControllerStandIn.VirtualWiring.cs).
 // Behind it one simulated DALI bus per port (DaliBus.cs). Tests can run it in-process:
 // new ControllerStandIn { TcpPort = 0, ... }.Start(), read the chosen ports, Stop().
 using System;
@@ -16,7 +17,7 @@ using System.Threading;
 
 namespace DaliControllerStandIn
 {
-    public class ControllerStandIn
+    public partial class ControllerStandIn
     {
         public const int PackageSize = 100;
         public int TcpPort = 27005, UdpPort = 3416, HttpPort = 80;
@@ -93,6 +94,8 @@ namespace DaliControllerStandIn
                 HttpPort = ((IPEndPoint)http.LocalEndpoint).Port;
                 Thread(HttpLoop, "http");
             }
+            StartRest();
+            StartVirtualWiring();
             Say("TCP " + TcpPort + ", UDP " + UdpPort + ", HTTP " + HttpPort + ", serial " + SerialText + ", GTIN " + Gtin);
         }
 
@@ -104,6 +107,7 @@ namespace DaliControllerStandIn
             try { tcp?.Stop(); } catch { }
             try { http?.Stop(); } catch { }
             try { udp?.Close(); } catch { }
+            foreach (TcpListener l in restListeners) try { l.Stop(); } catch { }
             lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
         }
 

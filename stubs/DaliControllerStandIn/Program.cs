@@ -9,6 +9,11 @@
 //   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
 //                    g = control gear (DT6), c = colour control gear (DT8, Tc), iN = input device with
 //                    N instances; @n = short address n (else none)
+//   --rest-port N    REST for IoT units, HTTPS (self-made certificate) or HTTP on one port (default 27020)
+//   --https-port N   the same REST for calls that name no port (default 443; -1 = off)
+//   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
+//   --vw-port N --vw-tls-port N --vw-open-port N   virtual wiring JSON (defaults 27016, 27116, 27118; -1 = off)
+//   --vw-encrypted   info no longer says controlNoEncryption (the program then logs in and uses 27116)
 // Port 0 picks a free port; the chosen ports are printed.
 using System;
 
@@ -22,9 +27,9 @@ namespace DaliControllerStandIn
             string devices = "0:g@0,g,c,i2,i3@1";
             try
             {
-                for (int k = 0; k + 1 < args.Length; k += 2)
+                for (int k = 0; k < args.Length; k += 2)
                 {
-                    string v = args[k + 1];
+                    string v = k + 1 < args.Length ? args[k + 1] : "";
                     switch (args[k])
                     {
                         case "--tcp-port": c.TcpPort = int.Parse(v); break;
@@ -36,6 +41,14 @@ namespace DaliControllerStandIn
                         case "--version": { string[] p = v.Split('.'); c.VersionMajor = int.Parse(p[0]); c.VersionMinor = int.Parse(p[1]); } break;
                         case "--features": c.Features = Convert.ToUInt64(v, 16); break;
                         case "--devices": devices = v; break;
+                        case "--rest-port": c.RestPort = int.Parse(v); break;
+                        case "--https-port": c.HttpsPort = int.Parse(v); break;
+                        case "--user": c.UserName = v; break;
+                        case "--password": c.Password = v; break;
+                        case "--vw-port": c.VwPort = int.Parse(v); break;
+                        case "--vw-tls-port": c.VwTlsPort = int.Parse(v); break;
+                        case "--vw-open-port": c.VwOpenPort = int.Parse(v); break;
+                        case "--vw-encrypted": c.ControlNoEncryption = false; k--; break;
                         default: throw new ArgumentException("unknown option " + args[k]);
                     }
                 }
