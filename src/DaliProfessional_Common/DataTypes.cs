@@ -399,7 +399,9 @@ namespace Common
 		Crypt = 1,
 		Compress = 2,
 		DeleteExisting = 4,
-		ByteArray = 8
+		ByteArray = 8,
+		Encrypt = Crypt,
+		FastCompactedDecrypt = ByteArray | Crypt | Compress
 	}
 }
 
