@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DaliCommunication;
 using Common;
 using Common.Controls;
+using RadioButton = System.Windows.Forms.RadioButton;
 using DaliCommunication.Controls;
 
 namespace DaliControlGear

@@ -1,5 +1,6 @@
 using Common;
 using Common.Controls;
+using RadioButton = System.Windows.Forms.RadioButton;
 using DaliCommunication;
 using DaliControlDevice;
 using DaliInputDevice;

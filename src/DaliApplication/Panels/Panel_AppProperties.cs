@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Controls;
+using RadioButton = System.Windows.Forms.RadioButton;
 using DaliCommunication;
 using DaliControlGear;
 using WeifenLuo.WinFormsUI.Docking;

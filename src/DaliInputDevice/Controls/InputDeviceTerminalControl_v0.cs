@@ -8,6 +8,7 @@ using DaliCommunication;
 using DaliCommunication.Controls;
 using Common;
 using Common.Controls;
+using RadioButton = System.Windows.Forms.RadioButton;
 
 using System.IO.Compression;
 
