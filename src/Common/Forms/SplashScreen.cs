@@ -24,6 +24,14 @@ public static class SplashScreen
     /// <summary>
     /// show the splash screen
     /// </summary>
+    public static void ShowSplashScreen(string parLabel)
+    {
+        ShowSplashScreen("", parLabel, null);
+    }
+
+    /// <summary>
+    /// show the splash screen
+    /// </summary>
     public static void ShowSplashScreen(string parLabel, System.Drawing.Icon parIcon)
     {
         ShowSplashScreen("", parLabel, parIcon);
