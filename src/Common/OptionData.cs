@@ -12,6 +12,8 @@ namespace Common
 	{
 		private static DataItemDiscriptorList dataItemList;
 
+		public ValidBool sendCommandsAllowed;
+		public ValidBool sendConfigurationCommandsAllowed;
 		public ValidUInt32 userFeatureLevel;
 		public ValidUInt32 userAccessRight;
 		public ValidByte backgroundLight;
@@ -40,8 +42,8 @@ namespace Common
 			xmlName = Const.XML_OptionData;
 			name = Const.Name_OptionData;
 
-			AddBool(OptionID.SendCommandsAllowed, true);
-			AddBool(OptionID.SendConfigurationCommandsAllowed, true);
+			sendCommandsAllowed = AddBool(OptionID.SendCommandsAllowed, true);
+			sendConfigurationCommandsAllowed = AddBool(OptionID.SendConfigurationCommandsAllowed, true);
 			AddBool(OptionID.ChangeShortAddressAllowed, true);
 			AddBool(OptionID.ChangeRandomwAddressAllowed, true);
 			AddBool(OptionID.ScanConfigurationProperties, true);
@@ -162,6 +164,14 @@ namespace Common
 		{
 			ValidUInt32 v = GetParameterByName(parName) as ValidUInt32;
 			return v != null ? v.Wert : 0;
+		}
+
+		/// <summary>
+		/// The option set sends no more change messages (its unit is closed).
+		/// </summary>
+		public void Terminate()
+		{
+			supressChangeMessages++;
 		}
 
 		public void SetXmlItemList(StringContainer parList)

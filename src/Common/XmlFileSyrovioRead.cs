@@ -87,6 +87,11 @@ namespace Common
 
 		public bool ReadMemoryStream( MemoryStream parStream )
 		{
+			return ReadStream(parStream);
+		}
+
+		public bool ReadStream( Stream parStream )
+		{
 			XmlReader reader = NewReader();
 			try
 			{
