@@ -1438,7 +1438,7 @@ namespace DaliApplication
 
                 case "goToColour":
                     {
-                        ColorUtil.LongColorNumberToRgb(this.rgb.Wert, out rgbR, out rgbG, out rgbB); // color
+                        ColorUtil.LongColorNumberToRgb(this.rgb.Wert, ref rgbR, ref rgbG, ref rgbB); // color
 
                         // für goosebumps den pir nicht triggern
                         bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListSetRgb( " + controlListName + "[], " + rgbR.ToString() + ", " + rgbG.ToString() + ", " + rgbB.ToString() + ", " + fadeTime.ToString() + " )");
@@ -1448,7 +1448,7 @@ namespace DaliApplication
 
                 case "goToColourAndLevel":
                     {
-                        ColorUtil.LongColorNumberToRgb(this.rgb.Wert, out rgbR, out rgbG, out rgbB); // color
+                        ColorUtil.LongColorNumberToRgb(this.rgb.Wert, ref rgbR, ref rgbG, ref rgbB); // color
                         // The colour goes through the per-action global parameter array, because
                         // this SetRgb call takes an array plus a trailing 1 rather than three
                         // separate values.

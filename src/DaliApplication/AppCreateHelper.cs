@@ -24,7 +24,7 @@ namespace DaliApplication
 		/// <summary>Initialisierung der Attribute.</summary>
 		/// <param name="parApplication">Application.</param>
 		/// <param name="parText">Generierter Text im Bearbeitungsblatt.</param>
-		public AppCreateHelper(AppApplication parApplication, string parText)
+		public AppCreateHelper(AppApplication parApplication, string parText = null)
         {
 			this.application = parApplication;
 			this.text = parText;
