@@ -201,6 +201,13 @@ namespace DaliCommunication
         Signal = 3,
         Command = 4,
         AutoLight = 5,
+        // Other names the callers use for the same levels
+        High = SuperFast, high = SuperFast, highPriority = SuperFast, PriorityHigh = SuperFast, immediately = SuperFast, PriSystem = SuperFast,
+        Scan = Sequence, Address = Sequence,
+        Priority2 = Light, Event_2 = Light, Priority_TriggeredByUser = Light,
+        Priority3 = Signal, Level3_Command = Signal, LedSongle = Signal,
+        Priority4 = Command, Priority_4 = Command, _4 = Command, Level4 = Command, priority4 = Command, Middle = Command, middle = Command, Medium = Command, Normal = Command, PriorityDefault = Command, Change = Command, Config = Command, TwoSend = Command,
+        priority5 = AutoLight, Low = AutoLight, low = AutoLight, PriorityLow = AutoLight,
     }
 
     public enum TypeValueFormat

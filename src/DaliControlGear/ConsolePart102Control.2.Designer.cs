@@ -292,7 +292,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_2.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank1_LampType_2.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_LampType_2.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank1_LampType_2.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_2.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_LampType_2.IgnoreInvalidValues = false;
             this.byteControl_Bank1_LampType_2.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank1_LampType_2.InputMask = false;
@@ -301,9 +301,9 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_2.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank1_LampType_2.Location = new System.Drawing.Point(152, 256);
             this.byteControl_Bank1_LampType_2.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank1_LampType_2.MaxWert = ((uint)(255u));
+            this.byteControl_Bank1_LampType_2.MaxWert = ((byte)(255));
             this.byteControl_Bank1_LampType_2.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank1_LampType_2.MinWert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_2.MinWert = ((byte)(0));
             this.byteControl_Bank1_LampType_2.Name = "byteControl_Bank1_LampType_2";
             this.byteControl_Bank1_LampType_2.ReadOnly = false;
             this.byteControl_Bank1_LampType_2.ShowDisableForMask = false;
@@ -314,7 +314,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_2.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_LampType_2.Valid = false;
             this.byteControl_Bank1_LampType_2.ValidEnable = false;
-            this.byteControl_Bank1_LampType_2.Wert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_2.Wert = ((byte)(0));
             // 
             // btn_Bank1_LampType_1
             // 
@@ -341,7 +341,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_1.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank1_LampType_1.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_LampType_1.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank1_LampType_1.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_1.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_LampType_1.IgnoreInvalidValues = false;
             this.byteControl_Bank1_LampType_1.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank1_LampType_1.InputMask = false;
@@ -350,9 +350,9 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_1.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank1_LampType_1.Location = new System.Drawing.Point(152, 228);
             this.byteControl_Bank1_LampType_1.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank1_LampType_1.MaxWert = ((uint)(255u));
+            this.byteControl_Bank1_LampType_1.MaxWert = ((byte)(255));
             this.byteControl_Bank1_LampType_1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank1_LampType_1.MinWert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_1.MinWert = ((byte)(0));
             this.byteControl_Bank1_LampType_1.Name = "byteControl_Bank1_LampType_1";
             this.byteControl_Bank1_LampType_1.ReadOnly = false;
             this.byteControl_Bank1_LampType_1.ShowDisableForMask = false;
@@ -363,7 +363,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LampType_1.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_LampType_1.Valid = false;
             this.byteControl_Bank1_LampType_1.ValidEnable = false;
-            this.byteControl_Bank1_LampType_1.Wert = ((uint)(0u));
+            this.byteControl_Bank1_LampType_1.Wert = ((byte)(0));
             // 
             // label75
             // 
@@ -380,7 +380,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_DeviceNumber.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank1_DeviceNumber.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_DeviceNumber.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank1_DeviceNumber.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank1_DeviceNumber.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_DeviceNumber.IgnoreInvalidValues = false;
             this.byteControl_Bank1_DeviceNumber.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank1_DeviceNumber.InputMask = false;
@@ -389,9 +389,9 @@ namespace DaliControlGear
             this.byteControl_Bank1_DeviceNumber.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank1_DeviceNumber.Location = new System.Drawing.Point(152, 200);
             this.byteControl_Bank1_DeviceNumber.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank1_DeviceNumber.MaxWert = ((uint)(16u));
+            this.byteControl_Bank1_DeviceNumber.MaxWert = ((byte)(16));
             this.byteControl_Bank1_DeviceNumber.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank1_DeviceNumber.MinWert = ((uint)(0u));
+            this.byteControl_Bank1_DeviceNumber.MinWert = ((byte)(0));
             this.byteControl_Bank1_DeviceNumber.Name = "byteControl_Bank1_DeviceNumber";
             this.byteControl_Bank1_DeviceNumber.ReadOnly = false;
             this.byteControl_Bank1_DeviceNumber.ShowDisableForMask = false;
@@ -402,7 +402,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_DeviceNumber.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_DeviceNumber.Valid = false;
             this.byteControl_Bank1_DeviceNumber.ValidEnable = false;
-            this.byteControl_Bank1_DeviceNumber.Wert = ((uint)(0u));
+            this.byteControl_Bank1_DeviceNumber.Wert = ((byte)(0));
             // 
             // btn_Bank1_Subsystem
             // 
@@ -429,7 +429,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_Subsystem.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank1_Subsystem.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_Subsystem.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank1_Subsystem.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank1_Subsystem.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_Subsystem.IgnoreInvalidValues = false;
             this.byteControl_Bank1_Subsystem.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank1_Subsystem.InputMask = false;
@@ -438,9 +438,9 @@ namespace DaliControlGear
             this.byteControl_Bank1_Subsystem.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank1_Subsystem.Location = new System.Drawing.Point(152, 172);
             this.byteControl_Bank1_Subsystem.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank1_Subsystem.MaxWert = ((uint)(16u));
+            this.byteControl_Bank1_Subsystem.MaxWert = ((byte)(16));
             this.byteControl_Bank1_Subsystem.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank1_Subsystem.MinWert = ((uint)(0u));
+            this.byteControl_Bank1_Subsystem.MinWert = ((byte)(0));
             this.byteControl_Bank1_Subsystem.Name = "byteControl_Bank1_Subsystem";
             this.byteControl_Bank1_Subsystem.ReadOnly = false;
             this.byteControl_Bank1_Subsystem.ShowDisableForMask = false;
@@ -451,7 +451,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_Subsystem.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_Subsystem.Valid = false;
             this.byteControl_Bank1_Subsystem.ValidEnable = false;
-            this.byteControl_Bank1_Subsystem.Wert = ((uint)(0u));
+            this.byteControl_Bank1_Subsystem.Wert = ((byte)(0));
             // 
             // btn_bank1_LockByte
             // 
@@ -567,7 +567,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LockByte.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank1_LockByte.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_LockByte.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank1_LockByte.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank1_LockByte.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_LockByte.IgnoreInvalidValues = false;
             this.byteControl_Bank1_LockByte.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank1_LockByte.InputMask = false;
@@ -576,9 +576,9 @@ namespace DaliControlGear
             this.byteControl_Bank1_LockByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank1_LockByte.Location = new System.Drawing.Point(152, 76);
             this.byteControl_Bank1_LockByte.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank1_LockByte.MaxWert = ((uint)(255u));
+            this.byteControl_Bank1_LockByte.MaxWert = ((byte)(255));
             this.byteControl_Bank1_LockByte.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank1_LockByte.MinWert = ((uint)(0u));
+            this.byteControl_Bank1_LockByte.MinWert = ((byte)(0));
             this.byteControl_Bank1_LockByte.Name = "byteControl_Bank1_LockByte";
             this.byteControl_Bank1_LockByte.ReadOnly = false;
             this.byteControl_Bank1_LockByte.ShowDisableForMask = false;
@@ -589,7 +589,7 @@ namespace DaliControlGear
             this.byteControl_Bank1_LockByte.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_LockByte.Valid = false;
             this.byteControl_Bank1_LockByte.ValidEnable = false;
-            this.byteControl_Bank1_LockByte.Wert = ((uint)(0u));
+            this.byteControl_Bank1_LockByte.Wert = ((byte)(0));
             // 
             // label_Bank1_ChecksumSoll
             // 
@@ -683,7 +683,7 @@ namespace DaliControlGear
             this.byteControl_BunkNumber.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_BunkNumber.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_BunkNumber.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_BunkNumber.DefaultWert = ((uint)(2u));
+            this.byteControl_BunkNumber.DefaultWert = ((byte)(2));
             this.byteControl_BunkNumber.IgnoreInvalidValues = false;
             this.byteControl_BunkNumber.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_BunkNumber.InputMask = false;
@@ -692,9 +692,9 @@ namespace DaliControlGear
             this.byteControl_BunkNumber.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_BunkNumber.Location = new System.Drawing.Point(152, 20);
             this.byteControl_BunkNumber.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_BunkNumber.MaxWert = ((uint)(255u));
+            this.byteControl_BunkNumber.MaxWert = ((byte)(255));
             this.byteControl_BunkNumber.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_BunkNumber.MinWert = ((uint)(0u));
+            this.byteControl_BunkNumber.MinWert = ((byte)(0));
             this.byteControl_BunkNumber.Name = "byteControl_BunkNumber";
             this.byteControl_BunkNumber.ReadOnly = false;
             this.byteControl_BunkNumber.ShowDisableForMask = false;
@@ -705,7 +705,7 @@ namespace DaliControlGear
             this.byteControl_BunkNumber.TextBackColor = System.Drawing.Color.White;
             this.byteControl_BunkNumber.Valid = false;
             this.byteControl_BunkNumber.ValidEnable = false;
-            this.byteControl_BunkNumber.Wert = ((uint)(0u));
+            this.byteControl_BunkNumber.Wert = ((byte)(0));
             // 
             // btn_bank2_LockByte
             // 
@@ -762,7 +762,7 @@ namespace DaliControlGear
             this.byteControl_Bank2_LockByte.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_LockByte.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_LockByte.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_LockByte.DefaultWert = ((uint)(0u));
+            this.byteControl_Bank2_LockByte.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_LockByte.IgnoreInvalidValues = false;
             this.byteControl_Bank2_LockByte.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_LockByte.InputMask = false;
@@ -771,9 +771,9 @@ namespace DaliControlGear
             this.byteControl_Bank2_LockByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_LockByte.Location = new System.Drawing.Point(152, 108);
             this.byteControl_Bank2_LockByte.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_LockByte.MaxWert = ((uint)(255u));
+            this.byteControl_Bank2_LockByte.MaxWert = ((byte)(255));
             this.byteControl_Bank2_LockByte.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_LockByte.MinWert = ((uint)(0u));
+            this.byteControl_Bank2_LockByte.MinWert = ((byte)(0));
             this.byteControl_Bank2_LockByte.Name = "byteControl_Bank2_LockByte";
             this.byteControl_Bank2_LockByte.ReadOnly = false;
             this.byteControl_Bank2_LockByte.ShowDisableForMask = false;
@@ -784,7 +784,7 @@ namespace DaliControlGear
             this.byteControl_Bank2_LockByte.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_LockByte.Valid = false;
             this.byteControl_Bank2_LockByte.ValidEnable = false;
-            this.byteControl_Bank2_LockByte.Wert = ((uint)(0u));
+            this.byteControl_Bank2_LockByte.Wert = ((byte)(0));
             // 
             // label_Bank2_ChecksumSoll
             // 

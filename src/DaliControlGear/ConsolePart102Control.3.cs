@@ -307,7 +307,7 @@ namespace DaliControlGear
             this.byteControl_Group8_15.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Group8_15.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Group8_15.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Group8_15.DefaultWert = ((uint)(0u));
+            this.byteControl_Group8_15.DefaultWert = ((byte)(0));
             this.byteControl_Group8_15.IgnoreInvalidValues = false;
             this.byteControl_Group8_15.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Group8_15.InputMask = false;
@@ -316,9 +316,9 @@ namespace DaliControlGear
             this.byteControl_Group8_15.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Group8_15.Location = new System.Drawing.Point(116, 124);
             this.byteControl_Group8_15.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Group8_15.MaxWert = ((uint)(255u));
+            this.byteControl_Group8_15.MaxWert = ((byte)(255));
             this.byteControl_Group8_15.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Group8_15.MinWert = ((uint)(0u));
+            this.byteControl_Group8_15.MinWert = ((byte)(0));
             this.byteControl_Group8_15.Name = "byteControl_Group8_15";
             this.byteControl_Group8_15.ReadOnly = false;
             this.byteControl_Group8_15.ShowDisableForMask = false;
@@ -329,7 +329,7 @@ namespace DaliControlGear
             this.byteControl_Group8_15.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Group8_15.Valid = false;
             this.byteControl_Group8_15.ValidEnable = false;
-            this.byteControl_Group8_15.Wert = ((uint)(0u));
+            this.byteControl_Group8_15.Wert = ((byte)(0));
             //
             // btn_StoreGroup8_15
             //
@@ -362,7 +362,7 @@ namespace DaliControlGear
             this.byteControl_Group0_7.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Group0_7.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Group0_7.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Group0_7.DefaultWert = ((uint)(0u));
+            this.byteControl_Group0_7.DefaultWert = ((byte)(0));
             this.byteControl_Group0_7.IgnoreInvalidValues = false;
             this.byteControl_Group0_7.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Group0_7.InputMask = false;
@@ -371,9 +371,9 @@ namespace DaliControlGear
             this.byteControl_Group0_7.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Group0_7.Location = new System.Drawing.Point(116, 96);
             this.byteControl_Group0_7.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Group0_7.MaxWert = ((uint)(255u));
+            this.byteControl_Group0_7.MaxWert = ((byte)(255));
             this.byteControl_Group0_7.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Group0_7.MinWert = ((uint)(0u));
+            this.byteControl_Group0_7.MinWert = ((byte)(0));
             this.byteControl_Group0_7.Name = "byteControl_Group0_7";
             this.byteControl_Group0_7.ReadOnly = false;
             this.byteControl_Group0_7.ShowDisableForMask = false;
@@ -384,7 +384,7 @@ namespace DaliControlGear
             this.byteControl_Group0_7.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Group0_7.Valid = false;
             this.byteControl_Group0_7.ValidEnable = false;
-            this.byteControl_Group0_7.Wert = ((uint)(0u));
+            this.byteControl_Group0_7.Wert = ((byte)(0));
             //
             // btn_StoreGroup0_7
             //
@@ -501,7 +501,7 @@ namespace DaliControlGear
             this.byteControl_ShortAddress.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_ShortAddress.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_ShortAddress.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_ShortAddress.DefaultWert = ((uint)(0u));
+            this.byteControl_ShortAddress.DefaultWert = ((byte)(0));
             this.byteControl_ShortAddress.IgnoreInvalidValues = false;
             this.byteControl_ShortAddress.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinaryAddress;
             this.byteControl_ShortAddress.InputMask = true;
@@ -510,9 +510,9 @@ namespace DaliControlGear
             this.byteControl_ShortAddress.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_ShortAddress.Location = new System.Drawing.Point(124, 24);
             this.byteControl_ShortAddress.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_ShortAddress.MaxWert = ((uint)(255u));
+            this.byteControl_ShortAddress.MaxWert = ((byte)(255));
             this.byteControl_ShortAddress.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_ShortAddress.MinWert = ((uint)(0u));
+            this.byteControl_ShortAddress.MinWert = ((byte)(0));
             this.byteControl_ShortAddress.Name = "byteControl_ShortAddress";
             this.byteControl_ShortAddress.ReadOnly = false;
             this.byteControl_ShortAddress.ShowDisableForMask = false;
@@ -523,7 +523,7 @@ namespace DaliControlGear
             this.byteControl_ShortAddress.TextBackColor = System.Drawing.Color.White;
             this.byteControl_ShortAddress.Valid = false;
             this.byteControl_ShortAddress.ValidEnable = false;
-            this.byteControl_ShortAddress.Wert = ((uint)(1u));
+            this.byteControl_ShortAddress.Wert = ((byte)(1));
             //
             // btn_StoreShortAddress
             //
@@ -591,7 +591,7 @@ namespace DaliControlGear
             this.byteControl_FailureLevel.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_FailureLevel.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_FailureLevel.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_FailureLevel.DefaultWert = ((uint)(0u));
+            this.byteControl_FailureLevel.DefaultWert = ((byte)(0));
             this.byteControl_FailureLevel.IgnoreInvalidValues = false;
             this.byteControl_FailureLevel.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexPercent;
             this.byteControl_FailureLevel.InputMask = true;
@@ -600,9 +600,9 @@ namespace DaliControlGear
             this.byteControl_FailureLevel.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_FailureLevel.Location = new System.Drawing.Point(124, 48);
             this.byteControl_FailureLevel.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_FailureLevel.MaxWert = ((uint)(255u));
+            this.byteControl_FailureLevel.MaxWert = ((byte)(255));
             this.byteControl_FailureLevel.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_FailureLevel.MinWert = ((uint)(0u));
+            this.byteControl_FailureLevel.MinWert = ((byte)(0));
             this.byteControl_FailureLevel.Name = "byteControl_FailureLevel";
             this.byteControl_FailureLevel.ReadOnly = false;
             this.byteControl_FailureLevel.ShowDisableForMask = false;
@@ -613,14 +613,14 @@ namespace DaliControlGear
             this.byteControl_FailureLevel.TextBackColor = System.Drawing.Color.White;
             this.byteControl_FailureLevel.Valid = false;
             this.byteControl_FailureLevel.ValidEnable = false;
-            this.byteControl_FailureLevel.Wert = ((uint)(0u));
+            this.byteControl_FailureLevel.Wert = ((byte)(0));
             //
             // byteControl_PowerOnLevel
             //
             this.byteControl_PowerOnLevel.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_PowerOnLevel.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_PowerOnLevel.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_PowerOnLevel.DefaultWert = ((uint)(0u));
+            this.byteControl_PowerOnLevel.DefaultWert = ((byte)(0));
             this.byteControl_PowerOnLevel.IgnoreInvalidValues = false;
             this.byteControl_PowerOnLevel.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexPercent;
             this.byteControl_PowerOnLevel.InputMask = true;
@@ -629,9 +629,9 @@ namespace DaliControlGear
             this.byteControl_PowerOnLevel.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_PowerOnLevel.Location = new System.Drawing.Point(124, 20);
             this.byteControl_PowerOnLevel.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_PowerOnLevel.MaxWert = ((uint)(255u));
+            this.byteControl_PowerOnLevel.MaxWert = ((byte)(255));
             this.byteControl_PowerOnLevel.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_PowerOnLevel.MinWert = ((uint)(0u));
+            this.byteControl_PowerOnLevel.MinWert = ((byte)(0));
             this.byteControl_PowerOnLevel.Name = "byteControl_PowerOnLevel";
             this.byteControl_PowerOnLevel.ReadOnly = false;
             this.byteControl_PowerOnLevel.ShowDisableForMask = false;
@@ -642,7 +642,7 @@ namespace DaliControlGear
             this.byteControl_PowerOnLevel.TextBackColor = System.Drawing.Color.White;
             this.byteControl_PowerOnLevel.Valid = false;
             this.byteControl_PowerOnLevel.ValidEnable = false;
-            this.byteControl_PowerOnLevel.Wert = ((uint)(0u));
+            this.byteControl_PowerOnLevel.Wert = ((byte)(0));
             //
             // btn_StoreFailureLevel
             //
@@ -909,7 +909,7 @@ namespace DaliControlGear
             this.byteControl_RandomAddL.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_RandomAddL.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_RandomAddL.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_RandomAddL.DefaultWert = ((uint)(0u));
+            this.byteControl_RandomAddL.DefaultWert = ((byte)(0));
             this.byteControl_RandomAddL.IgnoreInvalidValues = false;
             this.byteControl_RandomAddL.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_RandomAddL.InputMask = false;
@@ -918,9 +918,9 @@ namespace DaliControlGear
             this.byteControl_RandomAddL.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_RandomAddL.Location = new System.Drawing.Point(152, 156);
             this.byteControl_RandomAddL.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_RandomAddL.MaxWert = ((uint)(255u));
+            this.byteControl_RandomAddL.MaxWert = ((byte)(255));
             this.byteControl_RandomAddL.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_RandomAddL.MinWert = ((uint)(0u));
+            this.byteControl_RandomAddL.MinWert = ((byte)(0));
             this.byteControl_RandomAddL.Name = "byteControl_RandomAddL";
             this.byteControl_RandomAddL.ReadOnly = true;
             this.byteControl_RandomAddL.ShowDisableForMask = false;
@@ -931,14 +931,14 @@ namespace DaliControlGear
             this.byteControl_RandomAddL.TextBackColor = System.Drawing.Color.White;
             this.byteControl_RandomAddL.Valid = false;
             this.byteControl_RandomAddL.ValidEnable = false;
-            this.byteControl_RandomAddL.Wert = ((uint)(0u));
+            this.byteControl_RandomAddL.Wert = ((byte)(0));
             //
             // byteControl_RandomAddM
             //
             this.byteControl_RandomAddM.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_RandomAddM.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_RandomAddM.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_RandomAddM.DefaultWert = ((uint)(0u));
+            this.byteControl_RandomAddM.DefaultWert = ((byte)(0));
             this.byteControl_RandomAddM.IgnoreInvalidValues = false;
             this.byteControl_RandomAddM.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_RandomAddM.InputMask = false;
@@ -947,9 +947,9 @@ namespace DaliControlGear
             this.byteControl_RandomAddM.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_RandomAddM.Location = new System.Drawing.Point(152, 128);
             this.byteControl_RandomAddM.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_RandomAddM.MaxWert = ((uint)(255u));
+            this.byteControl_RandomAddM.MaxWert = ((byte)(255));
             this.byteControl_RandomAddM.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_RandomAddM.MinWert = ((uint)(0u));
+            this.byteControl_RandomAddM.MinWert = ((byte)(0));
             this.byteControl_RandomAddM.Name = "byteControl_RandomAddM";
             this.byteControl_RandomAddM.ReadOnly = true;
             this.byteControl_RandomAddM.ShowDisableForMask = false;
@@ -960,14 +960,14 @@ namespace DaliControlGear
             this.byteControl_RandomAddM.TextBackColor = System.Drawing.Color.White;
             this.byteControl_RandomAddM.Valid = false;
             this.byteControl_RandomAddM.ValidEnable = false;
-            this.byteControl_RandomAddM.Wert = ((uint)(0u));
+            this.byteControl_RandomAddM.Wert = ((byte)(0));
             //
             // byteControl_RandomAddH
             //
             this.byteControl_RandomAddH.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_RandomAddH.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_RandomAddH.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_RandomAddH.DefaultWert = ((uint)(0u));
+            this.byteControl_RandomAddH.DefaultWert = ((byte)(0));
             this.byteControl_RandomAddH.IgnoreInvalidValues = false;
             this.byteControl_RandomAddH.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_RandomAddH.InputMask = false;
@@ -976,9 +976,9 @@ namespace DaliControlGear
             this.byteControl_RandomAddH.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_RandomAddH.Location = new System.Drawing.Point(152, 100);
             this.byteControl_RandomAddH.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_RandomAddH.MaxWert = ((uint)(255u));
+            this.byteControl_RandomAddH.MaxWert = ((byte)(255));
             this.byteControl_RandomAddH.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_RandomAddH.MinWert = ((uint)(0u));
+            this.byteControl_RandomAddH.MinWert = ((byte)(0));
             this.byteControl_RandomAddH.Name = "byteControl_RandomAddH";
             this.byteControl_RandomAddH.ReadOnly = true;
             this.byteControl_RandomAddH.ShowDisableForMask = false;
@@ -989,14 +989,14 @@ namespace DaliControlGear
             this.byteControl_RandomAddH.TextBackColor = System.Drawing.Color.White;
             this.byteControl_RandomAddH.Valid = false;
             this.byteControl_RandomAddH.ValidEnable = false;
-            this.byteControl_RandomAddH.Wert = ((uint)(0u));
+            this.byteControl_RandomAddH.Wert = ((byte)(0));
             //
             // byteControl_VersionNumber
             //
             this.byteControl_VersionNumber.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_VersionNumber.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_VersionNumber.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_VersionNumber.DefaultWert = ((uint)(0u));
+            this.byteControl_VersionNumber.DefaultWert = ((byte)(0));
             this.byteControl_VersionNumber.IgnoreInvalidValues = false;
             this.byteControl_VersionNumber.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_VersionNumber.InputMask = false;
@@ -1005,9 +1005,9 @@ namespace DaliControlGear
             this.byteControl_VersionNumber.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_VersionNumber.Location = new System.Drawing.Point(152, 60);
             this.byteControl_VersionNumber.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_VersionNumber.MaxWert = ((uint)(255u));
+            this.byteControl_VersionNumber.MaxWert = ((byte)(255));
             this.byteControl_VersionNumber.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_VersionNumber.MinWert = ((uint)(0u));
+            this.byteControl_VersionNumber.MinWert = ((byte)(0));
             this.byteControl_VersionNumber.Name = "byteControl_VersionNumber";
             this.byteControl_VersionNumber.ReadOnly = true;
             this.byteControl_VersionNumber.ShowDisableForMask = false;
@@ -1018,14 +1018,14 @@ namespace DaliControlGear
             this.byteControl_VersionNumber.TextBackColor = System.Drawing.Color.White;
             this.byteControl_VersionNumber.Valid = false;
             this.byteControl_VersionNumber.ValidEnable = false;
-            this.byteControl_VersionNumber.Wert = ((uint)(0u));
+            this.byteControl_VersionNumber.Wert = ((byte)(0));
             //
             // byteControl_DeviceTyp
             //
             this.byteControl_DeviceTyp.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_DeviceTyp.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_DeviceTyp.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_DeviceTyp.DefaultWert = ((uint)(0u));
+            this.byteControl_DeviceTyp.DefaultWert = ((byte)(0));
             this.byteControl_DeviceTyp.IgnoreInvalidValues = false;
             this.byteControl_DeviceTyp.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_DeviceTyp.InputMask = false;
@@ -1034,9 +1034,9 @@ namespace DaliControlGear
             this.byteControl_DeviceTyp.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_DeviceTyp.Location = new System.Drawing.Point(152, 32);
             this.byteControl_DeviceTyp.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_DeviceTyp.MaxWert = ((uint)(255u));
+            this.byteControl_DeviceTyp.MaxWert = ((byte)(255));
             this.byteControl_DeviceTyp.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_DeviceTyp.MinWert = ((uint)(0u));
+            this.byteControl_DeviceTyp.MinWert = ((byte)(0));
             this.byteControl_DeviceTyp.Name = "byteControl_DeviceTyp";
             this.byteControl_DeviceTyp.ReadOnly = true;
             this.byteControl_DeviceTyp.ShowDisableForMask = false;
@@ -1047,7 +1047,7 @@ namespace DaliControlGear
             this.byteControl_DeviceTyp.TextBackColor = System.Drawing.Color.White;
             this.byteControl_DeviceTyp.Valid = false;
             this.byteControl_DeviceTyp.ValidEnable = false;
-            this.byteControl_DeviceTyp.Wert = ((uint)(0u));
+            this.byteControl_DeviceTyp.Wert = ((byte)(0));
             //
             // tabDtr
             //
@@ -1085,7 +1085,7 @@ namespace DaliControlGear
             this.byteControl_Dtr2.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Dtr2.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Dtr2.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Dtr2.DefaultWert = ((uint)(0u));
+            this.byteControl_Dtr2.DefaultWert = ((byte)(0));
             this.byteControl_Dtr2.IgnoreInvalidValues = false;
             this.byteControl_Dtr2.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Dtr2.InputMask = true;
@@ -1094,9 +1094,9 @@ namespace DaliControlGear
             this.byteControl_Dtr2.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Dtr2.Location = new System.Drawing.Point(120, 60);
             this.byteControl_Dtr2.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Dtr2.MaxWert = ((uint)(255u));
+            this.byteControl_Dtr2.MaxWert = ((byte)(255));
             this.byteControl_Dtr2.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Dtr2.MinWert = ((uint)(0u));
+            this.byteControl_Dtr2.MinWert = ((byte)(0));
             this.byteControl_Dtr2.Name = "byteControl_Dtr2";
             this.byteControl_Dtr2.ReadOnly = false;
             this.byteControl_Dtr2.ShowDisableForMask = false;
@@ -1107,14 +1107,14 @@ namespace DaliControlGear
             this.byteControl_Dtr2.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Dtr2.Valid = false;
             this.byteControl_Dtr2.ValidEnable = false;
-            this.byteControl_Dtr2.Wert = ((uint)(0u));
+            this.byteControl_Dtr2.Wert = ((byte)(0));
             //
             // byteControl_Dtr1
             //
             this.byteControl_Dtr1.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Dtr1.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Dtr1.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Dtr1.DefaultWert = ((uint)(0u));
+            this.byteControl_Dtr1.DefaultWert = ((byte)(0));
             this.byteControl_Dtr1.IgnoreInvalidValues = false;
             this.byteControl_Dtr1.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Dtr1.InputMask = true;
@@ -1123,9 +1123,9 @@ namespace DaliControlGear
             this.byteControl_Dtr1.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Dtr1.Location = new System.Drawing.Point(120, 28);
             this.byteControl_Dtr1.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Dtr1.MaxWert = ((uint)(255u));
+            this.byteControl_Dtr1.MaxWert = ((byte)(255));
             this.byteControl_Dtr1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Dtr1.MinWert = ((uint)(0u));
+            this.byteControl_Dtr1.MinWert = ((byte)(0));
             this.byteControl_Dtr1.Name = "byteControl_Dtr1";
             this.byteControl_Dtr1.ReadOnly = false;
             this.byteControl_Dtr1.ShowDisableForMask = false;
@@ -1136,7 +1136,7 @@ namespace DaliControlGear
             this.byteControl_Dtr1.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Dtr1.Valid = false;
             this.byteControl_Dtr1.ValidEnable = false;
-            this.byteControl_Dtr1.Wert = ((uint)(0u));
+            this.byteControl_Dtr1.Wert = ((byte)(0));
             //
             // btn_StoreDtr2
             //

@@ -160,9 +160,9 @@ namespace DaliControlGear
 			this.byteControl_Group8_15.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Group8_15.Location = new System.Drawing.Point(116, 124);
 			this.byteControl_Group8_15.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Group8_15.MaxWert = ((short)(255));
+			this.byteControl_Group8_15.MaxWert = ((byte)(255));
 			this.byteControl_Group8_15.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Group8_15.MinWert = ((short)(0));
+			this.byteControl_Group8_15.MinWert = ((byte)(0));
 			this.byteControl_Group8_15.Name = "byteControl_Group8_15";
 			this.byteControl_Group8_15.ReadOnly = false;
 			this.byteControl_Group8_15.ShowDisableForMask = false;
@@ -189,9 +189,9 @@ namespace DaliControlGear
 			this.byteControl_Group0_7.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Group0_7.Location = new System.Drawing.Point(116, 96);
 			this.byteControl_Group0_7.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Group0_7.MaxWert = ((short)(255));
+			this.byteControl_Group0_7.MaxWert = ((byte)(255));
 			this.byteControl_Group0_7.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Group0_7.MinWert = ((short)(0));
+			this.byteControl_Group0_7.MinWert = ((byte)(0));
 			this.byteControl_Group0_7.Name = "byteControl_Group0_7";
 			this.byteControl_Group0_7.ReadOnly = false;
 			this.byteControl_Group0_7.ShowDisableForMask = false;
@@ -218,9 +218,9 @@ namespace DaliControlGear
 			this.byteControl_ShortAddress.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_ShortAddress.Location = new System.Drawing.Point(124, 24);
 			this.byteControl_ShortAddress.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_ShortAddress.MaxWert = ((short)(255));
+			this.byteControl_ShortAddress.MaxWert = ((byte)(255));
 			this.byteControl_ShortAddress.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_ShortAddress.MinWert = ((short)(0));
+			this.byteControl_ShortAddress.MinWert = ((byte)(0));
 			this.byteControl_ShortAddress.Name = "byteControl_ShortAddress";
 			this.byteControl_ShortAddress.ReadOnly = false;
 			this.byteControl_ShortAddress.ShowDisableForMask = false;
@@ -247,9 +247,9 @@ namespace DaliControlGear
 			this.byteControl_FailureLevel.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_FailureLevel.Location = new System.Drawing.Point(124, 48);
 			this.byteControl_FailureLevel.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_FailureLevel.MaxWert = ((short)(255));
+			this.byteControl_FailureLevel.MaxWert = ((byte)(255));
 			this.byteControl_FailureLevel.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_FailureLevel.MinWert = ((short)(0));
+			this.byteControl_FailureLevel.MinWert = ((byte)(0));
 			this.byteControl_FailureLevel.Name = "byteControl_FailureLevel";
 			this.byteControl_FailureLevel.ReadOnly = false;
 			this.byteControl_FailureLevel.ShowDisableForMask = false;
@@ -276,9 +276,9 @@ namespace DaliControlGear
 			this.byteControl_PowerOnLevel.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_PowerOnLevel.Location = new System.Drawing.Point(124, 20);
 			this.byteControl_PowerOnLevel.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_PowerOnLevel.MaxWert = ((short)(255));
+			this.byteControl_PowerOnLevel.MaxWert = ((byte)(255));
 			this.byteControl_PowerOnLevel.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_PowerOnLevel.MinWert = ((short)(0));
+			this.byteControl_PowerOnLevel.MinWert = ((byte)(0));
 			this.byteControl_PowerOnLevel.Name = "byteControl_PowerOnLevel";
 			this.byteControl_PowerOnLevel.ReadOnly = false;
 			this.byteControl_PowerOnLevel.ShowDisableForMask = false;
@@ -318,9 +318,9 @@ namespace DaliControlGear
 			this.byteControl_OperationMode.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_OperationMode.Location = new System.Drawing.Point(152, 278);
 			this.byteControl_OperationMode.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_OperationMode.MaxWert = ((short)(255));
+			this.byteControl_OperationMode.MaxWert = ((byte)(255));
 			this.byteControl_OperationMode.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_OperationMode.MinWert = ((short)(0));
+			this.byteControl_OperationMode.MinWert = ((byte)(0));
 			this.byteControl_OperationMode.Name = "byteControl_OperationMode";
 			this.byteControl_OperationMode.ReadOnly = false;
 			this.byteControl_OperationMode.ShowDisableForMask = false;
@@ -347,9 +347,9 @@ namespace DaliControlGear
 			this.byteControl_NextDeviceTyp.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_NextDeviceTyp.Location = new System.Drawing.Point(152, 60);
 			this.byteControl_NextDeviceTyp.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_NextDeviceTyp.MaxWert = ((short)(255));
+			this.byteControl_NextDeviceTyp.MaxWert = ((byte)(255));
 			this.byteControl_NextDeviceTyp.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_NextDeviceTyp.MinWert = ((short)(0));
+			this.byteControl_NextDeviceTyp.MinWert = ((byte)(0));
 			this.byteControl_NextDeviceTyp.Name = "byteControl_NextDeviceTyp";
 			this.byteControl_NextDeviceTyp.ReadOnly = true;
 			this.byteControl_NextDeviceTyp.ShowDisableForMask = false;
@@ -387,9 +387,9 @@ namespace DaliControlGear
 			this.byteControl_LightSourceType.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_LightSourceType.Location = new System.Drawing.Point(151, 305);
 			this.byteControl_LightSourceType.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_LightSourceType.MaxWert = ((short)(255));
+			this.byteControl_LightSourceType.MaxWert = ((byte)(255));
 			this.byteControl_LightSourceType.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_LightSourceType.MinWert = ((short)(0));
+			this.byteControl_LightSourceType.MinWert = ((byte)(0));
 			this.byteControl_LightSourceType.Name = "byteControl_LightSourceType";
 			this.byteControl_LightSourceType.ReadOnly = true;
 			this.byteControl_LightSourceType.ShowDisableForMask = false;
@@ -416,9 +416,9 @@ namespace DaliControlGear
 			this.byteControl_RandomAddL.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_RandomAddL.Location = new System.Drawing.Point(152, 196);
 			this.byteControl_RandomAddL.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_RandomAddL.MaxWert = ((short)(255));
+			this.byteControl_RandomAddL.MaxWert = ((byte)(255));
 			this.byteControl_RandomAddL.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_RandomAddL.MinWert = ((short)(0));
+			this.byteControl_RandomAddL.MinWert = ((byte)(0));
 			this.byteControl_RandomAddL.Name = "byteControl_RandomAddL";
 			this.byteControl_RandomAddL.ReadOnly = true;
 			this.byteControl_RandomAddL.ShowDisableForMask = false;
@@ -445,9 +445,9 @@ namespace DaliControlGear
 			this.byteControl_RandomAddM.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_RandomAddM.Location = new System.Drawing.Point(152, 168);
 			this.byteControl_RandomAddM.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_RandomAddM.MaxWert = ((short)(255));
+			this.byteControl_RandomAddM.MaxWert = ((byte)(255));
 			this.byteControl_RandomAddM.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_RandomAddM.MinWert = ((short)(0));
+			this.byteControl_RandomAddM.MinWert = ((byte)(0));
 			this.byteControl_RandomAddM.Name = "byteControl_RandomAddM";
 			this.byteControl_RandomAddM.ReadOnly = true;
 			this.byteControl_RandomAddM.ShowDisableForMask = false;
@@ -474,9 +474,9 @@ namespace DaliControlGear
 			this.byteControl_RandomAddH.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_RandomAddH.Location = new System.Drawing.Point(152, 140);
 			this.byteControl_RandomAddH.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_RandomAddH.MaxWert = ((short)(255));
+			this.byteControl_RandomAddH.MaxWert = ((byte)(255));
 			this.byteControl_RandomAddH.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_RandomAddH.MinWert = ((short)(0));
+			this.byteControl_RandomAddH.MinWert = ((byte)(0));
 			this.byteControl_RandomAddH.Name = "byteControl_RandomAddH";
 			this.byteControl_RandomAddH.ReadOnly = true;
 			this.byteControl_RandomAddH.ShowDisableForMask = false;
@@ -503,9 +503,9 @@ namespace DaliControlGear
 			this.byteControl_DeviceTyp.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_DeviceTyp.Location = new System.Drawing.Point(152, 32);
 			this.byteControl_DeviceTyp.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_DeviceTyp.MaxWert = ((short)(255));
+			this.byteControl_DeviceTyp.MaxWert = ((byte)(255));
 			this.byteControl_DeviceTyp.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_DeviceTyp.MinWert = ((short)(0));
+			this.byteControl_DeviceTyp.MinWert = ((byte)(0));
 			this.byteControl_DeviceTyp.Name = "byteControl_DeviceTyp";
 			this.byteControl_DeviceTyp.ReadOnly = true;
 			this.byteControl_DeviceTyp.ShowDisableForMask = false;
@@ -532,9 +532,9 @@ namespace DaliControlGear
 			this.byteControl_MemoryBankByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_MemoryBankByte.Location = new System.Drawing.Point(120, 21);
 			this.byteControl_MemoryBankByte.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_MemoryBankByte.MaxWert = ((short)(255));
+			this.byteControl_MemoryBankByte.MaxWert = ((byte)(255));
 			this.byteControl_MemoryBankByte.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_MemoryBankByte.MinWert = ((short)(0));
+			this.byteControl_MemoryBankByte.MinWert = ((byte)(0));
 			this.byteControl_MemoryBankByte.Name = "byteControl_MemoryBankByte";
 			this.byteControl_MemoryBankByte.ReadOnly = false;
 			this.byteControl_MemoryBankByte.ShowDisableForMask = false;
@@ -561,9 +561,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr_DeviceTypeResult.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr_DeviceTypeResult.Location = new System.Drawing.Point(321, 29);
 			this.byteControl_Dtr_DeviceTypeResult.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr_DeviceTypeResult.MaxWert = ((short)(255));
+			this.byteControl_Dtr_DeviceTypeResult.MaxWert = ((byte)(255));
 			this.byteControl_Dtr_DeviceTypeResult.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr_DeviceTypeResult.MinWert = ((short)(0));
+			this.byteControl_Dtr_DeviceTypeResult.MinWert = ((byte)(0));
 			this.byteControl_Dtr_DeviceTypeResult.Name = "byteControl_Dtr_DeviceTypeResult";
 			this.byteControl_Dtr_DeviceTypeResult.ReadOnly = false;
 			this.byteControl_Dtr_DeviceTypeResult.ShowDisableForMask = false;
@@ -590,9 +590,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr_Command.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr_Command.Location = new System.Drawing.Point(120, 70);
 			this.byteControl_Dtr_Command.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr_Command.MaxWert = ((short)(255));
+			this.byteControl_Dtr_Command.MaxWert = ((byte)(255));
 			this.byteControl_Dtr_Command.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr_Command.MinWert = ((short)(0));
+			this.byteControl_Dtr_Command.MinWert = ((byte)(0));
 			this.byteControl_Dtr_Command.Name = "byteControl_Dtr_Command";
 			this.byteControl_Dtr_Command.ReadOnly = false;
 			this.byteControl_Dtr_Command.ShowDisableForMask = false;
@@ -619,9 +619,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr_DeviceType.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr_DeviceType.Location = new System.Drawing.Point(120, 29);
 			this.byteControl_Dtr_DeviceType.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr_DeviceType.MaxWert = ((short)(255));
+			this.byteControl_Dtr_DeviceType.MaxWert = ((byte)(255));
 			this.byteControl_Dtr_DeviceType.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr_DeviceType.MinWert = ((short)(0));
+			this.byteControl_Dtr_DeviceType.MinWert = ((byte)(0));
 			this.byteControl_Dtr_DeviceType.Name = "byteControl_Dtr_DeviceType";
 			this.byteControl_Dtr_DeviceType.ReadOnly = false;
 			this.byteControl_Dtr_DeviceType.ShowDisableForMask = false;
@@ -648,9 +648,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr2.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr2.Location = new System.Drawing.Point(124, 123);
 			this.byteControl_Dtr2.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr2.MaxWert = ((short)(255));
+			this.byteControl_Dtr2.MaxWert = ((byte)(255));
 			this.byteControl_Dtr2.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr2.MinWert = ((short)(0));
+			this.byteControl_Dtr2.MinWert = ((byte)(0));
 			this.byteControl_Dtr2.Name = "byteControl_Dtr2";
 			this.byteControl_Dtr2.ReadOnly = false;
 			this.byteControl_Dtr2.ShowDisableForMask = false;
@@ -677,9 +677,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr.Location = new System.Drawing.Point(124, 49);
 			this.byteControl_Dtr.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr.MaxWert = ((short)(255));
+			this.byteControl_Dtr.MaxWert = ((byte)(255));
 			this.byteControl_Dtr.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr.MinWert = ((short)(0));
+			this.byteControl_Dtr.MinWert = ((byte)(0));
 			this.byteControl_Dtr.Name = "byteControl_Dtr";
 			this.byteControl_Dtr.ReadOnly = false;
 			this.byteControl_Dtr.ShowDisableForMask = false;
@@ -706,9 +706,9 @@ namespace DaliControlGear
 			this.byteControl_Dtr1.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Dtr1.Location = new System.Drawing.Point(124, 85);
 			this.byteControl_Dtr1.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Dtr1.MaxWert = ((short)(255));
+			this.byteControl_Dtr1.MaxWert = ((byte)(255));
 			this.byteControl_Dtr1.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Dtr1.MinWert = ((short)(0));
+			this.byteControl_Dtr1.MinWert = ((byte)(0));
 			this.byteControl_Dtr1.Name = "byteControl_Dtr1";
 			this.byteControl_Dtr1.ReadOnly = false;
 			this.byteControl_Dtr1.ShowDisableForMask = false;
@@ -735,9 +735,9 @@ namespace DaliControlGear
 			this.byteControl_DeviceType.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_DeviceType.Location = new System.Drawing.Point(80, 24);
 			this.byteControl_DeviceType.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_DeviceType.MaxWert = ((short)(255));
+			this.byteControl_DeviceType.MaxWert = ((byte)(255));
 			this.byteControl_DeviceType.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_DeviceType.MinWert = ((short)(0));
+			this.byteControl_DeviceType.MinWert = ((byte)(0));
 			this.byteControl_DeviceType.Name = "byteControl_DeviceType";
 			this.byteControl_DeviceType.ReadOnly = false;
 			this.byteControl_DeviceType.ShowDisableForMask = false;
@@ -752,7 +752,7 @@ namespace DaliControlGear
 			// 
 			// long_UniversalData
 			// 
-			this.long_UniversalData.DefaultWert = ((long)(0));
+			this.long_UniversalData.DefaultWert = ((int)(0));
 			this.long_UniversalData.Dtr1 = ((byte)(0));
 			this.long_UniversalData.Dtr2 = ((byte)(0));
 			this.long_UniversalData.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHex;
@@ -769,7 +769,7 @@ namespace DaliControlGear
 			this.long_UniversalData.Size = new System.Drawing.Size(76, 20);
 			this.long_UniversalData.TabIndex = 148;
 			this.long_UniversalData.TextBackColor = System.Drawing.Color.White;
-			this.long_UniversalData.Wert = ((long)(0));
+			this.long_UniversalData.Wert = ((int)(0));
 			// 
 			// byteControl_LowByte
 			// 
@@ -785,9 +785,9 @@ namespace DaliControlGear
 			this.byteControl_LowByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_LowByte.Location = new System.Drawing.Point(80, 57);
 			this.byteControl_LowByte.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_LowByte.MaxWert = ((short)(255));
+			this.byteControl_LowByte.MaxWert = ((byte)(255));
 			this.byteControl_LowByte.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_LowByte.MinWert = ((short)(0));
+			this.byteControl_LowByte.MinWert = ((byte)(0));
 			this.byteControl_LowByte.Name = "byteControl_LowByte";
 			this.byteControl_LowByte.ReadOnly = false;
 			this.byteControl_LowByte.ShowDisableForMask = false;
@@ -814,9 +814,9 @@ namespace DaliControlGear
 			this.byteControl_HighByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_HighByte.Location = new System.Drawing.Point(80, 25);
 			this.byteControl_HighByte.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_HighByte.MaxWert = ((short)(255));
+			this.byteControl_HighByte.MaxWert = ((byte)(255));
 			this.byteControl_HighByte.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_HighByte.MinWert = ((short)(0));
+			this.byteControl_HighByte.MinWert = ((byte)(0));
 			this.byteControl_HighByte.Name = "byteControl_HighByte";
 			this.byteControl_HighByte.ReadOnly = false;
 			this.byteControl_HighByte.ShowDisableForMask = false;
@@ -856,9 +856,9 @@ namespace DaliControlGear
 			this.byteControl_Antwort.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_Antwort.Location = new System.Drawing.Point(40, 24);
 			this.byteControl_Antwort.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_Antwort.MaxWert = ((short)(255));
+			this.byteControl_Antwort.MaxWert = ((byte)(255));
 			this.byteControl_Antwort.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_Antwort.MinWert = ((short)(0));
+			this.byteControl_Antwort.MinWert = ((byte)(0));
 			this.byteControl_Antwort.Name = "byteControl_Antwort";
 			this.byteControl_Antwort.ReadOnly = false;
 			this.byteControl_Antwort.ShowDisableForMask = false;
@@ -885,9 +885,9 @@ namespace DaliControlGear
 			this.byteControl_SpezShortAddress.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_SpezShortAddress.Location = new System.Drawing.Point(120, 24);
 			this.byteControl_SpezShortAddress.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_SpezShortAddress.MaxWert = ((short)(255));
+			this.byteControl_SpezShortAddress.MaxWert = ((byte)(255));
 			this.byteControl_SpezShortAddress.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_SpezShortAddress.MinWert = ((short)(0));
+			this.byteControl_SpezShortAddress.MinWert = ((byte)(0));
 			this.byteControl_SpezShortAddress.Name = "byteControl_SpezShortAddress";
 			this.byteControl_SpezShortAddress.ReadOnly = false;
 			this.byteControl_SpezShortAddress.ShowDisableForMask = false;
@@ -914,9 +914,9 @@ namespace DaliControlGear
 			this.byteControl_SearchAddL.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_SearchAddL.Location = new System.Drawing.Point(20, 100);
 			this.byteControl_SearchAddL.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_SearchAddL.MaxWert = ((short)(255));
+			this.byteControl_SearchAddL.MaxWert = ((byte)(255));
 			this.byteControl_SearchAddL.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_SearchAddL.MinWert = ((short)(0));
+			this.byteControl_SearchAddL.MinWert = ((byte)(0));
 			this.byteControl_SearchAddL.Name = "byteControl_SearchAddL";
 			this.byteControl_SearchAddL.ReadOnly = false;
 			this.byteControl_SearchAddL.ShowDisableForMask = false;
@@ -943,9 +943,9 @@ namespace DaliControlGear
 			this.byteControl_SearchAddM.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_SearchAddM.Location = new System.Drawing.Point(20, 76);
 			this.byteControl_SearchAddM.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_SearchAddM.MaxWert = ((short)(255));
+			this.byteControl_SearchAddM.MaxWert = ((byte)(255));
 			this.byteControl_SearchAddM.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_SearchAddM.MinWert = ((short)(0));
+			this.byteControl_SearchAddM.MinWert = ((byte)(0));
 			this.byteControl_SearchAddM.Name = "byteControl_SearchAddM";
 			this.byteControl_SearchAddM.ReadOnly = false;
 			this.byteControl_SearchAddM.ShowDisableForMask = false;
@@ -972,9 +972,9 @@ namespace DaliControlGear
 			this.byteControl_SearchAddH.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_SearchAddH.Location = new System.Drawing.Point(20, 52);
 			this.byteControl_SearchAddH.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_SearchAddH.MaxWert = ((short)(255));
+			this.byteControl_SearchAddH.MaxWert = ((byte)(255));
 			this.byteControl_SearchAddH.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_SearchAddH.MinWert = ((short)(0));
+			this.byteControl_SearchAddH.MinWert = ((byte)(0));
 			this.byteControl_SearchAddH.Name = "byteControl_SearchAddH";
 			this.byteControl_SearchAddH.ReadOnly = false;
 			this.byteControl_SearchAddH.ShowDisableForMask = false;
@@ -1014,9 +1014,9 @@ namespace DaliControlGear
 			this.byteControl_ExistShortAddress.InvalidTextBackColor = System.Drawing.Color.LightBlue;
 			this.byteControl_ExistShortAddress.Location = new System.Drawing.Point(20, 20);
 			this.byteControl_ExistShortAddress.MaximumSize = new System.Drawing.Size(150, 20);
-			this.byteControl_ExistShortAddress.MaxWert = ((short)(255));
+			this.byteControl_ExistShortAddress.MaxWert = ((byte)(255));
 			this.byteControl_ExistShortAddress.MinimumSize = new System.Drawing.Size(20, 20);
-			this.byteControl_ExistShortAddress.MinWert = ((short)(0));
+			this.byteControl_ExistShortAddress.MinWert = ((byte)(0));
 			this.byteControl_ExistShortAddress.Name = "byteControl_ExistShortAddress";
 			this.byteControl_ExistShortAddress.ReadOnly = false;
 			this.byteControl_ExistShortAddress.ShowDisableForMask = false;

@@ -35,7 +35,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_CommunicationTest_Result.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_CommunicationTest_Result.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_CommunicationTest_Result.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_CommunicationTest_Result.DefaultWert = ((uint)(0u));
+            this.byteControl_CommunicationTest_Result.DefaultWert = ((byte)(0));
             this.byteControl_CommunicationTest_Result.IgnoreInvalidValues = false;
             this.byteControl_CommunicationTest_Result.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_CommunicationTest_Result.InputMask = true;
@@ -44,9 +44,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_CommunicationTest_Result.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_CommunicationTest_Result.Location = new System.Drawing.Point(288, 32);
             this.byteControl_CommunicationTest_Result.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_CommunicationTest_Result.MaxWert = ((uint)(255u));
+            this.byteControl_CommunicationTest_Result.MaxWert = ((byte)(255));
             this.byteControl_CommunicationTest_Result.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_CommunicationTest_Result.MinWert = ((uint)(0u));
+            this.byteControl_CommunicationTest_Result.MinWert = ((byte)(0));
             this.byteControl_CommunicationTest_Result.Name = "byteControl_CommunicationTest_Result";
             this.byteControl_CommunicationTest_Result.ReadOnly = false;
             this.byteControl_CommunicationTest_Result.ShowDisableForMask = false;
@@ -57,7 +57,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_CommunicationTest_Result.TextBackColor = System.Drawing.Color.White;
             this.byteControl_CommunicationTest_Result.Valid = false;
             this.byteControl_CommunicationTest_Result.ValidEnable = false;
-            this.byteControl_CommunicationTest_Result.Wert = ((uint)(0u));
+            this.byteControl_CommunicationTest_Result.Wert = ((byte)(0));
             // 
             // label170
             // 
@@ -115,24 +115,24 @@ namespace DaliControlDevice.Controls
             // 
             // intControl_CommandTest_Command
             // 
-            this.intControl_CommandTest_Command.DefaultWert = ((uint)(0u));
-            this.intControl_CommandTest_Command.Dtr1 = ((uint)(0u));
-            this.intControl_CommandTest_Command.Dtr2 = ((uint)(0u));
+            this.intControl_CommandTest_Command.DefaultWert = ((int)(0));
+            this.intControl_CommandTest_Command.Dtr1 = ((byte)(0));
+            this.intControl_CommandTest_Command.Dtr2 = ((byte)(0));
             this.intControl_CommandTest_Command.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHex;
             this.intControl_CommandTest_Command.InputMask = true;
             this.intControl_CommandTest_Command.InputMaskEnable = true;
             this.intControl_CommandTest_Command.InputMode = Common.Controls.TypByteFormatInputMode.Hex;
             this.intControl_CommandTest_Command.Location = new System.Drawing.Point(80, 32);
             this.intControl_CommandTest_Command.MaximumSize = new System.Drawing.Size(150, 20);
-            this.intControl_CommandTest_Command.MaxWert = ((uint)(16777215u));
+            this.intControl_CommandTest_Command.MaxWert = ((int)(16777215));
             this.intControl_CommandTest_Command.MinimumSize = new System.Drawing.Size(20, 20);
-            this.intControl_CommandTest_Command.MinWert = ((uint)(0u));
+            this.intControl_CommandTest_Command.MinWert = ((int)(0));
             this.intControl_CommandTest_Command.Name = "intControl_CommandTest_Command";
             this.intControl_CommandTest_Command.ReadOnly = false;
             this.intControl_CommandTest_Command.Size = new System.Drawing.Size(94, 20);
             this.intControl_CommandTest_Command.TabIndex = 0;
             this.intControl_CommandTest_Command.TextBackColor = System.Drawing.Color.White;
-            this.intControl_CommandTest_Command.Wert = ((uint)(0u));
+            this.intControl_CommandTest_Command.Wert = ((int)(0));
             // 
             // label168
             // 
@@ -206,7 +206,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEventChannel.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestEventChannel.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestEventChannel.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestEventChannel.DefaultWert = ((uint)(0u));
+            this.byteControl_TestEventChannel.DefaultWert = ((byte)(0));
             this.byteControl_TestEventChannel.IgnoreInvalidValues = false;
             this.byteControl_TestEventChannel.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinaryAddress;
             this.byteControl_TestEventChannel.InputMask = true;
@@ -215,9 +215,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEventChannel.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestEventChannel.Location = new System.Drawing.Point(80, 28);
             this.byteControl_TestEventChannel.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestEventChannel.MaxWert = ((uint)(255u));
+            this.byteControl_TestEventChannel.MaxWert = ((byte)(255));
             this.byteControl_TestEventChannel.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestEventChannel.MinWert = ((uint)(0u));
+            this.byteControl_TestEventChannel.MinWert = ((byte)(0));
             this.byteControl_TestEventChannel.Name = "byteControl_TestEventChannel";
             this.byteControl_TestEventChannel.ReadOnly = false;
             this.byteControl_TestEventChannel.ShowDisableForMask = false;
@@ -228,7 +228,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEventChannel.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestEventChannel.Valid = false;
             this.byteControl_TestEventChannel.ValidEnable = false;
-            this.byteControl_TestEventChannel.Wert = ((uint)(0u));
+            this.byteControl_TestEventChannel.Wert = ((byte)(0));
             // 
             // btn_SetTestEvent
             // 
@@ -244,7 +244,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEvent.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestEvent.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestEvent.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestEvent.DefaultWert = ((uint)(0u));
+            this.byteControl_TestEvent.DefaultWert = ((byte)(0));
             this.byteControl_TestEvent.IgnoreInvalidValues = false;
             this.byteControl_TestEvent.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestEvent.InputMask = true;
@@ -253,9 +253,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEvent.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestEvent.Location = new System.Drawing.Point(288, 28);
             this.byteControl_TestEvent.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestEvent.MaxWert = ((uint)(255u));
+            this.byteControl_TestEvent.MaxWert = ((byte)(255));
             this.byteControl_TestEvent.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestEvent.MinWert = ((uint)(0u));
+            this.byteControl_TestEvent.MinWert = ((byte)(0));
             this.byteControl_TestEvent.Name = "byteControl_TestEvent";
             this.byteControl_TestEvent.ReadOnly = false;
             this.byteControl_TestEvent.ShowDisableForMask = false;
@@ -266,7 +266,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestEvent.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestEvent.Valid = false;
             this.byteControl_TestEvent.ValidEnable = false;
-            this.byteControl_TestEvent.Wert = ((uint)(0u));
+            this.byteControl_TestEvent.Wert = ((byte)(0));
             // 
             // label134
             // 
@@ -531,7 +531,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TwiceDelayWriteMemory.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TwiceDelayWriteMemory.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TwiceDelayWriteMemory.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TwiceDelayWriteMemory.DefaultWert = ((uint)(80u));
+            this.byteControl_TwiceDelayWriteMemory.DefaultWert = ((byte)(80));
             this.byteControl_TwiceDelayWriteMemory.IgnoreInvalidValues = false;
             this.byteControl_TwiceDelayWriteMemory.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TwiceDelayWriteMemory.InputMask = true;
@@ -540,9 +540,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TwiceDelayWriteMemory.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TwiceDelayWriteMemory.Location = new System.Drawing.Point(180, 413);
             this.byteControl_TwiceDelayWriteMemory.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TwiceDelayWriteMemory.MaxWert = ((uint)(255u));
+            this.byteControl_TwiceDelayWriteMemory.MaxWert = ((byte)(255));
             this.byteControl_TwiceDelayWriteMemory.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TwiceDelayWriteMemory.MinWert = ((uint)(0u));
+            this.byteControl_TwiceDelayWriteMemory.MinWert = ((byte)(0));
             this.byteControl_TwiceDelayWriteMemory.Name = "byteControl_TwiceDelayWriteMemory";
             this.byteControl_TwiceDelayWriteMemory.ReadOnly = false;
             this.byteControl_TwiceDelayWriteMemory.ShowDisableForMask = false;
@@ -553,14 +553,14 @@ namespace DaliControlDevice.Controls
             this.byteControl_TwiceDelayWriteMemory.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TwiceDelayWriteMemory.Valid = false;
             this.byteControl_TwiceDelayWriteMemory.ValidEnable = false;
-            this.byteControl_TwiceDelayWriteMemory.Wert = ((uint)(0u));
+            this.byteControl_TwiceDelayWriteMemory.Wert = ((byte)(0));
             // 
             // byteControl_TwiceDelay
             // 
             this.byteControl_TwiceDelay.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TwiceDelay.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TwiceDelay.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TwiceDelay.DefaultWert = ((uint)(80u));
+            this.byteControl_TwiceDelay.DefaultWert = ((byte)(80));
             this.byteControl_TwiceDelay.IgnoreInvalidValues = false;
             this.byteControl_TwiceDelay.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TwiceDelay.InputMask = true;
@@ -569,9 +569,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TwiceDelay.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TwiceDelay.Location = new System.Drawing.Point(179, 143);
             this.byteControl_TwiceDelay.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TwiceDelay.MaxWert = ((uint)(255u));
+            this.byteControl_TwiceDelay.MaxWert = ((byte)(255));
             this.byteControl_TwiceDelay.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TwiceDelay.MinWert = ((uint)(0u));
+            this.byteControl_TwiceDelay.MinWert = ((byte)(0));
             this.byteControl_TwiceDelay.Name = "byteControl_TwiceDelay";
             this.byteControl_TwiceDelay.ReadOnly = false;
             this.byteControl_TwiceDelay.ShowDisableForMask = false;
@@ -582,7 +582,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TwiceDelay.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TwiceDelay.Valid = false;
             this.byteControl_TwiceDelay.ValidEnable = false;
-            this.byteControl_TwiceDelay.Wert = ((uint)(0u));
+            this.byteControl_TwiceDelay.Wert = ((byte)(0));
             // 
             // jaNein_StatusQueryQuiescentMode_Twice
             // 
@@ -647,7 +647,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestCom_Repeat.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestCom_Repeat.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestCom_Repeat.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestCom_Repeat.DefaultWert = ((uint)(0u));
+            this.byteControl_TestCom_Repeat.DefaultWert = ((byte)(0));
             this.byteControl_TestCom_Repeat.IgnoreInvalidValues = false;
             this.byteControl_TestCom_Repeat.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestCom_Repeat.InputMask = false;
@@ -656,9 +656,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestCom_Repeat.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestCom_Repeat.Location = new System.Drawing.Point(119, 173);
             this.byteControl_TestCom_Repeat.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestCom_Repeat.MaxWert = ((uint)(3u));
+            this.byteControl_TestCom_Repeat.MaxWert = ((byte)(3));
             this.byteControl_TestCom_Repeat.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestCom_Repeat.MinWert = ((uint)(0u));
+            this.byteControl_TestCom_Repeat.MinWert = ((byte)(0));
             this.byteControl_TestCom_Repeat.Name = "byteControl_TestCom_Repeat";
             this.byteControl_TestCom_Repeat.ReadOnly = false;
             this.byteControl_TestCom_Repeat.ShowDisableForMask = false;
@@ -669,14 +669,14 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestCom_Repeat.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestCom_Repeat.Valid = false;
             this.byteControl_TestCom_Repeat.ValidEnable = false;
-            this.byteControl_TestCom_Repeat.Wert = ((uint)(0u));
+            this.byteControl_TestCom_Repeat.Wert = ((byte)(0));
             // 
             // byteControl_TestCom_Priority
             // 
             this.byteControl_TestCom_Priority.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestCom_Priority.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestCom_Priority.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestCom_Priority.DefaultWert = ((uint)(0u));
+            this.byteControl_TestCom_Priority.DefaultWert = ((byte)(0));
             this.byteControl_TestCom_Priority.IgnoreInvalidValues = false;
             this.byteControl_TestCom_Priority.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestCom_Priority.InputMask = false;
@@ -685,9 +685,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestCom_Priority.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestCom_Priority.Location = new System.Drawing.Point(119, 137);
             this.byteControl_TestCom_Priority.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestCom_Priority.MaxWert = ((uint)(5u));
+            this.byteControl_TestCom_Priority.MaxWert = ((byte)(5));
             this.byteControl_TestCom_Priority.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestCom_Priority.MinWert = ((uint)(1u));
+            this.byteControl_TestCom_Priority.MinWert = ((byte)(1));
             this.byteControl_TestCom_Priority.Name = "byteControl_TestCom_Priority";
             this.byteControl_TestCom_Priority.ReadOnly = false;
             this.byteControl_TestCom_Priority.ShowDisableForMask = false;
@@ -698,14 +698,14 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestCom_Priority.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestCom_Priority.Valid = false;
             this.byteControl_TestCom_Priority.ValidEnable = false;
-            this.byteControl_TestCom_Priority.Wert = ((uint)(2u));
+            this.byteControl_TestCom_Priority.Wert = ((byte)(2));
             // 
             // byteControl_TestComD2
             // 
             this.byteControl_TestComD2.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestComD2.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestComD2.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestComD2.DefaultWert = ((uint)(0u));
+            this.byteControl_TestComD2.DefaultWert = ((byte)(0));
             this.byteControl_TestComD2.IgnoreInvalidValues = false;
             this.byteControl_TestComD2.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestComD2.InputMask = false;
@@ -714,9 +714,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD2.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestComD2.Location = new System.Drawing.Point(119, 101);
             this.byteControl_TestComD2.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestComD2.MaxWert = ((uint)(255u));
+            this.byteControl_TestComD2.MaxWert = ((byte)(255));
             this.byteControl_TestComD2.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestComD2.MinWert = ((uint)(0u));
+            this.byteControl_TestComD2.MinWert = ((byte)(0));
             this.byteControl_TestComD2.Name = "byteControl_TestComD2";
             this.byteControl_TestComD2.ReadOnly = false;
             this.byteControl_TestComD2.ShowDisableForMask = false;
@@ -727,14 +727,14 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD2.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestComD2.Valid = false;
             this.byteControl_TestComD2.ValidEnable = false;
-            this.byteControl_TestComD2.Wert = ((uint)(0u));
+            this.byteControl_TestComD2.Wert = ((byte)(0));
             // 
             // byteControl_TestComD0
             // 
             this.byteControl_TestComD0.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestComD0.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestComD0.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestComD0.DefaultWert = ((uint)(0u));
+            this.byteControl_TestComD0.DefaultWert = ((byte)(0));
             this.byteControl_TestComD0.IgnoreInvalidValues = false;
             this.byteControl_TestComD0.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestComD0.InputMask = false;
@@ -743,9 +743,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD0.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestComD0.Location = new System.Drawing.Point(119, 33);
             this.byteControl_TestComD0.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestComD0.MaxWert = ((uint)(255u));
+            this.byteControl_TestComD0.MaxWert = ((byte)(255));
             this.byteControl_TestComD0.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestComD0.MinWert = ((uint)(0u));
+            this.byteControl_TestComD0.MinWert = ((byte)(0));
             this.byteControl_TestComD0.Name = "byteControl_TestComD0";
             this.byteControl_TestComD0.ReadOnly = false;
             this.byteControl_TestComD0.ShowDisableForMask = false;
@@ -756,14 +756,14 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD0.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestComD0.Valid = false;
             this.byteControl_TestComD0.ValidEnable = false;
-            this.byteControl_TestComD0.Wert = ((uint)(0u));
+            this.byteControl_TestComD0.Wert = ((byte)(0));
             // 
             // byteControl_TestComD1
             // 
             this.byteControl_TestComD1.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_TestComD1.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_TestComD1.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_TestComD1.DefaultWert = ((uint)(0u));
+            this.byteControl_TestComD1.DefaultWert = ((byte)(0));
             this.byteControl_TestComD1.IgnoreInvalidValues = false;
             this.byteControl_TestComD1.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_TestComD1.InputMask = false;
@@ -772,9 +772,9 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD1.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_TestComD1.Location = new System.Drawing.Point(119, 67);
             this.byteControl_TestComD1.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_TestComD1.MaxWert = ((uint)(255u));
+            this.byteControl_TestComD1.MaxWert = ((byte)(255));
             this.byteControl_TestComD1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_TestComD1.MinWert = ((uint)(0u));
+            this.byteControl_TestComD1.MinWert = ((byte)(0));
             this.byteControl_TestComD1.Name = "byteControl_TestComD1";
             this.byteControl_TestComD1.ReadOnly = false;
             this.byteControl_TestComD1.ShowDisableForMask = false;
@@ -785,7 +785,7 @@ namespace DaliControlDevice.Controls
             this.byteControl_TestComD1.TextBackColor = System.Drawing.Color.White;
             this.byteControl_TestComD1.Valid = false;
             this.byteControl_TestComD1.ValidEnable = false;
-            this.byteControl_TestComD1.Wert = ((uint)(0u));
+            this.byteControl_TestComD1.Wert = ((byte)(0));
             // 
             // btn_TestComSend
             // 

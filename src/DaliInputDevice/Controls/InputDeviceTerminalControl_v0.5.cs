@@ -25,7 +25,7 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank1_LockByte.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank1_LockByte.Valid = false;
             this.byteControl_Bank1_LockByte.ValidEnable = false;
-            this.byteControl_Bank1_LockByte.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank1_LockByte.Wert = ((byte)(0));
             // 
             // label_Bank1_ChecksumSoll
             // 
@@ -342,7 +342,7 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add11.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add11.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add11.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add11.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add11.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add11.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add11.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add11.InputMask = false;
@@ -351,9 +351,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add11.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add11.Location = new System.Drawing.Point(152, 304);
             this.byteControl_Bank2_Add11.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add11.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add11.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add11.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add11.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add11.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add11.Name = "byteControl_Bank2_Add11";
             this.byteControl_Bank2_Add11.ReadOnly = false;
             this.byteControl_Bank2_Add11.ShowDisableForMask = false;
@@ -364,14 +364,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add11.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add11.Valid = false;
             this.byteControl_Bank2_Add11.ValidEnable = false;
-            this.byteControl_Bank2_Add11.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add11.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add10
             // 
             this.byteControl_Bank2_Add10.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add10.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add10.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add10.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add10.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add10.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add10.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add10.InputMask = false;
@@ -380,9 +380,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add10.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add10.Location = new System.Drawing.Point(152, 280);
             this.byteControl_Bank2_Add10.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add10.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add10.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add10.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add10.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add10.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add10.Name = "byteControl_Bank2_Add10";
             this.byteControl_Bank2_Add10.ReadOnly = false;
             this.byteControl_Bank2_Add10.ShowDisableForMask = false;
@@ -393,14 +393,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add10.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add10.Valid = false;
             this.byteControl_Bank2_Add10.ValidEnable = false;
-            this.byteControl_Bank2_Add10.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add10.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add9
             // 
             this.byteControl_Bank2_Add9.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add9.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add9.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add9.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add9.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add9.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add9.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add9.InputMask = false;
@@ -409,9 +409,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add9.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add9.Location = new System.Drawing.Point(152, 256);
             this.byteControl_Bank2_Add9.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add9.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add9.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add9.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add9.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add9.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add9.Name = "byteControl_Bank2_Add9";
             this.byteControl_Bank2_Add9.ReadOnly = false;
             this.byteControl_Bank2_Add9.ShowDisableForMask = false;
@@ -422,14 +422,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add9.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add9.Valid = false;
             this.byteControl_Bank2_Add9.ValidEnable = false;
-            this.byteControl_Bank2_Add9.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add9.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add8
             // 
             this.byteControl_Bank2_Add8.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add8.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add8.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add8.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add8.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add8.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add8.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add8.InputMask = false;
@@ -438,9 +438,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add8.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add8.Location = new System.Drawing.Point(152, 232);
             this.byteControl_Bank2_Add8.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add8.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add8.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add8.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add8.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add8.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add8.Name = "byteControl_Bank2_Add8";
             this.byteControl_Bank2_Add8.ReadOnly = false;
             this.byteControl_Bank2_Add8.ShowDisableForMask = false;
@@ -451,14 +451,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add8.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add8.Valid = false;
             this.byteControl_Bank2_Add8.ValidEnable = false;
-            this.byteControl_Bank2_Add8.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add8.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add7
             // 
             this.byteControl_Bank2_Add7.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add7.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add7.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add7.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add7.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add7.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add7.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add7.InputMask = false;
@@ -467,9 +467,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add7.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add7.Location = new System.Drawing.Point(152, 208);
             this.byteControl_Bank2_Add7.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add7.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add7.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add7.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add7.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add7.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add7.Name = "byteControl_Bank2_Add7";
             this.byteControl_Bank2_Add7.ReadOnly = false;
             this.byteControl_Bank2_Add7.ShowDisableForMask = false;
@@ -480,14 +480,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add7.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add7.Valid = false;
             this.byteControl_Bank2_Add7.ValidEnable = false;
-            this.byteControl_Bank2_Add7.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add7.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add6
             // 
             this.byteControl_Bank2_Add6.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add6.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add6.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add6.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add6.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add6.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add6.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add6.InputMask = false;
@@ -496,9 +496,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add6.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add6.Location = new System.Drawing.Point(152, 184);
             this.byteControl_Bank2_Add6.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add6.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add6.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add6.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add6.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add6.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add6.Name = "byteControl_Bank2_Add6";
             this.byteControl_Bank2_Add6.ReadOnly = false;
             this.byteControl_Bank2_Add6.ShowDisableForMask = false;
@@ -509,14 +509,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add6.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add6.Valid = false;
             this.byteControl_Bank2_Add6.ValidEnable = false;
-            this.byteControl_Bank2_Add6.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add6.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add5
             // 
             this.byteControl_Bank2_Add5.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add5.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add5.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add5.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add5.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add5.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add5.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add5.InputMask = false;
@@ -525,9 +525,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add5.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add5.Location = new System.Drawing.Point(152, 160);
             this.byteControl_Bank2_Add5.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add5.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add5.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add5.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add5.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add5.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add5.Name = "byteControl_Bank2_Add5";
             this.byteControl_Bank2_Add5.ReadOnly = false;
             this.byteControl_Bank2_Add5.ShowDisableForMask = false;
@@ -538,14 +538,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add5.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add5.Valid = false;
             this.byteControl_Bank2_Add5.ValidEnable = false;
-            this.byteControl_Bank2_Add5.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add5.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add4
             // 
             this.byteControl_Bank2_Add4.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add4.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add4.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add4.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add4.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add4.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add4.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add4.InputMask = false;
@@ -554,9 +554,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add4.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add4.Location = new System.Drawing.Point(152, 136);
             this.byteControl_Bank2_Add4.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add4.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add4.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add4.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add4.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add4.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add4.Name = "byteControl_Bank2_Add4";
             this.byteControl_Bank2_Add4.ReadOnly = false;
             this.byteControl_Bank2_Add4.ShowDisableForMask = false;
@@ -567,14 +567,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add4.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add4.Valid = false;
             this.byteControl_Bank2_Add4.ValidEnable = false;
-            this.byteControl_Bank2_Add4.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add4.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_Add3
             // 
             this.byteControl_Bank2_Add3.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_Add3.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_Add3.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_Add3.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add3.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_Add3.IgnoreInvalidValues = false;
             this.byteControl_Bank2_Add3.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_Add3.InputMask = false;
@@ -583,9 +583,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add3.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_Add3.Location = new System.Drawing.Point(152, 112);
             this.byteControl_Bank2_Add3.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_Add3.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_Add3.MaxWert = ((byte)(255));
             this.byteControl_Bank2_Add3.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_Add3.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add3.MinWert = ((byte)(0));
             this.byteControl_Bank2_Add3.Name = "byteControl_Bank2_Add3";
             this.byteControl_Bank2_Add3.ReadOnly = false;
             this.byteControl_Bank2_Add3.ShowDisableForMask = false;
@@ -596,14 +596,14 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_Add3.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_Add3.Valid = false;
             this.byteControl_Bank2_Add3.ValidEnable = false;
-            this.byteControl_Bank2_Add3.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_Add3.Wert = ((byte)(0));
             // 
             // byteControl_Bank2_LockByte
             // 
             this.byteControl_Bank2_LockByte.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Bank2_LockByte.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank2_LockByte.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Bank2_LockByte.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_LockByte.DefaultWert = ((byte)(0));
             this.byteControl_Bank2_LockByte.IgnoreInvalidValues = false;
             this.byteControl_Bank2_LockByte.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Bank2_LockByte.InputMask = false;
@@ -612,9 +612,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_LockByte.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Bank2_LockByte.Location = new System.Drawing.Point(152, 76);
             this.byteControl_Bank2_LockByte.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Bank2_LockByte.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Bank2_LockByte.MaxWert = ((byte)(255));
             this.byteControl_Bank2_LockByte.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Bank2_LockByte.MinWert = ((System.UInt16)(0));
+            this.byteControl_Bank2_LockByte.MinWert = ((byte)(0));
             this.byteControl_Bank2_LockByte.Name = "byteControl_Bank2_LockByte";
             this.byteControl_Bank2_LockByte.ReadOnly = false;
             this.byteControl_Bank2_LockByte.ShowDisableForMask = false;
@@ -625,7 +625,7 @@ namespace DaliInputDevice.Controls
             this.byteControl_Bank2_LockByte.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Bank2_LockByte.Valid = false;
             this.byteControl_Bank2_LockByte.ValidEnable = false;
-            this.byteControl_Bank2_LockByte.Wert = ((System.UInt16)(0));
+            this.byteControl_Bank2_LockByte.Wert = ((byte)(0));
             // 
             // label_Bank2_ChecksumSoll
             // 
@@ -743,7 +743,7 @@ namespace DaliInputDevice.Controls
             this.byteControl_Signal_Value.BackColor = System.Drawing.Color.Transparent;
             this.byteControl_Signal_Value.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Signal_Value.ClearTextBackColor = System.Drawing.Color.DarkGray;
-            this.byteControl_Signal_Value.DefaultWert = ((System.UInt16)(0));
+            this.byteControl_Signal_Value.DefaultWert = ((byte)(0));
             this.byteControl_Signal_Value.IgnoreInvalidValues = false;
             this.byteControl_Signal_Value.InputFilter = Common.Controls.TypByteFormatInputFilter.DecimalHexBinary;
             this.byteControl_Signal_Value.InputMask = true;
@@ -752,9 +752,9 @@ namespace DaliInputDevice.Controls
             this.byteControl_Signal_Value.InvalidTextBackColor = System.Drawing.Color.LightBlue;
             this.byteControl_Signal_Value.Location = new System.Drawing.Point(288, 28);
             this.byteControl_Signal_Value.MaximumSize = new System.Drawing.Size(150, 20);
-            this.byteControl_Signal_Value.MaxWert = ((System.UInt16)(255));
+            this.byteControl_Signal_Value.MaxWert = ((byte)(255));
             this.byteControl_Signal_Value.MinimumSize = new System.Drawing.Size(20, 20);
-            this.byteControl_Signal_Value.MinWert = ((System.UInt16)(0));
+            this.byteControl_Signal_Value.MinWert = ((byte)(0));
             this.byteControl_Signal_Value.Name = "byteControl_Signal_Value";
             this.byteControl_Signal_Value.ReadOnly = false;
             this.byteControl_Signal_Value.ShowDisableForMask = false;
@@ -765,7 +765,7 @@ namespace DaliInputDevice.Controls
             this.byteControl_Signal_Value.TextBackColor = System.Drawing.Color.White;
             this.byteControl_Signal_Value.Valid = false;
             this.byteControl_Signal_Value.ValidEnable = false;
-            this.byteControl_Signal_Value.Wert = ((System.UInt16)(0));
+            this.byteControl_Signal_Value.Wert = ((byte)(0));
             // 
             // label86
             // 

@@ -477,9 +477,9 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_Event.Location = new System.Drawing.Point(124, 28);
 			this.uShortControl_Event.Low = ((byte)(0));
 			this.uShortControl_Event.MaximumSize = new System.Drawing.Size(150, 20);
-			this.uShortControl_Event.MaxWert = ((uint)(65535u));
+			this.uShortControl_Event.MaxWert = ((ushort)(65535));
 			this.uShortControl_Event.MinimumSize = new System.Drawing.Size(20, 20);
-			this.uShortControl_Event.MinWert = ((uint)(0u));
+			this.uShortControl_Event.MinWert = ((ushort)(0));
 			this.uShortControl_Event.Name = "uShortControl_Event";
 			this.uShortControl_Event.ReadOnly = false;
 			this.uShortControl_Event.Size = new System.Drawing.Size(76, 20);
@@ -487,7 +487,7 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_Event.TextBackColor = System.Drawing.Color.White;
 			this.uShortControl_Event.Valid = false;
 			this.uShortControl_Event.ValidEnable = false;
-			this.uShortControl_Event.Wert = ((uint)(0u));
+			this.uShortControl_Event.Wert = ((ushort)(0));
 			// 
 			// labelControl_Event
 			// 
@@ -755,9 +755,9 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_16bitValue.Location = new System.Drawing.Point(288, 100);
 			this.uShortControl_16bitValue.Low = ((byte)(0));
 			this.uShortControl_16bitValue.MaximumSize = new System.Drawing.Size(150, 20);
-			this.uShortControl_16bitValue.MaxWert = ((uint)(65535u));
+			this.uShortControl_16bitValue.MaxWert = ((ushort)(65535));
 			this.uShortControl_16bitValue.MinimumSize = new System.Drawing.Size(20, 20);
-			this.uShortControl_16bitValue.MinWert = ((uint)(0u));
+			this.uShortControl_16bitValue.MinWert = ((ushort)(0));
 			this.uShortControl_16bitValue.Name = "uShortControl_16bitValue";
 			this.uShortControl_16bitValue.ReadOnly = false;
 			this.uShortControl_16bitValue.Size = new System.Drawing.Size(76, 20);
@@ -765,7 +765,7 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_16bitValue.TextBackColor = System.Drawing.Color.White;
 			this.uShortControl_16bitValue.Valid = false;
 			this.uShortControl_16bitValue.ValidEnable = false;
-			this.uShortControl_16bitValue.Wert = ((uint)(0u));
+			this.uShortControl_16bitValue.Wert = ((ushort)(0));
 			// 
 			// labelControl_16bitValue
 			// 
@@ -1114,9 +1114,9 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_ConfigurationId.Location = new System.Drawing.Point(292, 60);
 			this.uShortControl_ConfigurationId.Low = ((byte)(0));
 			this.uShortControl_ConfigurationId.MaximumSize = new System.Drawing.Size(150, 20);
-			this.uShortControl_ConfigurationId.MaxWert = ((uint)(65535u));
+			this.uShortControl_ConfigurationId.MaxWert = ((ushort)(65535));
 			this.uShortControl_ConfigurationId.MinimumSize = new System.Drawing.Size(20, 20);
-			this.uShortControl_ConfigurationId.MinWert = ((uint)(0u));
+			this.uShortControl_ConfigurationId.MinWert = ((ushort)(0));
 			this.uShortControl_ConfigurationId.Name = "uShortControl_ConfigurationId";
 			this.uShortControl_ConfigurationId.ReadOnly = false;
 			this.uShortControl_ConfigurationId.Size = new System.Drawing.Size(76, 20);
@@ -1124,7 +1124,7 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_ConfigurationId.TextBackColor = System.Drawing.Color.White;
 			this.uShortControl_ConfigurationId.Valid = false;
 			this.uShortControl_ConfigurationId.ValidEnable = false;
-			this.uShortControl_ConfigurationId.Wert = ((uint)(0u));
+			this.uShortControl_ConfigurationId.Wert = ((ushort)(0));
 			// 
 			// uShortControl_ConfigFeature
 			// 
@@ -1138,9 +1138,9 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_ConfigFeature.Location = new System.Drawing.Point(292, 24);
 			this.uShortControl_ConfigFeature.Low = ((byte)(0));
 			this.uShortControl_ConfigFeature.MaximumSize = new System.Drawing.Size(150, 20);
-			this.uShortControl_ConfigFeature.MaxWert = ((uint)(65535u));
+			this.uShortControl_ConfigFeature.MaxWert = ((ushort)(65535));
 			this.uShortControl_ConfigFeature.MinimumSize = new System.Drawing.Size(20, 20);
-			this.uShortControl_ConfigFeature.MinWert = ((uint)(0u));
+			this.uShortControl_ConfigFeature.MinWert = ((ushort)(0));
 			this.uShortControl_ConfigFeature.Name = "uShortControl_ConfigFeature";
 			this.uShortControl_ConfigFeature.ReadOnly = false;
 			this.uShortControl_ConfigFeature.Size = new System.Drawing.Size(76, 20);
@@ -1148,7 +1148,7 @@ namespace DaliInputDevice.Controls {
 			this.uShortControl_ConfigFeature.TextBackColor = System.Drawing.Color.White;
 			this.uShortControl_ConfigFeature.Valid = false;
 			this.uShortControl_ConfigFeature.ValidEnable = false;
-			this.uShortControl_ConfigFeature.Wert = ((uint)(0u));
+			this.uShortControl_ConfigFeature.Wert = ((ushort)(0));
 			// 
 			// btn_QueryConfigFeature
 			// 
