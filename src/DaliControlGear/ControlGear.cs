@@ -14,6 +14,10 @@ namespace DaliControlGear
     public class ControlGear : ElementDataItems // Contents all information of one control gear with the adress.
     {
         /// <summary>
+        /// Device type numbers the searches test with ExistDeviceType (DT1 emergency, DT7 switching).
+        /// </summary>
+        public static class DeviceType { public const byte Emergency = (byte)DeviceTypeDali.Emergency; public const byte CircuitBreaker = 7; public const byte Input = Emergency; }
+        /// <summary>
         /// The shared list holds the descriptors common to all ballasts. Init copies it per
         /// instance and adds the editable level descriptors there.
         /// </summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DaliCommunication;
 using Dali.Tools;
 using DaliControlGear.Controls;
+using Temp;
 
 namespace DaliControlGear
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dali.Tools;
 using DaliCommunication;
 using DaliControlGear.Controls;
+using Temp;
 
 namespace DaliControlGear
 {
