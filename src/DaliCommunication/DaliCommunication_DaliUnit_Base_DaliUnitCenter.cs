@@ -1238,6 +1238,10 @@ namespace DaliCommunication
         {
             daliUnitContainer.ReadDevices(parDeviceToScan, enableLan, connectVirtualUnits, autoOpenAdapter, parFilterDaliPro);
         }
+        public static void ReadDevices(DaliCommunication.Adapter.AdapterDevice parDeviceToScan, bool enableLan, bool connectVirtualUnits, bool autoOpenAdapter)
+        {
+            daliUnitContainer.ReadDevices(parDeviceToScan, enableLan, connectVirtualUnits, autoOpenAdapter, TypeFilterDaliPro.None);
+        }
         public static void ReadDevices(DaliCommunication.Adapter.AdapterDevice parDeviceToScan, bool enableLan)
         {
             daliUnitContainer.ReadDevices(parDeviceToScan, enableLan);

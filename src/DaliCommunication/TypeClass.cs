@@ -119,6 +119,11 @@ namespace DaliCommunication
         Con4 = 1,                                   // Filter für Professional Con 4
         Iot2 = 2,                                   // Filter für Professional Con 4 IoT 2
         Magic = 0x80,                               // Schalter für Dali Magic
+        None = Nothing,
+        AllGatewayDaliPro = Con4 | Iot2,            // all DALI PRO gateways
+        All = Con4 | Iot2 | Magic,                  // all units
+        TemporaryOnlyQuery = 0x10 | Con4 | Iot2,    // search all, units only queried (replace device config)
+        VirtualWiring = 0x20 | Con4 | Iot2,         // search for virtual wiring
     }
 
     public enum TypeInstanceByte

@@ -77,5 +77,30 @@ namespace DaliCommunication
         Test = 240,
 
         UnknownCommand = 255,
+
+        // Other names of the values above, as the adapter code uses them
+        FwPowerRead = QueryPower,
+        FwSupplyRead = QuerySupply,
+        FwSerialRead = QuerySerial,
+        FwGtinRead = QueryGtin,
+        FwVersionRead = QueryVersion,
+        FwFeatureRead = QueryFeature,
+        FwLineRead = QueryLineVoltage,
+        FwSpyRead = QuerySpy,
+        Power = PowerOn,
+        Supply = SupplyOn,
+        Spy_On = SpyOn,
+        Spy_Off = SpyOff,
+        PowerSupplyOff = SupplyOff,
+        PANEL_ENTWICKLUNG_DEVICE_PORT_MODUS_USER_SWITCHOFF = SupplyOff,
+        PANEL_ENTWICKLUNG_DEVICE_PORT_MODUS_USER_SWITCHON = SupplyOn,
+        VALUE = Reply,
+        STOPBIT = ReplyError,
+        TIMEOUT = ReplyTimeOut,
+        FlexiAnswer = Reply,
+        FlexiInvalid = ReplyError,
+        FlexiNothing = ReplyTimeOut,
+        NotSupported = UnknownCommand,
+        DoActivate = 63,                // after SetActivateCode1/2: activate the codes sent
     }
 }

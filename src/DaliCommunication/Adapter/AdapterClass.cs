@@ -123,10 +123,12 @@ namespace DaliCommunication.Adapter
         /// Professional | Magic | Simulator is 14, so All has to be tested with HasFlag(All) on its
         /// own.
         /// </summary>
+        None = 0,                // no device
         All = 1,                 // Request an all devices are ok
         Professional = 2,        // A Dali Professional Device is a valid sender/answer
         Magic = 4,               // A Dali Magic Device is a valid sender/answer
-        Simulator = 8            // A simulator is a valid sender/answer
+        Simulator = 8,           // A simulator is a valid sender/answer
+        DALI_All = Professional | Magic  // every DALI adapter type is a valid sender/answer
     }
 
     /// <summary>

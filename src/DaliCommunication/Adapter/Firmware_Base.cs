@@ -313,6 +313,10 @@ namespace DaliCommunication.Adapter
     public class Firmware
     {
         #region Enums
+        public enum Command : byte
+        {
+            FlashRead = 19,         // play state frame of the configuration channel (ConfigurationBinary.PlayStateReceived)
+        }
         public enum UpdaterCommand : byte
         {
             Info = 0x00,
