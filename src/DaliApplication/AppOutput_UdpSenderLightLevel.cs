@@ -1,6 +1,5 @@
 using Common;
 using DaliCommunication;
-using Makaretu.Dns.Multicast;
 using Bralatix;
 using System;
 using System.ComponentModel;

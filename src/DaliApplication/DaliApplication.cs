@@ -4,7 +4,6 @@ namespace DaliApplication
   using System.Drawing;
   using System.Text;
   using System.Xml;
-  using Makaretu.Dns.Multicast;
 
   public class AppAction_SequencerLogic : AppAction
   {
