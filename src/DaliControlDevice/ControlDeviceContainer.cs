@@ -255,7 +255,7 @@ namespace DaliControlDevice
 			progress.Start(SearchCancel);
 			searchCancel = false;
 			byte b2 = 0;
-			DaliSequence daliSequence = new DaliSequence(DlgSearchDevicesSequenceResult, isSearchMode: true);
+			DaliSequence daliSequence = new DaliSequence(DlgSearchDevicesSequenceResult, parIecInputDeviceMode: true);
 			daliSequence.tag = b2;
 			for (byte b3 = 0; b3 < 8; b3 = (byte)(b3 + 1))
 			{
@@ -346,7 +346,7 @@ namespace DaliControlDevice
 								DeviceTitel deviceTitel = (device.controlInstanceContainer.GetElement(i) as ControlInstance).DeviceTitel;
 								if (deviceTitel != null)
 								{
-									deviceTitel.SetExisting(parExisting: false);
+									deviceTitel.SetExisting(parValue: false);
 								}
 							}
 							device.Destroy();
@@ -380,7 +380,7 @@ namespace DaliControlDevice
 			if (b2 < 64)
 			{
 				b2 = (byte)(b + 1);
-				DaliSequence daliSequence = new DaliSequence(DlgSearchDevicesSequenceResult, isSearchMode: true);
+				DaliSequence daliSequence = new DaliSequence(DlgSearchDevicesSequenceResult, parIecInputDeviceMode: true);
 				daliSequence.tag = b2;
 				if (b2 < 63)
 				{
@@ -701,7 +701,7 @@ namespace DaliControlDevice
 					DeviceTitel deviceTitel = controlDevice.DeviceTitel;
 					if (deviceTitel != null)
 					{
-						deviceTitel.SetExisting(parExisting: false);
+						deviceTitel.SetExisting(parValue: false);
 					}
 					controlDevice.Destroy();
 				}
@@ -917,9 +917,9 @@ namespace DaliControlDevice
 					{
 						return null;
 					}
-					return controlDevice.GetControlInstance(parInstance, parInstanceSizeIsKnown: false);
+					return controlDevice.GetControlInstance(parInstance, makeNew: false);
 				}
-				controlDevice.GetControlInstance(parInstance, parInstanceSizeIsKnown: true);
+				controlDevice.GetControlInstance(parInstance, makeNew: true);
 			}
 			else
 			{
@@ -931,7 +931,7 @@ namespace DaliControlDevice
 				}
 				controlDevice = GetMakeDevice(port, shortAddress);
 			}
-			return controlDevice.GetControlInstance(parInstance, parInstanceSizeIsKnown: true);
+			return controlDevice.GetControlInstance(parInstance, makeNew: true);
 		}
 
 		public int GetPortControlDeviceCount(byte port)

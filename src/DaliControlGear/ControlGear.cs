@@ -445,7 +445,7 @@ namespace DaliControlGear
 
                         // The product name is looked up from the GTIN through the device data
                         // provider. It is only tried for gear whose version is above 0.
-                        validString.ValidText = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("productName", DeviceDataProviderItem.DeviceClass.LightingUnits, xGtin.Text);
+                        validString.ValidText = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("productName", DeviceDataProviderItem.DeviceClass.Ballast, xGtin.Text);
                     }
                 }
 
@@ -3858,7 +3858,7 @@ namespace DaliControlGear
                                             // which is raised to 85. A result of exactly 0 (only
                                             // possible with levelMin 0) becomes 1, so a down step
                                             // never switches the gear off.
-                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? 1 : (byte)((uint)this.level.Wert - (uint)step) : this.levelMin.Wert;
+                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? (byte)1 : (byte)((uint)this.level.Wert - (uint)step) : this.levelMin.Wert;
                                             this.level.ValidUnchangedWertWithChangeLog(daliItem.absoluteTime, daliItem.time, daliItem, step);
                                         }
                                     }

@@ -1244,7 +1244,7 @@ namespace DaliControlGear
                     // Only ports that are still running are aborted. The progress is finished only
                     // if at least one was aborted, while the running mask is cleared in every
                     // case.
-                    if (addressing.state != TypeState.Free)
+                    if (addressing.state != TypeAddressingState.Nothing)
                     {
                         addressing.Abort(inAnyCase);
                         ok = true;

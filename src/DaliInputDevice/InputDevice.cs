@@ -561,25 +561,25 @@ namespace DaliInputDevice
    switch (daliItem.group)
    {
     case TypDaliItemGroup.Signal:
-     InputChannel inputChannel = null;
+     InputChannel signalChannel = null;
      // With bit 15 set, the signal is a master signal. It is applied to channel 1 only when the
      // device has exactly one channel; otherwise it is dropped.
      if ((daliItem.data & 0b1000000000000000) != 0)  // Master
      {
       if (channelSize.Wert == 1)
-       inputChannel = inputChannelContainer.GetElement(0) as InputChannel;
+       signalChannel = inputChannelContainer.GetElement(0) as InputChannel;
      }
      else
      {
       // Bits 8 to 15 carry the 1-based channel number. The low byte is the event value. Example:
       // data 0x0305 goes to channel 3 (element 2) with event 5.
       var thirdByte = (byte)((daliItem.data & 0b1111111100000000) >> 8);
-      inputChannel = inputChannelContainer.GetElement(thirdByte - 1) as InputChannel;
+      signalChannel = inputChannelContainer.GetElement(thirdByte - 1) as InputChannel;
      }
-     if (inputChannel != null)
+     if (signalChannel != null)
      {
       byte tmpByte = (byte)((daliItem.data & 0b11111111));
-      inputChannel.lastSendEvent.ValidWert = tmpByte;
+      signalChannel.lastSendEvent.ValidWert = tmpByte;
      }
      return;
     case TypDaliItemGroup.Command:

@@ -337,7 +337,7 @@ namespace DaliInputDevice
             byte shortAdress = 0;
 
             // A failed sequence or a pending cancel ends the whole search, not just this port.
-            if ((result != TypeSequenceResult.ok) || (searchCancel))
+            if ((result != TypeSequenceResult.Ok) || (searchCancel))
             {
                 SearchFinished(false);
                 return;
@@ -940,7 +940,7 @@ namespace DaliInputDevice
             switch (daliItem.cmdAdressTyp)
             {
                 case TypCmdAdress.All:           // -----All------------
-                    if (daliItem.group == TypDaliItemGroup.Messages)
+                    if (daliItem.group == TypDaliItemGroup.Command)
                     {
                         switch (daliItem.cmdNr)
                         {

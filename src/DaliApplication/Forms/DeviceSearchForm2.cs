@@ -2207,7 +2207,7 @@ namespace DaliApplication.Forms
                             if ((actRealInstance.channel.Wert > 0) && (actRealInstance.deviceType.Wert == 1) && (application.applicationOptions.ignoreButtonsInSensors.Wert))
                             {
                                 string gtin = actRealInstance.controlDevice.GetDataItemString("gtin");
-                                string name = DaliCommunication.DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("shortName", DaliCommunication.DeviceDataProviderItem.DeviceClass.inputDevice, gtin);
+                                string name = DaliCommunication.DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("shortName", DaliCommunication.DeviceDataProviderItem.DeviceClass.IecCoupler, gtin);
                                 if (string.IsNullOrEmpty(name))
                                 {
                                     DaliControlDevice.ControlInstance actRealInstance0 = actRealInstance.controlDevice.controlInstanceContainer.GetElement(0) as DaliControlDevice.ControlInstance;
