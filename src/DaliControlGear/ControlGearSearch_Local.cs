@@ -96,7 +96,7 @@ namespace DaliControlGear
                     configurationChangeManger = GetConfigurationChangeManger();
                     if (configurationChangeManger != null)
                     {
-                        configurationChangeManger.AddDirectMessageListener(new Common.ChangeMessageEventHandler(DlgConfigurationChangeMangerChangeMessage), TypeMessageFilter.All);
+                        configurationChangeManger.AddDirectMessageListener(new Common.ChangeMessageEventHandler(DlgConfigurationChangeMangerChangeMessage), TypeMessageFilter.All, null);
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace DaliControlGear
                     // still sent.
                     if (changeItemContainer.Count > 0)
                     {
-                        DaliCommunication.ChangeManagerAgentPorts changeManagerAgent = new DaliCommunication.ChangeManagerAgentPorts(daliUnit.PortSize);
+                        DaliCommunication.ChangeManagerAgentPorts changeManagerAgent = new DaliCommunication.ChangeManagerAgentPorts(daliUnit.PortSize, null);
                         changeManagerAgent.AddChangeItemContainer(0, changeItemContainer, false);
                         changeManagerAgent.InitChangeAction(configurationChangeManger, null, 0, new DaliCommunication.ChangeManagerAgent.ChangeManagerAgentResultEventHandler(DlgAllGearLightOn_ChangeResult));
                         changeManagerAgent.StartChangeAction();
@@ -261,7 +261,7 @@ namespace DaliControlGear
                     }
                     if (changeItemContainer.Count > 0)
                     {
-                        DaliCommunication.ChangeManagerAgentPorts changeManagerAgent = new DaliCommunication.ChangeManagerAgentPorts(daliUnit.PortSize);
+                        DaliCommunication.ChangeManagerAgentPorts changeManagerAgent = new DaliCommunication.ChangeManagerAgentPorts(daliUnit.PortSize, null);
                         changeManagerAgent.AddChangeItemContainer(0, changeItemContainer, false);
                         changeManagerAgent.InitChangeAction(configurationChangeManger, null, 0, new DaliCommunication.ChangeManagerAgent.ChangeManagerAgentResultEventHandler(DlgAllGearLightOff_ChangeResult));
                         changeManagerAgent.StartChangeAction();
@@ -315,7 +315,7 @@ namespace DaliControlGear
                         int value = 254;
                         if (configurationChangeManger.GetStoredChange(selectedGearContainer[i], "level", ref value))
                         {
-                            configurationChangeManger.DoChangeWithStateCapture(selectedGearContainer[i], "level", value);
+                            configurationChangeManger.DoChangeWithStateCapture(selectedGearContainer[i], "level", value, null, null);
                             ClearLastAction(selectedGearContainer[i] as ControlGear);
                         }
                     }
@@ -406,7 +406,7 @@ namespace DaliControlGear
                                 if ((gear != null) && (gear.port.Valid) && (gear.port.Wert < 4) && (gear.shortAddress.Valid) && (gear.shortAddress.Wert < 255))
                                 {
                                     // Every qualifying selected gear joins group_15.
-                                    configurationChangeManger.DoChangeWithStateCapture(gear, "group_15", 1);
+                                    configurationChangeManger.DoChangeWithStateCapture(gear, "group_15", 1, null, null);
                                 }
                             }
                         }
@@ -420,7 +420,7 @@ namespace DaliControlGear
                             {
                                 if ((blinkPortGroupFlag[gear.port.Wert] == true) && (!selectedGearContainer.Contains(gear)))
                                 {
-                                    configurationChangeManger.DoChangeWithStateCapture(gear, "group_15", 0);
+                                    configurationChangeManger.DoChangeWithStateCapture(gear, "group_15", 0, null, null);
                                 }
                             }
                         }
@@ -884,7 +884,7 @@ namespace DaliControlGear
 
             if (configurationChangeManger != null)
             {
-                configurationChangeManger.DoChangeWithStateCapture(parGear, parActionId, 0);
+                configurationChangeManger.DoChangeWithStateCapture(parGear, parActionId, 0, null, null);
                 // Hinzufügen in die liste
 
                 if (!found)

@@ -39,7 +39,6 @@ namespace DaliCommunication.Controls
         }
 
         #region Event class
-        public delegate void ActionEventHandle();
 
         private ActionEventHandle m_OnAction;
         public event ActionEventHandle OnAction

@@ -8,6 +8,15 @@ namespace DaliControlDevice.Controls
   {
     private IContainer components = null;
     private delegate void TypeDlgStop();
+    private DaliCommunication.DaliPortContainer daliPortContainer;
+    private DaliCommunication.DaliUnit_Base daliUnit;
+    private System.Threading.Timer delayedCommand;
+    private System.Threading.Timer relayOnTestTimer;
+    private System.Threading.Timer communicationTestTimer;
+    private int communicationTest;
+    private bool timerRunning;
+    private double testDelay;
+    private double testRelayDelay;
     private System.Windows.Forms.TabControl tabControl;
     private System.Windows.Forms.TabPage tabPage_Device1;
     private System.Windows.Forms.Button btn_StartSyrovioMode;
