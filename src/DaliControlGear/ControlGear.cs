@@ -14,6 +14,10 @@ namespace DaliControlGear
     public class ControlGear : ElementDataItems // Contents all information of one control gear with the adress.
     {
         /// <summary>
+        /// Device type numbers the searches test with ExistDeviceType (DT1 emergency, DT7 switching).
+        /// </summary>
+        public static class DeviceType { public const byte Emergency = (byte)DeviceTypeDali.Emergency; public const byte CircuitBreaker = 7; public const byte Input = Emergency; }
+        /// <summary>
         /// The shared list holds the descriptors common to all ballasts. Init copies it per
         /// instance and adds the editable level descriptors there.
         /// </summary>
@@ -441,7 +445,7 @@ namespace DaliControlGear
 
                         // The product name is looked up from the GTIN through the device data
                         // provider. It is only tried for gear whose version is above 0.
-                        validString.ValidText = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("productName", DeviceDataProviderItem.DeviceClass.LightingUnits, xGtin.Text);
+                        validString.ValidText = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("productName", DeviceDataProviderItem.DeviceClass.Ballast, xGtin.Text);
                     }
                 }
 
@@ -3854,7 +3858,7 @@ namespace DaliControlGear
                                             // which is raised to 85. A result of exactly 0 (only
                                             // possible with levelMin 0) becomes 1, so a down step
                                             // never switches the gear off.
-                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? 1 : (byte)((uint)this.level.Wert - (uint)step) : this.levelMin.Wert;
+                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? (byte)1 : (byte)((uint)this.level.Wert - (uint)step) : this.levelMin.Wert;
                                             this.level.ValidUnchangedWertWithChangeLog(daliItem.absoluteTime, daliItem.time, daliItem, step);
                                         }
                                     }
