@@ -119,6 +119,11 @@ namespace DaliCommunication
         Con4 = 1,                                   // Filter für Professional Con 4
         Iot2 = 2,                                   // Filter für Professional Con 4 IoT 2
         Magic = 0x80,                               // Schalter für Dali Magic
+        None = Nothing,
+        AllGatewayDaliPro = Con4 | Iot2,            // all DALI PRO gateways
+        All = Con4 | Iot2 | Magic,                  // all units
+        TemporaryOnlyQuery = 0x10 | Con4 | Iot2,    // search all, units only queried (replace device config)
+        VirtualWiring = 0x20 | Con4 | Iot2,         // search for virtual wiring
     }
 
     public enum TypeInstanceByte
@@ -201,6 +206,13 @@ namespace DaliCommunication
         Signal = 3,
         Command = 4,
         AutoLight = 5,
+        // Other names the callers use for the same levels
+        High = SuperFast, high = SuperFast, highPriority = SuperFast, PriorityHigh = SuperFast, immediately = SuperFast, PriSystem = SuperFast,
+        Scan = Sequence, Address = Sequence,
+        Priority2 = Light, Event_2 = Light, Priority_TriggeredByUser = Light,
+        Priority3 = Signal, Level3_Command = Signal, LedSongle = Signal,
+        Priority4 = Command, Priority_4 = Command, _4 = Command, Level4 = Command, priority4 = Command, Middle = Command, middle = Command, Medium = Command, Normal = Command, PriorityDefault = Command, Change = Command, Config = Command, TwoSend = Command,
+        priority5 = AutoLight, Low = AutoLight, low = AutoLight, PriorityLow = AutoLight,
     }
 
     public enum TypeValueFormat
