@@ -543,11 +543,11 @@ namespace Professional
 
         public int getLightSensorsMaxPossible(Configuration parCfg)
         {
-            RegulatorType deviceType;
+            action.ActionId deviceType;
 
             deviceType = this.regulationSettings.RegulationType;
 
-            if (deviceType == RegulatorType.SensorSlaveDali_1)
+            if (deviceType == action.ActionId.Regulation)
             {
                 return 10;
             }
