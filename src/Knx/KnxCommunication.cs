@@ -83,7 +83,7 @@ namespace Knx
             // it.
             if (udpServer.IsOpen == false)
             {
-                udpServer.MulticastIpAddress = multicastIpAddress;
+                udpServer.MulticastIpAddress = multicastIpAddressString;
                 udpServer.Start();
             }
         }

@@ -115,7 +115,7 @@ namespace WebUi
         /// </summary>
         public bool IsDeviceSearchRunning()
         {
-            DeviceManager.TypeState stat = DeviceManager.TypeState.Off;
+            DeviceManager.TypeState stat = DeviceManager.TypeState.Nothing;
             if (deviceManager != null)
             {
                 stat = deviceManager.GetActualState();
@@ -124,7 +124,7 @@ namespace WebUi
             {
                 return false;
             }
-            return !(stat == DeviceManager.TypeState.Off || stat == DeviceManager.TypeState.SearchFinish);
+            return !(stat == DeviceManager.TypeState.Nothing || stat == DeviceManager.TypeState.SearchFinish);
         }
 
         public string GetActualStateString()
