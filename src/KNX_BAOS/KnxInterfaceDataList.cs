@@ -90,7 +90,7 @@ namespace KNX_BAOS
         {
             if (parMemoryStream != null)
             {
-                XmlReader Xml = null;
+                System.Xml.XmlReader Xml = null;
                 parMemoryStream.Position = 0;
                 Xml = System.Xml.XmlReader.Create(parMemoryStream);
                 bool result = ReadXmlFile(Xml);
@@ -105,7 +105,7 @@ namespace KNX_BAOS
         /// </summary>
         public bool ReadXmlFile(string parFileName)
         {
-            XmlReader Xml = null;
+            System.Xml.XmlReader Xml = null;
             if (File.Exists(parFileName))
             {
                 FileStream fileStream = new FileStream(parFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);

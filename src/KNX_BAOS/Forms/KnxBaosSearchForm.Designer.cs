@@ -245,9 +245,9 @@ namespace KNX_BAOS.Forms {
       this.byteControl_TestValue.InputMode = Common.Controls.TypByteFormatInputMode.Decimal;
       this.byteControl_TestValue.InvalidTextBackColor = System.Drawing.Color.LightBlue;
       this.byteControl_TestValue.Location = new System.Drawing.Point(12, 515);
-      this.byteControl_TestValue.MaxWert = ((uint)(255u));
+      this.byteControl_TestValue.MaxWert = ((byte)(255));
       this.byteControl_TestValue.MinimumSize = new System.Drawing.Size(20, 20);
-      this.byteControl_TestValue.MinWert = ((uint)(0u));
+      this.byteControl_TestValue.MinWert = ((byte)(0));
       this.byteControl_TestValue.Name = "byteControl_TestValue";
       this.byteControl_TestValue.ReadOnly = false;
       this.byteControl_TestValue.ShowDisableForMask = false;
