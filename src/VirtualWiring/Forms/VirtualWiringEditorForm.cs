@@ -231,7 +231,7 @@ namespace VirtualWiring.Forms
                         return false;
                     }
 
-                    if ((VirtualWiringType)comboBox_FilterType.SelectedValue == VirtualWiringType.nothing)
+                    if ((string)comboBox_FilterType.SelectedValue == "nothing")
                     {
                         return true;
                     }
@@ -264,7 +264,7 @@ namespace VirtualWiring.Forms
                     }
                     
 
-                    if ((VirtualWiringType)comboBox_FilterType.SelectedValue == VirtualWiringType.nothing)
+                    if ((string)comboBox_FilterType.SelectedValue == "nothing")
                     {
                         return true;
                     }
