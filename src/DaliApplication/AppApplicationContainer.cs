@@ -479,7 +479,7 @@ namespace DaliApplication
             XmlMode xmlMode = XmlMode.FastCompactedDecrypt;
             Professional.Configuration configurationReaded = new Professional.Configuration();
             string password = "LEGACY_PASSWORD_PLACEHOLDER";
-            string fileVersionRequired = Const.xmlFileVersionRequired;
+            int fileVersionRequired = Const.xmlFileVersionRequired;
             configurationReaded.LoadConfiguration_Professional_v1(null, parData, xmlMode, password, fileVersionRequired);
             ErrorContainer errorContainer = new ErrorContainer();
             AppApplication application;
