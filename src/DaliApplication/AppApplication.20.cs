@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Common;
+using Common.Forms;
 using DaliCommunication;
 using DaliApplication.Forms;
 using KNX_BAOS;
