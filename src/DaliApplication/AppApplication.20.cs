@@ -290,9 +290,9 @@ namespace DaliApplication
                 MessageBox.Show(Resource.GetString("IDS_E_NoPowerSearch"));
                 return;
             }
-            // Only a unit that reports password protection asks for the password first; units the
-            // check does not reach (REST only) search directly.
-            if (!(daliUnit.configurationBinary.passwordSupported.Valid && !daliUnit.configurationBinary.passwordSupported.Wert))
+            // The password is asked first unless the unit reports no protection; REST-only units,
+            // which the check does not reach, search directly.
+            if (!daliUnit.OnlyRest && !(daliUnit.configurationBinary.passwordSupported.Valid && !daliUnit.configurationBinary.passwordSupported.Wert))
             {
                 PasswordForm passwordForm = new PasswordForm();
                 passwordForm.PwdMode = PasswordForm.TypePwMode.Enter;
