@@ -457,7 +457,7 @@ namespace Common
       bool result;
 
       // with property
-      result = reader.Xml.ReadAttrString("Name", ref this.name, this.Name);
+      reader.Xml.ReadAttrString("Name", ref this.name, this.Name);
       result = reader.Xml.ReadAttrInt("Width", ref this.width, this.width);
     }
   }

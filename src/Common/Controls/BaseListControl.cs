@@ -1493,7 +1493,7 @@ namespace Common.Controls
       private void InitializeComponent()
       {
          this.components = new System.ComponentModel.Container();
-         this.listView = new Common.Controls.ListViewControl();
+         this.listView = new Common.ListViewControl();
          this.contextMenu = new System.Windows.Forms.ContextMenuStrip( this.components );
          this.menuItem_Clear = new System.Windows.Forms.ToolStripMenuItem();
          this.menuItem_Column = new System.Windows.Forms.ToolStripMenuItem();
