@@ -20,7 +20,7 @@ namespace Spy
             {
                 daliUnit = DaliUnitCenter.daliUnitContainer.GetElement(0) as DaliUnit_BaseExtended;
             }
-            DaliUnitCenter.daliUnitContainer.AddDirectMessageListener(new ChangeMessageEventHandler(DlgDirectChangeMessageDaliUnitContainer), TypeMessageFilter.OnlyAddRemove);
+            DaliUnitCenter.daliUnitContainer.AddDirectMessageListener(new ChangeMessageEventHandler(DlgDirectChangeMessageDaliUnitContainer), TypeMessageFilter.OnlyAddRemove, null);
             // The listener is registered before devices are read, so units found by this read
             // still reach the add handler.
             DaliUnitCenter.ReadDevices(DaliCommunication.Adapter.AdapterDevice.Professional | DaliCommunication.Adapter.AdapterDevice.Magic, true, true, true);
@@ -60,7 +60,7 @@ namespace Spy
             if (daliUnit == null && parDaliUnit != null)
             {
                 daliUnit = parDaliUnit;
-                daliUnit.AddDirectMessageListener(new ChangeMessageEventHandler(DlgDirectChangeMessageDaliUnit), TypeMessageFilter.All);
+                daliUnit.AddDirectMessageListener(new ChangeMessageEventHandler(DlgDirectChangeMessageDaliUnit), TypeMessageFilter.All, null);
                 // An offline unit is opened here and monitoring starts later from the isOnline
                 // change; an online one starts at once.
                 if (!daliUnit.IsOnline())

@@ -1445,6 +1445,14 @@ namespace Spy.Panels
         #region --- currently not used methods ---
         private void toolStripButton_Analyse_Click(object sender, EventArgs e)
         {
+            // Analyses the open spy file again, as after a real-time change.
+            if (!String.IsNullOrEmpty(this.OfflineSpyFileName) && this.daliSpyReader.SetFilenameAndAnalyseFile(this.OfflineSpyFileName,
+                new DaliSpyReader.DlgAnalysingFinishedEventHandler(this.DlgAnalysingFinished), null))
+            {
+                this.toolStripProgressBarFileRead.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
+                this.toolStripProgressBarFileRead.Visible = true;
+                this.baseListControlOfflineSpy.SetContainer(null);
+            }
         }
         #endregion
 
