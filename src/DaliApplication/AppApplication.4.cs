@@ -725,7 +725,7 @@ namespace DaliApplication
 					return false;
 				// Retry opens the firmware dialog and still reports that nothing was programmed.
 				case DialogResult.Retry:
-					daliUnit?.OpenFirmwareDialog(flagFirmwareSessionStart: false);
+					daliUnit?.OpenFirmwareDialog(parFlagExtended: false);
 					return false;
 				}
 			}

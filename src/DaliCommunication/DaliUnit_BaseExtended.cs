@@ -230,7 +230,9 @@ namespace DaliCommunication
 
         public virtual void OpenFirmwareDialog(bool parFlagExtended)
         {
-
+            CytaVik.Professional.Forms.FirmwareUpdateForm dlg = new CytaVik.Professional.Forms.FirmwareUpdateForm();
+            dlg.SetData(this, parFlagExtended);
+            dlg.ShowDialog();
         }
 
         /// <summary>

@@ -1732,6 +1732,7 @@ namespace CytaVik.Professional
         /// <param name="parFlagExtended">if set to <c>true</c> [par flag extended].</param>
         public override void OpenFirmwareDialog(bool parFlagExtended)
         {
+            base.OpenFirmwareDialog(parFlagExtended);
         }
 
         /// <summary>

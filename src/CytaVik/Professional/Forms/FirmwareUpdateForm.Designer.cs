@@ -121,7 +121,7 @@ namespace CytaVik.Professional.Forms
             this.textOutControl.ClearByClick = true;
             this.textOutControl.Location = new System.Drawing.Point(16, 86);
             this.textOutControl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.textOutControl.MaxCharakter = ((uint)(32000u));
+            this.textOutControl.MaxCharakter = 32000;
             this.textOutControl.Name = "textOutControl";
             this.textOutControl.Size = new System.Drawing.Size(659, 144);
             this.textOutControl.TabIndex = 6;

@@ -153,7 +153,7 @@ namespace CytaVik.Professional.Forms
                     // This array must hold the version given by conVersionMajor and
                     // conVersionMinor, since only those constants are shown to the user as the
                     // target version.
-                    byte[] firmwareFile = UpdateFile.ResourceFirmware.Professional_v3_86;
+                    byte[] firmwareFile = null; // the bundled image is not in the repo: only a picked .ofw file updates
 
                     if(daliUnit.adapter.FirmwareUpdateFileRead(String.Empty, firmwareFile, productId, hardwareId) == true)
                     {
