@@ -694,6 +694,9 @@ namespace CytaVik.Professional.Forms
 
         private void btn_Send_Click(object sender, EventArgs e)
         {
+            // Reads the selected group's state now and again every 31 s until the form closes.
+            repeatCount = 0;
+            DlgRepeatAction();
         }
 
         private delegate void TypeDlgStateResult(RestDeviceResult parRestDeviceResult);
@@ -719,7 +722,15 @@ namespace CytaVik.Professional.Forms
 
         private void DlgDlgGetStateResult(RestDeviceResult parRestDeviceResult)
         {
-
+            progressControl.StopShowDefaultActivity();
+            if ((parRestDeviceResult.result == RestDeviceResult.TypeResult.Ok) && (parRestDeviceResult.bodyAsJsonItem != null)
+                && (selectGroupId >= 0) && (selectGroupId < listGroups.Count))
+            {
+                listGroups[selectGroupId].ReadJsonItemState(parRestDeviceResult.bodyAsJsonItem);
+                DlgListUpdate();
+                UpdateProperties();
+            }
+            StartRepeatTimer();
         }
 
 
@@ -772,6 +783,16 @@ namespace CytaVik.Professional.Forms
 
         private void DlgRepeatAction()
         {
+            if ((restDeviceAdapter != null) && (selectGroupId >= 0) && restDeviceAdapter.CheckConnection())
+            {
+                repeatCount++;
+                progressControl.StartShowDefaultActivity();
+                RestDeviceResult result = restDeviceAdapter.DoCallRestGet("/api/bmsapi/groups/" + selectGroupId.ToString() + "/state", "gzip", DlgGetStateResult);
+                if (result.result == RestDeviceResult.TypeResult.Ok)
+                    DlgGetStateResult(result);
+                else if (result.result == RestDeviceResult.TypeResult.Error)
+                    progressControl.StopShowDefaultActivity();
+            }
         }
 
         private void SendLevel(int parGroupId, double parLevel)
