@@ -66,7 +66,7 @@ namespace CytaVik.Professional.Forms
         {
             // A failed or empty reply is ignored, and the checkboxes keep their current values.
             if (parRestDeviceResult != null
-                && (int)parRestDeviceResult.result == (int)CloudEmma.PRESULT.PRESULT_OK
+                && (int)parRestDeviceResult.result == (int)CloudEmma.RestDeviceResult.TypeResult.Ok
                 && parRestDeviceResult.bodyAsJsonItem != null)
             {
                 // If "filter" is missing it reads as 0, which clears every category. If "spyFile"
