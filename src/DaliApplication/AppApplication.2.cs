@@ -798,7 +798,7 @@ namespace DaliApplication
                 }
                 else
                 {
-                    xmlFileApplication.Password = "PLACEHOLDER_FILE_PASSWORD";
+                    xmlFileApplication.Password = "FILE_PASSWORD_PLACEHOLDER";
                     xmlFileApplication.Mode = XmlMode.DaliTelvaLinCrypto;
                 }
 
@@ -877,7 +877,7 @@ namespace DaliApplication
                 XmlFileSyrovioWrite xmlFileApplication = new XmlFileSyrovioWrite();
 
                 xmlFileApplication.Mode = XmlMode.DaliTelvaLinCrypto;
-                xmlFileApplication.Password = "PLACEHOLDER_FILE_PASSWORD";
+                xmlFileApplication.Password = "FILE_PASSWORD_PLACEHOLDER";
 
                 xmlFileApplication.AddItem(new XmlFileItemWrite(new XmlFileItemWriteDelegate(WriteXml), null, "FileAppApplication", 1));
 
