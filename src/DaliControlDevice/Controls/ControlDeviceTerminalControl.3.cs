@@ -601,7 +601,7 @@ namespace DaliControlDevice.Controls
             UpdateInfo(false);
 
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
-            sequence.AddFlexCommand(6, true, 52);
+            sequence.AddFlexCommand(6, true, 52, null, null);
 
             selector.SendDaliSequence(daliPortContainer, sequence);
         }
@@ -613,7 +613,7 @@ namespace DaliControlDevice.Controls
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x1D); // disabled device type
             // The flex frame sits between the two copies.
-            sequence.AddFlexCommand(6, true, 52);
+            sequence.AddFlexCommand(6, true, 52, null, null);
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x1D); // disabled device type
 
             selector.SendDaliSequence(daliPortContainer, sequence);
@@ -625,7 +625,7 @@ namespace DaliControlDevice.Controls
 
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x1D); // disabled device type
-            sequence.AddFlexCommand(6, true, 52);
+            sequence.AddFlexCommand(6, true, 52, null, null);
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x1D); // disabled device type
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x1D); // disabled device type
 
