@@ -43,7 +43,7 @@ namespace DaliControlGear
             consoleSyrovioCommandControl.Selector = selector;
             // Only the standard command panel is wired to the error label; the tab panels do not
             // report here.
-            part102Control.OnUpdateInfo += new UpdateInfoEventHandler(DlgUpdateInfo);
+            part102Control.OnUpdateInfo += new ConsolePart102Control.UpdateInfoEventHandler(DlgUpdateInfo);
             // Removing the SYROVIO page hides it, while its control is still configured. The second
             // Remove finds nothing and has no effect.
             tabControl1.Controls.Remove(tabPage_Syrovio);
