@@ -682,7 +682,7 @@ namespace DaliControlGear
                     {
                         if (daliItem.IsTwice)
                         {
-                            int twiceValue = daliItem.twice;
+                            int twiceValue = (int)daliItem.twice;
                         }
                         break;
                     }

@@ -392,7 +392,7 @@ namespace DaliControlGear
                 case TypDaliItemGroup.Command:
                     if (daliItem.IsTwice)
                     {
-                        if (daliItem.twice)
+                        if (daliItem.twice != DaliCommunication.TypeTwice.No)
                         {
                             return;
                         }

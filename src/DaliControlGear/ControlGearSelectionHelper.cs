@@ -615,7 +615,7 @@ namespace DaliControlGear
                                                                       this.actualDaliUnit.daliPortContainer,
                                                                       this.ScanPortMask,
                                                                       null,
-                                                                      this.actualDaliUnit.controlGearContainer.Progress);
+                                                                      this.actualDaliUnit.controlGearContainer.Progress, 0);
           scanManager.Start();
           return (true);
         }
@@ -654,7 +654,7 @@ namespace DaliControlGear
                                                                         this.actualDaliUnit.daliPortContainer,
                                                                         this.ScanPortMask,
                                                                         null,
-                                                                        this.actualDaliUnit.controlGearContainer.Progress);
+                                                                        this.actualDaliUnit.controlGearContainer.Progress, 0);
             scanManager.Start();
             return (true);
           }
@@ -771,7 +771,7 @@ namespace DaliControlGear
                 // Send only when at least one non-empty group added a sequence.
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                 }
                 Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                         ": Command " + command.ToString() + 
@@ -931,7 +931,7 @@ namespace DaliControlGear
                 sequenceContainerPorts.AddSequence(sequence, portSendSequenceUsed);
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                 }
                 Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                         ": Command 1: " + command1.ToString() + 
@@ -1072,7 +1072,7 @@ namespace DaliControlGear
                 }
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                 }
                 Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                         ": Command " + parLevel.ToString() + 
@@ -1204,7 +1204,7 @@ namespace DaliControlGear
 
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                 }
                 Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                         ": Command " + command.ToString() + 
@@ -1314,7 +1314,7 @@ namespace DaliControlGear
                 }
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                   Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                           ": Command " + command.ToString() + 
                                                           ", " + this.selectType +
@@ -1431,7 +1431,7 @@ namespace DaliControlGear
                 }
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                   Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                           ": Command " + command.ToString() + 
                                                           ", " + this.selectType +
@@ -1553,7 +1553,7 @@ namespace DaliControlGear
                 }
                 if (sequenceContainerPorts.Count > 0)
                 {
-                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress);
+                  sequenceContainerPorts.Send(actualDaliUnit.daliPortContainer, this.actualDaliUnit.controlGearContainer.Progress, 0, null);
                   Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, this.actualDaliUnit.Name + " " + this.actualDaliUnit.DaliUnitSerialNumber.Text + " " + this.actualDaliUnit.titel.Text + 
                                                           ": Command " + command.ToString() + 
                                                           ", " + this.selectType +

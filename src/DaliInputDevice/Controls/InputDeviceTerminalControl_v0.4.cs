@@ -102,7 +102,7 @@ namespace DaliInputDevice.Controls
             // byteControl_Dtr2
             // 
             this.byteControl_Dtr2.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_Dtr2.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_Dtr2.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Dtr2.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_Dtr2.DefaultWert = ((byte)(0));
             this.byteControl_Dtr2.IgnoreInvalidValues = false;
@@ -131,7 +131,7 @@ namespace DaliInputDevice.Controls
             // byteControl_Dtr1
             // 
             this.byteControl_Dtr1.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_Dtr1.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_Dtr1.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Dtr1.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_Dtr1.DefaultWert = ((byte)(0));
             this.byteControl_Dtr1.IgnoreInvalidValues = false;
@@ -212,7 +212,7 @@ namespace DaliInputDevice.Controls
             // byteControl_Dtr
             // 
             this.byteControl_Dtr.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_Dtr.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_Dtr.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Dtr.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_Dtr.DefaultWert = ((byte)(0));
             this.byteControl_Dtr.IgnoreInvalidValues = false;
@@ -316,7 +316,7 @@ namespace DaliInputDevice.Controls
             // byteControl_SpezShortAddress
             // 
             this.byteControl_SpezShortAddress.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_SpezShortAddress.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_SpezShortAddress.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_SpezShortAddress.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_SpezShortAddress.DefaultWert = ((byte)(0));
             this.byteControl_SpezShortAddress.IgnoreInvalidValues = false;
@@ -414,7 +414,7 @@ namespace DaliInputDevice.Controls
             // byteControl_SearchAddL
             // 
             this.byteControl_SearchAddL.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_SearchAddL.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_SearchAddL.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_SearchAddL.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_SearchAddL.DefaultWert = ((byte)(0));
             this.byteControl_SearchAddL.IgnoreInvalidValues = false;
@@ -443,7 +443,7 @@ namespace DaliInputDevice.Controls
             // byteControl_SearchAddM
             // 
             this.byteControl_SearchAddM.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_SearchAddM.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_SearchAddM.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_SearchAddM.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_SearchAddM.DefaultWert = ((byte)(0));
             this.byteControl_SearchAddM.IgnoreInvalidValues = false;
@@ -472,7 +472,7 @@ namespace DaliInputDevice.Controls
             // byteControl_SearchAddH
             // 
             this.byteControl_SearchAddH.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_SearchAddH.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_SearchAddH.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_SearchAddH.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_SearchAddH.DefaultWert = ((byte)(0));
             this.byteControl_SearchAddH.IgnoreInvalidValues = false;
@@ -698,7 +698,7 @@ namespace DaliInputDevice.Controls
             // byteControl_ExistShortAddress
             // 
             this.byteControl_ExistShortAddress.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_ExistShortAddress.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_ExistShortAddress.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_ExistShortAddress.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_ExistShortAddress.DefaultWert = ((byte)(0));
             this.byteControl_ExistShortAddress.IgnoreInvalidValues = false;
@@ -1284,7 +1284,7 @@ namespace DaliInputDevice.Controls
             // byteControl_Bank1_LockByte
             // 
             this.byteControl_Bank1_LockByte.BackColor = System.Drawing.Color.Transparent;
-            this.byteControl_Bank1_LockByte.ChangeByOption = DaliInputDevice.Common.Controls.ByteControl.TypeChangeByOption.nothing;
+            this.byteControl_Bank1_LockByte.ChangeByOption = Common.Controls.ByteControl.TypeChangeByOption.nothing;
             this.byteControl_Bank1_LockByte.ClearTextBackColor = System.Drawing.Color.DarkGray;
             this.byteControl_Bank1_LockByte.DefaultWert = ((byte)(0));
             this.byteControl_Bank1_LockByte.IgnoreInvalidValues = false;

@@ -39,9 +39,9 @@ namespace DaliInputDevice.Controls
         /// These are the memory bank descriptors for banks 0, 1 and 2. The second constructor
         /// argument differs per bank (18, 12 and 22) and is kept here as given.
         /// </summary>
-        CouplerMemoryBank bank0 = new DaliInputDevice.CouplerMemoryBank(0, 18);
-        CouplerMemoryBank bank1 = new DaliInputDevice.CouplerMemoryBank(1, 12);
-        CouplerMemoryBank bank2 = new DaliInputDevice.CouplerMemoryBank(2, 22);
+        CouplerMemoryBank bank0 = new DaliInputDevice.Controls.CouplerMemoryBank(0, 18);
+        CouplerMemoryBank bank1 = new DaliInputDevice.Controls.CouplerMemoryBank(1, 12);
+        CouplerMemoryBank bank2 = new DaliInputDevice.Controls.CouplerMemoryBank(2, 22);
 
         const byte locConMidByte = 0xFF;
         DaliCommunication.DaliPortContainer daliPortContainer;
