@@ -13,7 +13,7 @@ namespace DaliApplication
         /// already shown in the region. Any other non-group device returns true, whether or not its
         /// type maps to a box.
         /// </summary>
-        public static bool RegionCheckAddDevice(ViewBoxes.ViewBoxRegion viewBoxRegion, Element device, int x, int y)
+        public static bool RegionCheckAddDevice(ViewBoxes.ViewBoxRegion viewBoxRegion, Element device, int x = -1, int y = -1)
         {
             bool retVal = false;
             if ((viewBoxRegion == null) || (device == null))

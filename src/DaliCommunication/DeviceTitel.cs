@@ -1531,7 +1531,7 @@ namespace DaliCommunication
         /// Index counts only entries of the requested class. For example, index 1 is the second
         /// match. The scan ends at the first position where no DeviceTitel is found.
         /// </summary>
-        public static DeviceTitel GetDeviceTitelByDeviceClass(TypeDeviceTitelClass deviceClass, Element element, int index)
+        public static DeviceTitel GetDeviceTitelByDeviceClass(TypeDeviceTitelClass deviceClass, Element element, int index = 0)
         {
             int i = 0;
             int j = 0;

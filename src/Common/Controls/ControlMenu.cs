@@ -116,11 +116,11 @@ namespace Common.Controls
         /// The short overloads default to Destination.All, enabled, a Button, no question and no
         /// init handler.
         /// </summary>
-        public ControlMenuEntry AddMenuEntry(string parIconName, string parTxt, string parTooltip, ControlMenuEventHandler parEventhandler, object parUserData)
+        public ControlMenuEntry AddMenuEntry(string parIconName, string parTxt, string parTooltip, ControlMenuEventHandler parEventhandler, object parUserData = null)
         {
             return AddMenuEntry(null, parIconName, parTxt, parTooltip, "", ControlMenuEntry.Destination.All, ControlMenuEntry.displayType.enabled, ControlMenuEntry.controlType.Button, parEventhandler, null, parUserData);
         }
-        public ControlMenuEntry AddMenuEntry(string parIconName, string parTxt, string parTooltip, ControlMenuEntry.Destination parDestination, ControlMenuEventHandler parEventhandler, object parUserData)
+        public ControlMenuEntry AddMenuEntry(string parIconName, string parTxt, string parTooltip, ControlMenuEntry.Destination parDestination, ControlMenuEventHandler parEventhandler, object parUserData = null)
         {
             return AddMenuEntry(null, parIconName, parTxt, parTooltip, "", parDestination, ControlMenuEntry.displayType.enabled, ControlMenuEntry.controlType.Button, parEventhandler, null, parUserData);
         }
