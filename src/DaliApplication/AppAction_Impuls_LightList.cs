@@ -1031,7 +1031,7 @@ namespace DaliApplication
             if (name == "timeAction" || name == "timeDelay")
             {
                 double value = 0.0d;
-                if (StringUtil.TimeStringToNumber(valueString, out value))
+                if (StringUtil.TimeStringToNumber(valueString, ref value))
                 {
                     valueString = StringUtil.NumberToTimeString(value);
                     return true;
@@ -1050,7 +1050,7 @@ namespace DaliApplication
             switch (name)
             {
                 case "timeAction":
-                    if (StringUtil.TimeStringToNumber(valueString, out value))
+                    if (StringUtil.TimeStringToNumber(valueString, ref value))
                     {
                         this.timeAction.ValidWert = value;
                         return true;
@@ -1064,7 +1064,7 @@ namespace DaliApplication
                     AppAction_Sequencer sequencer = this.UserGetElementByXmlName("AppAction_Sequencer") as AppAction_Sequencer;
                     if (sequencer != null)
                     {
-                        if (StringUtil.TimeStringToNumber(valueString, out value))
+                        if (StringUtil.TimeStringToNumber(valueString, ref value))
                         {
                             sequencer.SetDelay(this, value);
                             // The delay is read back from the sequencer, so the displayed text

@@ -973,7 +973,7 @@ namespace DaliApplication
                                 AppAction appAction = null;
                                 AppAction appConnectionAction = null;
 
-                                if (DesignConnectInputToOutput(appInput, appOutput, parActionCase, out appAction, out appConnectionAction) == false)
+                                if (DesignConnectInputToOutput(appInput, appOutput, parActionCase, ref appAction, ref appConnectionAction) == false)
                                 {
                                     continue;
                                 }
@@ -1168,7 +1168,7 @@ namespace DaliApplication
                 {
                     AppAction appInputAction = null;
                     AppAction appOutputAction = null;
-                    DesignConnectInputToOutput(parAppInput, appOutput, actionCase, out appInputAction, out appOutputAction);
+                    DesignConnectInputToOutput(parAppInput, appOutput, actionCase, ref appInputAction, ref appOutputAction);
                     elmCntOutput.Add(appOutputAction);
                     actionCreated = true;
                 }
@@ -1465,7 +1465,7 @@ namespace DaliApplication
 				{
 					break;
 				}
-				if (parActionMappingAction.PropApplication.DesignConnectActionToOutputByAction(action, appOutput, out appConnectionAction, actionCase) == true)
+				if (parActionMappingAction.PropApplication.DesignConnectActionToOutputByAction(action, appOutput, ref appConnectionAction, actionCase) == true)
 				{
 					if (parMappingOutput.PropModeActionMappingDesign == true)
 					{

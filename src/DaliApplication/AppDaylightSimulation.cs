@@ -128,7 +128,7 @@ namespace DaliApplication
 		public AppDaylightSimulationItem(string parTime, double parColourTemp)
         {
             // The level is not set here, so it keeps its field default of 100.
-            StringUtil.TimeStringToNumberMinutes(parTime, out this.time);
+            StringUtil.TimeStringToNumberMinutes(parTime, ref this.time);
             this.colourTemp = parColourTemp;
         }
 
@@ -139,7 +139,7 @@ namespace DaliApplication
 		/// <param name="parLevel">LED-Heligkeit in Prozent (0 - 100)</param>
 		public AppDaylightSimulationItem(string parTime, double parColourTemp, double parLevel)
         {
-            StringUtil.TimeStringToNumberMinutes(parTime, out this.time);
+            StringUtil.TimeStringToNumberMinutes(parTime, ref this.time);
             this.colourTemp = parColourTemp;
             this.level = parLevel;
         }
@@ -784,9 +784,9 @@ namespace DaliApplication
             }
 
             str = "DTitle_" + parIndex.ToString();
-            reader.Xml.ReadAttrString(str, out this.title);
+            reader.Xml.ReadAttrString(str, ref this.title);
 
-            if (reader.Xml.ReadAttrIntX("DItemCount_" + parIndex.ToString(), out count))
+            if (reader.Xml.ReadAttrIntX("DItemCount_" + parIndex.ToString(), ref count))
             {
                 // The existing items are replaced only when the count is in range. A missing or
                 // out-of-range count keeps the current list.
@@ -808,10 +808,10 @@ namespace DaliApplication
                         str = "DTime_" + parIndex.ToString() + "_" + j.ToString();
                         // An item without DTime is skipped completely, so the loaded list can be
                         // shorter than DItemCount.
-                        if (reader.Xml.ReadAttrIntX(str, out timeValue))
+                        if (reader.Xml.ReadAttrIntX(str, ref timeValue))
                         {
                             str = "DM_" + parIndex.ToString() + "_" + j.ToString();
-                            reader.Xml.ReadAttrString(str, out modeValue);
+                            reader.Xml.ReadAttrString(str, ref modeValue);
 
                             str = "DLI_" + parIndex.ToString() + "_" + j.ToString();
                             limitValue = reader.Xml.ReadAttrBool(str, false);
@@ -820,22 +820,22 @@ namespace DaliApplication
                             offsetTimeValue = reader.Xml.ReadAttrInt(str, 0);
 
                             str = "TY_" + parIndex.ToString() + "_" + j.ToString();
-                            reader.Xml.ReadAttrString(str, out typeValue);
+                            reader.Xml.ReadAttrString(str, ref typeValue);
                             if (string.IsNullOrEmpty(typeValue))
                             {
                                 typeValue = "level";
                             }
 
                             str = "DS_" + parIndex.ToString() + "_" + j.ToString();
-                            reader.Xml.ReadAttrString(str, out sceneGuidValue);
+                            reader.Xml.ReadAttrString(str, ref sceneGuidValue);
 
                             str = "DK_" + parIndex.ToString() + "_" + j.ToString();
                             // An item without DK is skipped. A missing DL only falls back to 100 %
                             // level.
-                            if (reader.Xml.ReadAttrDoubleX(str, out colourTempValue))
+                            if (reader.Xml.ReadAttrDoubleX(str, ref colourTempValue))
                             {
                                 str = "DL_" + parIndex.ToString() + "_" + j.ToString();
-                                if (reader.Xml.ReadAttrDoubleX(str, out levelValue))
+                                if (reader.Xml.ReadAttrDoubleX(str, ref levelValue))
                                 {
                                     AppDaylightSimulationItem item;
                                     item = new AppDaylightSimulationItem(modeValue, limitValue, (uint)timeValue, (int)offsetTimeValue,

@@ -994,7 +994,7 @@ namespace DaliCommunication
             }
         }
 
-        public void SetMemoryValue(int parAddress, byte parValue, bool parSendChangeMessage)
+        public void SetMemoryValue(int parAddress, byte parValue, bool parSendChangeMessage = true)
         {
             if (parAddress < 0)
             {

@@ -417,8 +417,8 @@ namespace DaliApplication.Controls
                                 if (selectedInputChannel != null)
                                 {
                                     changeItemContainer = new ChangeItemContainer();
-                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "signalMode", 1, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "configurationId", 73, canBeSend: true, canBeRejected: true));
+                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "signalMode", 1));
+                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "configurationId", 73));
                                     testModeSingleInputEventEnabled = true;
                                 }
                                 // When both a channel and a control instance are selected, this
@@ -427,10 +427,10 @@ namespace DaliApplication.Controls
                                 if (selectedControlInstance != null)
                                 {
                                     changeItemContainer = new ChangeItemContainer();
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "signalMode", 1, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventScheme", 2, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventFilter", 92, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p301_tShort", 25, canBeSend: true, canBeRejected: true));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "signalMode", 1));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventScheme", 2));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventFilter", 92));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p301_tShort", 25));
                                     testModeSingleInputEventEnabled = true;
                                 }
                                 break;
@@ -443,19 +443,19 @@ namespace DaliApplication.Controls
                                 if (selectedInputChannel != null)
                                 {
                                     changeItemContainer = new ChangeItemContainer();
-                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "signalMode", 1, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "configurationId", 1, canBeSend: true, canBeRejected: true));
+                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "signalMode", 1));
+                                    changeItemContainer.Add(new ChangeItem(selectedInputChannel, "configurationId", 1));
                                     testModeSingleInputEventEnabled = true;
                                 }
                                 if (selectedControlInstance != null)
                                 {
                                     changeItemContainer = new ChangeItemContainer();
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "signalMode", 1, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventScheme", 2, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventFilter", 13, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerHold", 1, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerDeadtime", 20, canBeSend: true, canBeRejected: true));
-                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerReport", 0, canBeSend: true, canBeRejected: true));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "signalMode", 1));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventScheme", 2));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "eventFilter", 13));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerHold", 1));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerDeadtime", 20));
+                                    changeItemContainer.Add(new ChangeItem(selectedControlInstance, "p303_TimerReport", 0));
                                     testModeSingleInputEventEnabled = true;
                                 }
                                 break;
@@ -475,7 +475,7 @@ namespace DaliApplication.Controls
                             // container at index 0, and reports back through
                             // CheckInput_ChangeResult.
                             ChangeManagerAgentPorts changeManagerAgentPorts = new ChangeManagerAgentPorts(daliUnit.PortSize, null);
-                            changeManagerAgentPorts.AddChangeItemContainer(0, changeItemContainer, parRemoveExist: false);
+                            changeManagerAgentPorts.AddChangeItemContainer(0, changeItemContainer);
                             changeManagerAgentPorts.InitChangeAction(changeManagerPorts, null, 0, CheckInput_ChangeResult);
                             changeManagerAgentPorts.StartChangeAction();
                         }
@@ -768,7 +768,7 @@ namespace DaliApplication.Controls
                         parB = 2;
                         break;
                     }
-                    DaliSequence daliSequence2 = new DaliSequence(addTerminate: true);
+                    DaliSequence daliSequence2 = new DaliSequence(true);
                     // The second byte is the channel shifted left by two with bit 7 set. For
                     // example, channel 3 gives 12 | 128 = 140. The byte cast drops the higher
                     // bits, so only channel values 0 to 31 give distinct bytes, and channel 32
@@ -801,7 +801,7 @@ namespace DaliApplication.Controls
                 }
                 else if (selectedControlInstance != null)
                 {
-                    DaliSequence daliSequence2 = new DaliSequence(addTerminate: true);
+                    DaliSequence daliSequence2 = new DaliSequence(true);
                     byte parB = (byte)((selectedControlInstance.channel.Wert << 2) | 128);
                     daliSequence2.AddThreeByteCommand(selectedControlInstance.controlDevice.HighByte, parB, 9);
                     selectedControlInstance.controlDevice.DaliPort.SendSequence(daliSequence2);
@@ -837,7 +837,7 @@ namespace DaliApplication.Controls
                 }
                 else if (selectedControlInstance != null)
                 {
-                    DaliSequence daliSequence2 = new DaliSequence(addTerminate: true);
+                    DaliSequence daliSequence2 = new DaliSequence(true);
                     daliSequence2.AddThreeByteCommand(selectedControlInstance.controlDevice.HighByte, (byte)((selectedControlInstance.channel.Wert << 2) | 128), 1);
                     selectedControlInstance.controlDevice.DaliPort.SendSequence(daliSequence2);
                     if (!daliUnit.configurationBinary.play.Wert)
@@ -867,7 +867,7 @@ namespace DaliApplication.Controls
                 }
                 else if (selectedControlInstance != null)
                 {
-                    DaliSequence daliSequence2 = new DaliSequence(addTerminate: true);
+                    DaliSequence daliSequence2 = new DaliSequence(true);
                     daliSequence2.AddThreeByteCommand(selectedControlInstance.controlDevice.HighByte, (byte)((selectedControlInstance.channel.Wert << 2) | 128), 0);
                     selectedControlInstance.controlDevice.DaliPort.SendSequence(daliSequence2);
                     if (!daliUnit.configurationBinary.play.Wert)

@@ -239,7 +239,7 @@ namespace DaliApplication.Forms
 
             // The firmware check comes first. On failure only Cancel is offered and no report is
             // built.
-            if (!bralatixDataUploadRemote.CheckFirmwareVersion(application, out errorText))
+            if (!bralatixDataUploadRemote.CheckFirmwareVersion(application, ref errorText))
             {
                 SetProgressTitle(errorText);
                 btn_Start.Visible = false;
@@ -251,7 +251,7 @@ namespace DaliApplication.Forms
 
             // Check fills the report section by ref. Its text is shown for both outcomes and may
             // be empty.
-            bool flagOk = bralatixDataUploadRemote.Check(application, dataFolder, ref section, out errorText);
+            bool flagOk = bralatixDataUploadRemote.Check(application, dataFolder, ref section, ref errorText);
 
             SetProgressTitle(errorText);
 
@@ -340,7 +340,7 @@ namespace DaliApplication.Forms
 
                 string filePathName = string.Empty;
                 // filePathName stays empty when no zip is made, and then both copies are skipped.
-                bralatixDataUploadRemote.MakeZipOfProjectFiles(dataFolder, out filePathName);
+                bralatixDataUploadRemote.MakeZipOfProjectFiles(dataFolder, ref filePathName);
 
                 if (!string.IsNullOrEmpty(filePathName))
                 {

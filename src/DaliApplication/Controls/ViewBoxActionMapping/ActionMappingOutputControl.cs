@@ -171,7 +171,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 
 				// GetDataItem returning false ends the enumeration. An item already shown anywhere
 				// in the panel is skipped, so no output appears twice.
-				for( int outputIndex = 0; appActionMappingDesignOutput.GetDataItem(outputIndex, out itemTitle, out itemUserData, out expanderTitle, out expanderUserData) == true; outputIndex++)
+				for( int outputIndex = 0; appActionMappingDesignOutput.GetDataItem(outputIndex, ref itemTitle, ref itemUserData, ref expanderTitle, ref expanderUserData) == true; outputIndex++)
 				{
 					if (this.GetDataIndex(itemUserData, BoxControl.BoxDataType.Item) == -1)
 					{
@@ -207,7 +207,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 						{
 							AppActionMapping dummyType1;
 							ElementContainer dummyType2;
-							if (itemAppOutput.CheckIsCrownFunction(out dummyType1, out dummyType2) == true )
+							if (itemAppOutput.CheckIsCrownFunction(ref dummyType1, ref dummyType2) == true )
 							{
 								image = Resource.GetBitmap("Crown16", "LibrarySyrovio");
 							}
@@ -252,7 +252,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 				AppActionMapping dummyType1;
 				ElementContainer dummyType2;
 
-				bool functionState_new = parAppOutput.CheckIsCrownFunction(out dummyType1, out dummyType2);
+				bool functionState_new = parAppOutput.CheckIsCrownFunction(ref dummyType1, ref dummyType2);
 				bool functionState_old = false;
 				// The crown image doubles as the stored state: an item with an image counts as
 				// currently being a crown function.
@@ -856,7 +856,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 										AppAction usedSwarAction = null;
 										AppAction usedWisAction = null;
 
-										if (application.DesignConnectInputToOutput(input, output, parAppAction_Case, out usedSwarAction, out usedWisAction) == true)
+										if (application.DesignConnectInputToOutput(input, output, parAppAction_Case, ref usedSwarAction, ref usedWisAction) == true)
 										{
 											usedAppOutputs.Add(usedWisAction);
 

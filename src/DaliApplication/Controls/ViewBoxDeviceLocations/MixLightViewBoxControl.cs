@@ -155,7 +155,7 @@ namespace DaliApplication.Controls.ViewBoxDeviceLocations
 						AppAction parAction = parDragElement as AppAction;
 						if(parAction != null) {
 							AppAction parActRet = null;
-							parAction.Application.DesignConnectActionToOutputByAction(parAction, PropMixLight, out parActRet, viewBoxRegionControl.Tag as AppAction_Case);
+							parAction.Application.DesignConnectActionToOutputByAction(parAction, PropMixLight, ref parActRet, viewBoxRegionControl.Tag as AppAction_Case);
 						}
 					}
 				}

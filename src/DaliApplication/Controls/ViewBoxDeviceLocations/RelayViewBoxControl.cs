@@ -160,7 +160,7 @@ namespace DaliApplication.Controls.ViewBoxDeviceLocations
 					AppAction parAction = parElement as AppAction;
 					if (parAction != null) {
 						AppAction parActRet = null;
-						parAction.Application.DesignConnectActionToOutputByAction(parAction, targetOutput, out parActRet, viewBoxRegionControl.Tag as AppAction_Case);
+						parAction.Application.DesignConnectActionToOutputByAction(parAction, targetOutput, ref parActRet, viewBoxRegionControl.Tag as AppAction_Case);
 					}
 					
 					// For an element of the same type, the element is added to each user action of

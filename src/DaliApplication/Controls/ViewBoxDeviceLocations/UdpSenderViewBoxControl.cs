@@ -144,7 +144,7 @@ namespace DaliApplication.Controls.ViewBoxDeviceLocations
 					// The action returned through parActRet is not used here.
 					if (parAction != null) {
 						AppAction parActRet = null;
-						parAction.Application.DesignConnectActionToOutputByAction(parAction, ConnectOutput, out parActRet, viewBoxRegionControl.Tag as AppAction_Case);
+						parAction.Application.DesignConnectActionToOutputByAction(parAction, ConnectOutput, ref parActRet, viewBoxRegionControl.Tag as AppAction_Case);
 					}
 				}
 			}
