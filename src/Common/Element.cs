@@ -432,7 +432,7 @@ namespace Common
         /// (case-sensitive), or when newTitel is empty and the old title is invalid. Example:
         /// newTitel "Output", no start index, children "output" and "Output_1" give "Output_2".
         /// </summary>
-        public bool AutoTitel(Element element, string newTitel, TitleSeperator parSep, bool startWithIndex, AutoTitelCompareEventHandler compareEventHandler)
+        public bool AutoTitel(Element element, string newTitel, TitleSeperator parSep, bool startWithIndex, AutoTitelCompareEventHandler compareEventHandler = null)
         {
             //Prüfung auf null
             if ((element == null) || (element.titel == null) || ((element.titel.Text != null) && (element.titel.Text.CompareTo(newTitel) == 0))) return false;

@@ -353,7 +353,7 @@ namespace DaliApplication
                 {
                     if (titleTemplate != null && titleTemplate.Valid)
                     {
-                        string _titleTemplate = StringUtil.Cleanup(titleTemplate.Text, false);
+                        string _titleTemplate = StringUtil.Cleanup(titleTemplate.Text, false, true, true, true);
                         container.AutoTitel(result, _titleTemplate, TitleSeperator.Blank, true);
                     }
                     else

@@ -22,11 +22,31 @@ namespace CytaVik.Professional
         {
             return Name + " " + relayNumber + (state.Valid ? ": " + Resource.GetString(state.Wert ? "IDS_V_RelayOn" : "IDS_V_RelayOff") : "");
         }
+
+        /// <summary>Closes the contact (relay on): text message "R n On".</summary>
+        public void Close()
+        {
+            Switch("On");
+        }
+
+        /// <summary>Opens the contact (relay off): text message "R n Off".</summary>
+        public void Open()
+        {
+            Switch("Off");
+        }
+
+        private void Switch(string parState)
+        {
+            RelaisContainer container = UserGetElementByXmlName(Const.XML_RelaisContainer) as RelaisContainer;
+            if (container != null)
+                container.SendTextMessage("R " + relayNumber + " " + parState);
+        }
     }
 
     /// <summary>
     /// The relays of a controller. The state is asked by the text message "R"; the answer
-    /// "R p1 p2 ..." gives one state (0/1) per relay.
+    /// "R p1 p2 ..." gives one state (0/1) per relay. A switch command "R n On|Off" is answered
+    /// with "R n Set State 0|1".
     /// </summary>
     public class RelaisContainer : Element
     {
@@ -41,6 +61,11 @@ namespace CytaVik.Professional
 
         public void QueryActualState()
         {
+            SendTextMessage("R");
+        }
+
+        public void SendTextMessage(string text)
+        {
             if (user == null)
                 return;
             foreach (UserItem item in user)
@@ -48,7 +73,7 @@ namespace CytaVik.Professional
                 DaliUnit_Base daliUnit = item.user as DaliUnit_Base;
                 if (daliUnit != null && daliUnit.adapter != null && daliUnit.IsOnline())
                 {
-                    daliUnit.adapter.SendTextMessage("R");
+                    daliUnit.adapter.SendTextMessage(text);
                     return;
                 }
             }
@@ -56,6 +81,18 @@ namespace CytaVik.Professional
 
         public void ProfessionalMessageDecoder(string text)
         {
+            string[] setAnswer = text.Split(' ');
+            int number, value;
+            if (setAnswer.Length == 4 && setAnswer[1] == "Set" && int.TryParse(setAnswer[0], out number) && int.TryParse(setAnswer[3], out value))
+            {
+                Relay switched = GetElement(number - 1) as Relay;
+                if (switched != null)
+                {
+                    switched.state.ValidWert = value != 0;
+                    switched.SendChangeMessage("toString");
+                }
+                return;
+            }
             for (int i = 0; i < Count; i++)
             {
                 string token = StringUtil.StringSpaceCut(ref text);
