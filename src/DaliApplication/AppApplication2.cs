@@ -518,13 +518,13 @@ namespace DaliApplication
                                             {
                                                 case "AppInput_CouplerButton":
                                                 case "AppInput_CouplerSwitch":
-                                                    deviceType = (byte)PLUGPLAY_TYPE.SWITCH;
+                                                    deviceType = (byte)DaliInputDevice.InputPlugPlayType.Button;
                                                     break;
                                                 case "AppInput_CouplerPir":
-                                                    deviceType = (byte)PLUGPLAY_TYPE.PIR;
+                                                    deviceType = (byte)DaliInputDevice.InputPlugPlayType.PIR;
                                                     break;
                                                 case "AppInput_CouplerLightSensor":
-                                                    deviceType = (byte)PLUGPLAY_TYPE.SENSOR;
+                                                    deviceType = (byte)DaliInputDevice.InputPlugPlayType.LightLevel;
                                                     break;
                                             }
                                         }

@@ -59,7 +59,7 @@ namespace DaliApplication
 			}
 			xmlName = "AppInput_KnxInputLightlevel";
 			name = "IDS_T_KnxInputLightlevel";
-			propertyGridColorStyleId = (byte)Constant.TypeColorStyle.Input;
+			propertyGridColorStyleId = 1;
 
 			InitDefault(dataItemList, true, true);
 			knx2ByteChannel = new ValidUInt16(dataItemList.GetDataItemByName("knx2ByteChannel"), this);

@@ -63,7 +63,7 @@ namespace DaliApplication
 			}
 			xmlName = "AppInput_KnxInputMotion";
 			name = "IDS_T_KnxInputMotion";
-			propertyGridColorStyleId = (byte)Constant.TypeColorStyle.Input;
+			propertyGridColorStyleId = 1;
 
 			InitDefault(dataItemList, true, true);
 			knx1BitChannel = new ValidUInt16(dataItemList.GetDataItemByName("knx1BitChannel"), this);

@@ -66,7 +66,7 @@ namespace DaliApplication
 			if (dataItemList == null) InitClass();
 			xmlName = "AppInput_KnxInputScene";
 			name = "IDS_T_KnxInputScene";
-			propertyGridColorStyleId = (byte)Constant.TypeColorStyle.Input;
+			propertyGridColorStyleId = 1;
 
 			InitDefault(dataItemList, true, true);
 

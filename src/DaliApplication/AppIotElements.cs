@@ -62,10 +62,10 @@ namespace DaliApplication
                 listByte = new DataItemEditor_ListToByte();
                 // 0 is listed so that a control with no kind can be chosen and displayed.
                 listByte.AddItem(0, "Nothing");
-                listByte.AddItem(conTypeButton, "IDS_Button");
-                listByte.AddItem(conTypeSwitch, "IDS_Switch");
-                listByte.AddItem(conTypePresence, "IDS_L_Motion");
-                listByte.AddItem(conTypeLevel, "IDS_L_LeadingLevel");
+                listByte.AddItem((byte)conTypeButton, "IDS_Button");
+                listByte.AddItem((byte)conTypeSwitch, "IDS_Switch");
+                listByte.AddItem((byte)conTypePresence, "IDS_L_Motion");
+                listByte.AddItem((byte)conTypeLevel, "IDS_L_LeadingLevel");
                 di.DataItemEditor = listByte;
                 dataItemList.AddItem(di);
 
@@ -138,7 +138,7 @@ namespace DaliApplication
 
         public void DebugOut()
         {
-            Debug.Info("      " + direction.Wert.ToString() + "." + comType.Wert.ToString() + " " + id.Wert.ToString() + " <" + titel.Text + ">");
+            System.Diagnostics.Debug.WriteLine("      " + direction.Wert.ToString() + "." + comType.Wert.ToString() + " " + id.Wert.ToString() + " <" + titel.Text + ">");
 
         }
 
@@ -218,7 +218,7 @@ namespace DaliApplication
 
         public void DebugOut()
         {
-            Debug.Info("      " + titel.Text);
+            System.Diagnostics.Debug.WriteLine("      " + titel.Text);
         }
 
         public override string ToString()
@@ -328,7 +328,7 @@ namespace DaliApplication
 
         public void DebugOut()
         {
-            Debug.Info("      " + propertyId.Text + " = " + propertyValue.Wert.ToString() + " " + unit.Text);
+            System.Diagnostics.Debug.WriteLine("      " + propertyId.Text + " = " + propertyValue.Wert.ToString() + " " + unit.Text);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace DaliApplication
 
         public void DebugOut()
         {
-            Debug.Info("      " + titel.Text + ", " + internPropertyId.Text);
+            System.Diagnostics.Debug.WriteLine("      " + titel.Text + ", " + internPropertyId.Text);
         }
 
         public override string ToString()
@@ -637,7 +637,7 @@ namespace DaliApplication
 
         public void DebugOut()
         {
-            Debug.Info("      " + titel.Text + ", " + deviceGuid.Text);
+            System.Diagnostics.Debug.WriteLine("      " + titel.Text + ", " + deviceGuid.Text);
         }
 
         public override string ToString()

@@ -2990,7 +2990,7 @@ namespace DaliApplication {
 			if(llist!=null) {
 				string varName = llist.GenerateGetLightListVariableArrayName();
 				if(llist.typeLightList==AppLightControlList.TypeLightList.BallastList) {
-					ret.AddVariable(varName,TypeAppCheckBralatixStateHelper.Int);
+					ret.AddVariable(varName);
 				}
 			}
 			return ret;
@@ -3003,7 +3003,7 @@ namespace DaliApplication {
 			if(llist!=null) {
 				string varName = llist.GenerateGetLightListVariableArrayName();
 				if(llist.typeLightList==AppLightControlList.TypeLightList.BallastList) {
-					iwert = parBralatixStateHelper.GetValue(varName,TypeAppCheckBralatixStateHelper.Int);
+					iwert = parBralatixStateHelper.GetValue(varName);
 					// A negative value means the state could not be read and is shown as
 					// "Unknown".
 					if(iwert<0) {

@@ -78,7 +78,7 @@ namespace DaliApplication
             DataItemDiscriptor dataItemDiscriptor = null;
             xmlName = "AppOutput_BLGroupMiredMix";
             name = "Mix Colour Temperature Group";
-            propertyGridColorStyleId = PropertyGridColorStyle.ColorActionOutput;
+            propertyGridColorStyleId = 1;
             generateToStringMessageWithCountChange = true;
             // Descriptors and value fields exist only when the shared class list exists. Without
             // it, colourTemperature and intensity stay null.

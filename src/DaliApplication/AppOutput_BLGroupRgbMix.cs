@@ -74,7 +74,7 @@ namespace DaliApplication
         {
             xmlName = "AppOutput_BLGroupRgbMix";
             name = "Mix Colour RGB Group";
-            propertyGridColorStyleId = PropertyGridColorStyle.ColorActionOutput;
+            propertyGridColorStyleId = 1;
             generateToStringMessageWithCountChange = true;
             // Fields are created only when the shared class list and dataItems both exist.
             // Otherwise colourRgbId and intensity stay null.

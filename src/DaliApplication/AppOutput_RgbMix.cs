@@ -184,7 +184,7 @@ namespace DaliApplication
             }
             xmlName = "AppOutput_RgbMix";
             name = Resource.GetString("IDS_RGB");
-            propertyGridColorStyleId = PropertyGridColorStyle.ColorActionOutput;
+            propertyGridColorStyleId = 1;
             InitDefault(dataItemList);
             luminaireTitle = new ValidString((DataItemDiscriptor)dataItemList.GetDataItemByName("luminaireTitle"), this);
             dataItems.Add(luminaireTitle);

@@ -38,7 +38,7 @@ namespace DaliApplication
         }
         public override String ComType
         {
-            get { return DaliBlMsg.CustomerFunctionComponentType.Level.ToString(); }
+            get { return ComTypeConst.Level; }
         }
         protected override int ValueMonitoringType
         {

@@ -32,7 +32,7 @@ namespace DaliApplication
         public override String ComType
         {
             // Reports the Presence component type, not a level or state type.
-            get { return DaliBlMsg.CustomerFunctionComponentType.Presence.ToString(); }
+            get { return ComTypeConst.Presence; }
         }
         protected override int ValueMonitoringType
         {

@@ -35,7 +35,7 @@ namespace DaliApplication
         }
         public override String ComType
         {
-            get { return DaliBlMsg.CustomerFunctionComponentType.State.ToString(); }
+            get { return ComTypeConst.State; }
         }
         protected override int ValueMonitoringType
         {

@@ -7,7 +7,7 @@ namespace DaliApplication
     /// Control type names as string constants. The value is the string itself, so changing a value
     /// changes every place that writes or compares it; the constant names can change freely.
     /// </summary>
-    public class ConstLanComType	
+    public class ComTypeConst	
     {
         public const string Nothing = "Nothing";
         public const string Button = "Button";
