@@ -741,7 +741,7 @@ namespace DaliApplication
                                             // a guid keeps the guid the clone gave it.
                                             if ((parDesApplication != null) && (parDesApplication.onlyTemplate.Wert)
                                                 && (appActionMapping.guid != null) && (!string.IsNullOrEmpty(appActionMapping.guid.Text))
-                                                && (parDesApplication.GetElementByGuid(appActionMapping.guid.Text, (int)TypeElementFunction.ActionMapping) == null))
+                                                && (parDesApplication.GetElementByGuid(appActionMapping.guid.Text, 2) == null))
                                             {
                                                 appActionMappingCopy.guid.SetValidString = appActionMapping.guid;
                                             }

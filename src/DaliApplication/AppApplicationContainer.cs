@@ -15,6 +15,7 @@ using DaliApplication.Forms;
 using ViewBoxes;
 using Common.Controls;
 using DaliCommunication.Adapter;
+using Adapter = DaliCommunication.Adapter;
 using CytaVik.Professional;
 using System.Security.Policy;
 using CloudEmma;
