@@ -334,7 +334,7 @@ namespace DaliApplication
                     {
                         if (typeAddressGroup.Wert && addressGroup.Valid)
                         {
-                            ControlGearConfig controlGearConfig = bralatixData.controlGearConfigContainer.GetMakeGear(ballastGear.Port, ballastGear.ShortAddress);
+                            ControlGearConfig102 controlGearConfig = bralatixData.controlGearConfigContainer.GetMakeGear(ballastGear.Port, ballastGear.ShortAddress);
                             controlGearConfig.AddToGroup(addressGroup.Wert);
                         }
 
@@ -362,7 +362,7 @@ namespace DaliApplication
                         // A preselected port of 255 is skipped.
                         if (ballastGear.preselectPort.Valid && ballastGear.preselectPort.Wert != 255 && ballastGear.preselectShortAddress.Valid && typeAddressGroup.Wert && addressGroup.Valid)
                         {
-                            ControlGearConfig controlGearConfig = bralatixData.controlGearConfigContainer.GetMakeGear(ballastGear.preselectPort.Wert, ballastGear.preselectShortAddress.Wert);
+                            ControlGearConfig102 controlGearConfig = bralatixData.controlGearConfigContainer.GetMakeGear(ballastGear.preselectPort.Wert, ballastGear.preselectShortAddress.Wert);
                             controlGearConfig.AddToGroup(addressGroup.Wert);
                         }
                     }

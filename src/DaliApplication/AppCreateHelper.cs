@@ -334,8 +334,8 @@ namespace DaliApplication
                                     case "AppInput_SceneReservation":
                                     case "AppInput_EmergencyLight":
                                     case "AppInput_AutoConfiguration":
-                                        AppInput_Any newInputEffect;
-                                        newInputEffect = this.application.inputContainer.GetContainerElement(createItem.xmlName, true, true) as AppInput_Any;
+                                        AppInput newInputEffect;
+                                        newInputEffect = this.application.inputContainer.GetContainerElement(createItem.xmlName, true, true) as AppInput;
                                         flagChanged = true;
                                         break;
 
@@ -343,8 +343,8 @@ namespace DaliApplication
                                     case "AppOutput_KnxLightMonitor":
                                     case "AppOutput_KnxBlind":
                                     case "AppOutput_KnxError":
-                                        AppOutput_Any newOutputEffect;
-                                        newOutputEffect = this.application.outputContainer.GetContainerElement(createItem.xmlName, true, true) as AppOutput_Any;
+                                        AppOutput newOutputEffect;
+                                        newOutputEffect = this.application.outputContainer.GetContainerElement(createItem.xmlName, true, true) as AppOutput;
                                         flagChanged = true;
                                         break;
                                 }
