@@ -201,6 +201,13 @@ namespace DaliCommunication
         Signal = 3,
         Command = 4,
         AutoLight = 5,
+        // Names callers use for the same priorities (the number in a name is the value).
+        High = Sequence, high = Sequence, highPriority = Sequence, PriorityHigh = Sequence, Medium = Sequence, Address = Sequence, immediately = Sequence,
+        Priority2 = Light, Event_2 = Light, Priority_TriggeredByUser = Light, PpM_Menu = Light,
+        Priority3 = Signal, Level3_Command = Signal,
+        Priority4 = Command, priority4 = Command, Priority_4 = Command, _4 = Command, Level4 = Command, Scan = Command, Change = Command, Config = Command,
+        Low = Command, low = Command, PriorityLow = Command, Middle = Command, middle = Command, PriSystem = Command, TwoSend = Command, LedSongle = Command, PriorityDefault = Command, Normal = Command,
+        priority5 = AutoLight,
     }
 
     public enum TypeValueFormat
