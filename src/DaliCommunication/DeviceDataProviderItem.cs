@@ -36,6 +36,10 @@ namespace DaliCommunication
             Ballast,
             SyrovioCoupler,
             IecCoupler,            
+            // Names callers use for the same classes: input device, control device (103), gear.
+            InputDevice = SyrovioCoupler, inputDevice = SyrovioCoupler, Input = SyrovioCoupler, SensorInputDevice = SyrovioCoupler, DaliControl = SyrovioCoupler, Coupler = SyrovioCoupler, Device = SyrovioCoupler,
+            SyrovioControlCoupler = IecCoupler, ControlDevice = IecCoupler, controlDevice = IecCoupler, DeviceControl = IecCoupler,
+            LightingUnits = Ballast,
         }
 
 
