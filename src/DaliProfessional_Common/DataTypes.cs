@@ -399,7 +399,13 @@ namespace Common
 		Crypt = 1,
 		Compress = 2,
 		DeleteExisting = 4,
-		ByteArray = 8
+		ByteArray = 8,
+		// Names callers use for the same modes; the sibling writers that crypt also compress.
+		Encrypt = Crypt, Decrypt = Crypt, Crypted = Crypt, Password = Crypt, SyrovioHiddenPassword = Crypt, Encoding = Crypt,
+		Zipped = Compress, CompressBZip = Compress, Base64Encoding = Compress,
+		CompactedDecryptPassword = Crypt | Compress, FastCompactedDecrypt = Crypt | Compress, DaliTelvaLinCrypto = Crypt | Compress,
+		// Bits that XmlWriter/XmlReader do not act on.
+		CheckSum = 16, WINDOWS_1251 = 32, BIG_ENDIAN = 64
 	}
 }
 
