@@ -33,6 +33,8 @@ namespace Common
             FATAL           = 0x00000020,               //   Programmabbruch
             TRACE           = 0x00000040,               //   Programmschritte
             DEBUG           = 0x00000080,               //   Programmschritt detail
+            REQUEST         = 0x00000100,
+            RESPONSE        = 0x00000200,
         }
 
         public enum RequestCategory

@@ -95,6 +95,7 @@ namespace Common
 	/// </summary>
 	public class ButtonParameter
 	{
+		[Flags] public enum GroupIndex : uint { Config = 1, Oem = 2, Setup = 4 }    // button filter bits
 		public string tooltip;
 		public Image image;
 		public EventHandler clickEventHandler;

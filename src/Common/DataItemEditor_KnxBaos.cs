@@ -142,7 +142,7 @@ namespace Common
 
 		//--------------------------------------------------------------------------------
 		private Byte dpType = 0;
-		private KnxBaos.TypeDirection direction = KnxBaos.TypeDirection.GroupValueRead;
+		private KnxBaos.TypeDirection direction = KnxBaos.TypeDirection.Nothing;
 		private KnxBaos.CheckChannelIsUsableEventHandler dlgCheckItemIsUsable = null;
 		private ValidUInt16 connectedChannel = null;
 		private KnxBaos selectKnxBaos = null;

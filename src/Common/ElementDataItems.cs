@@ -209,7 +209,7 @@ namespace Common
 
 			// Existence is judged from the descriptor list, not from dataItems, so an item without
 			// a descriptor counts as absent.
-			FillDataItemDiscriptorList(list, false, TypeDataItemDescriptorFlags.NoReadCopy, TypeDataItemDescriptorFlags.NoReadCopy, null);
+			FillDataItemDiscriptorList(list, false, 1, 1, null);
 
 			for (int ii = 0; ii < list.Count; ii++)
 			{

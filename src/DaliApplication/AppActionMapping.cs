@@ -368,8 +368,8 @@ namespace DaliApplication
         {
 			base.ReadAttributeXml(reader);
 			// Missing attributes fall back to emptyAction and NoOutput.
-			actionConnectionClass = (TypeActionConnectionClass)reader.Xml.ReadAttrEnum("actionConnectionClass", typeof(TypeActionConnectionClass), (int)TypeActionConnectionClass.emptyAction);
-			mappingOutput = (TypeActionOutputClass)reader.Xml.ReadAttrEnum("mappingOutput", typeof(TypeActionOutputClass), (int)TypeActionOutputClass.NoOutput);
+			actionConnectionClass = (TypeActionConnectionClass)reader.Xml.ReadAttrEnum("actionConnectionClass", typeof(TypeActionConnectionClass), (int)TypeActionConnectionClass.Nothing);
+			mappingOutput = (TypeActionOutputClass)reader.Xml.ReadAttrEnum("mappingOutput", typeof(TypeActionOutputClass), (int)TypeActionOutputClass.Nothing);
 		}
 
         /// <summary>

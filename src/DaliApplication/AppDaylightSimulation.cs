@@ -349,7 +349,7 @@ namespace DaliApplication
         /// <summary>
         /// The byte values are what gets written to the DBioluxId attribute.
         /// </summary>
-        public enum TypeBioluxId : byte { Nothing = 0, Relax = 1, Create = 2, Natural = 3, Focus = 4, Boost = 5 };
+        public enum TypeBioluxId : byte { Nothing = 0, Relax = 1, Create = 2, Natural = 3, Focus = 4, Boost = 5, None = Nothing };
         public TypeBioluxId bioluxId;
         /// <summary>
         /// Titel der Simulation.

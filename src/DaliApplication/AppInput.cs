@@ -20,6 +20,7 @@ namespace DaliApplication
     {
         #region Daten
         #region Db
+        public enum Type : byte { unknown = 0, button = 1, pir = 2, lightSensor = 3, encoder = 5 }   // plug&play input types, values of DaliInputDevice.InputPlugPlayType
         /// <summary>
         /// Only Dali inputs get channel settings during generation and a port/address connection
         /// text.

@@ -12,6 +12,7 @@ namespace DaliApplication
         /// Shared by all views and built by the first constructor call; later instances reuse it.
         /// </summary>
         static Common.DataItemDiscriptorList dataItemList;
+        public const string cXmlName = "LanAppView";
 
         public AppLanAppViewContainer LanAppViewContainer
         {

@@ -21,7 +21,7 @@ namespace DaliApplication
 
             if (parElement != null)
             {
-                parElement.FillDataItemDiscriptorList(list, true, StringObject.Language.RelatedProject, StringObject.Language.En);
+                parElement.FillDataItemDiscriptorList(list, true, 1, 1);
             }
             return list;
         }
@@ -35,7 +35,7 @@ namespace DaliApplication
             if (parElement != null)
             {
                 DataItemDiscriptorList list = new DataItemDiscriptorList();
-                parElement.FillDataItemDiscriptorList(list, false, StringObject.Language.RelatedProject, StringObject.Language.En); 
+                parElement.FillDataItemDiscriptorList(list, false, 1, 1); 
 
                 DataItemDiscriptor dataItemDiscriptor = list.GetDataItemByName(parPropertyName);
                 if (dataItemDiscriptor != null)
@@ -63,7 +63,7 @@ namespace DaliApplication
             if (parElement != null)
             {
                 DataItemDiscriptorList list = new DataItemDiscriptorList();
-                parElement.FillDataItemDiscriptorList(list, true, StringObject.Language.RelatedProject, StringObject.Language.En);
+                parElement.FillDataItemDiscriptorList(list, true, 1, 1);
 
                 DataItemDiscriptor dataItemDiscriptor = list.GetDataItemByName(parPropertyName);
                 
@@ -73,7 +73,7 @@ namespace DaliApplication
                 if (dataItemDiscriptor == null)
                 {
                     list.Clear();
-                    parElement.FillDataItemDiscriptorList(list, false, StringObject.Language.RelatedProject, StringObject.Language.En);
+                    parElement.FillDataItemDiscriptorList(list, false, 1, 1);
                     dataItemDiscriptor = list.GetDataItemByName(parPropertyName);
                 }
 

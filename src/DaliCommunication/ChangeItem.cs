@@ -33,6 +33,7 @@ namespace DaliCommunication
             OnlyIfNewProperty,              // Element is only taken into the queue if the property does not exist there
             OnlyIfNewValue,                 // Element is only taken into the queue if the device/the property does not exist there _or_ if the value is different than the existing one
             Replace,                        // Element is taken into the queue, but it an item with the same device and the same property exists, this one is updated with the new value
+            AddAllways = Normal,
         }
         #endregion
 

@@ -59,7 +59,8 @@ namespace DaliCommunication
             ConfigCouplerIec = 0x0D,    // config DALI 2 coupler (Input device)
             ConfigFinish = 0x0E,
 
-            ERROR_NoConnection = 0xFF           // no connection
+            ERROR_NoConnection = 0xFF,          // no connection
+            Off = Nothing, ConfigAdressing = ConfigBallast,
         };
 
         /// <summary>
@@ -89,11 +90,13 @@ namespace DaliCommunication
             TimeOut = 103,
 
             ResultFileNotStoed = 129,
+            FileNotFound = ResultFileTransfer, AlreadySearching = StartNotPossible, Cancel = SearchCancel,
         };
 
         public enum TypeInversBlinking
         {
-            Event = 0
+            Event = 0,
+            EquiptmentBlinking = Event, Instance = Event
         }
 
         public enum TypeStateUpload : byte
@@ -101,7 +104,8 @@ namespace DaliCommunication
             Nothing = 0x00,
             Files = 0x01,
             Transfer = 0x02,
-            TransferFinish = 0x03
+            TransferFinish = 0x03,
+            NothingTrigger = Nothing
         }
         #endregion public data types
 

@@ -335,6 +335,7 @@ namespace DaliCommunication
             ErrorNoSpace,
             ErrorInvalidParameter,
             ErrorAny,
+            OK = Ok,
         }
 
         /// <summary>

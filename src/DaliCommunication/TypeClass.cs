@@ -191,6 +191,7 @@ namespace DaliCommunication
         WrongPassword = 3,
         PasswordChanged = 4,
         PasswordRemoved = 5,
+        Unlocked = Password, New = NoPassword,
     }
 
     public enum TypePriority : byte
@@ -281,6 +282,8 @@ namespace DaliCommunication
         ErrorMissingResult = 105,
 
         UnknownError = 250,                 // Bei einem falschen Datenpaket
+
+        SendOk = Ok, Finish = Ok, ok = Ok,
     }
     #endregion // Enum
 

@@ -20,5 +20,6 @@ namespace DaliCommunication
         QueryFreeBufferSize = 0x06,
         FreeBufferSize = 0x89,
         SetSendEnable = 0x07,
+        Nothing = 0x00,
     }
 }

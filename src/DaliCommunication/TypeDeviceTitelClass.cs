@@ -13,6 +13,8 @@ namespace DaliCommunication
 		InputRemote = 30, OutputRemote, TouchPannel, DaliUnitRemote, MediaDevice,
         Scene = 40,
         ControlCoupler = 50,
-        ControlInstance = 52
+        ControlInstance = 52,
+        Unknown = Nothing, Undefined = Nothing, Gear = ControlGear, OutputBallast = ControlGear,
+        TorverexGateway = InputCoupler, InputPanel = InputSubCoupler, D4iDevice = InputSubCoupler, PirCoupler = Scene
     }
 }

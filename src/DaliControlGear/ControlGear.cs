@@ -13,6 +13,8 @@ namespace DaliControlGear
     /// </summary>
     public class ControlGear : ElementDataItems // Contents all information of one control gear with the adress.
     {
+        public const int BankOffset = 0x8100;   // bank type id = bank number + 0x8100 (MemoryBank_ControlGear_PmdManager)
+        public static class DeviceType { public const byte Emergency = 1, CircuitBreaker = 7, Input = 0xFE; }   // DALI device types (part 202, part 208 switching); Input is no gear type
         /// <summary>
         /// The shared list holds the descriptors common to all ballasts. Init copies it per
         /// instance and adds the editable level descriptors there.

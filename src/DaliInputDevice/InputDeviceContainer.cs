@@ -940,7 +940,7 @@ namespace DaliInputDevice
             switch (daliItem.cmdAdressTyp)
             {
                 case TypCmdAdress.All:           // -----All------------
-                    if (daliItem.group == TypDaliItemGroup.Messages)
+                    if (daliItem.group == TypDaliItemGroup.Command)
                     {
                         switch (daliItem.cmdNr)
                         {

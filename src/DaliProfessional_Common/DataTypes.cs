@@ -261,7 +261,10 @@ namespace Common
 		AppSzene,
 		AppVariable,
 		KnxBaosChannel,
-		KnxBaosFunctionGroup
+		KnxBaosFunctionGroup,
+		KnxGroupAddress,
+		IconFileListToUShort,
+		IconFileListToUShortReverse
 	}
 
 	public enum TypeDataItemFormat
@@ -293,7 +296,8 @@ namespace Common
 		ReplaceElement,
 		Update,
 		RecallLastPosition,
-		CleanUp
+		CleanUp,
+		Add = AddElement, Append = AddElement, Delete = RemoveElement, Remove = RemoveElement, DeleteElement = RemoveElement, Changed = ChangeValue, ChangeElement = ReplaceElement
 	}
 
 	public enum TypeMessageFilter
@@ -324,7 +328,8 @@ namespace Common
 		Nothing = 0,
 		Value = 2,
 		Timeout = 3,
-		Invalid = 4
+		Invalid = 4,
+		Collision = 1 // the unnamed code of the reply codes 0 to 4
 	}
 
 	/// <summary>
@@ -343,7 +348,9 @@ namespace Common
 		Number,
 		Text,
 		NumberInText,
-		Time
+		Time,
+		// Comparer names: the number branch is Number, the text branch covers the other kinds.
+		TypeByDouble = Number, TypeByString = Text, TypeByPeaks1 = NumberInText, TypeByPeaks2 = Time, Alphabetical = NumberInText, PropertyArrange = Time
 	}
 
 	public enum TypeStringObjcetState : byte
@@ -364,7 +371,8 @@ namespace Common
 		Color_7,
 		Color_8,
 		Color_9,
-		Color_10
+		Color_10,
+		Unknown = Nothing
 	}
 
 	public enum TypeTranslation
@@ -372,7 +380,8 @@ namespace Common
 		Nothing,
 		Direct,
 		ByList,
-		YesNo
+		YesNo,
+		Value = Nothing
 	}
 
 	public enum TypeValidState
@@ -475,7 +484,9 @@ namespace Common.Controls
 		DecimalPercent = 33u,
 		DecimalHexPercent = 35u,
 		DecimalFadeRate = 65u,
-		DecimalFadeTime = 129u
+		DecimalFadeTime = 129u,
+		// Single bits, as in TypByteFormatInputMode.
+		None = 0u, Hex = 2u, Binary = 4u, Address = 8u, Percent = 32u, FadeRate = 64u, FadeTime = 128u
 	}
 
 	public enum TypByteFormatInputMode : uint
@@ -516,7 +527,8 @@ namespace Common.Controls
 		Invalid,
 		MultiPort,
 		SetHigh,
-		Value
+		Value,
+		Empty = Clear
 	}
 
 	public enum TypeColorXYState
@@ -590,7 +602,8 @@ namespace DaliApplication
 		Input = 1,
 		Action = 2,
 		Output = 3,
-		Device = 4
+		Device = 4,
+		None = Nothing, Unknown = Nothing
 	}
 
 	[Flags]
@@ -634,7 +647,8 @@ namespace DaliApplication
 		/// 0xFFFF sets all sixteen low bits, including 0x4000, which no member names, so Alles also
 		/// contains Developer 0x8000.
 		/// </summary>
-		Alles = 0xFFFF
+		Alles = 0xFFFF,
+		None = Nothing
 	}
 }
 
@@ -864,7 +878,8 @@ namespace DaliCommunication
 		BitResult = 1,
 		BitWarning = 2,
 		BitInfo = 4,
-		BitError = 0x10
+		BitError = 0x10,
+		RandomDali = All, Syrovio_Scan_Correction = All
 	}
 
 	public enum TypeAddressingResult : byte
@@ -911,7 +926,8 @@ namespace DaliCommunication
 	{
 		Nothing = 0,
 		Changed = 1,
-		SendCommand = 2
+		SendCommand = 2,
+		NoTransmission = Nothing
 	}
 
 	public enum TypeCmdGroup

@@ -27,7 +27,8 @@ namespace Professional
         {
             Flexcon,
             Professional_v1,
-            Professional_v1_Debug
+            Professional_v1_Debug,
+            PC = Professional_v1
         }
 
         public enum LevelUnitType : int
@@ -413,7 +414,7 @@ namespace Professional
                 uState = u.CheckUnit();
                 // A Valid result leaves state as it was, so a state set earlier can still trigger
                 // the firmware check below.
-                if (uState != Unit.unitState.Valid)
+                if (uState != Unit.unitState.None)
                 {
                     u.state = uState;
                     rslt = true;
@@ -1134,7 +1135,7 @@ namespace Professional
                 {
                     switch (u.GetState())
                     {
-                        case Unit.unitState.Valid:
+                        case Unit.unitState.Enabled:
                         case Unit.unitState.InvalidLabelAssignment:
                         case Unit.unitState.Failure:
                         case Unit.unitState.InvalidFirmwareVersion:

@@ -30,6 +30,7 @@ namespace Professional
       TestNotStarted = 1 << 8,
       NotConnected = 1 << 9,
       InvalidFirmwareVersion = 1 << 10,
+      InvalidLabelAssignment = 1 << 11,
     }
 
     /// <summary>

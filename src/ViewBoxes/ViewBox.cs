@@ -15,6 +15,7 @@ namespace ViewBoxes
 public class ViewBox : ElementDataItems {
  // Klassen Infos
 	static DataItemDiscriptorList dataItemList;
+	public static class TypeRegionIndex { public const byte Output = 0, Input = 1; }	// region 0: placed boxes, region 1: boxes stacked in rows
 
  // Klassenindependente Infos
 	public ValidUInt32 x;							// X-Position in Pixel

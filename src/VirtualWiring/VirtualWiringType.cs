@@ -19,5 +19,6 @@ namespace VirtualWiring
         OutSwitch,
         InDummy,
         OutDummy,
+        nothing = Nothing,
     }
 }

@@ -967,7 +967,7 @@ namespace DaliApplication.Controls
 					break;
 
 				case TypeReply.Timeout:
-				case TypeReply.ErrorCode:
+				case TypeReply.Invalid:
 					UpdateLightLevel("?", 0, true);
 					break;
 			}

@@ -2196,7 +2196,7 @@ namespace DaliCommunication.Adapter
 				{
 					// Entries without hardware, without an existing file, or with an empty buffer
 					// are skipped.
-					if (item.idHw != Firmware.Hardware.Nothing && File.Exists(item.fileNameBin))
+					if (item.idHw != Firmware.Hardware.None && File.Exists(item.fileNameBin))
 					{
 						FirmwareEntryHardware hw = new FirmwareEntryHardware();
 						hw.idHw = item.idHw;

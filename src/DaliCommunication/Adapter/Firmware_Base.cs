@@ -313,6 +313,7 @@ namespace DaliCommunication.Adapter
     public class Firmware
     {
         #region Enums
+        public enum Command : byte { FlashRead = 0x13 }    // configuration channel: play/plug&play state frame (ConfigurationBinary.PlayStateReceived)
         public enum UpdaterCommand : byte
         {
             Info = 0x00,

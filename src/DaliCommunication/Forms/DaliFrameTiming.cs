@@ -9,6 +9,7 @@ namespace DaliCommunication.Forms
     public class DaliFrameTiming : ElementDataItems
     {
         public const int conMaxFrameItems = 20;
+        public enum TypeReplyType : byte { Value = DaliFrameTimingContainer.ConReplyValue, Timeout = DaliFrameTimingContainer.ConReplyNoAnswer, Invalid = DaliFrameTimingContainer.ConReplyInvalid }
 
         private static DataItemDiscriptorList dataItemList = null;
 

@@ -354,7 +354,7 @@ namespace Professional.Global
 
 						status = (TypeReply)daliPort.SendSequenceSync(sequ);
 
-						if (status == TypeReply.Status)
+						if (status == (TypeReply)TypeSequenceResult.Ok)
 						{
 							// The returned item is new and holds no reply data, so callers can
 							// only test it against null. Null means there was no Status reply
@@ -404,8 +404,8 @@ namespace Professional.Global
 				// bit to keep bit 0 free for the selector bit. Example: address 5 becomes 0x0A,
 				// and group 3 becomes 0x06 and then 0x86 with the group mark. The byte cast drops
 				// any bit shifted past bit 7.
-				if ((parEntry.sendMode & data.SendMode.Send2Address) == data.SendMode.Send2Address
-						|| (parEntry.sendMode & data.SendMode.Send2Group) == data.SendMode.Send2Group)
+				if ((parEntry.sendMode & SendMode.Send2Address) == SendMode.Send2Address
+						|| (parEntry.sendMode & SendMode.Send2Group) == SendMode.Send2Group)
 				{
 					// A highByte of 0xFE counts as an already formed byte. It is neither shifted
 					// nor group-marked, and only the selector step below can still change it, to
@@ -414,7 +414,7 @@ namespace Professional.Global
 					{
 						parEntry.highByte = (byte)(parEntry.highByte << 1);
        
-						if ((parEntry.sendMode & data.SendMode.Send2Group) == data.SendMode.Send2Group)
+						if ((parEntry.sendMode & SendMode.Send2Group) == SendMode.Send2Group)
 						{
 							// it is a group address
 							parEntry.highByte |= 0x80;	// Mark as address
@@ -425,11 +425,11 @@ namespace Professional.Global
 				// Special cases:
 				// - DIRECT ARC POWER CONTROL doesn't have the SELECTOR BIT = 1
 				// - COUPLER EVENT is just a dummy command with no specific command
-				if (((parEntry.sendMode & data.SendMode.DirectArcPowerCmd) == 0)
-					&& ((parEntry.sendMode & data.SendMode.CouplerEvent) == 0)
-					&& ((parEntry.sendMode & data.SendMode.Raw) == 0)
-                    && ((parEntry.sendMode & data.SendMode.Syrovio) == 0)
-                    || ((parEntry.sendMode & data.SendMode.SyrovioCmd) != 0))
+				if (((parEntry.sendMode & SendMode.DirectArcPowerCmd) == 0)
+					&& ((parEntry.sendMode & SendMode.CouplerEvent) == 0)
+					&& ((parEntry.sendMode & SendMode.Raw) == 0)
+                    && ((parEntry.sendMode & SendMode.Syrovio) == 0)
+                    || ((parEntry.sendMode & SendMode.SyrovioCmd) != 0))
 				{
 					// && binds tighter than ||. So the selector bit is set when none of
 					// DirectArcPowerCmd, CouplerEvent, Raw or Syrovio is set, and always when
@@ -444,8 +444,8 @@ namespace Professional.Global
 				{
                     // Either Syrovio flag sends the two bytes through AddSyrovioCommand instead
                     // of the plain two-byte command.
-                    if ((parEntry.sendMode & data.SendMode.Syrovio) == data.SendMode.Syrovio
-                        || (parEntry.sendMode & data.SendMode.SyrovioCmd) == data.SendMode.SyrovioCmd)
+                    if ((parEntry.sendMode & SendMode.Syrovio) == SendMode.Syrovio
+                        || (parEntry.sendMode & SendMode.SyrovioCmd) == SendMode.SyrovioCmd)
                     {
                         parSequence.AddSyrovioCommand(parEntry.highByte, parEntry.lowByte, false, parEntry.dlgReply, parEntry.tag);
                     }
@@ -484,7 +484,7 @@ namespace Professional.Global
 						byte	currenl = ((Common.ValidByte)entry.data).Wert;
 
 						// Differenzieren ob der erhaltene Wert zum aktuellen Wert addiert werden soll
-						if ((entry.sendMode & data.SendMode.ValueAdd) != 0)
+						if ((entry.sendMode & SendMode.ValueAdd) != 0)
 						{
 							((Common.ValidByte)entry.data).ValidWert = (byte)(currenl + tmpByte);
 						}
@@ -502,13 +502,13 @@ namespace Professional.Global
 						// built from two replies taken in order. Example: 0x12 with ValueShift8
 						// stores 0x1200, then 0x34 with ValueAdd gives 0x1234. The sum wraps at
 						// 65536.
-						if ((entry.sendMode & data.SendMode.ValueShift8) != 0)
+						if ((entry.sendMode & SendMode.ValueShift8) != 0)
 						{
 							tmpUInt16 <<= 8;
 						}
 					
 						// Differenzieren ob der erhaltene Wert zum aktuellen Wert addiert werden soll
-						if ((entry.sendMode & data.SendMode.ValueAdd) != 0)
+						if ((entry.sendMode & SendMode.ValueAdd) != 0)
 						{
 							((Common.ValidUInt16)entry.data).ValidWert = (ushort)(currenl + tmpUInt16);
 						}
@@ -525,7 +525,7 @@ namespace Professional.Global
 						string	currenl   = ((Common.ValidString)entry.data).Text;
 
 						// Differenzieren ob der erhaltene Wert zum aktuellen Wert addiert werden soll
-						if ((entry.sendMode & data.SendMode.ValueAdd) != 0)
+						if ((entry.sendMode & SendMode.ValueAdd) != 0)
 						{
 							currenl += tmpString;
 						}
@@ -535,7 +535,7 @@ namespace Professional.Global
 						}
 						
 						// Seperator zwischen den Bytes einfügen
-						if ((entry.sendMode & data.SendMode.ValueAddSep) != 0)
+						if ((entry.sendMode & SendMode.ValueAddSep) != 0)
 						{
 							// The separator goes after the current byte, so the text keeps a
 							// trailing "-". Example: replies 1 and then 35, both with ValueAdd and

@@ -26,7 +26,10 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
         /// </summary>
         InSliderLevel,
         InSliderRgb,
-        InSliderMired
+        InSliderMired,
+        InStream,
+        InVariable,
+        OutState
     }
     //---------------------------------------------------------------------
 
