@@ -77,7 +77,7 @@ namespace DaliCommunication
 		/// <summary>
 		/// Title lookup ignores case by default.
 		/// </summary>
-		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string titel, int index )
+		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string titel, int index = 0 )
 		{
 			return this.GetDevice( deviceTitelClass, titel, index, true );
 		}
