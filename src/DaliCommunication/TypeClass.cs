@@ -196,6 +196,7 @@ namespace DaliCommunication
         WrongPassword = 3,
         PasswordChanged = 4,
         PasswordRemoved = 5,
+        Unlocked = Password, New = NoPassword,
     }
 
     public enum TypePriority : byte
@@ -206,13 +207,13 @@ namespace DaliCommunication
         Signal = 3,
         Command = 4,
         AutoLight = 5,
-        // Other names the callers use for the same levels
-        High = SuperFast, high = SuperFast, highPriority = SuperFast, PriorityHigh = SuperFast, immediately = SuperFast, PriSystem = SuperFast,
-        Scan = Sequence, Address = Sequence,
-        Priority2 = Light, Event_2 = Light, Priority_TriggeredByUser = Light,
-        Priority3 = Signal, Level3_Command = Signal, LedSongle = Signal,
-        Priority4 = Command, Priority_4 = Command, _4 = Command, Level4 = Command, priority4 = Command, Middle = Command, middle = Command, Medium = Command, Normal = Command, PriorityDefault = Command, Change = Command, Config = Command, TwoSend = Command,
-        priority5 = AutoLight, Low = AutoLight, low = AutoLight, PriorityLow = AutoLight,
+        // Names callers use for the same priorities (the number in a name is the value).
+        High = Sequence, high = Sequence, highPriority = Sequence, PriorityHigh = Sequence, Medium = Sequence, Address = Sequence, immediately = Sequence,
+        Priority2 = Light, Event_2 = Light, Priority_TriggeredByUser = Light, PpM_Menu = Light,
+        Priority3 = Signal, Level3_Command = Signal,
+        Priority4 = Command, priority4 = Command, Priority_4 = Command, _4 = Command, Level4 = Command, Scan = Command, Change = Command, Config = Command,
+        Low = Command, low = Command, PriorityLow = Command, Middle = Command, middle = Command, PriSystem = Command, TwoSend = Command, LedSongle = Command, PriorityDefault = Command, Normal = Command,
+        priority5 = AutoLight,
     }
 
     public enum TypeValueFormat
@@ -286,6 +287,8 @@ namespace DaliCommunication
         ErrorMissingResult = 105,
 
         UnknownError = 250,                 // Bei einem falschen Datenpaket
+
+        SendOk = Ok, Finish = Ok, ok = Ok,
     }
     #endregion // Enum
 
