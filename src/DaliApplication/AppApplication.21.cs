@@ -18,21 +18,7 @@ namespace DaliApplication
         /// </summary>
         public bool LanResolveVirtualInputAddress(ErrorContainer error)
         {
-            int id = 0;
-            for (int index = 0; index < inputContainer.Count; index++)
-            {
-                AppInput_Udp input = inputContainer.GetElement(index) as AppInput_Udp;
-                if (input != null)
-                {
-                    if (id > byte.MaxValue)
-                    {
-                        error.AddErrorIfNotExist("Too many network inputs (max. 256)", input);
-                        return false;
-                    }
-                    input.idName.ValidWert = (byte)id++;
-                }
-            }
-            return true;
+            return HelperLanResolveIds(inputContainer, element => (element as AppInput_Udp)?.idName, "inputs", error);
         }
 
         /// <summary>
@@ -41,18 +27,23 @@ namespace DaliApplication
         /// </summary>
         public bool LanResolveVirtualOutputIndex(ErrorContainer error)
         {
+            return HelperLanResolveIds(outputContainer, element => (element as AppOutput_UdpSender)?.idName, "outputs", error);
+        }
+
+        private static bool HelperLanResolveIds(Element parContainer, Func<Element, ValidByte> parGetId, string parKind, ErrorContainer error)
+        {
             int id = 0;
-            for (int index = 0; index < outputContainer.Count; index++)
+            for (int index = 0; index < parContainer.Count; index++)
             {
-                AppOutput_UdpSender output = outputContainer.GetElement(index) as AppOutput_UdpSender;
-                if (output != null)
+                ValidByte idName = parGetId(parContainer.GetElement(index));
+                if (idName != null)
                 {
                     if (id > byte.MaxValue)
                     {
-                        error.AddErrorIfNotExist("Too many network outputs (max. 256)", output);
+                        error.AddErrorIfNotExist("Too many network " + parKind + " (max. 256)", parContainer.GetElement(index));
                         return false;
                     }
-                    output.idName.ValidWert = (byte)id++;
+                    idName.ValidWert = (byte)id++;
                 }
             }
             return true;
