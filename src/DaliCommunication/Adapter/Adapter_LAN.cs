@@ -5,10 +5,10 @@ using System.Threading;
 using Common;
 using DaliCommunication.Adapter.Lan;
 using DaliCommunication.Adapter.Lan.Forms;
-using Forms = DaliCommunication.Adapter.Lan.Forms;
 
 namespace DaliCommunication.Adapter
 {
+  using Forms = DaliCommunication.Adapter.Lan.Forms;
   /// <summary>
   /// Enthält alle Methoden zur Nutzung der LAN-TCP/IP Interfaces.
   /// </summary>
