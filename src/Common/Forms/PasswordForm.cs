@@ -29,6 +29,12 @@ namespace Common.Forms
             InitializeComponent();
         }
 
+        /// <summary>Empties the field, for another try after a wrong password.</summary>
+        public void Clean()
+        {
+            textBox_Password.Text = string.Empty;
+        }
+
         private void PasswordForm_Load(object sender, EventArgs e)
         {
             Text = Resource.GetString("IDS_Password");
