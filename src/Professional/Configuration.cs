@@ -28,7 +28,7 @@ namespace Professional
             Flexcon,
             Professional_v1,
             Professional_v1_Debug,
-            PC
+            PC = Professional_v1
         }
 
         public enum LevelUnitType : int
@@ -1136,6 +1136,7 @@ namespace Professional
                     switch (u.GetState())
                     {
                         case Unit.unitState.Enabled:
+                        case Unit.unitState.InvalidLabelAssignment:
                         case Unit.unitState.Failure:
                         case Unit.unitState.InvalidFirmwareVersion:
                             // A coupler or gateway with IsChannel set adds no coupler count. Its
