@@ -617,7 +617,7 @@ namespace Common
         }
 
 
-        public static void AddRecallHandler(int parDelay, RecallItem.RecallEventHandler parRecallEventHandler, object parTag1, object parTag2, object parTag3)
+        public static void AddRecallHandler(int parDelay, RecallItem.RecallEventHandler parRecallEventHandler, object parTag1, object parTag2 = null, object parTag3 = null)
         {
             if (parRecallEventHandler != null)
             {

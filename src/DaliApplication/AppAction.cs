@@ -3386,7 +3386,7 @@ namespace DaliApplication
 				return stringContainer;
 			}
 
-			public string GetConnectedInputString(int parMaxSize)
+			public string GetConnectedInputString(int parMaxSize = -1)
 			{
 				StringContainer connectedInput = this.GetConnectedInput();
 				string result;

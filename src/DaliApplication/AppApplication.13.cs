@@ -524,7 +524,7 @@ namespace DaliApplication
             // project with file name and comment
             displayText = Resource.GetString("IDS_L_Project");
             // The project line lists fileName and comment of the application itself.
-            ReportFillParameter(displayText, true, chapterHelp, "fileName", "comment");
+            ReportFillParameter(displayText, true, chapterHelp, new string[] { "fileName", "comment" });
 
             // Controller Information
             if (daliUnit != null)
@@ -623,7 +623,7 @@ namespace DaliApplication
                 // The configuration chapter is added only when bralatixData exists.
                 displayText = Resource.GetString("IDS_Configuration");
                 chapterHelp = parSection.AddMakeChapter(displayText);
-                bralatixData.FillReport(chapterHelp);
+                bralatixData.FillReport(chapterHelp, null);
             }
         }
 
@@ -795,7 +795,7 @@ namespace DaliApplication
                         }
 
                         // hier drunter mit der Action zu tun
-                        action.FillReport(chapterHelp);
+                        action.FillReport(chapterHelp, null);
                     }
                 }
             }

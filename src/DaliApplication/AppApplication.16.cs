@@ -1235,7 +1235,7 @@ namespace DaliApplication
                     label = label.Replace("{", "");
                     label = label.Replace("}", "");
                     item.BuildAddProperty("label", label);
-                    List<Common.DataItemDiscriptor> dataItemList = WebPropertyHelper.GetElementPropertyList(element);
+                    Common.DataItemDiscriptorList dataItemList = WebPropertyHelper.GetElementPropertyList(element);
                     foreach (Common.DataItemDiscriptor dataItemDiscriptor in dataItemList)
                     {
                         Common.JsonItem itemProperty = new Common.JsonItem();

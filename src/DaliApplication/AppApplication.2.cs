@@ -342,7 +342,7 @@ namespace DaliApplication
             return newAction;
         }
 
-        public AppOutput MakeNewOutput(string xmlName, string newTitel, DeviceTitel deviceTitel)
+        public AppOutput MakeNewOutput(string xmlName, string newTitel = null, DeviceTitel deviceTitel = null)
         {
             AppOutput newOutput = outputContainer.GetContainerElement(xmlName, false, true) as AppOutput;
             if (newOutput != null)

@@ -216,12 +216,22 @@ namespace DaliApplication
         /// </summary>
         public bool HandlingConnect()
         {
-            if (daliUnit != null && daliUnit.IsOnline())
+            return HandlingConnect(false, DaliProType, true);
+        }
+
+        /// <summary>
+        /// With parIgnoreExistingConnection (replace controller) the unit is always chosen in the
+        /// selection dialog among the units of parFilterDaliPro; parMoveDaliDevices moves the
+        /// project's devices to the chosen unit.
+        /// </summary>
+        public bool HandlingConnect(bool parIgnoreExistingConnection, TypeFilterDaliPro parFilterDaliPro, bool parMoveDaliDevices)
+        {
+            if (!parIgnoreExistingConnection && daliUnit != null && daliUnit.IsOnline())
             {
                 return true;
             }
             DeviceTitel unitTitel = DaliUnitDeviceTitel;
-            DaliUnit_BaseExtended selectUnit = AppApplicationContainer.SelectDaliUnit(this, unitTitel != null ? unitTitel.xSerialNumber : null, false, DaliProType);
+            DaliUnit_BaseExtended selectUnit = AppApplicationContainer.SelectDaliUnit(this, unitTitel != null && !parIgnoreExistingConnection ? unitTitel.xSerialNumber : null, parIgnoreExistingConnection, parFilterDaliPro);
             if (selectUnit == null)
             {
                 return false;
@@ -235,7 +245,7 @@ namespace DaliApplication
                 else
                 {
                     // The project's devices move to the live unit.
-                    ChangeDaliUnit(selectUnit, true);
+                    ChangeDaliUnit(selectUnit, parMoveDaliDevices);
                 }
             }
             if (!daliUnit.IsOnline())

@@ -1056,8 +1056,8 @@ namespace DaliApplication
 				ElementContainer elementContainer2 = new ElementContainer();
 				// When both inputs are real, connections are swapped through recorded copies, and
 				// each source then drops what it handed over.
-				DesignCopyInputConnection(input1, input2, parFlagMove: false, elementContainer);
-				DesignCopyInputConnection(input2, input1, parFlagMove: false, elementContainer2);
+				DesignCopyInputConnection(input1, input2, false, elementContainer);
+				DesignCopyInputConnection(input2, input1, false, elementContainer2);
 				DesignCleanUpInput(input1, elementContainer);
 				DesignCleanUpInput(input2, elementContainer2);
 			}
@@ -1071,7 +1071,7 @@ namespace DaliApplication
 				{
 					appInput2 = input2;
 				}
-				DesignCopyInputConnection(appInput, appInput2, parFlagMove: true);
+				DesignCopyInputConnection(appInput, appInput2, true, null);
 				// The placeholder is merged into the real input. A real input passed as input1
 				// takes the placeholder's title, which is read before Destroy.
 				if (appInput2 == input1)

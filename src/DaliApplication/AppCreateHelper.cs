@@ -111,7 +111,7 @@ namespace DaliApplication
                                     case "AppInput_CouplerLightSensor":
                                     case "AppInput_CouplerEncoder":
                                     case "AppInput_CouplerSlider":
-                                        this.application.GetMakeInput_Coupler(createItem.xmlName);
+                                        this.application.GetMakeInput_Coupler(createItem.xmlName, 0xFF, 0xFF, 0xFF, null);
                                         flagChanged = true;
                                         break;
 

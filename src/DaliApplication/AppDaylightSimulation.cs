@@ -161,12 +161,12 @@ namespace DaliApplication
                     if ((parDaylightSimulation.IfLimitPossible(parIndex)) && (this.limit))
                     {
                         strBuilder.Append("(");
-                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.time));
+                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.time, true));
                         strBuilder.Append(") ");
                     }
                     else
                     {
-                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.time));
+                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.time, true));
                     }
                     break;
                 case "sunrise":
@@ -175,7 +175,7 @@ namespace DaliApplication
                     if (this.offsetTime != 0)
                     {
                         strBuilder.Append(" ");
-                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.offsetTime));
+                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.offsetTime, true));
                     }
                     break;
                 case "sundown":
@@ -183,7 +183,7 @@ namespace DaliApplication
                     if (this.offsetTime != 0)
                     {
                         strBuilder.Append(" ");
-                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.offsetTime));
+                        strBuilder.Append(StringUtil.NumberMinutesToTimeString(this.offsetTime, true));
                     }
                     break;
             }

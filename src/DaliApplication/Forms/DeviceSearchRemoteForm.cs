@@ -597,7 +597,7 @@ namespace DaliApplication.Forms
                {
                   _flagCouplerIec = true;
                }
-               else if (application.defaultParameter.CouplerModePreferred(_port))
+               else if (application.defaultParameter.CouplerModePreferred(_port, true))
                {
                   _flagCouplerSyrovio = true;
                }

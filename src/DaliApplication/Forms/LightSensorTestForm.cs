@@ -86,7 +86,7 @@ namespace DaliApplication.Forms
                             {
                                 if (!application.daliUnit.configurationBinary.play.Wert)
                                 {
-                                    application.daliUnit.configurationBinary.ReadAndStart(application.daliUnit.adapter);
+                                    application.daliUnit.configurationBinary.ReadAndStart(application.daliUnit.adapter, (DaliCommunication.ConfigurationResultEventHandler)null);
                                 }
                             }
                         }

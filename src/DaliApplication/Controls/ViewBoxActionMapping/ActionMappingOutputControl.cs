@@ -164,10 +164,10 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 
 			if (appActionMappingDesignOutput != null)
 			{
-				string itemTitle;
-				string expanderTitle;
-				object itemUserData;
-				object expanderUserData;
+				string itemTitle = null;
+				string expanderTitle = null;
+				object itemUserData = null;
+				object expanderUserData = null;
 
 				// GetDataItem returning false ends the enumeration. An item already shown anywhere
 				// in the panel is skipped, so no output appears twice.
@@ -205,8 +205,8 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 						AppOutput itemAppOutput = itemUserData as AppOutput;
 						if(itemAppOutput != null)
 						{
-							AppActionMapping dummyType1;
-							ElementContainer dummyType2;
+							AppActionMapping dummyType1 = null;
+							ElementContainer dummyType2 = null;
 							if (itemAppOutput.CheckIsCrownFunction(ref dummyType1, ref dummyType2) == true )
 							{
 								image = Resource.GetBitmap("Crown16", "LibrarySyrovio");
@@ -249,8 +249,8 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 			AppOutput parAppOutput = parElement as AppOutput;
 			if (parAppOutput != null && this.GetDataIndex(parElement, BoxControl.BoxDataType.Item) >= 0)
 			{
-				AppActionMapping dummyType1;
-				ElementContainer dummyType2;
+				AppActionMapping dummyType1 = null;
+				ElementContainer dummyType2 = null;
 
 				bool functionState_new = parAppOutput.CheckIsCrownFunction(ref dummyType1, ref dummyType2);
 				bool functionState_old = false;
