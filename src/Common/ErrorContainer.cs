@@ -303,7 +303,7 @@ namespace Common
 		}
 
 
-		public void AddWarning(string info, Element source)
+		public void AddWarning(string info, Element source = null)
 		{
 			if (daten == null)
 			{
@@ -388,7 +388,7 @@ namespace Common
 		}
 
 
-		public void AddError(string info, Element source)
+		public void AddError(string info, Element source = null)
 		{
 			if (daten == null)
 			{

@@ -489,7 +489,7 @@ namespace DaliApplication
         private void HelperAddSensorQuerySequence(List<AppHelperlSensorData> parSensorContainer, BralatixData bralatixData, byte tab, string parResultVariable, string parSensorVariable)
         {//Sensorabfrage Sequenz
             AppHelperlSensorData tempData = null;
-            short countOfOfflineChannel = Application.autoConfiguration.Wert;
+            bool countOfOfflineChannel = Application.autoConfiguration.Wert;
 
             for (byte count = 0; count < parSensorContainer.Count; count++)
             {

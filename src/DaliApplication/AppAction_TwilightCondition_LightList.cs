@@ -821,7 +821,7 @@ namespace DaliApplication
 		private void HelperAddSensorQuerySequence(List<AppHelperlSensorData> parSensorContainer, BralatixData bralatixData, byte tab, string parResultVariable, string parSensorVariable)
 		{
 			AppHelperlSensorData appData = null;
-			Int32 autoConfiguration = Application.autoConfiguration.Wert;
+			bool autoConfiguration = Application.autoConfiguration.Wert;
 			for(byte j = 0; j < parSensorContainer.Count; j++)
 			{
 				appData = parSensorContainer[j];

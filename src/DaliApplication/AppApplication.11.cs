@@ -30,7 +30,7 @@ namespace DaliApplication
                 {
                     // Couplers that already carry the UDP action are skipped, so repeated runs add
                     // nothing twice.
-                    if (pir.GetElementByXmlName(AppAction_Pir_Udp.xmlName) == null)
+                    if (pir.GetElementByXmlName("AppAction_Pir_Udp") == null)
                     {   // Action exisitert noch nicht
                         string regionTitel = "IOT Motion Detection";
                         // The region is looked up by title and created only once, then shared by
@@ -53,7 +53,7 @@ namespace DaliApplication
                         // sender is created and given the same title.
                         if (udpSender == null || udpSender.IsUsed == true)
                         {
-                            udpSender = outputContainer.GetContainerElement(AppOutput_UdpSenderPir.xmlName, true, true) as AppOutput_UdpSenderPir;
+                            udpSender = outputContainer.GetContainerElement("AppOutput_UdpSenderPir", true, true) as AppOutput_UdpSenderPir;
                             outputContainer.ChangeTitel(udpSender, titel);
                         }
 
@@ -381,7 +381,7 @@ namespace DaliApplication
             {
                 // A device title stands for a coupler, so each of its inputs that has an AppInput
                 // is removed from the region on its own.
-                if (viewBoxObj.XmlName == DeviceTitel.xmlName)
+                if (viewBoxObj.XmlName == "DeviceTitel")
                 {   // aus USB-Modulen müssen alle Eingänge (IOT) entfernt werden
                     for (int i = 0; i < viewBoxObj.UserCount; i++)
                     {
@@ -612,7 +612,7 @@ namespace DaliApplication
         {
             if (notThisViewBoxRegion != null)
             {
-                ViewBoxRegionContainer viewBoxRegionContainer = notThisViewBoxRegion.UserGetElementByXmlName(ViewBoxRegionContainer.xmlName) as ViewBoxRegionContainer;
+                ViewBoxRegionContainer viewBoxRegionContainer = notThisViewBoxRegion.UserGetElementByXmlName("ViewBoxRegionContainer") as ViewBoxRegionContainer;
                 if (viewBoxRegionContainer != null)
                 {
                     for (int i = 0; i < viewBoxRegionContainer.Count; i++)
@@ -792,7 +792,7 @@ namespace DaliApplication
                             ioCorrect = true;
                             break;
                         }
-                        else if (action.XmlName == AppAction_Sequencer.xmlName && action.InputCount == 0)
+                        else if (action.XmlName == "AppAction_Sequencer" && action.InputCount == 0)
                         {
                             ioCorrect = true;
                             break;
@@ -1096,7 +1096,7 @@ namespace DaliApplication
                         bool onlyOutputs = false;
                         // For sequencer actions only the outputs decide membership in the region
                         // (the inputs are ignored).
-                        if (action.XmlName == AppAction_Sequencer.xmlName)
+                        if (action.XmlName == "AppAction_Sequencer")
                         {
                             onlyOutputs = true;
                         }
@@ -1246,7 +1246,7 @@ namespace DaliApplication
         {
             if (parGroup != null)
             {
-                AppOutput_BLGear sampleGear = parGroup.GetElementByXmlName(AppOutput_BLGear.xmlName) as AppOutput_BLGear;
+                AppOutput_BLGear sampleGear = parGroup.GetElementByXmlName("AppOutput_BLGear") as AppOutput_BLGear;
                 if (sampleGear != null)
                 {
                     ViewBox vb = sampleGear.UserGetElementByXmlName("ViewBox") as ViewBox;

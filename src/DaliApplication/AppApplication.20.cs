@@ -600,6 +600,19 @@ namespace DaliApplication
         }
 
         /// <summary>
+        /// Chooses the user profiles that receive the LAN output.
+        /// </summary>
+        public void OpenConnectDialog(AppOutput_UdpSender parOutputUdp)
+        {
+            AppLanAccessDataEditorForm form = new AppLanAccessDataEditorForm();
+            form.SetData(lanAccessContainer, parOutputUdp);
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                ChangedParameter();
+            }
+        }
+
+        /// <summary>
         /// True when app controls of the older design exist: LAN inputs or senders for the
         /// smartphone app that belong to no app view.
         /// </summary>

@@ -156,7 +156,7 @@ public partial class AppApplication : ElementDataItems
                 inputDevice.version.WriteXml(parWriter);
                 // Plug-and-play type and configuration feature come from channel 1 only. When that
                 // channel is absent, both are omitted.
-                InputChannel inputChannel = inputDevice.GetInputChannel(1);
+                InputChannel inputChannel = inputDevice.GetInputChannel(1, false);
                 if (inputChannel != null)
                 {
                     inputChannel.plugPlayType.WriteXml(parWriter);
@@ -237,7 +237,7 @@ public partial class AppApplication : ElementDataItems
                 // skipped, so the numbers can have gaps.
                 for (byte i = 0; i < controlDevice.instanceSize.Wert; i++)
                 {
-                    if (controlDevice.GetControlInstance(i) is ControlInstance controlInstance)
+                    if (controlDevice.GetControlInstance(i, false) is ControlInstance controlInstance)
                     {
                         parWriter.Xml.WriteStartElement("Instance");
                         parWriter.Xml.WriteAttributeString("instanceNumber", i.ToString());
@@ -515,7 +515,7 @@ public partial class AppApplication : ElementDataItems
         /////////////////////////////////////////////////////////////////////////////////////////////////////
         //phase III
         /////////////////////////////////////////////////////////////////////////////////////////////////////
-        bralatixData.AddBralatixSourceEventListe("Init");
+        bralatixData.AddBralatixSourceEventListe("Init", null);
         // From here on daliUnit is dereferenced without a null test, so phase III requires it.
         if (daliUnit.daliUnitProperties.VolatileVariableCountChangeable)
         {

@@ -5,11 +5,7 @@ using Db = Common;
 using DCD = DaliControlDevice;
 using DCG = DaliControlGear;
 using DCom = DaliCommunication;
-using DI = DaliInput;
 using DID = DaliInputDevice;
-using DL = DaliLight;
-using DLM = DaliLightManagement;
-using DP = DaliProject;
 using DUP = CytaVik.Professional;
 
 namespace DaliApplication

@@ -1262,7 +1262,7 @@ namespace DaliApplication
                         {
                             if (action.GenerateExistInlineEventBralatix())
                             {
-                                if (!action.GenerateAddInlineEventBralatix(bralatixData, ref tab, this, error))
+                                if (!action.GenerateAddInlineEventBralatix(bralatixData, ref tab, this, error, false))
                                     return false;
                             }
                         }

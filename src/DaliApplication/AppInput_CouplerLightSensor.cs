@@ -745,7 +745,7 @@ namespace DaliApplication
                         DeviceTitel subDeviceTitel = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, inputDeviceTitel, index);
                         if (subDeviceTitel == null) break;
 
-                        if (subDeviceTitel.deviceType.Wert == (byte)BusDeviceType.motionDetector)
+                        if (subDeviceTitel.deviceType.Wert == (byte)DaliInputDevice.InputPlugPlayType.PIR)
                         {
                             return (subDeviceTitel.UserGetElementByXmlName("AppInput_CouplerPir") as AppInput_CouplerPir);
                         }

@@ -746,8 +746,8 @@ namespace DaliApplication
                 }
                 else
                 {
-                    bralatixData.AddBralatixSourceLine();
-                    bralatixData.AddBralatixSourceLine();
+                    bralatixData.AddBralatixSourceLine(0, "");
+                    bralatixData.AddBralatixSourceLine(0, "");
                     bralatixData.AddBralatixSourceLine(0, "//Input: " + this.TitelFull.Text);
                     this.generateEventListTitel = this.HelperGenerateGetSignalEventListName(parActionName);
                     bralatixData.AddBralatixSourceLine(0, "EventList " + this.generateEventListTitel);

@@ -2118,7 +2118,7 @@ namespace DaliApplication {
 								break;
 							case "p209_RgbwPowerOn": {
 									if(gearconfig209!=null) {
-										gearconfig209.p209_ColourPowerOn.SetRgbw(colorPowerOnR,colorPowerOnG,colorPowerOnB,colorPowerOnW,false,false);
+										gearconfig209.p209_ColourPowerOn.SetRgbw(colorPowerOnR,colorPowerOnG,colorPowerOnB,colorPowerOnW);
 									}
 									if(!this.IsPreselectPort) {
 										// A W value of 0x80 or more sets the sign bit, so wert is
@@ -2134,7 +2134,7 @@ namespace DaliApplication {
 								break;
 							case "p209_RgbPowerOn": {
 									if(gearconfig209!=null) {
-										gearconfig209.p209_ColourPowerOn.SetRgb(colorPowerOnR,colorPowerOnG,colorPowerOnB,false,false);
+										gearconfig209.p209_ColourPowerOn.SetRgb(colorPowerOnR,colorPowerOnG,colorPowerOnB);
 									}
 									if(!this.IsPreselectPort) {
 										int wert = ((colorPowerOnR << 16) | (colorPowerOnG << 8) | (colorPowerOnB));

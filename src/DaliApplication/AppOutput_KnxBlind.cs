@@ -84,7 +84,7 @@ namespace DaliApplication
 
                 if (mode.Wert == 1)
                 {
-                    number = KNX_BAOS.KnxBaos.GetFirstChannelOfFunctionGroup(functionGroup.Wert) + 1;
+                    number = (uint)(KNX_BAOS.KnxBaos.GetFirstChannelOfFunctionGroup(functionGroup.Wert) + 1);
                 }
                 else
                 {

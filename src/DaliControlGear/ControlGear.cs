@@ -4584,7 +4584,7 @@ namespace DaliControlGear
         /// child changes nothing. The extended version is stored only for 0..255, so -1 leaves it
         /// untouched. For types 50..52, the memory bank links follow the detection state.
         /// </summary>
-        public void CheckDeviceType(byte parDeviceType, bool parDetected, int parExtendedVersionNumber)
+        public void CheckDeviceType(byte parDeviceType, bool parDetected, int parExtendedVersionNumber = -1)
         {
             ControlGear201 paterControlGear201 = null;
             ControlGear202 paterControlGear202 = null;

@@ -79,6 +79,10 @@ namespace Common.Controls {
     /// </summary>
     public bool ShowExtension { get; set; } = true;
     /// <summary>
+    /// False: no connection is started from inside this box.
+    /// </summary>
+    public bool ShowExtensionConnect { get; set; } = true;
+    /// <summary>
     /// Kept for the callers that switch it off; the box has no resize grip.
     /// </summary>
     public bool ShowResizer { get; set; }

@@ -1592,7 +1592,7 @@ namespace Common.Controls
 
         if (connectFromInsideBox && !moveFromInsideBox && !dragBetweenBoxes)
         {
-          if (nextSelectedControl != null && nextSelectedGraphicsObject != null && nextSelectedGraphicsObject.isActive(nextSelectedControl.HasSelection))
+          if (nextSelectedControl != null && nextSelectedControl.ShowExtensionConnect && nextSelectedGraphicsObject != null && nextSelectedGraphicsObject.isActive(nextSelectedControl.HasSelection))
           {
             // The connection starts at the box's connector point at index moveConnectorPos.
             Point moveConnectPos = nextSelectedControl.connectionList[nextSelectedControl.moveConnectorPos];

@@ -125,7 +125,7 @@ namespace DaliApplication.Controls
             // Highlighting follows a new selection only after Show has turned select mode on.
             if (daliUnit != null && modeSelectGear)
             {
-                controlGearSearch.SelectGearList(gearList);
+                controlGearSearch.SelectGearList(gearList, true, null, true);
             }
         }
 
@@ -246,7 +246,7 @@ namespace DaliApplication.Controls
 				text_SelectGear.Text = parGear.Titel.Text;
                 if (modeSelectGear && controlGearSearch != null)
                 {
-                    controlGearSearch.SelectGear(parGear);
+                    controlGearSearch.SelectGear(parGear, true, null);
                 }
 			}
 		}
@@ -291,7 +291,7 @@ namespace DaliApplication.Controls
 				changeManager = daliUnit.GetElementByXmlName("ChangeManager") as DaliCommunication.ChangeManager;
 				if (changeManager == null)
 				{
-					changeManager = new DaliCommunication.ChangeManager(daliUnit);
+					changeManager = new DaliCommunication.ChangeManager(daliUnit, 255);
 					daliUnit.Add(changeManager);
 				}
 				return changeManager;
@@ -305,7 +305,7 @@ namespace DaliApplication.Controls
             // off.
             if (gearList.Count > 0 && controlGearSearch != null)
             {
-                controlGearSearch.SelectGearList(gearList);
+                controlGearSearch.SelectGearList(gearList, true, null, true);
                 modeSelectGear = true;
             }
         }

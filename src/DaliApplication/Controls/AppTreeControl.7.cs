@@ -58,7 +58,7 @@ namespace DaliApplication.Controls
             {
                 if ((actualApplication != null) && (actualApplication.daliUnit != null) && actualApplication.daliUnit.IsOnline())
                 {
-                    double d = actualApplication.daliUnit.daliUnitProperties.lineVoltage.Wert;
+                    bool d = actualApplication.daliUnit.daliUnitProperties.lineVoltage.Wert;
 
                 }
             }

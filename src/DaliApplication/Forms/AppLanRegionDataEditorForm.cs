@@ -11,9 +11,7 @@ using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms.VisualStyles;
 
 using System.Management;
-using Time = DaliLib.ExportFileDataTypes.Time;
 using System.IO.Ports;
-using static DaliApplication.ExchangeData;
 
 #endregion
 

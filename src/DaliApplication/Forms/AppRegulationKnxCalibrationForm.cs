@@ -895,7 +895,7 @@ namespace DaliApplication.Forms
                 list.AddItem(new DataItemDiscriptor("groups", true));
                 list.AddItem(new DataItemDiscriptor("status"));
                 list.AddItem(new DataItemDiscriptor("level"));
-                ScanManagerPorts manager = new ScanManagerPorts(list, localGearContainerRegulation, daliUnit.daliPortContainer, 0xff, new ScanResultEventHandler(DlgConfigGear_ScanResult), null);
+                ScanManagerPorts manager = new ScanManagerPorts(list, localGearContainerRegulation, daliUnit.daliPortContainer, 0xff, new ScanResultEventHandler(DlgConfigGear_ScanResult), null, 0);
                 manager.Start();
             }
             else

@@ -163,7 +163,7 @@ namespace DaliApplication.Forms
             this.textOutControl.ClearByClick = true;
             this.textOutControl.Location = new System.Drawing.Point(0, 186);
             this.textOutControl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.textOutControl.MaxCharakter = ((long)(32000));
+            this.textOutControl.MaxCharakter = 32000;
             this.textOutControl.Name = "textOutControl";
             this.textOutControl.Size = new System.Drawing.Size(645, 238);
             this.textOutControl.TabIndex = 0;

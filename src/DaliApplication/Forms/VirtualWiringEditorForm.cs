@@ -138,7 +138,7 @@ namespace DaliApplication.Forms
             controlDeviceUdp = new ControlDeviceUdp(controlDeviceDataContainer, udpServer, false, false);
             controlDeviceUdp.OnContentChangedEventHandler += DlgContentChanged;
 
-            controlDeviceUdp.StartSearch(0, true);
+            controlDeviceUdp.StartSearch(0);
         }
 
         private delegate void TypeDlgContentChangedUpdate();

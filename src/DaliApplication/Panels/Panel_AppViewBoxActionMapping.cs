@@ -2366,7 +2366,7 @@ namespace DaliApplication.Panels
 			this.viewBoxRegionControl.Location = new System.Drawing.Point(0, 62);
 			this.viewBoxRegionControl.MoveFromInsideBox = false;
 			this.viewBoxRegionControl.Name = "viewBoxRegionControl";
-			this.viewBoxRegionControl.RegionIndex = ((uint)(0u));
+			this.viewBoxRegionControl.RegionIndex = ((byte)(0));
 			this.viewBoxRegionControl.ShowGridLines = true;
 			this.viewBoxRegionControl.Size = new System.Drawing.Size(897, 426);
 			this.viewBoxRegionControl.TabIndex = 0;

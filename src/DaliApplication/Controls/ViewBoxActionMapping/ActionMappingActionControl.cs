@@ -6,7 +6,6 @@ using Common;
 using Common.Controls;
 using ViewBoxes;
 using ViewBoxes.Controls;
-using static Common.TraceData;
 
 namespace DaliApplication.Controls.ViewBoxActionMapping
 {
