@@ -82,13 +82,13 @@ namespace CytaVik.Professional
         public void ProfessionalMessageDecoder(string text)
         {
             string[] setAnswer = text.Split(' ');
-            int number, value;
-            if (setAnswer.Length == 4 && setAnswer[1] == "Set" && int.TryParse(setAnswer[0], out number) && int.TryParse(setAnswer[3], out value))
+            int number, setState;
+            if (setAnswer.Length == 4 && setAnswer[1] == "Set" && int.TryParse(setAnswer[0], out number) && int.TryParse(setAnswer[3], out setState))
             {
                 Relay switched = GetElement(number - 1) as Relay;
                 if (switched != null)
                 {
-                    switched.state.ValidWert = value != 0;
+                    switched.state.ValidWert = setState != 0;
                     switched.SendChangeMessage("toString");
                 }
                 return;
