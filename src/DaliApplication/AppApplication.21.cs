@@ -109,7 +109,7 @@ namespace DaliApplication
             StringBuilder xmlText = new StringBuilder();
             using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(xmlText, new System.Xml.XmlWriterSettings() { OmitXmlDeclaration = true }))
             {
-                controlDeviceData.WriteToXml(writer);
+                controlDeviceData.WriteToXml(writer, true);
             }
             bralatixData.udpXmlDescription.SetData(Encoding.UTF8.GetBytes(xmlText.ToString()));
 
@@ -400,7 +400,7 @@ namespace DaliApplication
             StringBuilder xmlText = new StringBuilder();
             using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(xmlText, new System.Xml.XmlWriterSettings() { OmitXmlDeclaration = true }))
             {
-                controlDeviceData.WriteToXml(writer);
+                controlDeviceData.WriteToXml(writer, true);
             }
             bralatixData.udpXmlUnitDescription.SetData(Encoding.UTF8.GetBytes(xmlText.ToString()));
 

@@ -514,6 +514,23 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
             _devicePropertyList.ReadJson(parJsonItem);
         }
 
+        /// <summary>
+        /// Writes the configuration in the JSON form ReadJson reads (app configuration).
+        /// </summary>
+        public void WriteToJson(JsonItem parJsonItem)
+        {
+            parJsonItem.BuildAddProperty("name", Name);
+            parJsonItem.BuildAddProperty("gtin", Gtin);
+            parJsonItem.BuildAddProperty("serial", Serial);
+            parJsonItem.BuildAddProperty("guid", XmlGuid);
+            parJsonItem.BuildAddProperty("version", XmlVersion);
+            _accessDataList.WriteToJson(parJsonItem);
+            _viewDataList.WriteToJson(parJsonItem);
+            _controlItemList.WriteToJson(parJsonItem, false);
+            _unitItemList.WriteToJson(parJsonItem);
+            _devicePropertyList.WriteToJson(parJsonItem);
+        }
+
         public void DebugOut()
         {
             System.Diagnostics.Debug.WriteLine("ControlDeviceData " + Name + " Gtin " + Gtin + " Serial " + Serial + " Ip " + IpAddress + " Udp " + IpPortUdp + " Tcp " + IpPortTcp);
