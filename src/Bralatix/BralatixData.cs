@@ -1221,7 +1221,7 @@ namespace Bralatix
         //-------------------------------------------------------------
         public override void ReadAttributeXml(XmlReader reader)
         {
-            XmlTextReader xml = reader.Xml;
+            XmlTextReaderEx xml = reader.Xml;
             // A missing attribute leaves -1, and the binary element is then ignored.
             xml.ReadAttrInt("BinaryDataSize", ref readBinarDataSize, -1);
             validGuid.ReadXml(reader);

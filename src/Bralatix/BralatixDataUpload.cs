@@ -276,7 +276,7 @@ namespace Bralatix
 
             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Start transmit binary data.");
 
-            if ( bralatixData.Send(daliUnit.adapter, progress, 0, SendAllResult_Binary) != ReturnCode.OK)
+            if ( bralatixData.Send(daliUnit.adapter, progress, 0, SendAllResult_Binary) != TypeConfigurationError.NoError)
             {
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.ERROR, LogbookTypes.Logging.FILE, "Transmit binary data can not be started");
                 return false;
@@ -497,7 +497,7 @@ namespace Bralatix
                 // through the normal callbacks and Finish.
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Start transmit binary data.");
 
-                if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllResult_Binary) != ReturnCode.OK)
+                if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllResult_Binary) != TypeConfigurationError.NoError)
                 {
                     ProtocolCenter.Add(LogbookTypes.RaiseCategory.ERROR, LogbookTypes.Logging.FILE, "Transmit binary data can not be started");
                     return false;
@@ -579,7 +579,7 @@ namespace Bralatix
                 delayTimer = null;
             }
 
-            if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllSeriesResult_Binary) != ReturnCode.OK)
+            if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllSeriesResult_Binary) != TypeConfigurationError.NoError)
             {
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.ERROR, LogbookTypes.Logging.FILE, "Transmit binary data can not be started");
                 // Feeding a failure through the callback records it in errorContainer and marks

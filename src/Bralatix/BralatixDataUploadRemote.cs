@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.IO;
+using XmlReader = System.Xml.XmlReader;
 
 using Common;
 using DaliApplication;

@@ -155,7 +155,7 @@ namespace Bralatix
             {
                 for (int index = 0; index < udpMessageConfigContainer.Count; index++)
                 {
-                    UdpMessageConfig udpMsg = udpMessageConfigContainer.GetElement(index);
+                    UdpMessageConfig udpMsg = udpMessageConfigContainer.GetElement(index) as UdpMessageConfig;
                     if ((udpMsg.index.Valid) && (udpMsg.ipPort.Valid) && (udpMsg.ipAddress.Valid) && (udpMsg.message.Valid))
                     {
                         Bralatix_UdpMesage bralatixUdpMsg = this.GetItem(udpMsg.index.Wert);

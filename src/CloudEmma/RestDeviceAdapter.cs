@@ -219,9 +219,9 @@ namespace CloudEmma
         #endregion
 
         #region PATCH, DELETE
-        public RestDeviceResult DoCallRestPatch(string parUrl, string parPort, JsonItem parBody, string parCompression, RestDeviceResultHandler parHandler)
+        public RestDeviceResult DoCallRestPatch(string parUrl, string parPort, JsonItem parBody, string parCompression, RestDeviceResultHandler parHandler, object parTag = null)
         {
-            return DoCall(new HttpMethod("PATCH"), parUrl, parPort, JsonContent(parBody), parCompression, parHandler, null);
+            return DoCall(new HttpMethod("PATCH"), parUrl, parPort, JsonContent(parBody), parCompression, parHandler, parTag);
         }
 
         public RestDeviceResult DoCallRestDelete(string parUrl, RestDeviceResultHandler parHandler)

@@ -239,7 +239,7 @@ namespace Common
 		/// <summary>
 		/// Starts with one error that has no room.
 		/// </summary>
-		public ErrorContainer(string parTextTranslate, string parTextEng, Element parSource)
+		public ErrorContainer(string parTextTranslate, string parTextEng, Element parSource = null)
 		{
 			AddError(parTextTranslate, parTextEng, parSource, string.Empty);
 		}
@@ -418,6 +418,12 @@ namespace Common
 				item.WriteToLogFile();
 			}
 			daten.Add(item);
+		}
+
+
+		public void AddError(string info, Element source, Element subSource)
+		{
+			AddError(string.Empty, info, source, subSource);
 		}
 
 

@@ -573,7 +573,7 @@ namespace DaliCommunication
                 )
             {
                 // Es sollen USB-Geräte gescannt werden
-                DaliCommunication.Adapter.Adapter_BaseScan[] daliUnitScanArray = DaliCommunication.Adapter.Adapter_Base.ScanDevices(parDeviceToScan);
+                DaliCommunication.Adapter.Adapter_BaseScan[] daliUnitScanArray = DaliCommunication.Adapter.Adapter_Base.ScanDevices(parDeviceToScan).ToArray();
                 foreach (DaliCommunication.Adapter.Adapter_BaseScan daliUnitScan in daliUnitScanArray)
                 {
                     // Prüfen ob dieses Gerät schon registriert ist

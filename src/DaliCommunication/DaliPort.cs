@@ -654,7 +654,7 @@ namespace DaliCommunication
                     case TypeDaliEventType.PowerOff:
                         this.daliVoltage.ValidWert = false;
 
-                        DaliUnit daliUnitLocal = null;
+                        DaliUnit_Base daliUnitLocal = null;
                         if (this.daliPortContainer != null)
                         {
                             daliUnitLocal = this.daliPortContainer.daliUnit;
@@ -996,7 +996,7 @@ namespace DaliCommunication
 
                             // Offline analysis raises only OnReceiveDaliItem, never the spy event,
                             // and does not add items to the unit container.
-                            if (this.daliPortContainer.daliUnit.daliUnitProperties.spy.Wert != (byte)DaliSpyMode.SpyOn)
+                            if (this.daliPortContainer.daliUnit.daliUnitProperties.spy.Wert != 2)
                             {
                                 //  if Spy off we do some Analyse with the received Sequence for the DaliEvent-Output
                                 this.SequenceSpyOfflineAnalysing(this.actualDaliSequenceReceive);
@@ -1433,7 +1433,7 @@ namespace DaliCommunication
             if (parDaliPlusTransaction != null)
             {
                 // Only TransactionSequence is built. Any other type returns false without sending.
-                if (parDaliPlusTransaction.type == (byte)TypeDaliPlusTransaction.TransactionSequence)
+                if (parDaliPlusTransaction.type == DaliPlusTransaction.locConTypeTwoByte)
                 {
                     // Steps are added in a fixed order: DTR0, DTR1 and DTR2 when flagged, then
                     // each command, each one preceded by a device-type command when that command
@@ -1442,24 +1442,24 @@ namespace DaliCommunication
                     DaliSequence transactionSequence = new DaliSequence(this.DlgSendDaliPlusTransactionResult, parDaliPlusTransaction);
                     if (parDaliPlusTransaction.flagDtr0 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)TypeCommand.SendDTR_0, parDaliPlusTransaction.dtr0);
+                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr, parDaliPlusTransaction.dtr0);
                     }
 
                     if (parDaliPlusTransaction.flagDtr1 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)TypeCommand.SendDTR_1, parDaliPlusTransaction.dtr1);
+                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr1, parDaliPlusTransaction.dtr1);
                     }
 
                     if (parDaliPlusTransaction.flagDtr2 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)TypeCommand.SendDTR_2, parDaliPlusTransaction.dtr2);
+                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr2, parDaliPlusTransaction.dtr2);
                     }
 
                     for (int i = 0; i < parDaliPlusTransaction.commandCount; i++)
                     {
                         if (parDaliPlusTransaction.commands[i].enableDeviceType == true && parDaliPlusTransaction.deviceType >= 0)
                         {
-                            transactionSequence.AddTwoByteCommand((byte)TypeCommand.SendDeviceType, (byte)parDaliPlusTransaction.deviceType);
+                            transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_EnableDeviceType, (byte)parDaliPlusTransaction.deviceType);
                         }
 
                         transactionSequence.AddTwoByteCommand(parDaliPlusTransaction.commands[i].highByte, parDaliPlusTransaction.commands[i].lowByte);

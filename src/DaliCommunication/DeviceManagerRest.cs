@@ -316,7 +316,7 @@ namespace DaliCommunication
       dlgUploadResult = parDlgUploadResult;
 
       // parProgress is used without a null check, so the caller must pass a progress object.
-      uploadProgress.ActionStart();
+      uploadProgress.ActionStart(null);
       // Until the first state poll that has a count, the progress stays as started by ActionStart.
       // The flag marks that this placeholder is still active.
       uploadFlagDummyProgress = true;

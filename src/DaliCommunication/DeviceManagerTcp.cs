@@ -379,11 +379,11 @@ namespace DaliCommunication
                     if (!string.IsNullOrEmpty(DeviceManager.scanResultFileFolder)) { importFullFileName = DeviceManager.scanResultFileFolder + "/" + importFullFileName; }
                     else { importFullFileName = "C:\\Temp\\Data\\DeviceSearch\\" + importFullFileName; }
 
-                    ret = app.ImportDeviceDataFromFile(importFullFileName, out flagMultipleSingleDevice, false);
+                    ret = app.ImportDeviceDataFromFile(importFullFileName, ref flagMultipleSingleDevice, false);
                 }
                 else
                 {
-                    ret = app.ImportDeviceDataFromFileTransfer(parFileTransferReadItem, out flagMultipleSingleDevice);
+                    ret = app.ImportDeviceDataFromFileTransfer(parFileTransferReadItem, ref flagMultipleSingleDevice);
                 }
 
                 
@@ -784,20 +784,20 @@ namespace DaliCommunication
                                         // the index is shifted by one to match. For example, 5
                                         // gears give 6 steps, and index 0 shows as step 1, so the
                                         // bar moves even before the first device is done.
-                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, stateSearchGearCount + 1);
-                                        searchProgress.SetStep(searchProgressChannnel, stateSearchActualIndex + 1);
+                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, (uint)(stateSearchGearCount + 1));
+                                        searchProgress.SetStep(searchProgressChannnel, (uint)(stateSearchActualIndex + 1));
                                     }
                                     break;
                                 case TypeState.ScanCouplerSyrovio:
                                     {
-                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, stateSearchCouplerSyrovioCount + 1);
-                                        searchProgress.SetStep(searchProgressChannnel, stateSearchActualIndex + 1);
+                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, (uint)(stateSearchCouplerSyrovioCount + 1));
+                                        searchProgress.SetStep(searchProgressChannnel, (uint)(stateSearchActualIndex + 1));
                                     }
                                     break;
                                 case TypeState.ScanCouplerIec:
                                     {
-                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, stateSearchCouplerIecCount + 1);
-                                        searchProgress.SetStep(searchProgressChannnel, stateSearchActualIndex + 1);
+                                        searchProgress.SetStepCountUpdate(searchProgressChannnel, (uint)(stateSearchCouplerIecCount + 1));
+                                        searchProgress.SetStep(searchProgressChannnel, (uint)(stateSearchActualIndex + 1));
                                     }
                                     break;
                                 case TypeState.SearchFinish:

@@ -2029,7 +2029,7 @@ namespace DaliCommunication.Adapter
 
 		protected AdapterBuffer adapterBufferOption;
 
-		public bool OptionSendBuffered(byte[] data, AdapterResultEventHandler dlgAdapterResult, object tag)
+		public bool OptionSendBuffered(byte[] data, AdapterResultEventHandler dlgAdapterResult = null, object tag = null)
 		{
 			if (adapterBufferOption == null)
 			{

@@ -8,7 +8,7 @@ namespace DaliCommunication.Adapter
     /// </summary>
     public class Adapter_BaseScan
     {
-        public Unit_Type unitType;
+        public DaliUnit_Base.Unit_Type unitType;
 
         public object connectData;
 

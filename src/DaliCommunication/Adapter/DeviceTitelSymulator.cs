@@ -227,7 +227,7 @@ namespace DaliCommunication.Adapter
                     break;
 
                 case 0x97:
-                    return new SimulatorAnswer(0x00);
+                    return new SimulatorAnswer((byte)0x00);
 
                 case 0x98:
                     return new SimulatorAnswer(dtr);

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
+using SetParameterOption = DaliCommunication.Adapter.LanParameterOption;
 
 namespace DaliCommunication.Adapter.Lan.Forms
 {
