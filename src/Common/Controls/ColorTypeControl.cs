@@ -51,22 +51,22 @@ namespace Common.Controls
             InitializeComponent();
         }
 
-        public Dali.Interface.IEC62386.ColourControl.ValidColour ActualColour
+        public ValidColour ActualColour
         {
             // Only xy and Mired copy entry values; for Primary, RGBWAF and MASK the ValidColour
             // comes back with its default mode and values.
             get
             {
-                Dali.Interface.IEC62386.ColourControl.ValidColour vc = new Dali.Interface.IEC62386.ColourControl.ValidColour();
+                ValidColour vc = new ValidColour();
                 switch (type)
                 {
                     case ColourType.xy:
-                        vc.ColourMode = Dali.Interface.IEC62386.ColourControl.ColourMode.xy;
+                        vc.ColourMode = (byte)ColourType.xy;
                         vc.x.ValidWert = colorXYControl_x.Wert;
                         vc.y.ValidWert = colorXYControl_y.Wert;
                         break;
                     case ColourType.Mired:
-                        vc.ColourMode = Dali.Interface.IEC62386.ColourControl.ColourMode.mired;
+                        vc.ColourMode = (byte)ColourType.Mired;
                         vc.mired.ValidWert = colorTempControl.Mired;
                         break;
                 }
@@ -78,7 +78,7 @@ namespace Common.Controls
                 // rather than showing a hidden radio. Set TypeFeature before this property.
                 switch (value.ColourMode)
                 {
-                    case Dali.Interface.IEC62386.ColourControl.ColourMode.xy:
+                    case (byte)ColourType.xy:
                         if (Binary.CheckBit(typeFeature, 0))
                         {
                             // Type is assigned before the values so the matching entry fields are
@@ -91,7 +91,7 @@ namespace Common.Controls
                             Type = ColourType.MASK;
                         break;
 
-                    case Dali.Interface.IEC62386.ColourControl.ColourMode.mired:
+                    case (byte)ColourType.Mired:
                         if (Binary.CheckBit(typeFeature, 1))
                         {
                             Type = ColourType.Mired;
@@ -150,20 +150,20 @@ namespace Common.Controls
         {
         }
 
-        public void SetValueRange(Dali.Interface.IEC62386.ValueRange.ValueRange_Colour paramValueRange_Colour)
+        public void SetValueRange(ValueRange_Colour paramValueRange_Colour)
         {
             switch (paramValueRange_Colour.State)
             {
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Clear:
+                case ValueRange.TypeValueRangeState.Clear:
                     Clear();
                     break;
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Unknown:
+                case ValueRange.TypeValueRangeState.Unknown:
                     Unknown();
                     break;
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Invalid:
+                case ValueRange.TypeValueRangeState.Invalid:
                     Invalid();
                     break;
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Value:
+                case ValueRange.TypeValueRangeState.Value:
                     // Any other wertMin value leaves the current type unchanged.
                     switch (paramValueRange_Colour.wertMin)
                     {
@@ -171,9 +171,9 @@ namespace Common.Controls
                         case (byte)ColourType.Mired: Type = ColourType.Mired; break;
                     }
                     break;
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Set:
+                case ValueRange.TypeValueRangeState.Set:
                     break;
-                case Dali.Interface.IEC62386.ValueRange.TypeValueRangeState.Range:
+                case ValueRange.TypeValueRangeState.Range:
                     break;
             }
         }
