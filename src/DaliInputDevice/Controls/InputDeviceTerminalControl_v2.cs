@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Errors = Common.Errors;
-using Log = Common.Log;
 using DaliCommunication;
 
 namespace DaliInputDevice.Controls

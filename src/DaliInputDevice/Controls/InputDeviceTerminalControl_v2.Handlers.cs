@@ -1,0 +1,208 @@
+using System;
+using System.Windows.Forms;
+using Common;
+using Common.Controls;
+using DaliCommunication;
+
+namespace DaliInputDevice.Controls
+{
+	/// <summary>
+	/// The remaining sensor coupler handlers (24-bit frames): addressed commands addr/0xC0/n and
+	/// channel commands addr/0xC0+n/channel (the C10nnn / C11nnn numbers of Common.Const), special
+	/// commands first/0xFF/data for DTR and addressing; status and event texts.
+	/// </summary>
+	public partial class InputDeviceTerminalControl_v2 : UserControl
+	{
+		/// <summary>Sends the frames given as (b1, b2, b3) triples; the last one carries the reply handler.</summary>
+		private void SendFrames(DaliSequenceReplyEventHandler reply, params byte[] frames)
+		{
+			UpdateInfo(false);
+			DaliSequence sequence = new DaliSequence(DaliSequenceResult);
+			for (int i = 0; i + 2 < frames.Length; i += 3)
+				sequence.AddThreeByteCommand(frames[i], frames[i + 1], frames[i + 2], (i + 5 < frames.Length) ? null : reply);
+			selector.SendDaliSequence(daliPortContainer, sequence);
+		}
+
+		/// <summary>Configuration command (b2, b3), sent twice.</summary>
+		private void SendTwice(byte b2, byte b3)
+		{
+			SendFrames(null, selector.HighByteEins, b2, b3, selector.HighByteEins, b2, b3);
+		}
+
+		private void QueryByte(byte b2, byte b3, ByteControl control)
+		{
+			control.Clear();
+			SendFrames((port, type, value, tag) => control.SetReplay(type, value), selector.HighByteEins, b2, b3);
+		}
+
+		private void QueryYesNo(byte b2, byte b3, JaNeinControl control)
+		{
+			control.Clear();
+			SendFrames((port, type, value, tag) => control.SetReplay(type, value), selector.HighByteEins, b2, b3);
+		}
+
+		/// <summary>A 16-bit value: high byte by the given frame, low byte by QUERY CONTENT DTR (152), then done.</summary>
+		private void QueryWord(UShortControl control, byte b2, byte b3, Action done)
+		{
+			control.Clear();
+			UpdateInfo(false);
+			DaliSequence sequence = new DaliSequence(DaliSequenceResult);
+			sequence.AddThreeByteCommand(selector.HighByteEins, b2, b3, (port, type, value, tag) => control.SetReplayHigh(type, value));
+			sequence.AddThreeByteCommand(selector.HighByteEins, 0xC0, 0x98, (port, type, value, tag) =>
+			{
+				control.SetReplayLow(type, value);
+				if (control.Valid) done();
+			});
+			selector.SendDaliSequence(daliPortContainer, sequence);
+		}
+
+		#region Status and device queries
+		private void btn_StatusQueryStatus_Click(object sender, EventArgs e)
+		{
+			UpdateStatus(0);
+			SendFrames((port, type, value, tag) => UpdateStatus(type == TypeReply.Value ? value : (byte)0), selector.HighByteEins, 0xC0, 0x90);
+		}
+
+		private void UpdateStatus(byte value)
+		{
+			CheckBoxField[] bits = { check_Status0, check_Status1, check_Status2, check_Status3, check_Status4, check_Status5, check_Status6, check_Status7 };
+			for (int i = 0; i < 8; i++)
+				bits[i].SetField(value, (byte)i);
+		}
+
+		/// <summary>QUERY CHANNEL STATE (C11010) of the channel in the status field.</summary>
+		private void btn_StatusQueryStatusChannel_Click(object sender, EventArgs e)
+		{
+			UpdateStatusChannel(0);
+			SendFrames((port, type, value, tag) => UpdateStatusChannel(type == TypeReply.Value ? value : (byte)0), selector.HighByteEins, 0xCA, byteControl_ChannelStatus.Wert);
+		}
+
+		private void UpdateStatusChannel(byte value)
+		{
+			check_StatusChannel2.SetField(value, 2);
+			check_StatusChannel5.SetField(value, 5);
+		}
+
+		private void btn_StatusChannelQuerySignalGeneration_Click(object sender, EventArgs e) { QueryYesNo(0xCC, byteControl_ChannelStatus.Wert, jaNein_StatusChannelQuerySignalGeneration); }
+		private void btn_StatusChannelQueryInTheLoop_Click(object sender, EventArgs e) { QueryYesNo(0xCD, byteControl_ChannelStatus.Wert, jaNein_StatusChannelQueryInTheLoop); }
+		private void btn_StatusQueryFailure_Click(object sender, EventArgs e) { QueryYesNo(0xC0, 0x92, jaNein_StatusQueryFailure); }
+		private void btn_StatusQuerySignalGeneration_Click(object sender, EventArgs e) { QueryYesNo(0xC0, 0x93, jaNein_StatusQuerySignalGeneration); }
+		private void btn_StatusQuerySilenceMode_Click(object sender, EventArgs e) { QueryYesNo(0xC0, 0x94, jaNein_StatusQuerySilenceMode); }
+		private void btn_StatusQueryInTheLoop_Click(object sender, EventArgs e) { QueryYesNo(0xC0, 0x95, jaNein_StatusQueryInTheLoop); }
+		private void btn_StatusQueryMissingShortAddress_Click(object sender, EventArgs e) { QueryYesNo(0xC0, 0x96, jaNein_StatusQueryMissingShortAddress); }
+		private void btn_QueryVersionNumber_Click(object sender, EventArgs e) { QueryByte(0xC0, 0x97, byteControl_VersionNumber); }
+		private void btn_QueryChannelSize_Click(object sender, EventArgs e) { QueryByte(0xC0, 0x9A, byteControl_ChannelSize); }
+		private void btn_QueryRandomAddH_Click(object sender, EventArgs e) { QueryByte(0xC0, 0xC2, byteControl_RandomAddH); }
+		private void btn_QueryRandomAddM_Click(object sender, EventArgs e) { QueryByte(0xC0, 0xC3, byteControl_RandomAddM); }
+		private void btn_QueryRandomAddL_Click(object sender, EventArgs e) { QueryByte(0xC0, 0xC4, byteControl_RandomAddL); }
+
+		private void btn_QueryPlugAndPlayType_Click(object sender, EventArgs e)
+		{
+			byteControl_PlugAndPlayType.Clear();
+			SendFrames((port, type, value, tag) =>
+			{
+				byteControl_PlugAndPlayType.SetReplay(type, value);
+				UpdatePannelVisible();
+			}, selector.HighByteEins, 0xC0, 0x99);
+		}
+
+		private void btn_Reset_Click(object sender, EventArgs e) { SendTwice(0xC0, 32); }
+		private void btn_DeliveryReset_Click(object sender, EventArgs e) { SendTwice(0xC0, 33); }
+		private void btn_SilenceModeStart_Click(object sender, EventArgs e) { SendTwice(0xC0, 41); }
+		private void btn_SilenceModeStop_Click(object sender, EventArgs e) { SendTwice(0xC0, 42); }
+		private void btn_IdentifyDevice_Click(object sender, EventArgs e) { SendFrames(null, selector.HighByteEins, 0xC0, 12); }
+		private void btn_IdentifySelectedDevice_Click(object sender, EventArgs e) { SendFrames(null, selector.HighByteEins, 0xC0, 13); }
+
+		/// <summary>Channel 0: ENABLE/DISABLE SIGNAL (39/40) of the device; else the channel commands 0xD0/0xD1.</summary>
+		private void btn_SignalEnable_Click(object sender, EventArgs e) { SendSignal(39, 0xD0); }
+		private void btn_SignalDisable_Click(object sender, EventArgs e) { SendSignal(40, 0xD1); }
+
+		private void SendSignal(byte deviceCommand, byte channelCommand)
+		{
+			byte channel = byteControl_SignalChannel.Wert;
+			if (channel == 0)
+				SendTwice(0xC0, deviceCommand);
+			else
+				SendTwice(channelCommand, channel);
+		}
+		#endregion
+
+		#region Display value, configuration id and feature (channel commands)
+		private void btn_QueryDisplayValue_Click(object sender, EventArgs e) { QueryByte(0xC4, byteControl_DisplayValueChannel.Wert, byteControl_DisplayValue); }
+
+		/// <summary>DTR = value, then SET DISPLAY VALUE (0xC3) of the channel.</summary>
+		private void btn_SetDisplayValue_Click(object sender, EventArgs e)
+		{
+			SendFrames(null, 0xA3, 0xFF, byteControl_DisplayValue.Wert, selector.HighByteEins, 0xC3, byteControl_DisplayValueChannel.Wert);
+		}
+
+		private void btn_SetConfigurationID_Click(object sender, EventArgs e)
+		{
+			byte channel = byteControl_ChannelConfiguration.Wert;
+			SendFrames(null, 0xC3, 0xFF, (byte)(uShortControl_ConfigurationId.Wert >> 8), 0xA3, 0xFF, (byte)uShortControl_ConfigurationId.Wert,
+				selector.HighByteEins, 0xC5, channel, selector.HighByteEins, 0xC5, channel);
+		}
+
+		private void btn_QueryConfigurationID_Click(object sender, EventArgs e)
+		{
+			ClearConfigurationID();
+			QueryWord(uShortControl_ConfigurationId, 0xC6, byteControl_ChannelConfiguration.Wert, SetConfigurationID);
+		}
+
+		private void btn_QueryConfigFeature_Click(object sender, EventArgs e)
+		{
+			QueryWord(uShortControl_ConfigFeature, 0xC9, byteControl_ChannelConfiguration.Wert, SetConfigurationFeature);
+		}
+
+		private static readonly string[] buttonEvents = { "Short Push", "Up Short Push", "Down Short Push", "Long Push Start", "Up Long Push Start",
+			"Dwon Long Push Start", "Long Push Stop", "Double Press", "Switch Off", "Switch On" };
+
+		/// <summary>Event text by plug and play type: 1 button, 2 PIR, 3 sensor (high byte of the value), else the number.</summary>
+		private string GetEventText(byte plugPlayType, byte eventNr)
+		{
+			switch (plugPlayType)
+			{
+				case 0x01: return "Event: " + ((eventNr >= 1 && eventNr <= buttonEvents.Length) ? buttonEvents[eventNr - 1] : "Unknown Event");
+				case 0x02: return (eventNr == 1) ? "Event: Movement" : "Unknown Event";
+				case 0x03: return "High Byte Sensor Value: " + eventNr.ToString();
+				default: return "Event: " + eventNr.ToString() + " (0x" + eventNr.ToString("X2") + ")";
+			}
+		}
+		#endregion
+
+		#region DTR and addressing
+		private void btn_StoreDtr_Click(object sender, EventArgs e) { SendFrames(null, 0xA3, 0xFF, byteControl_Dtr.Wert); }
+		private void btn_StoreDtr1_Click(object sender, EventArgs e) { SendFrames(null, 0xC3, 0xFF, byteControl_Dtr1.Wert); }
+		private void btn_StoreDtr2_Click(object sender, EventArgs e) { SendFrames(null, 0xC5, 0xFF, byteControl_Dtr2.Wert); }
+		private void btn_QueryDTR_Click(object sender, EventArgs e) { QueryByte(0xC0, 0x98, byteControl_Dtr); }
+		private void btn_QueryDTR1_Click(object sender, EventArgs e) { QueryByte(0xC0, 0x9C, byteControl_Dtr1); }
+		private void btn_QueryDTR2_Click(object sender, EventArgs e) { QueryByte(0xC0, 0x9D, byteControl_Dtr2); }
+
+		/// <summary>DTR = (address &lt;&lt; 1) | 1 or 0xFF, then STORE DTR AS SHORT ADDRESS (128) twice.</summary>
+		private void StoreShortAddress(byte dtr)
+		{
+			SendFrames(null, 0xA3, 0xFF, dtr, selector.HighByteEins, 0xC0, 0x80, selector.HighByteEins, 0xC0, 0x80);
+		}
+
+		private void btn_StoreShortAddress_Click(object sender, EventArgs e) { StoreShortAddress((byte)((byteControl_ShortAddress.Wert << 1) | 0x01)); }
+		private void btn_DeleteShortAddress_Click(object sender, EventArgs e) { StoreShortAddress(0xFF); }
+
+		private void btn_Initialise_Click(object sender, EventArgs e)
+		{
+			// All devices (0x00), those without short address (0xFF) or the one with the address.
+			byte data = 0x00;
+			if (radio_InitialiseOhne.Checked) data = 0xFF;
+			if (radio_InitialiseAddress.Checked) data = (byte)((byte.Parse(combo_Address.Text) << 1) | 0x01);
+			SendFrames(null, 0xA5, 0xFF, data, 0xA5, 0xFF, data);
+		}
+
+		private void btn_Terminate_Click(object sender, EventArgs e) { SendFrames(null, 0xA1, 0xFF, 0x00); }
+
+		private void btn_QueryShortAddressExist_Click(object sender, EventArgs e)
+		{
+			jaNein_ExistShortAddress.Clear();
+			SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, 0xFF, (byte)((byteControl_ExistShortAddress.Wert << 1) | 0x01));
+		}
+		#endregion
+	}
+}
