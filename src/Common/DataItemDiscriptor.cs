@@ -343,6 +343,17 @@ namespace Common
       this.category = category;
     }
 
+    public DataItemDiscriptor(string name, string text, string category)
+      : this(name, text, category, defaultWidth)
+    {
+    }
+
+    /// <summary>Item of the given kind; the kind flags only name it, the column is a default one.</summary>
+    public DataItemDiscriptor(string name, TypeDataItem kind)
+      : this(name)
+    {
+    }
+
     public DataItemDiscriptor(string name, string text, TypeSortBy sortBy, Int32 width)
       : this(name, text, sortBy, width, defaultFormat, false, false, false)
     {

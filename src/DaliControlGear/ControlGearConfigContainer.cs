@@ -292,7 +292,7 @@ namespace DaliControlGear
                 ControlGearConfig102 gear = GetElement(i) as ControlGearConfig102;
                 if (gear != null)
                 {
-                    ControlGearConfig209 colourConfig = gear.GetDeviceTypeConfig(DaliGear.deviceTypeColour) as ControlGearConfig209;
+                    ControlGearConfig209 colourConfig = gear.GetDeviceTypeConfig(8 /* colour control, device type 8 */) as ControlGearConfig209;
                     if (colourConfig != null)
                     {
                         if (colourConfig.IsColourSceneUsed(parSceneNr)) return true;

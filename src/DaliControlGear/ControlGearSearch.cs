@@ -72,6 +72,11 @@ namespace DaliControlGear
             return -1;
         }
 
+        public void SelectGear(ControlGear parGear)
+        {
+            SelectGear(parGear, true, null);        // shown as a manual selection: blinking, no background list
+        }
+
         public void SelectGear(ControlGear parGear, bool parBlink, ElementContainer parBackgroundList)
         {
             ElementContainer selectList = new ElementContainer();

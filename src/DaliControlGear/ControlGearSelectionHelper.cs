@@ -749,7 +749,7 @@ namespace DaliControlGear
                 }
                 else
                 {
-                  foreach (var group in actualControlGearGroupContainer)
+                  foreach (ControlGearGroup group in actualControlGearGroupContainer)
                   {
                     if (group.Count > 0)
                     {
@@ -1052,7 +1052,7 @@ namespace DaliControlGear
               if (actualControlGearGroupContainer != null)
               {
                 DaliCommunication.DaliSequenceContainerPorts sequenceContainerPorts = new DaliCommunication.DaliSequenceContainerPorts((byte)actualDaliUnit.daliPortContainer.Count);
-                foreach (var group in actualControlGearGroupContainer)
+                foreach (ControlGearGroup group in actualControlGearGroupContainer)
                 {
                   if (group.Count > 0)
                   {
@@ -1186,7 +1186,7 @@ namespace DaliControlGear
               {
                 DaliCommunication.DaliSequenceContainerPorts sequenceContainerPorts = new DaliCommunication.DaliSequenceContainerPorts((byte)actualDaliUnit.daliPortContainer.Count);
 
-                foreach (var group in actualControlGearGroupContainer)
+                foreach (ControlGearGroup group in actualControlGearGroupContainer)
                 {
                   if (group.Count > 0)
                   {
@@ -1299,7 +1299,7 @@ namespace DaliControlGear
                 DaliCommunication.DaliSequenceContainerPorts sequenceContainerPorts = new DaliCommunication.DaliSequenceContainerPorts((byte)actualDaliUnit.daliPortContainer.Count);
                 // Each non-empty group gets its own sequence for its own port, so the value load
                 // is repeated per group.
-                foreach (var group in actualControlGearGroupContainer)
+                foreach (ControlGearGroup group in actualControlGearGroupContainer)
                 {
                   if (group.Count > 0)
                   {
@@ -1412,7 +1412,7 @@ namespace DaliControlGear
               if (actualControlGearGroupContainer != null)
               {
                 DaliCommunication.DaliSequenceContainerPorts sequenceContainerPorts = new DaliCommunication.DaliSequenceContainerPorts((byte)actualDaliUnit.daliPortContainer.Count);
-                foreach (var group in actualControlGearGroupContainer)
+                foreach (ControlGearGroup group in actualControlGearGroupContainer)
                 {
                   if (group.Count > 0)
                   {
@@ -1537,7 +1537,7 @@ namespace DaliControlGear
               if (actualControlGearGroupContainer != null)
               {
                 DaliCommunication.DaliSequenceContainerPorts sequenceContainerPorts = new DaliCommunication.DaliSequenceContainerPorts((byte)actualDaliUnit.daliPortContainer.Count);
-                foreach (var group in actualControlGearGroupContainer)
+                foreach (ControlGearGroup group in actualControlGearGroupContainer)
                 {
                   if (group.Count > 0)
                   {

@@ -482,7 +482,7 @@ namespace DaliControlGear
                 case TypDaliItemGroup.Command:
                     if (daliItem.IsTwice)
                     {
-                        DaliItem.Item1 item1 = daliItem.twice;
+                        TypeTwice item1 = daliItem.twice;
                     }
                     break;
 

@@ -195,7 +195,7 @@ namespace DaliInputDevice
             // Forwards only while a revert is pending.
             if ((this.configurationChangeManger != null) && (this.configurationChangeManger.RevertPossible.Wert))
             {
-                this.configurationChangeManger.GoOn(null);
+                this.configurationChangeManger.GoOn(null, 0, null, null);
             }
         }
 

@@ -15,8 +15,8 @@ namespace DeviceMerge
             DeviceMergeItemContainer lDeviceMergeItemContainer = new DeviceMergeItemContainer();
             // Both titles are checked against the unit's deviceTitelContainer and collected into
             // one container. A single dialog therefore covers both.
-            lDeviceMergeItemContainer.MakeMergeItem(parDaliUnit.deviceTitelContainer, parDeviceTitelClass_1);
-            lDeviceMergeItemContainer.MakeMergeItem(parDaliUnit.deviceTitelContainer, parDeviceTitelClass_2);
+            lDeviceMergeItemContainer.MakeMergeItem(parDaliUnit.deviceTitelContainer, parDeviceTitelClass_1, TypeDeviceTitelClass.Nothing);
+            lDeviceMergeItemContainer.MakeMergeItem(parDaliUnit.deviceTitelContainer, parDeviceTitelClass_2, TypeDeviceTitelClass.Nothing);
 
             if (lDeviceMergeItemContainer.ExistMergeData() == true)
             {

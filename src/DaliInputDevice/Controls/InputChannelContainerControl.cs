@@ -91,8 +91,8 @@ namespace DaliInputDevice.Controls
 			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("resolution", "IDS_P_Resolution", 120));
 			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("signalMode", "IDS_P_SignalMode", 120));
 			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("quiescentMode", "IDS_P_QuiescentMode", 120));
-			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("configurationFeature", "IDS_P_ConfigurationFeature", TypeSortBy.Text, 150, TypeDataItemFormat.Hex, bScan: false, bVisible: false, bEdit: false));
-			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("configurationId", "IDS_P_ConfigurationId", TypeSortBy.Text, 150, TypeDataItemFormat.Hex, bScan: false, bVisible: false, bEdit: false));
+			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("configurationFeature", "IDS_P_ConfigurationFeature", TypeSortBy.Text, 150, TypeDataItemFormat.Hex, false, false, false));
+			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("configurationId", "IDS_P_ConfigurationId", TypeSortBy.Text, 150, TypeDataItemFormat.Hex, false, false, false));
 			dataItemDiscriptorList.AddItem(new DataItemDiscriptor("lastSendEvent", "IDS_P_LastSendEvent", 120));
 			// The items the Scan button requests. lastSendEvent is left out; it is only touched by
 			// Clear Event.
@@ -175,7 +175,7 @@ namespace DaliInputDevice.Controls
 					scanPlugPlayDataItemDiscriptorList = new DataItemDiscriptorList();
 					scanPlugPlayDataItemDiscriptorList.AddItem(new DataItemDiscriptor("plugPlayType", 120));
 				}
-				inputChannelContainer.Scan(daliPortSelector.PortMask, scanPlugPlayDataItemDiscriptorList);
+				inputChannelContainer.Scan(daliPortSelector.PortMask, scanPlugPlayDataItemDiscriptorList, null);
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace DaliInputDevice.Controls
 					parListLastEvent = new DataItemDiscriptorList();
 					parListLastEvent.AddItem(new DataItemDiscriptor("lastSendEvent"));
 				}
-				inputChannelContainer.SetInvalid(parListLastEvent);
+				inputChannelContainer.SetInvalid(parListLastEvent, null);
 			}
 		}
 
