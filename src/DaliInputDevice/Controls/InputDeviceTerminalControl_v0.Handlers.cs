@@ -13,14 +13,10 @@ namespace DaliInputDevice.Controls
 	/// </summary>
 	public partial class InputDeviceTerminalControl_v0 : UserControl
 	{
-		/// <summary>Sends the frames given as (b1, b2, b3) triples; the last one carries the reply handler.</summary>
 		private void SendFrames(DaliSequenceReplyEventHandler reply, params byte[] frames)
 		{
 			UpdateInfo(false);
-			DaliSequence sequence = new DaliSequence(DaliSequenceResult);
-			for (int i = 0; i + 2 < frames.Length; i += 3)
-				sequence.AddThreeByteCommand(frames[i], frames[i + 1], frames[i + 2], (i + 5 < frames.Length) ? null : reply);
-			selector.SendDaliSequence(daliPortContainer, sequence);
+			selector.SendDaliSequence(daliPortContainer, CouplerFrames.Sequence(DaliSequenceResult, reply, frames));
 		}
 
 		/// <summary>Coupler configuration command, sent twice.</summary>
@@ -41,19 +37,10 @@ namespace DaliInputDevice.Controls
 			SendFrames((port, type, value, tag) => control.SetReplay(type, value), selector.HighByteEins, 0xC0, command);
 		}
 
-		/// <summary>A 16-bit value: high byte by the given frame, low byte by QUERY CONTENT DTR (152), then done.</summary>
 		private void QueryWord(UShortControl control, byte b2, byte b3, Action done)
 		{
-			control.Clear();
 			UpdateInfo(false);
-			DaliSequence sequence = new DaliSequence(DaliSequenceResult);
-			sequence.AddThreeByteCommand(selector.HighByteEins, b2, b3, (port, type, value, tag) => control.SetReplayHigh(type, value));
-			sequence.AddThreeByteCommand(selector.HighByteEins, 0xC0, 0x98, (port, type, value, tag) =>
-			{
-				control.SetReplayLow(type, value);
-				if (control.Valid) done();
-			});
-			selector.SendDaliSequence(daliPortContainer, sequence);
+			selector.SendDaliSequence(daliPortContainer, CouplerFrames.Word(DaliSequenceResult, selector.HighByteEins, b2, b3, control, done));
 		}
 
 		#region Status and device queries
@@ -65,9 +52,7 @@ namespace DaliInputDevice.Controls
 
 		private void UpdateStatus(byte value)
 		{
-			CheckBoxField[] bits = { check_Status0, check_Status1, check_Status2, check_Status3, check_Status4, check_Status5, check_Status6, check_Status7 };
-			for (int i = 0; i < 8; i++)
-				bits[i].SetField(value, (byte)i);
+			CouplerFrames.SetBits(value, check_Status0, check_Status1, check_Status2, check_Status3, check_Status4, check_Status5, check_Status6, check_Status7);
 		}
 
 		private void btn_StatusQueryFailure_Click(object sender, EventArgs e) { QueryYesNo(0x92, jaNein_StatusQueryFailure); }

@@ -700,7 +700,7 @@ namespace DaliInputDevice.Controls
         /// recognises only event 1, and type 3 treats the byte as the high byte of a sensor
         /// reading. Any other type shows the raw number in decimal and hex.
         /// </summary>
-        private string GetEventText (byte plugPlayType, byte eventNr)
+        internal static string GetEventText (byte plugPlayType, byte eventNr)
         {
             StringBuilder sb = new StringBuilder ();
             if (plugPlayType == 0x01)
