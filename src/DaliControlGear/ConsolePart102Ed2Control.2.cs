@@ -13,11 +13,11 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_MinLevel.Wert);
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_MinLevel.Wert);
             // DALI configuration commands only take effect when the device receives them twice in
             // quick succession, so the command is repeated within the same sequence.
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_MIN_LEVEL);    // set min power
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_MIN_LEVEL);    // set min power
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_MIN_LEVEL);    // set min power
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_MIN_LEVEL);    // set min power
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryPhysMinLevel_Click(object sender, EventArgs e)
@@ -25,7 +25,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             byteControl_PhysMinLevel.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_PHYSICAL_MINIMUM_LEVEL, DlgGetPhysMinLevel);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_PHYSICAL_MINIMUM_LEVEL, DlgGetPhysMinLevel);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgGetPhysMinLevel(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -36,7 +36,7 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_ON_AND_STEP_UP);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_ON_AND_STEP_UP);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_LightStepUp_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STEP_DOWN_AND_OFF);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STEP_DOWN_AND_OFF);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryArcPower_Click(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // Both level boxes take the reply, so the direct-level and enable-then-level buttons
             // both start from the level just read.
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_ACTUAL_LEVEL, DlgGetLevel);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_ACTUAL_LEVEL, DlgGetLevel);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgGetLevel(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -105,7 +105,7 @@ namespace DaliControlGear
             // input is visible to the operator.
             combo_Scene.Text = scene.ToString();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_GO_TO_SCENE_0 + scene));
+            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_GO_TO_SCENE_0 + scene));
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_Query_SceneLevel_Click(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace DaliControlGear
             }
             combo_Scene.Text = scene.ToString();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_QUERY_SCENE_LEVEL_0 + scene), DlgQuerySceneLevel);
+            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_QUERY_SCENE_LEVEL_0 + scene), DlgQuerySceneLevel);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQuerySceneLevel(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -150,9 +150,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // DTR0 is loaded before the two store frames; both stores copy it into the chosen
             // scene slot.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_SceneLevel.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_STORE_DTR_AS_SCENE_0_ + scene));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_STORE_DTR_AS_SCENE_0_ + scene));
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_SceneLevel.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_STORE_DTR_AS_SCENE_0_ + scene));
+            seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_STORE_DTR_AS_SCENE_0_ + scene));
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryFadeTime_Click(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // Fade time and fade rate come back in one reply byte, so both displays are cleared
             // and both are filled from the same answer.
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_FADE_TIME_FADE_RATE, DlgQueryFadeTime);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_FADE_TIME_FADE_RATE, DlgQueryFadeTime);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         /// <summary>
@@ -202,23 +202,23 @@ namespace DaliControlGear
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // The fade time in DTR0 is the 0 to 15 code shown above, not seconds.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_FadeTime.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FADE_TIME);    // store dtr as fade time
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FADE_TIME);    // store dtr as fade time
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_FadeTime.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FADE_TIME);    // store dtr as fade time
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FADE_TIME);    // store dtr as fade time
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_LightUp_Click(object sender, EventArgs e)
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_UP);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_UP);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_LightDown_Click(object sender, EventArgs e)
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_DOWN);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_DOWN);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryFadeRate_Click(object sender, EventArgs e)
@@ -229,7 +229,7 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // This is the same command and decoding as the fade-time query. Either button
             // refreshes both nibbles.
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_FADE_TIME_FADE_RATE, DlgQueryFadeRate);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_FADE_TIME_FADE_RATE, DlgQueryFadeRate);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryFadeRate(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -261,9 +261,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // The fade rate in DTR0 is the 0 to 15 code, where 0 has no defined rate in the
             // display.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_FadeRate.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FADE_RATE);    // store dtr as fade rate
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FADE_RATE);    // store dtr as fade rate
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_FadeRate.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FADE_RATE);    // store dtr as fade rate
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FADE_RATE);    // store dtr as fade rate
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         /// <summary>
@@ -276,7 +276,7 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // The level follows the enable at once, so the device handles it as part of the
             // enabled sequence rather than as a separate direct level.
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_ENABLE_DAPC);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_ENABLE_DAPC);
             seq.AddTwoByteCommand(selector.HighByte, byteControl_Level2.Wert);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
@@ -284,7 +284,7 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_GO_TO_LAST_ACTIVE_LEVEL);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_GO_TO_LAST_ACTIVE_LEVEL);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryExtFadeTime_Click(object sender, EventArgs e)
@@ -295,7 +295,7 @@ namespace DaliControlGear
             // place if no value comes back, because the multiplier is only set on a Value reply.
             comboBox_ExtFadeTime.SelectedValue = 8; //invalid
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_EXTENDED_FADE_TIME, DlgQueryExtFadeTime);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_EXTENDED_FADE_TIME, DlgQueryExtFadeTime);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         /// <summary>
@@ -410,9 +410,9 @@ namespace DaliControlGear
                 value <<= 4;
                 value |= (byte)(byteControl_ExtFadeTime.Wert & 0x0F);
                 DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-                seq.AddTwoByteCommand(Common.CMD_DTR0, value);
-                seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_EXTENDED_FADE_TIME);    // store XFTM
-                seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_EXTENDED_FADE_TIME);    // store XFTM
+                seq.AddTwoByteCommand(Common.Const.CMD_DTR0, value);
+                seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_EXTENDED_FADE_TIME);    // store XFTM
+                seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_EXTENDED_FADE_TIME);    // store XFTM
                 selector.SendDaliSequence(daliPortContainer, seq);
             }
             catch { }
@@ -424,7 +424,7 @@ namespace DaliControlGear
             // waiting.
             UpdateStatus(0);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_STATUS, DlgQueryStatus);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_STATUS, DlgQueryStatus);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryStatus(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -459,7 +459,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryBallast.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_BALLAST, DlgQueryBallast);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_BALLAST, DlgQueryBallast);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryBallast(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -471,7 +471,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryLampFailure.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_LAMP_FAILURE, DlgQueryLampFailure);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_LAMP_FAILURE, DlgQueryLampFailure);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryLampFailure(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -483,7 +483,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryLampPowerOn.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_LAMP_POWER_ON, DlgQueryLampPowerOn);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_LAMP_POWER_ON, DlgQueryLampPowerOn);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryLampPowerOn(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -495,7 +495,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryLimitError.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_LIMIT_ERROR, DlgQueryLimitError);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_LIMIT_ERROR, DlgQueryLimitError);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryLimitError(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -507,7 +507,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryResetState.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_RESET_STATE, DlgQueryResetState);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_RESET_STATE, DlgQueryResetState);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryResetState(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -519,7 +519,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryMissingAddr.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_MISSING_SHORT_ADDRESS, DlgQueryMissingAddr);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_MISSING_SHORT_ADDRESS, DlgQueryMissingAddr);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryMissingAddr(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -543,7 +543,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNeinControl_ManufactureSpecificMode.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_MANUFACTURER_SPECIFIC_MODE, DlgQueryManufactureSpecificMode);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_MANUFACTURER_SPECIFIC_MODE, DlgQueryManufactureSpecificMode);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryManufactureSpecificMode(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -567,7 +567,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             byteControl_PowerOnLevel.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_POWER_ON_LEVEL, DlgPowerOnLevel);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_POWER_ON_LEVEL, DlgPowerOnLevel);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgPowerOnLevel(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -580,9 +580,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // DTR0 holds the level the device goes to at power-on, and the store command copies
             // it.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_PowerOnLevel.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_POWER_LEVEL);    // store dtr as power level
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_POWER_LEVEL);    // store dtr as power level
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_PowerOnLevel.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_POWER_LEVEL);    // store dtr as power level
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_POWER_LEVEL);    // store dtr as power level
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_QueryFailureLevel_Click(object sender, EventArgs e)
@@ -590,7 +590,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             byteControl_FailureLevel.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_QUERY_FAILURE_LEVEL, DlgFailureLevel);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_QUERY_FAILURE_LEVEL, DlgFailureLevel);
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgFailureLevel(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -603,9 +603,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // DTR0 holds the level used on a system failure, and it must be set before the doubled
             // store.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_FailureLevel.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FAILURE_LEVEL);    // store dtr as failure level
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_STORE_THE_DTR_AS_FAILURE_LEVEL);    // store dtr as failure level
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_FailureLevel.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FAILURE_LEVEL);    // store dtr as failure level
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_STORE_THE_DTR_AS_FAILURE_LEVEL);    // store dtr as failure level
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_StoreShortAddress_Click(object sender, EventArgs e)
@@ -614,9 +614,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // The address is taken from DTR0 when the command arrives, so DTR0 must be loaded
             // first.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, byteControl_ShortAddress.Wert);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_SET_SHORT_ADDRESS);    // set short address
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_SET_SHORT_ADDRESS);    // set short address
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, byteControl_ShortAddress.Wert);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_SET_SHORT_ADDRESS);    // set short address
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_SET_SHORT_ADDRESS);    // set short address
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_DeleteShortAddress_Click(object sender, EventArgs e)
@@ -625,9 +625,9 @@ namespace DaliControlGear
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // Loading the mask value into DTR0 before SET SHORT ADDRESS clears the device's short
             // address instead of assigning a new one.
-            seq.AddTwoByteCommand(Common.CMD_DTR0, Common.CMD_MASK);
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_SET_SHORT_ADDRESS);    // set short address
-            seq.AddTwoByteCommand(selector.HighByteEins, Common.CMD_SET_SHORT_ADDRESS);    // set short address
+            seq.AddTwoByteCommand(Common.Const.CMD_DTR0, Common.Const.CMD_MASK);
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_SET_SHORT_ADDRESS);    // set short address
+            seq.AddTwoByteCommand(selector.HighByteEins, Common.Const.CMD_SET_SHORT_ADDRESS);    // set short address
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_GroupAdd_Click(object sender, EventArgs e)
@@ -643,8 +643,8 @@ namespace DaliControlGear
                     DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
                     // Group-base + group covers the sixteen group opcodes only because group is
                     // below 16. The command is sent twice because it is a configuration command.
-                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_ADD_TO_GROUP_0 + group));
-                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_ADD_TO_GROUP_0 + group));
+                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_ADD_TO_GROUP_0 + group));
+                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_ADD_TO_GROUP_0 + group));
                     selector.SendDaliSequence(daliPortContainer, seq);
                 }
             }
@@ -661,8 +661,8 @@ namespace DaliControlGear
                     DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
                     // This uses the same range rule as adding to a group. It is repeated because
                     // the device acts only on a doubled configuration command.
-                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_REMOVE_FROM_GROUP_0 + group));
-                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.CMD_REMOVE_FROM_GROUP_0 + group));
+                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_REMOVE_FROM_GROUP_0 + group));
+                    seq.AddTwoByteCommand(selector.HighByteEins, (byte)(Common.Const.CMD_REMOVE_FROM_GROUP_0 + group));
                     selector.SendDaliSequence(daliPortContainer, seq);
                 }
             }

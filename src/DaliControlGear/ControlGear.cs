@@ -16,10 +16,6 @@ namespace DaliControlGear
         public const int BankOffset = 0x8100;   // bank type id = bank number + 0x8100 (MemoryBank_ControlGear_PmdManager)
         public static class DeviceType { public const byte Emergency = 1, CircuitBreaker = 7, Input = 0xFE; }   // DALI device types (part 202, part 208 switching); Input is no gear type
         /// <summary>
-        /// Device type numbers the searches test with ExistDeviceType (DT1 emergency, DT7 switching).
-        /// </summary>
-        public static class DeviceType { public const byte Emergency = (byte)DeviceTypeDali.Emergency; public const byte CircuitBreaker = 7; public const byte Input = Emergency; }
-        /// <summary>
         /// The shared list holds the descriptors common to all ballasts. Init copies it per
         /// instance and adds the editable level descriptors there.
         /// </summary>

@@ -1,0 +1,20 @@
+namespace Common
+{
+  /// <summary>
+  /// DALI control gear command bytes (IEC 62386-102; the numbers of the Cmd_Help_nnn texts).
+  /// </summary>
+  public partial class Const
+  {
+    public const byte CMD_UP = 0x01, CMD_DOWN = 0x02, CMD_STEP_DOWN_AND_OFF = 0x07, CMD_ON_AND_STEP_UP = 0x08;
+    public const byte CMD_ENABLE_DAPC = 0x09, CMD_GO_TO_LAST_ACTIVE_LEVEL = 0x0A, CMD_GO_TO_SCENE_0 = 0x10;
+    public const byte CMD_STORE_THE_DTR_AS_MIN_LEVEL = 0x2B, CMD_STORE_THE_DTR_AS_FAILURE_LEVEL = 0x2C, CMD_STORE_THE_DTR_AS_POWER_LEVEL = 0x2D;
+    public const byte CMD_STORE_THE_DTR_AS_FADE_TIME = 0x2E, CMD_STORE_THE_DTR_AS_FADE_RATE = 0x2F, CMD_STORE_EXTENDED_FADE_TIME = 0x30;
+    public const byte CMD_STORE_DTR_AS_SCENE_0_ = 0x40, CMD_ADD_TO_GROUP_0 = 0x60, CMD_REMOVE_FROM_GROUP_0 = 0x70, CMD_SET_SHORT_ADDRESS = 0x80;
+    public const byte CMD_QUERY_STATUS = 0x90, CMD_QUERY_BALLAST = 0x91, CMD_QUERY_LAMP_FAILURE = 0x92, CMD_QUERY_LAMP_POWER_ON = 0x93;
+    public const byte CMD_QUERY_LIMIT_ERROR = 0x94, CMD_QUERY_RESET_STATE = 0x95, CMD_QUERY_MISSING_SHORT_ADDRESS = 0x96;
+    public const byte CMD_QUERY_PHYSICAL_MINIMUM_LEVEL = 0x9A, CMD_QUERY_ACTUAL_LEVEL = 0xA0, CMD_QUERY_POWER_ON_LEVEL = 0xA3;
+    public const byte CMD_QUERY_FAILURE_LEVEL = 0xA4, CMD_QUERY_FADE_TIME_FADE_RATE = 0xA5, CMD_QUERY_MANUFACTURER_SPECIFIC_MODE = 0xA6;
+    public const byte CMD_QUERY_EXTENDED_FADE_TIME = 0xA8, CMD_QUERY_SCENE_LEVEL_0 = 0xB0;
+    public const byte CMD_DTR0 = 0xA3, CMD_MASK = 0xFF;
+  }
+}
