@@ -301,7 +301,7 @@ namespace Common
     /// Chains to the full constructor, which sorts by Number and leaves scanning, invalid display
     /// and change log off.
     /// </summary>
-    public DataItemDiscriptor(string name, string text, string category, bool readOnly = false)
+    public DataItemDiscriptor(string name, string text, string category, bool readOnly)
       : this(name, text, TypeSortBy.Number, defaultWidth, defaultFormat, false, false, false)
     {
       this.category = category;
