@@ -88,8 +88,8 @@ namespace Common
         }
 
         /// <summary>
-        /// A DALI yes/no query: any answer byte is yes, no answer is no, a collision is Invalid.
-        /// Returns true (faulty) only for an invalid or timed-out reply.
+        /// A DALI yes/no query: any answer byte is yes, no answer (Timeout) is no, a collision is
+        /// Invalid. Returns true (faulty) only for an invalid reply.
         /// </summary>
         public bool ClearSetReplay(TypeReply replyType, byte replyValue)
         {
@@ -99,6 +99,7 @@ namespace Common
                     ValidWert = true;
                     return (false);
                 case TypeReply.Nothing:
+                case TypeReply.Timeout:
                     ValidWert = false;
                     return (false);
                 default:
@@ -166,7 +167,7 @@ namespace Common
         /// </summary>
         public void ClearSetReplayWithChangeLog(DateTime parAbsoluteTime, uint time, Element triggerElement, TypeReply replyType, byte replyValue)
         {
-            if (replyType == TypeReply.Nothing)
+            if ((replyType == TypeReply.Nothing) || (replyType == TypeReply.Timeout))
             {
                 SetWertWithChangeLog(parAbsoluteTime, time, triggerElement, false);
             }
