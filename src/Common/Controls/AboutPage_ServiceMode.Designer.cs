@@ -38,7 +38,6 @@ namespace Common.Controls
             this.textBox_Password.Size = new System.Drawing.Size(180, 20);
             this.textBox_Password.TabIndex = 1;
             this.textBox_Password.UseSystemPasswordChar = true;
-            this.textBox_Password.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_Password_KeyDown);
             // 
             // button_Unlock
             // 

@@ -69,7 +69,7 @@ namespace Common.Controls
         if (right != AccessRight.None && (GlobalAccessValue.Access & right) == right)
           names.Add(right.ToString());
       }
-      label_AccessRights.Text = Resource.GetString("IDS_AccessRights") + ": " + (names.Count > 0 ? string.Join(", ", names) : AccessRight.None.ToString());
+      label_AccessRights.Text = Resource.GetString("IDS_P_UserAccessRight") + ": " + (names.Count > 0 ? string.Join(", ", names) : AccessRight.None.ToString());
     }
 
     private void button_Unlock_Click(object sender, EventArgs e)
@@ -86,13 +86,15 @@ namespace Common.Controls
       ShowAccess();
     }
 
-    private void textBox_Password_KeyDown(object sender, KeyEventArgs e)
+    // Enter in the password box unlocks: the dialog's OK button (AcceptButton) would take it first.
+    protected override bool ProcessDialogKey(Keys keyData)
     {
-      if (e.KeyCode == Keys.Enter)
+      if (keyData == Keys.Enter && textBox_Password.Focused)
       {
-        e.SuppressKeyPress = true;
-        button_Unlock_Click(sender, e);
+        button_Unlock_Click(this, EventArgs.Empty);
+        return true;
       }
+      return base.ProcessDialogKey(keyData);
     }
 
     public override String GetTabText()

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Common;
+using Common.Controls;
+using DaliApplication;
+using DaliApplication.Forms;
+using DaliProfessional_v3;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace DaliProfessional.Tests
+{
+    /// <summary>The shell: main window start and close with its settings file, service-mode unlock.</summary>
+    public class ShellTests : IDisposable
+    {
+        private readonly string savedLanguage = Common.ResourceManager.Language;
+        private string settingsFolder;
+
+        public void Dispose()
+        {
+            Common.ResourceManager.Language = this.savedLanguage;
+            GlobalAccessValue.Access = AccessRight.None;
+            Options.PropOptionData.userAccessRight.ValidWert = 0;
+            ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = false;
+            MainForm.twManager = new ToolWindowManager();
+            if (Directory.Exists(this.settingsFolder))
+                Directory.Delete(this.settingsFolder, true);
+        }
+
+        // First start without a settings file (the project type is asked and answered with OK), the
+        // panels are registered and placed; German and an option are chosen; closing writes the
+        // settings file, and the next start reads language, option and layout back.
+        [Fact]
+        public void FirstStartShowsPanelsAndTheNextStartReadsBackWhatClosingWrote()
+        {
+            // Mono takes HOME once at start: the test run sets it (DaliProfessional.Tests.csproj).
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Assert.EndsWith("testhome", home);
+            string settingsFolder = this.settingsFolder = Path.Combine(home, "CALVARIX");
+            if (Directory.Exists(settingsFolder))
+                Directory.Delete(settingsFolder, true);
+            InitOnLoad.Initialise();
+            GlobalAccessValue.Access = AccessRight.None;
+
+            MainForm form = this.Start();
+            try
+            {
+                Assert.False(MainForm.twManager.GetPanelById("ApplicationTree").IsHidden);
+                Assert.False(MainForm.twManager.GetPanelById("ApplicationProperties").IsHidden);
+                Assert.False(MainForm.twManager.GetPanelById("ActionMapping").IsHidden);
+                Assert.True(MainForm.twManager.GetPanelById("Report").IsHidden, "Report");                  // optional, off at first start
+                Assert.True(MainForm.twManager.GetPanelById("Control Gear Terminal").IsHidden, "terminal");   // service level only
+                Assert.NotNull(AppApplicationCenter.applicationContainer.GetActualApplication());
+
+                ToolStrip toolbar = (ToolStrip)form.Controls.Find("toolsMainTop", true)[0];
+                foreach (ToolStripItem item in ((ToolStripDropDownButton)toolbar.Items["toolStripButton_Language"]).DropDownItems)
+                {
+                    if (((LanguageEntry)item.Tag).Culture == Languages.T_Culture_German)
+                        item.PerformClick();
+                }
+                ((ToolStripDropDownButton)toolbar.Items["toolStripButton_PanelsSet"]).DropDownItems["toolStripMenuItem_Report"].PerformClick();
+                ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = true;
+            }
+            finally
+            {
+                form.Close();
+                Application.DoEvents();
+                form.Dispose();
+            }
+            Assert.Single(Directory.GetFiles(settingsFolder, "settings.osrxml", SearchOption.AllDirectories));
+
+            ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = false;
+            MainForm.twManager = new ToolWindowManager();
+            form = this.Start();
+            try
+            {
+                Assert.Equal(Languages.T_Culture_German, Common.ResourceManager.Language);
+                Assert.True(Options.GetOptionBool(OptionID.StartWithOne), "option");
+                Assert.False(MainForm.twManager.GetPanelById("Report").IsHidden);
+            }
+            finally
+            {
+                form.Close();
+                Application.DoEvents();
+                form.Dispose();
+            }
+        }
+
+        private MainForm Start()
+        {
+            MainForm form = new MainForm();
+            // What a user does at the first start: OK on the project type question.
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is NewProjectForm)
+                    {
+                        ((NewProjectForm)open).AcceptButton.PerformClick();
+                        break;
+                    }
+                }
+            };
+            answer.Start();
+            form.Show();
+            Application.DoEvents();
+            answer.Dispose();
+            return form;
+        }
+
+        // Service mode page: a password of AccessRightConst raises the access level that the
+        // program's checks (GlobalAccessValue.CheckAccess) read; a wrong one changes nothing.
+        [Theory]
+        [InlineData(AccessRightConst.pw_Service, AccessRight.Service, true)]
+        [InlineData(AccessRightConst.pw_ExpertIII, AccessRight.ExpertI, true)]   // expert levels include the lower ones
+        [InlineData(AccessRightConst.pw_Service + " ", AccessRight.Service, false)]
+        public void ServicePasswordRaisesTheAccessLevelAndAWrongOneIsRefused(string password, AccessRight checkedRight, bool granted)
+        {
+            GlobalAccessValue.Access = AccessRight.None;
+
+            Assert.Equal(granted, AboutPage_ServiceMode.Unlock(password));
+            Assert.Equal(granted, GlobalAccessValue.CheckAccess(checkedRight));
+        }
+    }
+}
