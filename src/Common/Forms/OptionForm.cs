@@ -28,7 +28,7 @@ namespace Common.Forms
 
         private void OptionForm_Load(object sender, EventArgs e)
         {
-            Text = Resource.GetString("IDS_Settings");
+            Text = Resource.GetString("IDS_M_Settings");
             btn_Ok.Text = Resource.GetString("IDS_OK");
             btn_Cancel.Text = Resource.GetString("IDS_Cancel");
 
