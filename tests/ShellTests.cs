@@ -29,8 +29,9 @@ namespace DaliProfessional.Tests
         }
 
         // First start without a settings file (the project type is asked and answered with OK), the
-        // panels are registered and placed; German and an option are chosen; closing writes the
-        // settings file, and the next start reads language, option and layout back.
+        // panels are registered and placed; the service password makes the terminal panels
+        // available; German and an option are chosen; closing writes the settings file, and the
+        // next start reads language, option and layout back.
         [Fact]
         public void FirstStartShowsPanelsAndTheNextStartReadsBackWhatClosingWrote()
         {
@@ -54,12 +55,24 @@ namespace DaliProfessional.Tests
                 Assert.NotNull(AppApplicationCenter.applicationContainer.GetActualApplication());
 
                 ToolStrip toolbar = (ToolStrip)form.Controls.Find("toolsMainTop", true)[0];
+                ToolStripItemCollection panelsMenu = ((ToolStripDropDownButton)toolbar.Items["toolStripButton_PanelsSet"]).DropDownItems;
+                Assert.False(panelsMenu["toolStripMenuItem_ControlGearTerminal"].Available);
+
+                // Service mode unlock: the main window hears of it and offers the terminal panels.
+                AboutPage_ServiceMode.Unlock(AccessRightConst.pw_Service);
+                for (int i = 0; i < 100 && !panelsMenu["toolStripMenuItem_ControlGearTerminal"].Available; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(panelsMenu["toolStripMenuItem_InputDeviceEd2Terminal"].Available, "service panels");
+
                 foreach (ToolStripItem item in ((ToolStripDropDownButton)toolbar.Items["toolStripButton_Language"]).DropDownItems)
                 {
                     if (((LanguageEntry)item.Tag).Culture == Languages.T_Culture_German)
                         item.PerformClick();
                 }
-                ((ToolStripDropDownButton)toolbar.Items["toolStripButton_PanelsSet"]).DropDownItems["toolStripMenuItem_Report"].PerformClick();
+                panelsMenu["toolStripMenuItem_Report"].PerformClick();
                 ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = true;
             }
             finally
