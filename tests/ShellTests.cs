@@ -24,6 +24,8 @@ namespace DaliProfessional.Tests
             Options.PropOptionData.userAccessRight.ValidWert = 0;
             ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = false;
             MainForm.twManager = new ToolWindowManager();
+            // the closed windows' broadcast receivers (the program itself ends with them)
+            typeof(BroadcastMessageCenter).GetField("ReceiveEventHandler", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
             if (Directory.Exists(this.settingsFolder))
                 Directory.Delete(this.settingsFolder, true);
         }
