@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DaliCommunication;
+using DaliCommunication.Adapter;
+using DaliControllerStandIn;
+using Xunit;
+
+namespace DaliProfessional.Tests
+{
+    /// <summary>DALI device search and addressing (J9) through the unit's containers, as the search form calls them,
+    /// against the controller stand-in started in-process.</summary>
+    public class DeviceTests : IDisposable
+    {
+        readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
+        DaliUnit_BaseExtended unit;
+
+        public DeviceTests()
+        {
+            DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g,c,i2,i3@1");
+            standIn.Start();
+        }
+
+        public void Dispose()
+        {
+            if (unit != null) { unit.Close(); unit.Destroy(); }
+            standIn.Stop();
+        }
+
+        static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return done();
+        }
+
+        void Connect()
+        {
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliUnitCenter.daliUnitContainer.Add(unit);
+            unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            unit.Open();
+            Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
+        }
+
+        [Fact]
+        public void SearchFindsAndAddressesEveryDevice()
+        {
+            Connect();
+            bool? gearOk = null;
+            Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
+            Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
+            Assert.True(gearOk);
+            bool? devOk = null;
+            Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => devOk = ok));
+            Assert.True(Pump(() => devOk != null, 30), "device addressing ends");
+            Assert.True(devOk);
+
+            List<BusDevice> bus = standIn.Bus(0).Devices;
+            Assert.All(bus, d => Assert.NotEqual(BusDevice.Mask, d.Address));
+            Assert.Equal(3, bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).Distinct().Count());
+            Assert.Equal(2, bus.OfType<DaliControllerStandIn.InputDevice>().Select(d => d.Address).Distinct().Count());
+            Assert.Equal(3, unit.controlGearContainer.Count);
+            Assert.Equal(2, unit.controlDeviceContainer.Count);
+
+            // the identification scan after the search: memory bank 0 gives each gear's GTIN
+            Common.DataItemDiscriptorList scanList = new Common.DataItemDiscriptorList();
+            scanList.AddItem(new Common.DataItemDiscriptor("xGtin"));
+            bool? scanOk = null;
+            Assert.True(unit.controlGearContainer.Scan(1, scanList, new Common.ErrorContainer(), (ok, tag) => scanOk = ok));
+            Assert.True(Pump(() => scanOk != null, 30), "gear scan ends");
+            foreach (DaliControllerStandIn.ControlGear d in bus.OfType<DaliControllerStandIn.ControlGear>())
+            {
+                ulong gtin = 0;
+                for (int i = 3; i < 9; i++) gtin = (gtin << 8) | d.Banks[0][i];
+                DaliControlGear.ControlGear gear = Enumerable.Range(0, unit.controlGearContainer.Count)
+                    .Select(i => unit.controlGearContainer.GetElement(i) as DaliControlGear.ControlGear)
+                    .Single(g => g.shortAddress.Wert == d.Address);
+                Assert.Equal(gtin.ToString(), gear.XGtin.Text);
+            }
+        }
+    }
+}
