@@ -16,10 +16,11 @@ namespace DaliProfessional.Tests
         readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
         DaliUnit_BaseExtended unit;
 
-        public DeviceTests()
+        void Start(string devices)
         {
-            DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g,c,i2,i3@1");
+            DaliControllerStandIn.Program.AddDevices(standIn, devices);
             standIn.Start();
+            Connect();
         }
 
         public void Dispose()
@@ -47,7 +48,7 @@ namespace DaliProfessional.Tests
         [Fact]
         public void SearchFindsAndAddressesEveryDevice()
         {
-            Connect();
+            Start("0:g@0,g,c,i2,i3@1");
             bool? gearOk = null;
             Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
             Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
@@ -63,6 +64,8 @@ namespace DaliProfessional.Tests
             Assert.Equal(2, bus.OfType<DaliControllerStandIn.InputDevice>().Select(d => d.Address).Distinct().Count());
             Assert.Equal(3, unit.controlGearContainer.Count);
             Assert.Equal(2, unit.controlDeviceContainer.Count);
+            Assert.Equal(DistinctAddresses(bus), Enumerable.Range(0, unit.controlGearContainer.Count)
+                .Select(i => (int)((DaliControlGear.ControlGear)unit.controlGearContainer.GetElement(i)).shortAddress.Wert).OrderBy(a => a));
 
             // the identification scan after the search: memory bank 0 gives each gear's GTIN
             Common.DataItemDiscriptorList scanList = new Common.DataItemDiscriptorList();
@@ -79,6 +82,28 @@ namespace DaliProfessional.Tests
                     .Single(g => g.shortAddress.Wert == d.Address);
                 Assert.Equal(gtin.ToString(), gear.XGtin.Text);
             }
+        }
+    
+
+        static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
+
+        // Rules the gear search rests on: double short addresses are split, a random address that two gear share
+        // (their answers collide) is split by randomising again, the binary search narrows to each of many gear.
+        [Theory]
+        [InlineData("0:g@5,g@5,g", false, false)]
+        [InlineData("0:g@5,g@5", true, true)]
+        [InlineData("0:g,g,g,g,g,g,g,g,g,g,g,g", false, false)]
+        public void GearAddressingRules(string devices, bool sameRandom, bool noRandomise)
+        {
+            Start(devices);
+            List<BusDevice> bus = standIn.Bus(0).Devices;
+            if (sameRandom) foreach (BusDevice d in bus) d.RandomAddress = 0x123456;
+            bool? gearOk = null;
+            Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, noRandomise, false, (ok, tag, e) => gearOk = ok));
+            Assert.True(Pump(() => gearOk != null, 60), "gear addressing ends");
+            Assert.All(bus, d => Assert.InRange(d.Address, 0, 63));
+            Assert.Equal(bus.Count, bus.Select(d => d.Address).Distinct().Count());
+            Assert.Equal(bus.Count, unit.controlGearContainer.Count);
         }
     }
 }
