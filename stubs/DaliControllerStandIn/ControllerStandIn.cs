@@ -187,6 +187,7 @@ namespace DaliControllerStandIn
                 case 6: OptionPacket(p, replies); break;
                 case 8: ConfigurationPacket(p, replies); break;
                 case 10: LanCodePacket(p, replies); break;
+                case 25: LocalizationPacket(p, replies); break;
                 default: Say("channel " + p[0] + " not played"); break;
             }
         }
@@ -302,6 +303,51 @@ namespace DaliControllerStandIn
             if (p[1] == 0x03) lanPassword = Text(p, 2);
             byte state = lanPassword.Length == 0 ? (byte)0 : (byte)2;
             replies.Add(Packet(10, 0, state, 0, 0, 0, 0));
+        }
+
+        // Lamp localisation (channel 25): [cmd, request id, mode (bit 7 auto restart), ...]; the
+        // controller itself switches gear (1 off, 2 middle, 3 max, 4/9 blink) and answers cmd+1 with
+        // the request id. Background 0x01 [port mask], single 0x05 [-, port, address], list 0x07
+        // [-, count, port<<6|address ...]; recover/stop (0x0B/0x0F) give every gear its level back.
+        void LocalizationPacket(byte[] p, List<byte[]> replies)
+        {
+            byte cmd = p[1], mode = (byte)(p[3] & 0x7F), flag = 0;
+            switch (cmd)
+            {
+                case 0x01:
+                    for (int port = 0; port < PortCount; port++)
+                        if ((p[4] & (1 << port)) != 0) foreach (BusDevice d in Bus(port).Devices) Localise(d as ControlGear, mode);
+                    break;
+                case 0x05: Localise(GearAt(p[5], p[6]), mode); break;
+                case 0x07: for (int k = 0; k < p[5] && 6 + k < PackageSize; k++) Localise(GearAt(p[6 + k] >> 6, p[6 + k] & 0x3F), mode); break;
+                case 0x0B:
+                case 0x0F:
+                    foreach (DaliBus bus in Buses.Values)
+                        foreach (BusDevice d in bus.Devices)
+                        {
+                            ControlGear g = d as ControlGear;
+                            if (g == null || g.Localised < 0) continue;
+                            g.Actual = (byte)g.Localised; g.Localised = -1; g.Blinking = false;
+                        }
+                    if (cmd == 0x0B && p[4] != 0) playing = true;
+                    flag = (byte)(playing ? 1 : 0);
+                    break;
+            }
+            replies.Add(Packet(25, (byte)(cmd + 1), p[2], flag));
+        }
+
+        ControlGear GearAt(int port, int address)
+        {
+            foreach (BusDevice d in Bus(port).Devices) if (d is ControlGear && d.Address == address) return (ControlGear)d;
+            return null;
+        }
+
+        static void Localise(ControlGear g, byte mode)
+        {
+            if (g == null || mode == 0) return;
+            if (g.Localised < 0) g.Localised = g.Actual;
+            g.Blinking = mode == 4 || mode == 9;
+            g.Actual = mode == 1 ? (byte)0 : (mode == 2 ? (byte)((g.Min + g.Max) / 2) : g.Max);
         }
 
         #endregion

@@ -112,6 +112,8 @@ namespace DaliControllerStandIn
         public byte Actual, Max = 254, Min = 1, PhysMin = 1, PowerOn = 254, SystemFailure = 254, FadeTime, FadeRate = 7, ExtFade, LastActive = 254, OperatingMode;
         public byte[] Scenes = new byte[16];
         public ushort Groups;
+        public int Localised = -1;                 // level before the controller's lamp localisation took the gear
+        public bool Blinking;
         int enabledDt = -1, dtFrame = -1;
         // device type 8, colour temperature in mirek
         public ushort Tc = 250, TempTc = 0xFFFF, TcCoolest = 153, TcWarmest = 370;
