@@ -2011,7 +2011,7 @@ namespace DaliApplication.Forms
                 if (InvokeRequired)
                 {
                     TypeDlgEnableOkButtonAndGoOn EnableOkButtonAndGoOnFaction = new TypeDlgEnableOkButtonAndGoOn(DlgEnableOkButtonAndGoOn);
-                    Invoke(EnableOkButtonAndGoOnFaction);
+                    BeginInvoke(EnableOkButtonAndGoOnFaction);
                 }
                 else
                 {
