@@ -1,6 +1,6 @@
 // Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
-//   disk, configuration, LAN code); every reply is one 100-byte write.
+//   disk, configuration, LAN code, lamp localisation); every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
