@@ -20,7 +20,7 @@ namespace KnxBaosStandIn
 {
     public class Datapoint
     {
-        public byte ValueType, ConfigFlags = 0x17, DpType, State = 0x10;
+        public byte ValueType, ConfigFlags = 0x57, DpType, State = 0x10;
         public byte[] Value;
         public string Description;
     }

@@ -23,6 +23,25 @@ namespace Common.Controls
         }
 
 
+        /// <summary>
+        /// As on Windows: while the label has no handle (Mono makes none for a hidden control), the
+        /// nearest parent with one decides and runs the call; Mono would answer false, or never run it.
+        /// </summary>
+        public new bool InvokeRequired
+        {
+            get { Control c = HandleOwner; return c != null && c.InvokeRequired; }
+        }
+
+        public new object Invoke(System.Delegate method, object[] args)
+        {
+            return HandleOwner.Invoke(method, args);
+        }
+
+        Control HandleOwner
+        {
+            get { Control c = this; while (c != null && !c.IsHandleCreated) c = c.Parent; return c; }
+        }
+
         public override string Text
         {
 
