@@ -42,11 +42,11 @@ namespace DaliControllerStandIn
 
         void StartRest()
         {
-            if (Certificate == null) Certificate = SelfCert.Make("127.0.0.1");
+            if (Certificate == null) Certificate = SelfCert.Make(ListenAddress.ToString());
             foreach (int port in new[] { RestPort, HttpsPort })
             {
                 if (port < 0) continue;
-                TcpListener l = new TcpListener(IPAddress.Loopback, port);
+                TcpListener l = new TcpListener(ListenAddress, port);
                 try { l.Start(); }
                 catch (SocketException ex) { Say("REST port " + port + " not opened: " + ex.Message); continue; }
                 if (port == RestPort) RestPort = ((IPEndPoint)l.LocalEndpoint).Port;
@@ -196,7 +196,7 @@ namespace DaliControllerStandIn
                 case "application-controller/info":
                     Dictionary<string, object> info = json.Deserialize<Dictionary<string, object>>(InfoJson());
                     info["controlNoEncryption"] = ControlNoEncryption;
-                    info["wiredIpAddress"] = "127.0.0.1";
+                    info["wiredIpAddress"] = ListenAddress.ToString();
                     return Ok(info);
                 case "application-controller/state":
                     return Ok(Obj("running", playing, "plugAndPlayMode", plugAndPlay, "changed", changed,

@@ -35,7 +35,7 @@ namespace DaliControllerStandIn
             for (int k = 0; k < ports.Length; k++)
             {
                 if (ports[k] < 0) continue;
-                TcpListener l = new TcpListener(IPAddress.Loopback, ports[k]);
+                TcpListener l = new TcpListener(ListenAddress, ports[k]);
                 try { l.Start(); }
                 catch (SocketException ex) { Say("virtual wiring port " + ports[k] + " not opened: " + ex.Message); continue; }
                 ports[k] = ((IPEndPoint)l.LocalEndpoint).Port;
@@ -64,7 +64,7 @@ namespace DaliControllerStandIn
                         message.Clear();
                         if (text.Length == 0) continue;
                         List<object> replies = new List<object>();
-                        try { lock (sync) JsonMessage(json.Deserialize<Dictionary<string, object>>(text), replies); }
+                        try { lock (sync) foreach (string one in JsonObjects(text)) JsonMessage(json.Deserialize<Dictionary<string, object>>(one), replies); }
                         catch (Exception ex) { Say("virtual wiring: " + ex.Message); }
                         foreach (object r in replies)
                         {
@@ -74,6 +74,25 @@ namespace DaliControllerStandIn
                         st.Flush();
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// The objects of one message: the program sends a configuration as objects one after the
+        /// other ({delete all}{add ...}...), the first with a comma before its closing brace.
+        /// </summary>
+        static IEnumerable<string> JsonObjects(string text)
+        {
+            int depth = 0, start = 0;
+            bool inString = false;
+            for (int i = 0; i < text.Length; i++)
+            {
+                char c = text[i];
+                if (inString) { if (c == '\\') i++; else if (c == '"') inString = false; continue; }
+                if (c == '"') inString = true;
+                else if (c == '{' || c == '[') { if (depth++ == 0) start = i; }
+                else if ((c == '}' || c == ']') && --depth == 0)
+                    yield return System.Text.RegularExpressions.Regex.Replace(text.Substring(start, i - start + 1), @",(\s*[}\]])", "$1");
             }
         }
 

@@ -21,6 +21,7 @@ namespace DaliControllerStandIn
     {
         public const int PackageSize = 100;
         public int TcpPort = 27005, UdpPort = 3416, HttpPort = 80;
+        public IPAddress ListenAddress = IPAddress.Loopback;     // --ip: another loopback address (127.0.0.2) for a second unit beside the first
         public string Gtin = "4008321710871";               // an accepted GTIN (4 port unit, plain TCP)
         public ulong Serial;
         public string Title = "StandIn";
@@ -74,7 +75,7 @@ namespace DaliControllerStandIn
             SetOption(13, new byte[] { 0 });
             SetOption(15, new byte[] { 224, 1, 1, 1 });
             SetOption(17, new byte[] { 0xFF });
-            tcp = new TcpListener(IPAddress.Loopback, TcpPort);
+            tcp = new TcpListener(ListenAddress, TcpPort);
             tcp.Start();
             TcpPort = ((IPEndPoint)tcp.LocalEndpoint).Port;
             SetOption(8, new byte[] { (byte)UdpPortOrZero(), (byte)(UdpPortOrZero() >> 8) });
@@ -82,14 +83,14 @@ namespace DaliControllerStandIn
             Thread(AcceptLoop, "tcp");
             if (UdpPort >= 0)
             {
-                udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, UdpPort));
+                udp = new UdpClient(new IPEndPoint(ListenAddress, UdpPort));
                 UdpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
                 SetOption(8, new byte[] { (byte)UdpPort, (byte)(UdpPort >> 8) });
                 Thread(UdpLoop, "udp");
             }
             if (HttpPort >= 0)
             {
-                http = new TcpListener(IPAddress.Loopback, HttpPort);
+                http = new TcpListener(ListenAddress, HttpPort);
                 http.Start();
                 HttpPort = ((IPEndPoint)http.LocalEndpoint).Port;
                 Thread(HttpLoop, "http");

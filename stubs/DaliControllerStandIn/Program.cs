@@ -1,5 +1,6 @@
 // Stands in for: a LAN DALI controller (one unit with its DALI buses) on 127.0.0.1, for running
 // the program's controller jobs without the device. Start: mono DaliControllerStandIn.exe [options]
+//   --ip A           loopback address to listen on (default 127.0.0.1; 127.0.0.2 for a second unit)
 //   --tcp-port N     adapter packets (default 27005; units found by HTTP are reached on 27015)
 //   --udp-port N     text discovery "Show"/"Exist" (default 3416; -1 = off)
 //   --http-port N    GET /api/bmsapi/application-controller/info (default 80; -1 = off)
@@ -33,6 +34,7 @@ namespace DaliControllerStandIn
                     switch (args[k])
                     {
                         case "--tcp-port": c.TcpPort = int.Parse(v); break;
+                        case "--ip": c.ListenAddress = System.Net.IPAddress.Parse(v); break;
                         case "--udp-port": c.UdpPort = int.Parse(v); break;
                         case "--http-port": c.HttpPort = int.Parse(v); break;
                         case "--gtin": c.Gtin = v; break;

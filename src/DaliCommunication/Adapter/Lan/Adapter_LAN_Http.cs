@@ -22,7 +22,7 @@ namespace DaliCommunication.Adapter.Lan
                 if (httpClient == null)
                 {
                     ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, sslPolicyErrors) => true;
-                    httpClient = new HttpClient();
+                    httpClient = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = (m, cert, chain, errors) => true });   // Mono's handler ignores the callback above
                     httpClient.Timeout = TimeSpan.FromSeconds(10);
                     httpClient.DefaultRequestHeaders.Add("user-agent", "PC-Tool");
                 }
