@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using DaliCommunication.Adapter.Lan;
 using KNX_BAOS;
 using KnxBaosStandIn;
+using VirtualWiring;
 using Xunit;
 
 namespace DaliProfessional.Tests
@@ -87,6 +89,47 @@ namespace DaliProfessional.Tests
             knxBaos.SendValue(2, 200);
             Assert.True(WaitFor(() => baos.Datapoints[2].Value[0] == 200));
             Assert.True(WaitFor(() => two.value.Wert == 200));     // the value indication that follows
+        }
+    }
+
+    /// <summary>The .vwire file of the virtual wiring dialog (VirtualWiringDeviceContainer, ConnectionEditItemContainer).</summary>
+    public class VirtualWiringFileTests : IDisposable
+    {
+        readonly string file = Path.Combine(Path.GetTempPath(), "vw" + Guid.NewGuid().ToString("N") + ".vwire");
+
+        public void Dispose() { File.Delete(file); }
+
+        [Fact]
+        public void SavedWiringIsReadBackOnlyWithItsPassword()
+        {
+            VirtualWiringDeviceContainer devices = new VirtualWiringDeviceContainer();
+            VirtualWiringDevice hall = new VirtualWiringDevice("Hall", "127.0.0.1", "4008321710871", "00C5000000000168");
+            VirtualWiringDevice stair = new VirtualWiringDevice("Stair", "127.0.0.2", "4008321710871", "00C5000000000268");
+            VirtualWiringItem output = new VirtualWiringItem("out", "button", 1, "Output 1");
+            VirtualWiringItem input = new VirtualWiringItem("in", "button", 2, "Input 2");
+            hall.Add(output);
+            stair.Add(input);
+            devices.Add(hall);
+            devices.Add(stair);
+            ConnectionEditItemContainer edit = new ConnectionEditItemContainer();
+            edit.AddConnection(hall, output, stair, input);
+            hall.ReadConnectionData.SetByConnectionEdit(edit, hall);     // the wiring the unit holds
+            Assert.True(devices.WriteXmlFile(file, "secret1"));
+
+            Assert.False(new VirtualWiringDeviceContainer().ReadXmlFile(file, "wrong1"));
+            VirtualWiringDeviceContainer read = new VirtualWiringDeviceContainer();
+            Assert.True(read.ReadXmlFile(file, "secret1"));
+            Assert.Equal(2, read.Count);
+            ConnectionEditItemContainer wires = new ConnectionEditItemContainer();
+            Common.ErrorContainer errors = new Common.ErrorContainer();
+            wires.Capture(read, errors);                                  // as the dialog does before the editor opens
+            Assert.Equal(1, wires.Count);
+            ConnectionEditItem wire = wires.GetItem(0);
+            Assert.Equal("Hall", wire.virtualWiringDevice_Output.titel.Text);
+            Assert.Equal("Stair", wire.virtualWiringDevice_Input.titel.Text);
+            Assert.Equal("127.0.0.2", wire.virtualWiringDevice_Input.ipAddress.Text);
+            Assert.Equal(2, wire.virtualWiringItem_Input.id.Wert);
+            Assert.False(wire.virtualWiringDevice_Input.flagVirtual);     // found among the file's units
         }
     }
 
