@@ -43,6 +43,7 @@ namespace CloudEmma.Forms
 
       // The centre panel stays hidden until SetHtmlDlg shows it and sets flagCenterPageVisible.
       panel_Center.Visible = this.flagCenterPageVisible;
+      this.AutoSize = false;    // Mono sizes an auto-sized tool window from its docked panels to a few pixels
 
       // Output goes to Documents\CALVARIX\<product name>\Data, and each check clears it.
       dataFolder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "CALVARIX");
@@ -53,6 +54,7 @@ namespace CloudEmma.Forms
       // afterwards SelectedTab is never tabPage_Cloud and the file branches in
       // DlgUpdateStartButton and btn_Start_Click are the ones that run.
       this.tabControl_Connection.Controls.Remove(this.tabPage_Cloud);
+      this.tabPage_File.Show();    // Mono leaves the page that moves into the selected place hidden
 
       this.label_OutputFolderLabel.Visible = true;
       this.label_OutputFile.Visible = true;
