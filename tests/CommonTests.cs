@@ -158,6 +158,12 @@ namespace DaliProfessional.Tests
             int received = 0;
             ManualResetEvent fired = new ManualResetEvent(false);
             EventHandler handler = (s, e) => { worker = Thread.CurrentThread; Interlocked.Increment(ref received); fired.Set(); };
+            // receivers other tests' windows left behind would stop the delivery at their first exception
+            typeof(BroadcastMessageCenter).GetField("ReceiveEventHandler", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            lock (BroadcastMessageCenter.eventMsgQueueLocker)
+            {
+                BroadcastMessageCenter.eventMsgQueue.Clear();   // and the messages they left queued
+            }
             BroadcastMessageCenter.ReceiveEventHandler += handler;
             try
             {
