@@ -38,7 +38,7 @@ namespace DaliApplication.Forms
         private void button_OK_Click(object sender, EventArgs e)
         {
             ulong serialNumber;
-            if (!ulong.TryParse(textBox_New.Text.Trim(), out serialNumber) || serialNumber == 0)
+            if (!ulong.TryParse(textBox_New.Text.Trim(), System.Globalization.NumberStyles.HexNumber, null, out serialNumber) || serialNumber == 0)
             {
                 MessageBox.Show(Resource.GetString("IDS_NoSerialNumber"));
                 return;

@@ -84,11 +84,15 @@ namespace Common.Controls.PropertyGridEx
         /// </summary>
         public override void Refresh()
         {
+            // Mono's grid refills its tool strip for a new object: the caller's buttons are put back.
+            ToolStripItem[] buttons = ToolStrip == null ? null : new ToolStripItem[ToolStrip.Items.Count];
+            if (buttons != null) ToolStrip.Items.CopyTo(buttons, 0);
             if (showCustomProperties)
             {
                 SelectedObject = new CustomPropertyObject(item);
             }
             base.Refresh();
+            if (buttons != null) { ToolStrip.Items.Clear(); ToolStrip.Items.AddRange(buttons); }
         }
 
         /// <summary>
