@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DaliApplication;
+using DaliApplication.Forms;
+using DaliCommunication;
+using DaliCommunication.Adapter;
+using DaliControllerStandIn;
+using Xunit;
+
+namespace DaliProfessional.Tests
+{
+    /// <summary>The rules of the dialogs of issue 9, each dialog shown modally as its caller shows it and
+    /// worked through its own buttons; the controller password check against the controller stand-in.</summary>
+    public class DialogTests : IDisposable
+    {
+        readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
+        DaliUnit_BaseExtended unit;
+
+        public DialogTests() { Common.InitOnLoad.Initialise(); }
+
+        public void Dispose()
+        {
+            if (unit != null) { unit.Close(); unit.Destroy(); }
+            standIn.Stop();
+        }
+
+        static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return done();
+        }
+
+        /// <summary>Runs the caller (which shows its dialog modally) and does the user's part on the dialog once it is up.</summary>
+        void AsUser<T>(Action caller, Action<T> user) where T : Form
+        {
+            bool done = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || done) return;
+                done = true;
+                dialog.BeginInvoke(user, dialog);
+            };
+            timer.Start();
+            try { caller(); } finally { timer.Dispose(); }
+            Assert.True(done, typeof(T).Name + " shown");
+        }
+
+        static void Click(Form form, string button) { ((Button)form.Controls.Find(button, true)[0]).PerformClick(); }
+        static void Set(Form form, string control, object value)
+        {
+            Control c = form.Controls.Find(control, true)[0];
+            if (c is NumericUpDown n) n.Value = Convert.ToDecimal(value); else c.Text = (string)value;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ExceptionDaysAreTakenOverOnlyOnOk(bool ok)
+        {
+            AppInput_ClockEvent clock = new AppInput_ClockEvent();
+            BlakeDateList stored = (BlakeDateList)typeof(AppInput_ClockEvent).GetField("blakeDateList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(clock);
+            int before = stored.Count;
+            AsUser<BlackDateListForm>(() => clock.DlgButtonOpenBlackeDateListDialog(null, EventArgs.Empty), f =>
+            {
+                ((DateTimePicker)f.Controls.Find("dateTimePicker_Date", true)[0]).Value = new DateTime(2024, 8, 15);
+                Click(f, "button_Add");
+                Click(f, "button_Add");                 // the same day again: kept once
+                Click(f, ok ? "button_OK" : "button_Cancel");
+            });
+            Assert.Equal(ok ? before + 1 : before, stored.Count);
+            Assert.Equal(ok, Enumerable.Range(0, stored.Count).Any(i => stored.GetItem(i) == (8 << 8 | 15)));
+        }
+
+        [Theory]
+        [InlineData(48.14, DialogResult.OK)]
+        [InlineData(null, DialogResult.Cancel)]        // OK without a change counts as no change
+        public void LocationIsHandedBackOnlyWhenChanged(object latitude, DialogResult expected)
+        {
+            AppDefaultParameter parameter = new AppDefaultParameter();
+            double old = parameter.latitude.Wert;
+            LocationForm form = new LocationForm();
+            form.SetData(parameter);
+            DialogResult result = DialogResult.None;
+            AsUser<LocationForm>(() => result = form.ShowDialog(), f =>
+            {
+                if (latitude != null) Set(f, "numericUpDown_Latitude", latitude);
+                Click(f, "button_OK");
+            });
+            form.Dispose();
+            Assert.Equal(expected, result);
+            Assert.Equal(latitude == null ? old : (double)latitude, parameter.latitude.Wert, 6);
+        }
+
+        [Fact]
+        public void ControllerPasswordIsCheckedByTheController()
+        {
+            standIn.Start();
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliUnitCenter.daliUnitContainer.Add(unit);
+            unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            unit.Open();
+            Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
+
+            TypePasswordState? state = null;
+            PasswordStateResultEventHandler result = (u, ok, s, e) => state = ok ? s : TypePasswordState.Unknow;
+            Pump(() => false, 1);                      // the state queries of going online end first
+            Assert.True(unit.configurationBinary.SetPassword("", "secret", result), "set sent");
+            Assert.True(Pump(() => state != null, 5), "answered");
+            Assert.Equal(TypePasswordState.PasswordChanged, state);
+            foreach (var (entry, expected) in new[] { ("wrong", TypePasswordState.WrongPassword), ("secret", TypePasswordState.Password) })
+            {
+                state = null;
+                Pump(() => false, 1);                  // the user types: the adapter's buffer is free again
+                Assert.True(unit.configurationBinary.CheckPassword(entry, result), "check sent");
+                Assert.True(Pump(() => state != null, 5), "answered");
+                Assert.Equal(expected, state);
+            }
+        }
+    }
+}
