@@ -68,6 +68,7 @@ namespace DaliApplication.Forms
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.ERROR, LogbookTypes.Logging.DISPLAY, ex.Message);
             }
             Cursor.Current = actualCursor;
+            if (FileType == null) MessageBox.Show(string.Format(Resource.GetString("IDS_FileCouldNotBeOpened"), fileName));
             DialogResult = FileType != null ? DialogResult.OK : DialogResult.Cancel;
             Close();
         }
