@@ -33,7 +33,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
             CertificateInvalid,
         }
 
-        private const int conRestPort = 27020;
+        private int restPort = 27020;          // an address "host:port" names its own REST port
         private const int conTimeOut = 20000;
 
         private string userName = string.Empty;
@@ -62,7 +62,9 @@ namespace DaliCommunication.Adapter.Lan.Forms
         {
             userName = parUserName ?? string.Empty;
             password = parPassword ?? string.Empty;
-            ipAddress = parIpAddress ?? string.Empty;
+            string[] hostPort = (parIpAddress ?? string.Empty).Split(':');
+            ipAddress = hostPort[0];
+            if (hostPort.Length > 1) restPort = int.Parse(hostPort[1]);
             onlyRest = parOnlyRest;
             daliUnit = parDaliUnit;
         }
@@ -116,7 +118,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
             {
                 return TypeErrorCode.NoDevice;
             }
-            AuthHeader = CloudEmma.RestDeviceAdapter.Login("https://" + ipAddress + ":" + conRestPort, userName, password);
+            AuthHeader = CloudEmma.RestDeviceAdapter.Login("https://" + ipAddress + ":" + restPort, userName, password);
             if (string.IsNullOrEmpty(AuthHeader))
             {
                 return TypeErrorCode.WrongLogIn;
@@ -164,7 +166,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
             {
                 using (TcpClient client = new TcpClient())
                 {
-                    return client.ConnectAsync(ipAddress, conRestPort).Wait(3000) && client.Connected;
+                    return client.ConnectAsync(ipAddress, restPort).Wait(3000) && client.Connected;
                 }
             }
             catch (Exception)
@@ -181,7 +183,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
             X509Certificate remote = null;
             using (TcpClient client = new TcpClient())
             {
-                if (!client.ConnectAsync(ipAddress, conRestPort).Wait(3000))
+                if (!client.ConnectAsync(ipAddress, restPort).Wait(3000))
                 {
                     throw new IOException("no connection");
                 }
