@@ -111,6 +111,7 @@ namespace DaliControllerStandIn
                     string auth;
                     h.TryGetValue("Authorization", out auth);
                     Response r;
+                    Say("REST " + req[0] + " " + (req.Length > 1 ? req[1] : "/"));
                     try { lock (sync) r = Rest(req[0], req.Length > 1 ? req[1] : "/", body, tls, auth); }
                     catch (Exception ex) { r = new Response(500, "Internal Server Error", ex.Message); }
                     byte[] hb = Encoding.ASCII.GetBytes("HTTP/1.1 " + r.Status + " " + r.Reason + "\r\nContent-Type: " + r.Type
@@ -240,8 +241,30 @@ namespace DaliControllerStandIn
                 case "service/blinking/gear/stop":
                 case "service/blinking/gear/finish":
                     playing = !Bool(b, "noRestart") || playing; return Ok(Obj("controllerRunning", playing));
+                case "remote-access/master-user":                                          // the master user is taken at once
+                    if (method == "DELETE") stored.Remove(p);
+                    else if (method != "GET" && b != null) stored[p] = Obj("name", UserName, "eMail", b["eMail"], "state", "active");
+                    return Ok(Stored(p, Obj("state", "nothing")));
                 case "device-feature": return Ok(Obj("value", (uint)Features));
                 case "device-feature/key": return new Response(403, "Forbidden", "{\"error\":\"feature key refused\"}");
+            }
+            if (p == "groups" || (p.StartsWith("groups/") && p.EndsWith("/state")))
+            {
+                List<int[]> groups = LightGroups();
+                if (p == "groups")
+                {
+                    List<object> list = new List<object>();
+                    for (int i = 0; i < groups.Count; i++)
+                        list.Add(Obj("groupId", i, "title", "Port " + (char)('A' + groups[i][0]) + " group " + groups[i][1], "zone", "", "colorType", "none"));
+                    return Ok(Obj("lightGroupList", list));
+                }
+                int n = int.Parse(p.Split('/')[1]);
+                if (n < 0 || n >= groups.Count) return new Response(404, "Not Found", "");
+                DaliBus bus = Bus(groups[n][0]);
+                if (method != "GET" && b != null && b.ContainsKey("level"))                   // DAPC to the group, level in percent
+                    Query(bus, 16, (uint)(((0x80 | (groups[n][1] << 1)) << 8) | (int)Math.Round(Convert.ToDouble(b["level"]) * 254 / 100)));
+                int arc = Math.Max(0, Query(bus, 16, QueryFrame(16, groups[n][2], 0xA0, 0)));      // QUERY ACTUAL LEVEL of its first member
+                return Ok(Obj("active", arc > 0, "level", Math.Round(arc * 100.0 / 254, 1)));
             }
             if (p.StartsWith("service/dali-spy/events") || p.StartsWith("service/dali-spy/all"))
             {
@@ -264,7 +287,7 @@ namespace DaliControllerStandIn
                 List<object> list = new List<object>();
                 foreach (var kv in Files)
                     if (kv.Key.StartsWith(folder, StringComparison.OrdinalIgnoreCase))
-                        list.Add(Obj("fileName", kv.Key, "size", kv.Value.Length, "time", start.ToString("yyyy-MM-dd HH:mm:ss")));
+                        list.Add(Obj("fileName", kv.Key.Substring(folder.Length), "size", kv.Value.Length, "time", start.ToString("yyyy-MM-dd HH:mm:ss")));
                 return Ok(Obj("fileList", list));
             }
             // settings and everything else the forms keep on the device: stored as sent, read back
@@ -313,6 +336,25 @@ namespace DaliControllerStandIn
                 + bits.ToString("X2") + "00" + Ticks.ToString("X8") + t.Second.ToString("X2") + t.Minute.ToString("X2") + t.Hour.ToString("X2")
                 + t.Day.ToString("X2") + t.Month.ToString("X2") + (t.Year - 2000).ToString("X2") + ">");
             if (spyLog.Count > 10000) spyLog.RemoveRange(0, 1000);
+        }
+
+        /// <summary>The light groups: the DALI groups of the gear on the buses (QUERY GROUPS), as {port, group, first member}.</summary>
+        List<int[]> LightGroups()
+        {
+            List<int[]> r = new List<int[]>();
+            foreach (var kv in Buses)
+            {
+                int[] first = new int[16];
+                for (int g = 0; g < 16; g++) first[g] = -1;
+                for (int a = 0; a < 64; a++)
+                {
+                    if (!Present(kv.Value, 16, a)) continue;
+                    int mask = Math.Max(0, Query(kv.Value, 16, QueryFrame(16, a, 0xC0, 0))) | (Math.Max(0, Query(kv.Value, 16, QueryFrame(16, a, 0xC1, 0))) << 8);
+                    for (int g = 0; g < 16; g++) if ((mask & (1 << g)) != 0 && first[g] < 0) first[g] = a;
+                }
+                for (int g = 0; g < 16; g++) if (first[g] >= 0) r.Add(new[] { kv.Key, g, first[g] });
+            }
+            return r;
         }
 
         object Transaction(Dictionary<string, object> b)

@@ -116,7 +116,15 @@ namespace DaliControllerStandIn
             new Thread(f) { IsBackground = true, Name = "StandIn-" + name }.Start();
         }
 
-        void Say(string s) { if (Log != null) lock (Log) Log.WriteLine(s); }
+        void Say(string s)
+        {
+            if (Log != null) lock (Log) Log.WriteLine(s);
+            lock (sync)                                         // the unit's own log file, for the file download
+            {
+                byte[] old, line = Encoding.UTF8.GetBytes(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + s + "\n");
+                Files["Log/controller.log"] = Files.TryGetValue("Log/controller.log", out old) ? Concat(old, line) : line;
+            }
+        }
 
         static byte[] Latin1(string s)
         {

@@ -8,7 +8,7 @@
 //   --version M.m    firmware version (default 3.12)  --features HEX  feature word (default 0)
 //   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
 //                    g = control gear (DT6), c = colour control gear (DT8, Tc), iN = input device with
-//                    N instances; @n = short address n (else none)
+//                    N instances; @n = short address n (else none); +k = gear in DALI group k
 //   --rest-port N    REST for IoT units, HTTPS (self-made certificate) or HTTP on one port (default 27020)
 //   --https-port N   the same REST for calls that name no port (default 443; -1 = off)
 //   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
@@ -74,12 +74,13 @@ namespace DaliControllerStandIn
                 DaliBus bus = c.Bus(int.Parse(pd[0]));
                 foreach (string d in pd[1].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    string[] ka = d.Split('@');
+                    string[] kg = d.Split('+'), ka = kg[0].Split('@');
                     int address = ka.Length > 1 ? int.Parse(ka[1]) : BusDevice.Mask;
                     if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
                     else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
                     else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))));
                     else throw new ArgumentException("unknown device " + d);
+                    if (kg.Length > 1) ((ControlGear)bus.Devices[bus.Devices.Count - 1]).Groups = (ushort)(1 << int.Parse(kg[1]));
                 }
             }
         }
