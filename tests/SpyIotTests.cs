@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CloudEmma;
+using Common;
+using DaliCommunication;
+using DaliControllerStandIn;
+using Spy;
+using Xunit;
+
+namespace DaliProfessional.Tests
+{
+    /// <summary>
+    /// The Spy panel's recording (SpyFileManager) read back offline (DaliSpyReader) with and without
+    /// an address filter, and one IoT REST exchange (login as Adapter_LAN does, group state, feature key).
+    /// </summary>
+    public class SpyIotTests : IDisposable
+    {
+        readonly string home = Path.Combine(Path.GetTempPath(), "spyiot_" + Guid.NewGuid().ToString("N"));
+        readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
+        ControllerStandIn standIn;
+
+        public SpyIotTests()
+        {
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+        }
+
+        public void Dispose()
+        {
+            standIn?.Stop();
+            Environment.SetEnvironmentVariable("HOME", oldHome);
+            try { Directory.Delete(home, true); } catch { }
+        }
+
+        // One event as the controller's USB/LAN record carries it: type, b0, b1, b2, flag, nr, bitSize, delta, time.
+        static DaliEvent Event(TypeDaliEventType type, byte b0, byte b1, byte bits, uint time)
+        {
+            return new DaliEvent(new byte[] { (byte)type, b0, b1, 0, 1, 0, bits, 0, (byte)time, (byte)(time >> 8), 0, 0 }, 0);
+        }
+
+        static List<DaliItem> Read(DaliSpyReader reader, Func<DaliSpyReader.DlgAnalysingFinishedEventHandler, bool> analyse)
+        {
+            ManualResetEvent analysed = new ManualResetEvent(false), shown = new ManualResetEvent(false);
+            List<DaliItem> items = new List<DaliItem>();
+            Assert.True(analyse(ok => analysed.Set()));
+            Assert.True(analysed.WaitOne(10000));
+            if (reader.ItemSize == 0) return items;
+            Assert.True(reader.ReadPage(0, (item, progress, more) => { lock (items) items.Add(item); if (!more) shown.Set(); }));
+            Assert.True(shown.WaitOne(10000));
+            return items;
+        }
+
+        [Fact]
+        public void RecordedSpyFileReadsBackAndFiltersByAddress()
+        {
+            SpyFileManager file = new SpyFileManager();
+            file.MakeApplicationFilePath();
+            file.Open = true;
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 50));       // the first timed event sets the file's start time
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0x00, 0x80, 16, 100));      // DAPC address 0
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 200));      // broadcast DAPC off
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0x03, 0xA0, 16, 300));      // address 1: query actual level
+            file.SetDaliEvent(Event(TypeDaliEventType.Reply, 0xFE, 0x00, 8, 310));
+            file.Open = false;
+            string spy = Directory.GetFiles(LogUtil.GetLogFileFolder("Spy"), "*.spy").Single();
+
+            DaliItemGenerator[] generators = Enumerable.Range(0, 16).Select(i => new DaliItemGenerator()).ToArray();
+            DaliSpyReader reader = new DaliSpyReader(generators, new DaliSpyFilter());
+            List<DaliItem> all = Read(reader, done => reader.SetFilenameAndAnalyseFile(spy, done, null));
+            Assert.Equal(new[] { TypCmdAdress.Address, TypCmdAdress.Broadcast, TypCmdAdress.Address },
+                all.Where(i => i.type != TypDaliItemTyp.Error).Take(3).Select(i => i.cmdAdressTyp).ToArray());
+
+            DaliSpyFilter onlyAddress0 = new DaliSpyFilter { FilterAddressByte = true };
+            onlyAddress0.Address[0] = true;
+            List<DaliItem> filtered = Read(reader, done => reader.SetFilterAndAnalyseFile(onlyAddress0, done, null));
+            Assert.Single(filtered);
+            Assert.Equal(TypCmdAdress.Address, filtered[0].cmdAdressTyp);
+            Assert.Equal(0, (int)filtered[0].cmdAdressValue);
+        }
+
+        [Fact]
+        public void IotGroupStateIsSetOverRestAndTheFeatureKeyIsRefused()
+        {
+            standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = 0, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
+            DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0+3,g@1+3,g@2");
+            standIn.Start();
+            string ip = "127.0.0.1:" + standIn.RestPort;
+
+            Assert.Null(RestDeviceAdapter.Login("https://" + ip, "admin", "wrong"));
+            RestDeviceAdapter rest = new RestDeviceAdapter("admin", "admin", ip, RestDeviceAdapter.Login("https://" + ip, "admin", "admin"));
+            Assert.True(rest.CheckConnection());
+
+            RestDeviceResult groups = rest.DoCallRestGet("/api/bmsapi/groups", null);
+            Assert.Equal(RestDeviceResult.TypeResult.Ok, groups.result);
+            Assert.Equal(1, groups.bodyAsJsonItem.GetPropertyArray("lightGroupList").GetArrayCount());
+
+            JsonItem level = new JsonItem();
+            level.BuildAddProperty("level", 40);
+            Assert.Equal(RestDeviceResult.TypeResult.Ok, rest.DoCallRestPut("/api/bmsapi/groups/0/state", level, "gzip", null).result);
+            Assert.Equal(40.2, rest.DoCallRestGet("/api/bmsapi/groups/0/state", null).bodyAsJsonItem.GetPropertyDouble("level", -1));
+
+            JsonItem key = new JsonItem();
+            key.BuildAddProperty("featureKey", "0123456789ABCDEF");
+            RestDeviceResult refused = rest.DoCallRestPut("/api/bmsapi/device-feature/key", key, "gzip", null);
+            Assert.NotEqual(RestDeviceResult.TypeResult.Ok, refused.result);
+        }
+    }
+}
