@@ -155,7 +155,11 @@ namespace DaliControllerStandIn
             public Response(int status, string reason, string text) { Status = status; Reason = reason; Body = Encoding.UTF8.GetBytes(text ?? ""); }
         }
 
-        static Response Ok(object o) { return new Response(200, "OK", o is string ? (string)o : json.Serialize(o)); }
+        // JSON as the unit writes it: < > & ' plain (the serializer's \u escapes are not read back by the program's parser)
+        static Response Ok(object o)
+        {
+            return new Response(200, "OK", o is string ? (string)o : json.Serialize(o).Replace("\\u003c", "<").Replace("\\u003e", ">").Replace("\\u0026", "&").Replace("\\u0027", "'"));
+        }
         static Response FileResponse(string name, byte[] data)
         {
             return new Response(200, "OK", "") { Body = data, Type = "application/octet-stream", FileName = Path.GetFileName(name) };
@@ -200,7 +204,7 @@ namespace DaliControllerStandIn
                     info["wiredIpAddress"] = "127.0.0.1";
                     return Ok(info);
                 case "application-controller/state":
-                    return Ok(Obj("running", playing, "plugAndPlayMode", plugAndPlay, "changed", changed,
+                    return Ok(Obj("running", playing, "plugAndPlayMode", plugAndPlay, "changed", changed, "portA", supplyOn ? "on" : "off", "portB", supplyOn ? "on" : "off",
                         "dateSearch", Stored("search-date", ""), "timeSearch", Stored("search-time", "")));
                 case "application-controller/stop": playing = false; return Ok(Obj("running", playing));
                 case "application-controller/run": playing = true; return Ok(Obj("running", playing));
