@@ -1,6 +1,6 @@
 // Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
-//   disk, configuration, LAN code); every reply is one 100-byte write.
+//   disk, configuration, LAN code, firmware update); every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
@@ -190,6 +190,7 @@ namespace DaliControllerStandIn
                 case 254: replies.Add(Packet(254, p[1])); break;                              // ping
                 case 0: DaliEventPacket(p, replies); break;
                 case 2: ClockPacket(p, replies); break;
+                case 3: UpdatePacket(p, replies); break;
                 case 4: MemoryPacket(p, ref Disk, false, replies, 4); break;
                 case 5: SequencePacket(p, replies); break;
                 case 6: OptionPacket(p, replies); break;
@@ -197,6 +198,34 @@ namespace DaliControllerStandIn
                 case 10: LanCodePacket(p, replies); break;
                 default: Say("channel " + p[0] + " not played"); break;
             }
+        }
+
+        // Firmware channel: Info [0, size u32, major, minor] starts, each Data [1, index u32, 56 bytes] is
+        // kept and echoed, Checksum [2] is answered with the sum of the bytes that arrived, StartUpdate [6]
+        // takes the new version (the unit restarts: no answer).
+        public byte[] Firmware = new byte[0];
+        int firmwareSize;
+        byte firmwareMajor, firmwareMinor;
+
+        void UpdatePacket(byte[] p, List<byte[]> replies)
+        {
+            byte[] r = new byte[PackageSize - 1];
+            Array.Copy(p, 1, r, 0, r.Length);
+            switch (p[1])
+            {
+                case 0: firmwareSize = BitConverter.ToInt32(p, 2); firmwareMajor = p[6]; firmwareMinor = p[7]; Firmware = new byte[0]; break;
+                case 1:
+                    {
+                        byte[] data = new byte[Math.Max(0, Math.Min(56, firmwareSize - Firmware.Length))];
+                        Array.Copy(p, 6, data, 0, data.Length);
+                        Firmware = Concat(Firmware, data);
+                        break;
+                    }
+                case 2: { uint sum = 0; foreach (byte b in Firmware) sum += b; BitConverter.GetBytes(sum).CopyTo(r, 1); break; }
+                case 6: VersionMajor = firmwareMajor; VersionMinor = firmwareMinor; Say("firmware " + Firmware.Length + " bytes, version " + VersionMajor + "." + VersionMinor); return;
+                default: r = new byte[] { 3, 1 }; break;                                        // Error
+            }
+            replies.Add(Packet(3, r));
         }
 
         void OptionPacket(byte[] p, List<byte[]> replies)
