@@ -41,7 +41,7 @@ namespace DaliControllerStandIn
         readonly object sync = new object();
 
         TcpListener tcp, http;
-        UdpClient udp;
+        UdpClient udp, udpBroadcast;
         volatile bool running;
         readonly List<Socket> clients = new List<Socket>();
         readonly DateTime start = DateTime.Now;
@@ -85,7 +85,10 @@ namespace DaliControllerStandIn
                 udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, UdpPort));
                 UdpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
                 SetOption(8, new byte[] { (byte)UdpPort, (byte)(UdpPort >> 8) });
-                Thread(UdpLoop, "udp");
+                // the program's search goes to each interface's broadcast address (127.255.255.255 here)
+                udpBroadcast = new UdpClient(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
+                Thread(() => UdpLoop(udp), "udp");
+                Thread(() => UdpLoop(udpBroadcast), "udp broadcast");
             }
             if (HttpPort >= 0)
             {
@@ -106,7 +109,7 @@ namespace DaliControllerStandIn
             running = false;
             try { tcp?.Stop(); } catch { }
             try { http?.Stop(); } catch { }
-            try { udp?.Close(); } catch { }
+            try { udp?.Close(); udpBroadcast?.Close(); } catch { }
             foreach (TcpListener l in restListeners) try { l.Stop(); } catch { }
             lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
         }
@@ -495,14 +498,14 @@ namespace DaliControllerStandIn
                 + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
         }
 
-        void UdpLoop()
+        void UdpLoop(UdpClient receiver)
         {
             while (running)
             {
                 try
                 {
                     IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
-                    byte[] data = udp.Receive(ref from);
+                    byte[] data = receiver.Receive(ref from);
                     string text = Encoding.UTF8.GetString(data).TrimEnd('\0');
                     string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     if (words.Length >= 2 && string.Compare(words[1], "show", true) == 0)
