@@ -26,6 +26,7 @@ namespace DaliControllerStandIn
         public string Title = "StandIn";
         public int VersionMajor = 3, VersionMinor = 12;
         public ulong Features;
+        public int HardwareId = 7, ProductId = 2;           // told with the version: a 4-port unit with RTC, product "professional"
         public int PortCount = 4;
         public Dictionary<int, DaliBus> Buses = new Dictionary<int, DaliBus>();
         public TextWriter Log;
@@ -378,7 +379,7 @@ namespace DaliControllerStandIn
                 uint time = 0;
                 switch (type)
                 {
-                    case 50: b0 = (byte)VersionMinor; b1 = (byte)(VersionMinor >> 8); b2 = (byte)VersionMajor; bs = (byte)(VersionMajor >> 8); break;
+                    case 50: b0 = (byte)VersionMinor; b1 = (byte)(VersionMinor >> 8); b2 = (byte)VersionMajor; bs = (byte)(VersionMajor >> 8); time = (uint)(HardwareId | (ProductId << 16)); break;
                     case 52: b0 = (byte)Serial; b1 = (byte)(Serial >> 8); b2 = (byte)(Serial >> 16); bs = (byte)(Serial >> 24); time = (uint)(Serial >> 32); break;
                     case 55: b0 = (byte)Features; b1 = (byte)(Features >> 8); b2 = (byte)(Features >> 16); bs = (byte)(Features >> 24); time = (uint)(Features >> 32); break;
                     case 61:
