@@ -84,11 +84,15 @@ namespace Common.Controls.PropertyGridEx
         /// </summary>
         public override void Refresh()
         {
+            // Mono refills the grid's tool strip on a new SelectedObject and on Refresh; the owner's buttons are kept.
+            ToolStripItem[] own = new ToolStripItem[ToolStrip != null ? ToolStrip.Items.Count : 0];
+            if (own.Length > 0) ToolStrip.Items.CopyTo(own, 0);
             if (showCustomProperties)
             {
                 SelectedObject = new CustomPropertyObject(item);
             }
             base.Refresh();
+            if (own.Length > 0) { ToolStrip.Items.Clear(); ToolStrip.Items.AddRange(own); }
         }
 
         /// <summary>
