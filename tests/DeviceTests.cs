@@ -85,6 +85,27 @@ namespace DaliProfessional.Tests
         }
     
 
+        // An input device's instance event (its frame sent by the device, not by the program) reaches the program
+        // through the spy and is decoded by the instance's event scheme into the right instance and event info.
+        [Theory]
+        [InlineData(0, TypCmdAdress.EecSignalScheme_0, 3)]      // scheme 0: instance type (occupancy, 3) and number
+        [InlineData(2, TypCmdAdress.EecSignalScheme_2, 5)]      // scheme 2: short address and instance number
+        public void InstanceEventIsDecodedToItsInstance(byte scheme, TypCmdAdress typ, int value)
+        {
+            Start("0:i4@5");
+            ((DaliControllerStandIn.InputDevice)standIn.Bus(0).Devices[0]).Instances[1].EventScheme = scheme;
+            List<DaliItem> items = new List<DaliItem>();
+            ((DaliPort)unit.daliPortContainer.GetElement(0)).OnReceiveDaliItem += (item, iec) => { if (item.type == TypDaliItemTyp.ThreeByte) items.Add(item); };
+            Assert.True(unit.daliUnitProperties.SpyOn());
+            Assert.True(Pump(() => unit.daliUnitProperties.SpyEnabled, 10), "spy on");
+            Assert.True(standIn.InstanceEvent(0, 5, 1, 0x155));
+            Assert.True(Pump(() => items.Count > 0, 10), "event arrives");
+            Assert.Equal(typ, items[0].cmdAdressTyp);
+            Assert.Equal(value, items[0].cmdAdressValue);
+            Assert.Equal(1, items[0].cmdInstanceAdressValue);
+            Assert.Equal(0x155, ((items[0].lowByte & 3) << 8) | items[0].thirdByte);
+        }
+
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
 
         // Rules the gear search rests on: double short addresses are split, a random address that two gear share

@@ -483,6 +483,32 @@ namespace DaliControllerStandIn
             replies.Add(Packet(0, Event(type, b0, b1, b2, (byte)((port << 4) | 1), 0, bits, Ticks)));
         }
 
+        /// <summary>An input change on the bus: a 103 instance sends its event frame in its event scheme
+        /// (forwarded to the program unless the spy is off); a v0 coupler latches it for polling.</summary>
+        public bool InstanceEvent(int port, int address, int instance, int info)
+        {
+            byte[] packet;
+            lock (sync)
+            {
+                BusDevice dev = Bus(port).Devices.Find(d => d.Address == address && (d is InputDevice || d is V0Coupler));
+                V0Coupler coupler = dev as V0Coupler;
+                if (coupler != null && instance < coupler.Channels.Count) { coupler.Input(instance, (byte)info); return true; }
+                InputDevice device = dev as InputDevice;
+                if (device == null || instance >= device.Instances.Count || !device.Instances[instance].Enabled) return false;
+                DeviceInstance inst = device.Instances[instance];
+                int scheme = inst.EventScheme, group = 0;
+                while (group < 32 && (device.DeviceGroups & (1u << group)) == 0) group++;
+                if ((scheme == 1 || scheme == 2) && address == BusDevice.Mask || scheme == 3 && group == 32 || scheme == 4 && inst.PrimaryGroup > 31 || scheme > 4) scheme = 0;
+                int[] high = { 0x80 | (inst.Type << 1), address << 1, address << 1, 0x80 | (group << 1), 0xC0 | (inst.PrimaryGroup << 1) };
+                int mid = (scheme == 0 || scheme == 2 ? 0x80 | (instance << 2) : inst.Type << 2) | ((info >> 8) & 3);
+                Say("event port " + port + " address " + address + " instance " + instance + " info " + info + " scheme " + scheme);
+                if (spy == 72) return false;
+                packet = Packet(0, Event(7, (byte)high[scheme], (byte)mid, (byte)info, (byte)(port << 4), 0, 24, Ticks));
+            }
+            lock (clients) foreach (Socket s in clients) try { s.Send(packet); } catch { }
+            return true;
+        }
+
         #endregion
 
         #region DALI sequences

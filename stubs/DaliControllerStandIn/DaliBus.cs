@@ -493,3 +493,121 @@ namespace DaliControllerStandIn
         }
     }
 }
+
+namespace DaliControllerStandIn
+{
+    /// <summary>One channel of an older (v0) input coupler.</summary>
+    public class CouplerChannel
+    {
+        public ushort Value, ConfigurationId;
+        public byte Display, PlugType = 1, Resolution = 8;
+        public bool Active = true, Signal = true, InLoop = true;
+    }
+
+    /// <summary>Older (v0) input coupler: 24-bit frames addr/0xC0/command, addr/0xC0+n/channel and
+    /// special commands first/0xFF/data (first byte as in the 102 numbering). Its input changes are
+    /// latched as an event word (high: channel, low: value) that the controller polls.</summary>
+    public class V0Coupler : BusDevice
+    {
+        public List<CouplerChannel> Channels = new List<CouplerChannel>();
+        public bool SignalEnabled = true, Quiescent, Error;
+        public ushort Event, ConfigurationFeature = 0x0001;
+        public int Identify;
+
+        public V0Coupler(int address, int channels) : base(address, false, 0)
+        {
+            for (int k = 0; k < channels; k++) Channels.Add(new CouplerChannel());
+        }
+
+        /// <summary>An input change on a channel: the value is kept and latched as the event.</summary>
+        public void Input(int channel, byte value)
+        {
+            Channels[channel].Value = (ushort)(value << 8);
+            if (SignalEnabled && !Quiescent && Channels[channel].Signal) Event = (ushort)((channel << 8) | value);
+        }
+
+        static int Decode(byte d) { return d == 0xFF ? Mask : ((d & 0x81) == 1 ? d >> 1 : -1); }
+
+        public override int Frame16(byte a, byte b, bool twice) { return -1; }
+
+        public override int Frame24(byte a, byte i, byte o, bool twice)
+        {
+            if (i == 0xFF && (a & 0x81) == 0x81 && a >= 0xA1 && a <= 0xC7)
+            {
+                switch (a)
+                {
+                    case 0xA3: Dtr0 = o; return -1;
+                    case 0xC3: Dtr1 = o; return -1;
+                    case 0xC5: Dtr2 = o; return -1;
+                    case 0xC7: return WriteMemory(o, true);
+                }
+                return Search(a, o, twice, d => d == 0 || (d == 0xFF && Address == Mask) || ((d & 0x81) == 1 && (d >> 1) == Address),
+                    Decode, n => n == Mask ? 0xFF : (n << 1) | 1);
+            }
+            if (!(a == 0xFF || ((a & 0x81) == 0x01 && (a >> 1) == Address))) return -1;
+            if (i == 0xC0) return Command(o, twice);
+            if (i < 0xC1 || i > 0xD1 || o >= Channels.Count) return -1;
+            CouplerChannel ch = Channels[o];
+            switch (i)
+            {
+                case 0xC1: return ch.Value >> 8;
+                case 0xC2: return ch.Value & 0xFF;
+                case 0xC3: ch.Display = Dtr0; return -1;
+                case 0xC4: return ch.Display;
+                case 0xC5: if (twice) ch.ConfigurationId = (ushort)((Dtr1 << 8) | Dtr0); return -1;
+                case 0xC6: Dtr0 = (byte)ch.ConfigurationId; return ch.ConfigurationId >> 8;
+                case 0xC7: return ch.PlugType;
+                case 0xC8: return ch.Resolution;
+                case 0xC9: Dtr0 = (byte)ConfigurationFeature; return ConfigurationFeature >> 8;
+                case 0xCA: return (ch.Active ? 1 : 0) | (ch.Signal ? 2 : 0) | (ch.InLoop ? 4 : 0);
+                case 0xCB: return ch.Active ? 0xFF : -1;
+                case 0xCC: return ch.Signal ? 0xFF : -1;
+                case 0xCD: return ch.InLoop ? 0xFF : -1;
+                case 0xCE: ch.Active = true; return -1;
+                case 0xCF: ch.Active = false; return -1;
+                case 0xD0: ch.Signal = true; return -1;
+                case 0xD1: ch.Signal = false; return -1;
+            }
+            return -1;
+        }
+
+        int Command(byte c, bool twice)
+        {
+            switch (c)
+            {
+                case 12: case 13: Identify++; return -1;
+                case 32: case 33:
+                    if (twice) { SignalEnabled = true; Quiescent = false; Event = 0; if (c == 33) Address = Mask; ResetState = true; }
+                    return -1;
+                case 39: case 40: if (twice) SignalEnabled = c == 39; return -1;
+                case 41: case 42: if (twice) Quiescent = c == 41; return -1;
+                case 128: if (twice) { int n = Decode(Dtr0); if (n >= 0) Address = n; } return -1;
+                case 129: if (twice) WriteEnabled = true; return -1;
+                case 144: return (Error ? 1 : 0) | (SignalEnabled ? 4 : 0) | (Quiescent ? 8 : 0) | 0x20 | (Address == Mask ? 0x40 : 0);
+                case 145: return 0xFF;
+                case 146: return Error ? 0xFF : -1;
+                case 147: return SignalEnabled ? 0xFF : -1;
+                case 148: return Quiescent ? 0xFF : -1;
+                case 149: return 0xFF;
+                case 150: return Address == Mask ? 0xFF : -1;
+                case 151: return 1;
+                case 152: return Dtr0;
+                case 153: return Channels.Count > 0 ? Channels[0].PlugType : 0;
+                case 154: return Channels.Count;
+                case 155: return Channels.Count > 0 ? Channels[0].Resolution : 0;
+                case 156: return Dtr1;
+                case 157: return Dtr2;
+                case 158: return ConfigurationFeature >> 8;
+                case 159: return ConfigurationFeature & 0xFF;
+                case 160: return Event >> 8;
+                case 161: { int low = Event & 0xFF; Event = 0; return low; }
+                case 162: return Event & 0xFF;
+                case 194: return (int)(RandomAddress >> 16) & 0xFF;
+                case 195: return (int)(RandomAddress >> 8) & 0xFF;
+                case 196: return (int)RandomAddress & 0xFF;
+                case 197: return ReadMemory();
+            }
+            return -1;
+        }
+    }
+}

@@ -9,7 +9,10 @@
 //   --version M.m    firmware version (default 3.12)  --features HEX  feature word (default 0)
 //   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
 //                    g = control gear (DT6), c = colour control gear (DT8, Tc), iN = input device with
-//                    N instances; @n = short address n (else none); +k = gear in DALI group k
+//                    N instances, vN = older (v0) input coupler with N channels; @n = short address n
+//                    (else none); +k = gear in DALI group k
+// While it runs, a line "event PORT ADDRESS INSTANCE INFO" on stdin is an input change: the input
+// device's instance sends its event (e.g. info 1 button pressed), a v0 coupler latches channel/value.
 //   --rest-port N    REST for IoT units, HTTPS (self-made certificate) or HTTP on one port (default 27020)
 //   --https-port N   the same REST for calls that name no port (default 443; -1 = off)
 //   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
@@ -63,6 +66,12 @@ namespace DaliControllerStandIn
                 return 1;
             }
             Console.WriteLine("Stand-in controller running; Ctrl+C ends it.");
+            for (string line; (line = Console.ReadLine()) != null;)
+            {
+                string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (w.Length == 5 && w[0] == "event")
+                    Console.WriteLine(c.InstanceEvent(int.Parse(w[1]), int.Parse(w[2]), int.Parse(w[3]), int.Parse(w[4])) ? "sent" : "not sent");
+            }
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             return 0;
         }
@@ -81,6 +90,7 @@ namespace DaliControllerStandIn
                     if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
                     else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
                     else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))));
+                    else if (ka[0].StartsWith("v")) bus.Devices.Add(new V0Coupler(address, int.Parse(ka[0].Substring(1))));
                     else throw new ArgumentException("unknown device " + d);
                     if (kg.Length > 1) ((ControlGear)bus.Devices[bus.Devices.Count - 1]).Groups = (ushort)(1 << int.Parse(kg[1]));
                 }
