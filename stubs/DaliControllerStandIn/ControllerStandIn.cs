@@ -33,6 +33,8 @@ namespace DaliControllerStandIn
         // state that the program sets and reads back
         readonly Dictionary<int, byte[]> options = new Dictionary<int, byte[]>();
         public byte[] Configuration = new byte[0];
+        public Dictionary<int, int> Persistent = new Dictionary<int, int>();
+        public uint ConfigurationMemory = 0x20000;   // the size query of the configuration channel answers the memory, not the stored length
         public byte[] Disk = new byte[0x10000];
         TimeSpan clockOffset = TimeSpan.Zero;
         byte spy;                                               // TypeDaliEventType: 71 SpyOn, 72 SpyOff, 73 SpyOnlySignal
@@ -227,7 +229,7 @@ namespace DaliControllerStandIn
             byte cmd = p[1];
             if (cmd == 4)
             {
-                byte[] size = BitConverter.GetBytes((uint)store.Length);
+                byte[] size = BitConverter.GetBytes(grow ? ConfigurationMemory : (uint)store.Length);
                 replies.Add(Packet(channel, 3, size[0], size[1], size[2], size[3]));
                 return;
             }
@@ -280,6 +282,7 @@ namespace DaliControllerStandIn
                 case 20: case 21: case 22: replies.Add(Packet(8, (byte)(cmd == 20 ? 19 : cmd), (byte)(playing ? 1 : 0))); return; // play state
                 case 24: replies.Add(Packet(8, 23, 1)); return;                                    // connection
                 case 0x19: return;                                                                 // default light on: no reply
+                case 7: Persistent[BitConverter.ToUInt16(p, 2)] = BitConverter.ToUInt16(p, 4); replies.Add(Packet(8, 7)); return; // persistent variable
             }
             replies.Add(Packet(8, 2, cmd));
         }
