@@ -277,7 +277,7 @@ namespace DaliControllerStandIn
                 case 0x0f:
                     if (configPassword.Length > 0 && Text(p, 2) != configPassword) { replies.Add(Packet(8, 0x0c, 2)); return; }
                     configPassword = Text(p, 18);
-                    replies.Add(Packet(8, 0x0c, configPassword.Length == 0 ? (byte)0 : (byte)1));
+                    replies.Add(Packet(8, 0x0c, 3));                                               // changed (or removed)
                     return;
                 case 20: case 21: case 22: replies.Add(Packet(8, (byte)(cmd == 20 ? 19 : cmd), (byte)(playing ? 1 : 0))); return; // play state
                 case 24: replies.Add(Packet(8, 23, 1)); return;                                    // connection
