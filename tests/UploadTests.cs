@@ -84,6 +84,16 @@ namespace DaliProfessional.Tests
             Assert.True(read.Read(adapter, null, 0, (ok, e, ec, tag) => readOk = ok));
             Assert.True(Pump(() => readOk != null, 30), "read back ends");
             Assert.Equal(binary, read.data);
+
+            // Load configuration from controller: a unit connected anew finds the project stored on the disk
+            DaliUnit_BaseExtended again = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            again.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            again.Open();
+            try
+            {
+                Assert.True(Pump(() => again.diskManager.SearchDisk(2, 0, 0)?.version.Valid == true, 10), "project on the controller's disk");
+            }
+            finally { again.Close(); again.Destroy(); }
         }
     }
 }
