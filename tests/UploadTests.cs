@@ -43,12 +43,9 @@ namespace DaliProfessional.Tests
         public void GeneratedProjectIsCompiledSentAndReadBack()
         {
             Environment.SetEnvironmentVariable("HOME", home);
+            Assert.NotNull(AppApplicationCenter.applicationContainer);   // made at the program's start; it listens for units coming online
             DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g@1,i2@1");
             standIn.Start();
-            // a new project first, as at the program's start, then the controller is connected
-            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
-            c.HandlingNew(false, false, true);
-            AppApplication app = c.GetActualApplication();
             unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
             DaliUnitCenter.daliUnitContainer.Add(unit);
             Adapter_LAN adapter = new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort };
@@ -56,7 +53,9 @@ namespace DaliProfessional.Tests
             unit.Open();
             Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
 
-            app.ConnectDaliUnit(unit);
+            // a controller that comes online without a project gets a new one (AppApplicationContainer)
+            Assert.True(Pump(() => unit.UserGetElementByXmlName("AppApplication") != null, 5), "project made for the unit");
+            AppApplication app = (AppApplication)unit.UserGetElementByXmlName("AppApplication");
             ViewBoxes.ViewBoxRegion zone = new ViewBoxes.ViewBoxRegion();
             app.viewBoxRegionContainer.AutoTitel(zone, "Zone", Element.TitleSeperator.Blank, 1, false);
             app.viewBoxRegionContainer.Add(zone);
