@@ -142,7 +142,7 @@ namespace DaliApplication.Forms
     application = applicationContainer.ReadCloudDataFile(tempPath, inputFile, false, false, true);
 
     if ((application != null) && (application.daliUnit != null))
-     application.openFromSelralorFileName = inputFile;
+     application.openFromOsrsdFileName = inputFile;
     else
      MessageBox.Show("Import not possible.");
 
