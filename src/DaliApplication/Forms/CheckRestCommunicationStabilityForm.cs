@@ -57,8 +57,8 @@ namespace DaliApplication.Forms
                 label_Result.Text = Resource.GetString("IDS_Error");
                 return;
             }
+            label_Result.Text = Resource.GetString("IDS_Result") + ": " + count.ToString();    // before the next send: a query still on its way is no loss
             lock (count) count.Send(DateTime.Now);
-            label_Result.Text = Resource.GetString("IDS_Result") + ": " + count.ToString();
             RestDeviceResult result = restDeviceAdapter.DoCallRestGet("/api/bmsapi/application-controller/info", DlgInfoResult);
             if (result.result != RestDeviceResult.TypeResult.Wait) DlgInfoResult(result);
         }
