@@ -5,7 +5,7 @@
 // (401). Over TLS every /api/ call but .../info needs the authHeader handed out at login.
 // Everything is answered from the simulated buses (DaliBus.cs) and from what was stored before:
 // dali-transaction, spy, device search (a real random-address search on the bus, result as the
-// DaliDeviceSearch.xml the program imports), plug&play, blinking, upload and file download,
+// DaliDeviceSearch.xml the program imports), plug&play, blinking, upload, state file (the files last uploaded), file download,
 // KNX state, info/state/run/stop/restart, settings and logs (PUT/POST/PATCH store, GET reads
 // back). The feature-key endpoint always refuses: a licence check stays in force.
 using System;
@@ -228,6 +228,11 @@ namespace DaliControllerStandIn
                         if (!Files.TryGetValue("ActiveProject/Upload.zip", out data)) return new Response(409, "Conflict", "{\"error\":\"no file\"}");
                         Configuration = data; uploadCount = data.Length; uploadState = "finish"; changed = false;
                         return Ok(Obj("result", true));
+                    }
+                case "service/state/state-file":    // the unit's project state: the files last uploaded
+                    {
+                        byte[] data;
+                        return Files.TryGetValue("ActiveProject/Upload.zip", out data) ? FileResponse("state.osrsd", data) : new Response(404, "Not Found", "");
                     }
                 case "service/upload":
                     return Ok(Obj("state", uploadState, "index", uploadCount, "count", uploadCount, "errorId", 0, "errorFileExist", false));
