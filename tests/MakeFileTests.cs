@@ -17,6 +17,7 @@ namespace DaliProfessional.Tests
         readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, VersionMajor = 3, VersionMinor = 86 };
         readonly string home = Path.Combine(Path.GetTempPath(), "makefiletests_" + Guid.NewGuid().ToString("N"));
         readonly AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+        readonly int units = DaliUnitCenter.daliUnitContainer.Count;
         DaliUnit_BaseExtended unit;
 
         public void Dispose()
@@ -25,7 +26,9 @@ namespace DaliProfessional.Tests
             if (app != null) app.changed.ValidWert = false;
             string name = null;
             c.HandlingClose(ref name);
-            if (unit != null) { unit.Close(); unit.Destroy(); }
+            // the unit and the one the read project reconnected
+            for (int i = DaliUnitCenter.daliUnitContainer.Count - 1; i >= units; i--)
+                if (DaliUnitCenter.daliUnitContainer.GetElement(i) is DaliUnit_BaseExtended u) { u.Close(); u.Destroy(); }
             standIn.Stop();
             if (Directory.Exists(home)) Directory.Delete(home, true);
         }
@@ -42,7 +45,7 @@ namespace DaliProfessional.Tests
         {
             DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g@1,i2@1");
             standIn.Start();
-            c.HandlingNew(false, false, true);
+            c.HandlingNew(false, false, false);
             AppApplication app = c.GetActualApplication();
             AppCreateHelper helper = new AppCreateHelper(app);
             helper.AddItemByXmlName("AppOutput_BLGear", "", 0, 100);
@@ -61,6 +64,7 @@ namespace DaliProfessional.Tests
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!unit.IsOnline() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             app.ConnectDaliUnit(unit);
+            Assert.Same(unit, app.daliUnit);
 
             // as MakeToCloudFileForm: Load checks, Start makes the project files and zips them into the chosen file
             string data = Path.Combine(home, "Data"), file = Path.Combine(home, "out.osrud"), text = "";
