@@ -1,6 +1,6 @@
 // Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
-//   disk, configuration, LAN code, lamp localisation); every reply is one 100-byte write.
+//   disk, configuration, LAN code, lamp localisation, firmware update); every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
@@ -27,6 +27,7 @@ namespace DaliControllerStandIn
         public string Title = "StandIn";
         public int VersionMajor = 3, VersionMinor = 12;
         public ulong Features;
+        public int HardwareId = 7, ProductId = 2;           // told with the version: a 4-port unit with RTC, product "professional"
         public int PortCount = 4;
         public Dictionary<int, DaliBus> Buses = new Dictionary<int, DaliBus>();
         public TextWriter Log;
@@ -120,7 +121,15 @@ namespace DaliControllerStandIn
             new Thread(f) { IsBackground = true, Name = "StandIn-" + name }.Start();
         }
 
-        void Say(string s) { if (Log != null) lock (Log) Log.WriteLine(s); }
+        void Say(string s)
+        {
+            if (Log != null) lock (Log) Log.WriteLine(s);
+            lock (sync)                                         // the unit's own log file, for the file download
+            {
+                byte[] old, line = Encoding.UTF8.GetBytes(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + s + "\n");
+                Files["Log/controller.log"] = Files.TryGetValue("Log/controller.log", out old) ? Concat(old, line) : line;
+            }
+        }
 
         static byte[] Latin1(string s)
         {
@@ -186,6 +195,7 @@ namespace DaliControllerStandIn
                 case 254: replies.Add(Packet(254, p[1])); break;                              // ping
                 case 0: DaliEventPacket(p, replies); break;
                 case 2: ClockPacket(p, replies); break;
+                case 3: UpdatePacket(p, replies); break;
                 case 4: MemoryPacket(p, ref Disk, false, replies, 4); break;
                 case 5: SequencePacket(p, replies); break;
                 case 6: OptionPacket(p, replies); break;
@@ -194,6 +204,34 @@ namespace DaliControllerStandIn
                 case 25: LocalizationPacket(p, replies); break;
                 default: Say("channel " + p[0] + " not played"); break;
             }
+        }
+
+        // Firmware channel: Info [0, size u32, major, minor] starts, each Data [1, index u32, 56 bytes] is
+        // kept and echoed, Checksum [2] is answered with the sum of the bytes that arrived, StartUpdate [6]
+        // takes the new version (the unit restarts: no answer).
+        public byte[] Firmware = new byte[0];
+        int firmwareSize;
+        byte firmwareMajor, firmwareMinor;
+
+        void UpdatePacket(byte[] p, List<byte[]> replies)
+        {
+            byte[] r = new byte[PackageSize - 1];
+            Array.Copy(p, 1, r, 0, r.Length);
+            switch (p[1])
+            {
+                case 0: firmwareSize = BitConverter.ToInt32(p, 2); firmwareMajor = p[6]; firmwareMinor = p[7]; Firmware = new byte[0]; break;
+                case 1:
+                    {
+                        byte[] data = new byte[Math.Max(0, Math.Min(56, firmwareSize - Firmware.Length))];
+                        Array.Copy(p, 6, data, 0, data.Length);
+                        Firmware = Concat(Firmware, data);
+                        break;
+                    }
+                case 2: { uint sum = 0; foreach (byte b in Firmware) sum += b; BitConverter.GetBytes(sum).CopyTo(r, 1); break; }
+                case 6: VersionMajor = firmwareMajor; VersionMinor = firmwareMinor; Say("firmware " + Firmware.Length + " bytes, version " + VersionMajor + "." + VersionMinor); return;
+                default: r = new byte[] { 3, 1 }; break;                                        // Error
+            }
+            replies.Add(Packet(3, r));
         }
 
         void OptionPacket(byte[] p, List<byte[]> replies)
@@ -388,7 +426,7 @@ namespace DaliControllerStandIn
                 uint time = 0;
                 switch (type)
                 {
-                    case 50: b0 = (byte)VersionMinor; b1 = (byte)(VersionMinor >> 8); b2 = (byte)VersionMajor; bs = (byte)(VersionMajor >> 8); break;
+                    case 50: b0 = (byte)VersionMinor; b1 = (byte)(VersionMinor >> 8); b2 = (byte)VersionMajor; bs = (byte)(VersionMajor >> 8); time = (uint)(HardwareId | (ProductId << 16)); break;
                     case 52: b0 = (byte)Serial; b1 = (byte)(Serial >> 8); b2 = (byte)(Serial >> 16); bs = (byte)(Serial >> 24); time = (uint)(Serial >> 32); break;
                     case 55: b0 = (byte)Features; b1 = (byte)(Features >> 8); b2 = (byte)(Features >> 16); bs = (byte)(Features >> 24); time = (uint)(Features >> 32); break;
                     case 61:
