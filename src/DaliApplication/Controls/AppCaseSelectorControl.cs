@@ -8,7 +8,8 @@ namespace DaliApplication.Controls
     /// <summary>
     /// Row of buttons, one per case (dividing wall) of a zone; the pressed one is the case the
     /// views show and edit. A zone without cases shows no button and selects no case. With
-    /// EnableInputDrop an input dragged onto a button switches that case.
+    /// EnableInputDrop an input dragged onto a button switches that case. The first button of a
+    /// zone opens the zone separator wizard, which makes the zone's cases.
     /// </summary>
     public class AppCaseSelectorControl : UserControl
     {
@@ -41,6 +42,11 @@ namespace DaliApplication.Controls
             bool selectedFound = false;
             if (viewBoxRegion != null)
             {
+                Button wizard = new Button();
+                wizard.AutoSize = true;
+                wizard.Text = Resource.GetString("IDS_L_ZoneSeparatorWizard");
+                wizard.Click += (s, e) => OpenWizard();
+                panel.Controls.Add(wizard);
                 for (int i = 0; i < viewBoxRegion.Count; i++)
                 {
                     AppAction_Case actionCase = viewBoxRegion.GetElement(i) as AppAction_Case;
@@ -74,6 +80,18 @@ namespace DaliApplication.Controls
                     button.BackColor = button.Checked ? Color.White : SystemColors.Control;
                 }
             }
+        }
+
+        private void OpenWizard()
+        {
+            ViewBoxRegion region = viewBoxRegion;
+            using (Forms.WizardZoneSeparatorStep1Form form = new Forms.WizardZoneSeparatorStep1Form())
+            {
+                form.SetData(region.ViewBoxRegionContainer?.UserGetElementByXmlName("AppApplication") as AppApplication, region);
+                form.ShowDialog(this);
+            }
+            SetViewBoxRegion(region);
+            OnCaseSelectionChange?.Invoke(selectCase);
         }
 
         private void SelectAndNotify(AppAction_Case parCase)
