@@ -201,9 +201,46 @@ namespace DaliControllerStandIn
                 case 6: OptionPacket(p, replies); break;
                 case 8: ConfigurationPacket(p, replies); break;
                 case 10: LanCodePacket(p, replies); break;
+                case 24: DebugPacket(p, replies); break;
                 case 25: LocalizationPacket(p, replies); break;
                 default: Say("channel " + p[0] + " not played"); break;
             }
+        }
+
+        // Debug channel of an IoT unit, [cmd, seq, slot]: server state (1) lists the program's open adapter
+        // connections (online, id = slot), client state (3) the virtual wiring links the program wrote (the
+        // stand-in keeps no link to them: offline, error 0), connection close (5) drops the adapter
+        // connection with that id. Reply: [cmd+1, seq, count, slot, ..., IPv4, name length, name].
+        void DebugPacket(byte[] p, List<byte[]> replies)
+        {
+            if (p[1] == 5)
+            {
+                lock (clients) if (p[3] < clients.Count) clients[p[3]].Close();
+                return;
+            }
+            if (p[1] != 1 && p[1] != 3) { Say("debug command " + p[1] + " not played"); return; }
+            byte[] r = new byte[PackageSize - 1];
+            r[0] = (byte)(p[1] + 1); r[1] = p[2]; r[3] = p[3];
+            string ip = null, name = "";
+            if (p[1] == 1)
+                lock (clients)
+                {
+                    r[2] = (byte)clients.Count;
+                    if (p[3] < clients.Count) { r[4] = p[3]; r[5] = 3; ip = ((IPEndPoint)clients[p[3]].RemoteEndPoint).Address.ToString(); }
+                }
+            else
+            {
+                r[2] = (byte)vwConnections.Count;
+                Dictionary<string, object> c = p[3] < vwConnections.Count ? vwConnections[p[3]] as Dictionary<string, object> : null;
+                object o;
+                if (c != null) { r[4] = 1; ip = c.TryGetValue("ipAddress", out o) ? o as string : null; name = c.TryGetValue("title", out o) ? o as string ?? "" : ""; }
+            }
+            IPAddress a;
+            if (ip != null && IPAddress.TryParse(ip, out a)) a.GetAddressBytes().CopyTo(r, 7);
+            byte[] n = Encoding.UTF8.GetBytes(name);
+            r[11] = (byte)Math.Min(n.Length, 63);
+            Array.Copy(n, 0, r, 12, r[11]);
+            replies.Add(Packet(24, r));
         }
 
         // Firmware channel: Info [0, size u32, major, minor] starts, each Data [1, index u32, 56 bytes] is
