@@ -249,6 +249,31 @@ namespace DaliControllerStandIn
                     if (method == "DELETE") stored.Remove(p);
                     else if (method != "GET" && b != null) stored[p] = Obj("name", UserName, "eMail", b["eMail"], "state", "active");
                     return Ok(Stored(p, Obj("state", "nothing")));
+                case "/api/v1/management/system-settings": return Ok(SystemSettings(method, b));
+                case "/api/v1/management/supported-timezones":
+                    { List<object> zones = new List<object>(); foreach (TimeZoneInfo z in TimeZoneInfo.GetSystemTimeZones()) zones.Add(z.Id); if (!zones.Contains(TimeZoneInfo.Local.Id)) zones.Add(TimeZoneInfo.Local.Id); return Ok(zones); }
+                case "/api/v1/management/supported-locations":                             // the one location the unit was given
+                    {
+                        Dictionary<string, object> g = (Dictionary<string, object>)SystemSettings("GET", null)["generalSettings"];
+                        List<object> list = new List<object>();
+                        if (g.ContainsKey("location")) list.Add(Obj("city", g["location"], "latitude", g.ContainsKey("latitude") ? g["latitude"] : null, "longitude", g.ContainsKey("longitude") ? g["longitude"] : null, "timeOffset", g.ContainsKey("timeOffset") ? g["timeOffset"] : null));
+                        return Ok(list);
+                    }
+                case "dali-devices/error":                                                  // the devices of the last search that no longer answer
+                    {
+                        List<object> list = new List<object>();
+                        foreach (int bits in new[] { 16, 24 })
+                            foreach (Dictionary<string, object> d in (List<object>)Replace(bits)["deviceMissingList"])
+                            {
+                                Dictionary<string, object> e = new Dictionary<string, object>(d);
+                                e["class"] = bits == 16 ? "gear" : "coupler-dali2"; e["error"] = true; e["errors"] = new[] { "errorMissing" };
+                                list.Add(e);
+                            }
+                        return Ok(Obj("deviceList", list));
+                    }
+                case "service/device-replace/gear": return Ok(Replace(16));
+                case "service/device-replace/coupler-dali2": return Ok(Replace(24));
+                case "/api/v1/about-system": return Ok(Obj("swVersion", VersionMajor + "." + VersionMinor));
                 case "device-feature": return Ok(Obj("value", (uint)Features));
                 case "device-feature/key": return new Response(403, "Forbidden", "{\"error\":\"feature key refused\"}");
             }
@@ -301,6 +326,66 @@ namespace DaliControllerStandIn
             if (b != null && old is Dictionary<string, object>) foreach (var kv in b) ((Dictionary<string, object>)old)[kv.Key] = kv.Value;
             else if (body.Length > 0) stored[p] = body[0] == '[' ? json.DeserializeObject(Encoding.UTF8.GetString(body)) : (object)b;
             return Ok(stored[p]);
+        }
+
+        // System settings: the sections are merged key by key as sent; the clock and the address are the unit's own.
+        Dictionary<string, object> SystemSettings(string method, Dictionary<string, object> b)
+        {
+            Dictionary<string, object> all = (Dictionary<string, object>)Stored("system-settings", Obj("generalSettings", Obj("dateTimeIsSynchronizedToNtp", false, "timeZone", TimeZoneInfo.Local.Id),
+                "networkSettings", Obj("ipAddressAssignment", "static", "ipAddress", ListenAddress.ToString(), "subnetMask", "255.0.0.0"), "softwareSettings", Obj("updateSchedule", "default")));
+            if (method != "GET" && b != null)
+                foreach (var kv in b)
+                {
+                    Dictionary<string, object> part = kv.Value as Dictionary<string, object>, old = all.ContainsKey(kv.Key) ? all[kv.Key] as Dictionary<string, object> : null;
+                    if (part == null || old == null) { all[kv.Key] = kv.Value; continue; }
+                    foreach (var v in part) old[v.Key] = v.Value;
+                }
+            Dictionary<string, object> general = (Dictionary<string, object>)all["generalSettings"], sent = method != "GET" && b != null && b.ContainsKey("generalSettings") ? b["generalSettings"] as Dictionary<string, object> : null;
+            object set;
+            DateTime utc;
+            if (sent != null && sent.TryGetValue("dateTime", out set) && set is string && DateTime.TryParseExact(((string)set).Replace(" UTC", ""), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture,
+                System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal, out utc))
+                clockOffset = utc.ToLocalTime() - DateTime.Now;
+            general["dateTime"] = (DateTime.Now + clockOffset).ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + " UTC";
+            return all;
+        }
+
+        List<object> Addressed(int bits)
+        {
+            List<object> r = new List<object>();
+            foreach (var kv in Buses)
+                for (int a = 0; a < 64; a++)
+                    if (Present(kv.Value, bits, a))
+                    {
+                        byte[] bank = ReadBank0(kv.Value, bits, a);
+                        r.Add(Obj("port", kv.Key, "shortAddress", a, "gtin", BigEndian(bank, 3, 6).ToString(), "serial", BigEndian(bank, 11, 8).ToString()));
+                    }
+            return r;
+        }
+
+        // Device replace: missing are the devices of the last device search that no longer answer at their
+        // address with their serial, new are the devices without a short address and the unknown addressed ones.
+        Dictionary<string, object> Replace(int bits)
+        {
+            List<object> now = Addressed(bits), missing = new List<object>(), found = new List<object>();
+            Func<object, string> key = o => { var d = (Dictionary<string, object>)o; return d["port"] + "/" + d["shortAddress"] + "/" + d["serial"]; };
+            HashSet<string> nowKeys = new HashSet<string>(), known = new HashSet<string>();
+            foreach (object o in now) nowKeys.Add(key(o));
+            foreach (object o in (List<object>)Stored("replace-" + bits, new List<object>())) { known.Add(key(o)); if (!nowKeys.Contains(key(o))) missing.Add(o); }
+            foreach (object o in now) if (!known.Contains(key(o))) found.Add(o);
+            foreach (var kv in Buses)
+                foreach (BusDevice d in kv.Value.Devices)
+                    if (d.Address == BusDevice.Mask && (d is ControlGear) == (bits == 16))
+                        found.Add(Obj("port", kv.Key, "shortAddress", -1, "gtin", BigEndian(d.Banks[0], 3, 6).ToString(), "serial", BigEndian(d.Banks[0], 11, 8).ToString()));
+            Dictionary<string, object> r = Obj("deviceNewList", found, "deviceMissingList", missing);
+            if (bits == 16)
+            {
+                List<object> groups = new List<object>();
+                List<int[]> g = LightGroups();
+                for (int i = 0; i < g.Count; i++) groups.Add(Obj("groupId", i, "title", "Port " + (char)('A' + g[i][0]) + " group " + g[i][1], "portMask", 1 << g[i][0]));
+                r["lightGroupList"] = groups;
+            }
+            return r;
         }
 
         object Stored(string key, object initial)
@@ -389,6 +474,7 @@ namespace DaliControllerStandIn
                 if (gear) Address(kv.Value, 16);
                 if (coupler) Address(kv.Value, 24);
             }
+            stored["replace-16"] = Addressed(16); stored["replace-24"] = Addressed(24);           // what device replace compares with
             Files["DeviceSearch/DaliDeviceSearch.xml"] = Encoding.UTF8.GetBytes(DeviceXml(true, mask, gear, coupler));
             DateTime t = DateTime.Now + clockOffset;
             stored["search-date"] = t.ToString("yyyy-MM-dd");

@@ -1,6 +1,6 @@
 // Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
-//   disk, configuration, LAN code, lamp localisation, firmware update); every reply is one 100-byte write.
+//   disk, configuration, LAN code, IoT debug, lamp localisation, firmware update), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
@@ -161,18 +161,20 @@ namespace DaliControllerStandIn
             byte[] buffer = new byte[PackageSize];
             try
             {
+                bool tls;                                           // an IoT unit's program side talks TLS here
+                Stream st = OpenStream(s, out tls);
                 while (running)
                 {
                     int got = 0;
                     while (got < PackageSize)
                     {
-                        int n = s.Receive(buffer, got, PackageSize - got, SocketFlags.None);
+                        int n = st.Read(buffer, got, PackageSize - got);
                         if (n <= 0) return;
                         got += n;
                     }
                     List<byte[]> replies = new List<byte[]>();
                     lock (sync) Handle((byte[])buffer.Clone(), replies);
-                    foreach (byte[] r in replies) s.Send(r);
+                    foreach (byte[] r in replies) st.Write(r, 0, r.Length);
                 }
             }
             catch { }
