@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CytaVik.Professional;
 using CytaVik.Professional.Forms;
-using DaliCommunication;
 using DaliCommunication.Adapter;
 using DaliControllerStandIn;
 using Xunit;
@@ -38,7 +37,6 @@ namespace DaliProfessional.Tests
             standIn.Start();
             standIn.JsonMessage(new Dictionary<string, object> { { "action", "virtualWiringAddConnection" }, { "title", "Hall" }, { "ipAddress", "127.0.0.2" } }, new List<object>());
             unit = new DaliUnit_Professional_2P { flagUseTLC = false };     // as a unit found in debug mode
-            DaliUnitCenter.daliUnitContainer.Add(unit);
             unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
             unit.Open();
             Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
