@@ -187,7 +187,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
                 {
                     throw new IOException("no connection");
                 }
-                using (SslStream ssl = new SslStream(client.GetStream(), false, (s, cert, chain, errors) => { remote = cert; return true; }))
+                using (SslStream ssl = new SslStream(client.GetStream(), false, (s, cert, chain, errors) => { remote = new X509Certificate(cert.GetRawCertData()); return true; }))
                 {
                     ssl.AuthenticateAsClient(ipAddress, null, System.Security.Authentication.SslProtocols.Tls12, false);
                 }
