@@ -52,14 +52,24 @@ namespace DaliApplication.Forms
 
         private void timer_Tick(object sender, EventArgs e)
         {
-            if (daliUnit == null || !daliUnit.IsOnline() || daliUnit.daliPortContainer.Count == 0)
+            if (!CanSend())
             {
                 timer.Stop();
                 label_Result.Text = Resource.GetString("IDS_Error");
                 return;
             }
+            label_Result.Text = Resource.GetString("IDS_Result") + ": " + count.ToString();    // before the next send: a query still on its way is no loss
             lock (count) count.Send(DateTime.Now);
-            label_Result.Text = Resource.GetString("IDS_Result") + ": " + count.ToString();
+            SendQuery();
+        }
+
+        protected virtual bool CanSend()
+        {
+            return daliUnit != null && daliUnit.IsOnline() && daliUnit.daliPortContainer.Count > 0;
+        }
+
+        protected virtual void SendQuery()
+        {
             portIndex = (portIndex + 1) % daliUnit.daliPortContainer.Count;
             DaliPort daliPort = daliUnit.daliPortContainer.GetElement(portIndex) as DaliPort;
             if (daliPort != null)
