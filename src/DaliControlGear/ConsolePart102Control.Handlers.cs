@@ -218,9 +218,9 @@ namespace DaliControlGear
     private void btn_SearchMidhFromRandom_Click(object sender, EventArgs e) { byteControl_SearchAddM.Wert = byteControl_RandomAddM.Wert; }
     private void btn_SearchLowFromRandom_Click(object sender, EventArgs e) { byteControl_SearchAddL.Wert = byteControl_RandomAddL.Wert; }
     private void btn_PhysicalSelection_Click(object sender, EventArgs e) { SendFrames(null, 0xBD, 0x00); }
-    private void btn_AddSetShortAddress_Click(object sender, EventArgs e) { SendFrames(null, 0xB7, (byte)((byteControl_SpezShortAddress.Wert << 1) | 0x01)); }
+    private void btn_AddSetShortAddress_Click(object sender, EventArgs e) { SendFrames(null, 0xB7, byteControl_SpezShortAddress.Wert); }
     private void btn_AddressDel_Click(object sender, EventArgs e) { SendFrames(null, 0xB7, 0xFF); }
-    private void btn_StoreShortAddress_Click(object sender, EventArgs e) { StoreDtrAs((byte)((byteControl_ShortAddress.Wert << 1) | 0x01), 0x80); }
+    private void btn_StoreShortAddress_Click(object sender, EventArgs e) { StoreDtrAs(byteControl_ShortAddress.Wert, 0x80); }
     private void btn_DeleteShortAddress_Click(object sender, EventArgs e) { StoreDtrAs(0xFF, 0x80); }
 
     private void btn_Compare_Click(object sender, EventArgs e)
@@ -232,7 +232,7 @@ namespace DaliControlGear
     private void btn_QueryShortAddressExist_Click(object sender, EventArgs e)
     {
       jaNein_ExistShortAddress.Clear();
-      SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, (byte)((byteControl_ExistShortAddress.Wert << 1) | 0x01));
+      SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, byteControl_ExistShortAddress.Wert);
     }
 
     /// <summary>The answer is the short address in the form (address &lt;&lt; 1) | 1.</summary>

@@ -174,7 +174,7 @@ namespace DaliControlGear
         private void btn_QueryShortAddressExist_Click(object sender, EventArgs e)
         {
             jaNein_ExistShortAddress.Clear();
-            SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, (byte)((byteControl_ExistShortAddress.Wert << 1) | 0x01));
+            SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, byteControl_ExistShortAddress.Wert);
         }
 
         private void btn_Auto_Click(object sender, EventArgs e)

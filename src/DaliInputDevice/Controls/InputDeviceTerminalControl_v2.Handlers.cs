@@ -159,7 +159,7 @@ namespace DaliInputDevice.Controls
 			SendFrames(null, 0xA3, 0xFF, dtr, selector.HighByteEins, 0xC0, 0x80, selector.HighByteEins, 0xC0, 0x80);
 		}
 
-		private void btn_StoreShortAddress_Click(object sender, EventArgs e) { StoreShortAddress((byte)((byteControl_ShortAddress.Wert << 1) | 0x01)); }
+		private void btn_StoreShortAddress_Click(object sender, EventArgs e) { StoreShortAddress(byteControl_ShortAddress.Wert); }
 		private void btn_DeleteShortAddress_Click(object sender, EventArgs e) { StoreShortAddress(0xFF); }
 
 		private void btn_Initialise_Click(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace DaliInputDevice.Controls
 		private void btn_QueryShortAddressExist_Click(object sender, EventArgs e)
 		{
 			jaNein_ExistShortAddress.Clear();
-			SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, 0xFF, (byte)((byteControl_ExistShortAddress.Wert << 1) | 0x01));
+			SendFrames((port, type, value, tag) => jaNein_ExistShortAddress.SetReplay(type, value), 0xB9, 0xFF, byteControl_ExistShortAddress.Wert);
 		}
 		#endregion
 	}
