@@ -48,11 +48,15 @@ namespace DaliProfessional.Tests
         [Fact]
         public void SearchFindsAndAddressesEveryDevice()
         {
-            Start("0:g@0,g,c,i2,i3@1");
+            Start("0:g@0,g,c,i2,i3@1,v4");
             bool? gearOk = null;
             Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
             Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
             Assert.True(gearOk);
+            bool? couplerOk = null;     // older (v0) input couplers, as the search form addresses them after the gear
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => couplerOk = ok));
+            Assert.True(Pump(() => couplerOk != null, 30), "coupler addressing ends");
+            Assert.True(couplerOk);
             bool? devOk = null;
             Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => devOk = ok));
             Assert.True(Pump(() => devOk != null, 30), "device addressing ends");
@@ -64,6 +68,8 @@ namespace DaliProfessional.Tests
             Assert.Equal(2, bus.OfType<DaliControllerStandIn.InputDevice>().Select(d => d.Address).Distinct().Count());
             Assert.Equal(3, unit.controlGearContainer.Count);
             Assert.Equal(2, unit.controlDeviceContainer.Count);
+            Assert.Equal(1, unit.inputDeviceContainer.Count);
+            Assert.Equal(bus.OfType<V0Coupler>().Single().Address, ((DaliInputDevice.InputDevice)unit.inputDeviceContainer.GetElement(0)).shortAddress.Wert);
             Assert.Equal(DistinctAddresses(bus), Enumerable.Range(0, unit.controlGearContainer.Count)
                 .Select(i => (int)((DaliControlGear.ControlGear)unit.controlGearContainer.GetElement(i)).shortAddress.Wert).OrderBy(a => a));
 
