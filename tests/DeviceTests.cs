@@ -112,6 +112,28 @@ namespace DaliProfessional.Tests
             Assert.Equal(0x155, ((items[0].lowByte & 3) << 8) | items[0].thirdByte);
         }
 
+        // Control gear terminal (service level): the short address box holds the address as the user types it
+        // ("0a05" in address mode); storing it moves the gear on the bus to that address.
+        [Fact]
+        public void GearTerminalStoresTheTypedShortAddress()
+        {
+            Start("0:g@0");
+            using (Form form = new Form())
+            {
+                DaliControlGear.ControlGearTerminalControl terminal = new DaliControlGear.ControlGearTerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                Common.Controls.ByteControl box = (Common.Controls.ByteControl)terminal.Controls.Find("byteControl_ShortAddress", true)[0];
+                box.Wert = (5 << 1) | 1;      // what the box holds after "0a05"
+                Button store = (Button)terminal.Controls.Find("btn_StoreShortAddress", true)[0];
+                TabPage page = (TabPage)store.Parent.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                store.PerformClick();
+                Assert.True(Pump(() => standIn.Bus(0).Devices[0].Address == 5, 10), "gear moved to address 5, is " + standIn.Bus(0).Devices[0].Address);
+            }
+        }
+
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
 
         // Rules the gear search rests on: double short addresses are split, a random address that two gear share
