@@ -419,8 +419,20 @@ namespace DaliControllerStandIn
             return -1;
         }
 
+        // Instance-type queries of the 30x parts: (type << 8 | query) -> (set command << 8 | default); the
+        // answer is the value last set with that command (0xFF: a fixed minimum that no command sets).
+        static readonly Dictionary<int, int> typeQueries = new Dictionary<int, int> {
+            { 0x10A, 0x0014 }, { 0x10B, 0xFF0A }, { 0x10C, 0x0100 }, { 0x10D, 0xFF0A }, { 0x10E, 0x020A }, { 0x10F, 0x0314 },   // 301 timers
+            { 0x21E, 0x101E }, { 0x21D, 0x1102 },                                                                                 // 302 timers
+            { 0x32C, 0x2302 }, { 0x32D, 0x215A }, { 0x32E, 0x2214 },                                                              // 303 timers
+            { 0x43C, 0x3305 }, { 0x43D, 0x321E }, { 0x43E, 0x301E }, { 0x43F, 0x3105 } };                                       // 304 hysteresis, timers
+
         int InstanceCommand(DeviceInstance inst, byte o, bool twice)
         {
+            int query;
+            byte set;
+            if (typeQueries.TryGetValue((inst.Type << 8) | o, out query))
+                return inst.Parameters.TryGetValue((byte)(query >> 8), out set) ? set : query & 0xFF;
             if (o < 0x80)
             {
                 if (!twice) return -1;
@@ -434,7 +446,7 @@ namespace DaliControllerStandIn
                     case 0x66: inst.Group2 = Dtr0; break;
                     case 0x67: inst.EventScheme = Dtr0; break;
                     case 0x68: inst.EventFilter = (uint)(Dtr0 | (Dtr1 << 8) | (Dtr2 << 16)); break;
-                    default: if (o < 0x30) inst.Parameters[o] = Dtr0; break;   // instance-type configuration (30x parts)
+                    default: if (o < 0x60) inst.Parameters[o] = Dtr0; break;   // instance-type configuration (30x parts)
                 }
                 return -1;
             }
