@@ -48,11 +48,15 @@ namespace DaliProfessional.Tests
         [Fact]
         public void SearchFindsAndAddressesEveryDevice()
         {
-            Start("0:g@0,g,c,i2,i3@1");
+            Start("0:g@0,g,c,i2,i3@1,v4");
             bool? gearOk = null;
             Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
             Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
             Assert.True(gearOk);
+            bool? couplerOk = null;     // older (v0) input couplers, as the search form addresses them after the gear
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => couplerOk = ok));
+            Assert.True(Pump(() => couplerOk != null, 30), "coupler addressing ends");
+            Assert.True(couplerOk);
             bool? devOk = null;
             Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => devOk = ok));
             Assert.True(Pump(() => devOk != null, 30), "device addressing ends");
@@ -64,6 +68,8 @@ namespace DaliProfessional.Tests
             Assert.Equal(2, bus.OfType<DaliControllerStandIn.InputDevice>().Select(d => d.Address).Distinct().Count());
             Assert.Equal(3, unit.controlGearContainer.Count);
             Assert.Equal(2, unit.controlDeviceContainer.Count);
+            Assert.Equal(1, unit.inputDeviceContainer.Count);
+            Assert.Equal(bus.OfType<V0Coupler>().Single().Address, ((DaliInputDevice.InputDevice)unit.inputDeviceContainer.GetElement(0)).shortAddress.Wert);
             Assert.Equal(DistinctAddresses(bus), Enumerable.Range(0, unit.controlGearContainer.Count)
                 .Select(i => (int)((DaliControlGear.ControlGear)unit.controlGearContainer.GetElement(i)).shortAddress.Wert).OrderBy(a => a));
 
@@ -104,6 +110,28 @@ namespace DaliProfessional.Tests
             Assert.Equal(value, items[0].cmdAdressValue);
             Assert.Equal(1, items[0].cmdInstanceAdressValue);
             Assert.Equal(0x155, ((items[0].lowByte & 3) << 8) | items[0].thirdByte);
+        }
+
+        // Control gear terminal (service level): the short address box holds the address as the user types it
+        // ("0a05" in address mode); storing it moves the gear on the bus to that address.
+        [Fact]
+        public void GearTerminalStoresTheTypedShortAddress()
+        {
+            Start("0:g@0");
+            using (Form form = new Form())
+            {
+                DaliControlGear.ControlGearTerminalControl terminal = new DaliControlGear.ControlGearTerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                Common.Controls.ByteControl box = (Common.Controls.ByteControl)terminal.Controls.Find("byteControl_ShortAddress", true)[0];
+                box.Wert = (5 << 1) | 1;      // what the box holds after "0a05"
+                Button store = (Button)terminal.Controls.Find("btn_StoreShortAddress", true)[0];
+                TabPage page = (TabPage)store.Parent.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                store.PerformClick();
+                Assert.True(Pump(() => standIn.Bus(0).Devices[0].Address == 5, 10), "gear moved to address 5, is " + standIn.Bus(0).Devices[0].Address);
+            }
         }
 
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
