@@ -29,7 +29,7 @@ namespace DaliControllerStandIn
             RandomAddress = NewRandom();
             byte[] bank0 = new byte[0x1B];
             bank0[0] = 0x1A; bank0[2] = 1;
-            ulong gtin = gear ? 4052899900000UL + (ulong)rnd.Next(99999) : 4062172100000UL + (ulong)rnd.Next(99999);
+            ulong gtin = gear ? 4052899900000UL + (ulong)rnd.Next(99999) : 4062172072113UL;   // input device: the maker's DALI-2 coupler (multi 3), which the upload accepts
             for (int i = 0; i < 6; i++) bank0[3 + i] = (byte)(gtin >> (40 - 8 * i));
             bank0[9] = 1; bank0[10] = 2;
             byte[] id = new byte[8]; rnd.NextBytes(id); Array.Copy(id, 0, bank0, 0x0B, 8);

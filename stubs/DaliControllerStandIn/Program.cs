@@ -12,7 +12,8 @@
 //                    N instances, vN = older (v0) input coupler with N channels; @n = short address n
 //                    (else none); +k = gear in DALI group k
 // While it runs, a line "event PORT ADDRESS INSTANCE INFO" on stdin is an input change: the input
-// device's instance sends its event (e.g. info 1 button pressed), a v0 coupler latches channel/value.
+// device's instance sends its event (e.g. info 1 button pressed), a v0 coupler latches channel/value;
+// a line "config FILE" writes the configuration binary last uploaded to FILE.
 //   --rest-port N    REST for IoT units, HTTPS (self-made certificate) or HTTP on one port (default 27020)
 //   --https-port N   the same REST for calls that name no port (default 443; -1 = off)
 //   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
@@ -71,6 +72,8 @@ namespace DaliControllerStandIn
                 string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (w.Length == 5 && w[0] == "event")
                     Console.WriteLine(c.InstanceEvent(int.Parse(w[1]), int.Parse(w[2]), int.Parse(w[3]), int.Parse(w[4])) ? "sent" : "not sent");
+                else if (w.Length == 2 && w[0] == "config")
+                    System.IO.File.WriteAllBytes(w[1], c.Configuration);
             }
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             return 0;
