@@ -1,15 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Bralatix;
 using Common;
+using DaliApplication;
 using DaliCommunication;
 using Xunit;
 
 namespace DaliProfessional.Tests
 {
     /// <summary>The Bralatix compiler as the upload calls it (BralatixData.Compile with the unit's limits):
-    /// known script lines give their step records, a misspelt command is reported with its line.</summary>
+    /// known script lines give their step records, a misspelt command is reported with its line, and the
+    /// script generated from a project made in the running program compiles into the binary's event lists.</summary>
     public class BralatixTests
     {
         static BralatixData Compile(ErrorContainer err, params string[] lines)
@@ -30,7 +33,8 @@ namespace DaliProfessional.Tests
         }
 
         [Theory]
-        [InlineData("Delay( 500 )", "01-00-F4-01-00-00-00-00")]
+        [InlineData("Delay( 500 )", "01-00-00-00-F4-01-00-00")]
+        [InlineData("Delay( 300000 )", "01-00-00-00-E0-93-04-00")]
         [InlineData("RelayOn( 2 )", "6E-00-02-00-00-00-00-00")]
         [InlineData("Send2Byte( Port_A, 0xA3, 0x01 , 4 )", "17-00-00-00-A3-00-01-04")]
         [InlineData("Send3Byte( Port_B, 0x03, 0xC3, 0x01 , 1 )", "21-00-01-00-03-C3-01-01")]
@@ -53,5 +57,57 @@ namespace DaliProfessional.Tests
             // the source: comment and EventList header, then the two lines: the misspelt one is line 4
             Assert.StartsWith("Line(4):", e.GetErrorText());
         }
+
+        /// <summary>Data/GuiProject.osrdpc2 was made in the running program against the controller stand-in:
+        /// device search (4 gear, 2 DALI-2 input devices), zone 1 with a button toggling group 1 and going to
+        /// scene 1 on double push, zone 2 with a motion sensor on group 2 and the colour sequence effect on
+        /// an RGB mix.</summary>
+        [Fact]
+        public void ProjectMadeInTheProgramCompilesToItsEventLists()
+        {
+            // as Program.Main and the main window join the program, then Open and the upload dialog (MakeForm)
+            InitOnLoad.Initialise();
+            Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
+            Resource.Connect("", "Submodules.dalipro_LibraryDaliUnit_WinForm.Resource.LibrarySyrovio", "LibrarySyrovio");
+            DaliItemDescriptionCenter.InitClass();
+            BroadcastMessageCenter.Init();
+            AppApplicationContainer container = AppApplicationCenter.applicationContainer;
+            container.Init();
+            Assert.True(container.ReadXmlFile(Path.Combine(Here(), "Data", "GuiProject.osrdpc2"), false, true, false));
+            AppApplication app = container.GetActualApplication();
+            try
+            {
+                ErrorContainer err = new ErrorContainer();
+                Assert.True(app.Generate(err, true, null, false));
+                Assert.True(app.bralatixData.Compile(app.daliUnit.daliUnitProperties, err));
+                app.bralatixData.ToBinary(app.daliUnit);
+
+                var lists = app.bralatixData.eventListContainer.container;
+                Assert.Equal(new[] { "init", "ev_ActMixButton_1", "ev_ActEffect_1", "ev_ActPir_1", "ev_B_QueryLampFailure" }, lists.Select(l => l.eventListName));
+                Assert.Contains(app.bralatixData.bralatixSourceText, l => l.Trim() == "LightControlListLightOn( $global_LCL_0[], 4, 1, 0, 0, 0, 0 )");   // the scene
+                // the motion sensor's list: switch on, "Delay( 30000 )", activate, "Delay( 270000 )", switch off
+                string[] pir = lists.Single(l => l.eventListName == "ev_ActPir_1").steps.Select(StepBytes).ToArray();
+                Assert.Equal("01-00-00-00-30-75-00-00", pir[4]);
+                Assert.Equal("01-00-00-00-B0-1E-04-00", pir[6]);
+
+                // the binary: event list section, step section holding every list's steps, ..., GUID, end
+                byte[] bin = app.bralatixData.stream.ToArray();
+                Assert.Equal(new object[] { BralatixConst.HeaderType_EventList, 5, 5 }, new object[] { bin[0], (int)BitConverter.ToUInt16(bin, 5), (int)BitConverter.ToUInt16(bin, 7) });
+                int steps = 9 + (int)BitConverter.ToUInt32(bin, 1);
+                Assert.Equal(BralatixConst.HeaderType_Step, bin[steps]);
+                Assert.Equal(lists.Sum(l => l.steps.Count), BitConverter.ToUInt16(bin, steps + 5));
+                Assert.Contains(string.Join("-", pir), BitConverter.ToString(bin, steps + 9, (int)BitConverter.ToUInt32(bin, steps + 1)));
+                Assert.Equal(BralatixConst.HeaderType_Guid, bin[bin.Length - 46]);
+                Assert.Equal(0xFF, bin[bin.Length - 1]);
+            }
+            finally
+            {
+                app.changed.ValidWert = false;
+                string closed = null;
+                container.HandlingClose(ref closed);
+            }
+        }
+
+        static string Here([CallerFilePath] string file = "") { return Path.GetDirectoryName(file); }
     }
 }

@@ -67,7 +67,7 @@ namespace DaliProfessional.Tests
             app.bralatixData.ToBinary(unit);
             byte[] binary = app.bralatixData.stream.ToArray();
             // the step section holds the event list's steps: "Delay( 20000 )" of the lamp failure query
-            Assert.Contains("01-00-20-4E-00-00-00-00", BitConverter.ToString(binary));
+            Assert.Contains("01-00-00-00-20-4E-00-00", BitConverter.ToString(binary));
 
             // as the upload dialog (MakeForm) starts it after stopping the running configuration
             bool? sent = null;

@@ -63,9 +63,9 @@ namespace Bralatix
             BRALATIX_ID.Cmd_DaliSendFeedbackLightControlList, BRALATIX_EventId.DaliSendFeedbackLightControlList, "a x:4 x:8 x:8 x:4 x:8",
             BRALATIX_ID.Cmd_CopySensorReply, BRALATIX_EventId.VariableCopySensorReply, "x a v v | v",
             BRALATIX_ID.Cmd_DaliTo255Procent, BRALATIX_EventId.DaliTo255Procent, "r r",
-            BRALATIX_ID.Cmd_Delay, BRALATIX_EventId.Delay, "x@DelayVariable | r@DelayTrim",
+            BRALATIX_ID.Cmd_Delay, BRALATIX_EventId.Delay, "x:32@DelayVariable",   // milliseconds: the generator writes up to Delay( 300000 ), so the whole data word
             BRALATIX_ID.Cmd_DelayRandom, BRALATIX_EventId.DelayRandom, "x x",
-            BRALATIX_ID.Cmd_DelayVariable, BRALATIX_EventId.DelayVariable, "r",
+            BRALATIX_ID.Cmd_DelayVariable, BRALATIX_EventId.DelayVariable, "r:32",
             BRALATIX_ID.Cmd_DisableBallastList, BRALATIX_EventId.DisableBallastList, "a | x",
             BRALATIX_ID.Cmd_EnableErrorLed, BRALATIX_EventId.EnableErrorLed, "x",
             BRALATIX_ID.Cmd_EnableRelayEnergySaver, BRALATIX_EventId.EnableRelayEnergySaver, "x x",
