@@ -29,7 +29,8 @@ namespace DaliControllerStandIn
             RandomAddress = NewRandom();
             byte[] bank0 = new byte[0x1B];
             bank0[0] = 0x1A; bank0[2] = 1;
-            ulong gtin = gear ? 4052899900000UL + (ulong)rnd.Next(99999) : 4062172100000UL + (ulong)rnd.Next(99999);
+            // input devices are the DALI-2 pushbutton coupler, a sensor the program supports on a 4 port unit
+            ulong gtin = gear ? 4052899900000UL + (ulong)rnd.Next(99999) : 4062172087575UL;
             for (int i = 0; i < 6; i++) bank0[3 + i] = (byte)(gtin >> (40 - 8 * i));
             bank0[9] = 1; bank0[10] = 2;
             byte[] id = new byte[8]; rnd.NextBytes(id); Array.Copy(id, 0, bank0, 0x0B, 8);
