@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -99,6 +100,14 @@ namespace DaliProfessional.Tests
                 Assert.Contains(string.Join("-", pir), BitConverter.ToString(bin, steps + 9, (int)BitConverter.ToUInt32(bin, steps + 1)));
                 Assert.Equal(BralatixConst.HeaderType_Guid, bin[bin.Length - 46]);
                 Assert.Equal(0xFF, bin[bin.Length - 1]);
+
+                // the report (Panels > Report) shows the zones and, once generated, the light control lists
+                ReportSection report = new ReportSection(false, true);
+                app.FillReport(report, null);
+                Func<ReportSection, IEnumerable<string>> titles = null;
+                titles = r => new[] { r.Title }.Concat(r.SubSectionList.SelectMany(titles));
+                Assert.Contains("LightControlList[0]", titles(report));
+                Assert.Contains(Resource.GetString("IDS_L_FunctionsAndZones"), titles(report));
             }
             finally
             {

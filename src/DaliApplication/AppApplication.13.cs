@@ -624,6 +624,7 @@ namespace DaliApplication
                 displayText = Resource.GetString("IDS_Configuration");
                 chapterHelp = parSection.AddMakeChapter(displayText);
                 bralatixData.FillReport(chapterHelp, null);
+                FillReport_LightControlList(parSection);
             }
         }
 
