@@ -167,10 +167,13 @@ namespace WeifenLuo.WinFormsUI.Docking
                     continue;
 
                 bool horizontal = side == DockState.DockLeft || side == DockState.DockRight;
-                int size = horizontal ? this.panes[side].Width : this.panes[side].Height;
                 int total = horizontal ? this.ClientSize.Width : this.ClientSize.Height;
+                // The pane's own size is already set back by OnLayout here: the size follows from where the splitter was dropped.
+                int at = horizontal ? e.SplitX : e.SplitY, thick = horizontal ? this.splitters[side].Width : this.splitters[side].Height;
+                int size = side == DockState.DockLeft || side == DockState.DockTop ? at : total - at - thick;
 
                 this.portions[side] = (this.portions[side] > 1 || total <= 0) ? size : (double)size / total;
+                this.PerformLayout();
             }
         }
 
