@@ -84,7 +84,7 @@ namespace DaliProfessional.Tests
         [Fact]
         public void IotGroupStateIsSetOverRestAndTheFeatureKeyIsRefused()
         {
-            standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = 0, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
+            standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = 0, HttpsPort = -1, V1Port = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
             DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0+3,g@1+3,g@2");
             standIn.Start();
             string ip = "127.0.0.1:" + standIn.RestPort;

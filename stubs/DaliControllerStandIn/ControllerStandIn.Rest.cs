@@ -25,6 +25,7 @@ namespace DaliControllerStandIn
     public partial class ControllerStandIn
     {
         public int RestPort = 27020, HttpsPort = 443;           // HttpsPort: the calls that name no port; -1 = off
+        public int V1Port = 5000;                               // the /api/v1 calls the program sends to port 5000; -1 = off
         public string UserName = "admin", Password = "admin";
         public bool ControlNoEncryption = true;                 // info flag: virtual wiring over plain TCP
         public X509Certificate2 Certificate;
@@ -43,18 +44,19 @@ namespace DaliControllerStandIn
         void StartRest()
         {
             if (Certificate == null) Certificate = SelfCert.Make(ListenAddress.ToString());
-            foreach (int port in new[] { RestPort, HttpsPort })
+            foreach (int port in new[] { RestPort, HttpsPort, RestPort < 0 ? -1 : V1Port })
             {
                 if (port < 0) continue;
                 TcpListener l = new TcpListener(ListenAddress, port);
                 try { l.Start(); }
                 catch (SocketException ex) { Say("REST port " + port + " not opened: " + ex.Message); continue; }
                 if (port == RestPort) RestPort = ((IPEndPoint)l.LocalEndpoint).Port;
-                else HttpsPort = ((IPEndPoint)l.LocalEndpoint).Port;
+                else if (port == HttpsPort) HttpsPort = ((IPEndPoint)l.LocalEndpoint).Port;
+                else V1Port = ((IPEndPoint)l.LocalEndpoint).Port;
                 restListeners.Add(l);
                 Thread(() => Accept(l, RestClient), "rest");
             }
-            Say("REST (HTTPS and HTTP) " + RestPort + (HttpsPort >= 0 ? " and " + HttpsPort : "") + ", login " + UserName);
+            Say("REST (HTTPS and HTTP) " + RestPort + (HttpsPort >= 0 ? " and " + HttpsPort : "") + (V1Port >= 0 ? " and " + V1Port : "") + ", login " + UserName);
         }
 
         void Accept(TcpListener l, Action<Socket> client)

@@ -15,6 +15,7 @@
 // device's instance sends its event (e.g. info 1 button pressed), a v0 coupler latches channel/value.
 //   --rest-port N    REST for IoT units, HTTPS (self-made certificate) or HTTP on one port (default 27020)
 //   --https-port N   the same REST for calls that name no port (default 443; -1 = off)
+//   --v1-port N      the same REST for the /api/v1 calls the program sends to port 5000 (default 5000; -1 = off)
 //   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
 //   --vw-port N --vw-tls-port N --vw-open-port N   virtual wiring JSON (defaults 27016, 27116, 27118; -1 = off)
 //   --vw-encrypted   info no longer says controlNoEncryption (the program then logs in and uses 27116)
@@ -48,6 +49,7 @@ namespace DaliControllerStandIn
                         case "--devices": devices = v; break;
                         case "--rest-port": c.RestPort = int.Parse(v); break;
                         case "--https-port": c.HttpsPort = int.Parse(v); break;
+                        case "--v1-port": c.V1Port = int.Parse(v); break;
                         case "--user": c.UserName = v; break;
                         case "--password": c.Password = v; break;
                         case "--vw-port": c.VwPort = int.Parse(v); break;
