@@ -21,6 +21,7 @@ namespace DaliProfessional.Tests
         readonly string home = Path.Combine(Path.GetTempPath(), "spyiot_" + Guid.NewGuid().ToString("N"));
         readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
         ControllerStandIn standIn;
+        CytaVik.Professional.DaliUnit_Professional_2P unit;
 
         public SpyIotTests()
         {
@@ -30,6 +31,7 @@ namespace DaliProfessional.Tests
 
         public void Dispose()
         {
+            if (unit != null) { unit.Close(); unit.Destroy(); }
             standIn?.Stop();
             Environment.SetEnvironmentVariable("HOME", oldHome);
             try { Directory.Delete(home, true); } catch { }
@@ -106,6 +108,31 @@ namespace DaliProfessional.Tests
             key.BuildAddProperty("featureKey", "0123456789ABCDEF");
             RestDeviceResult refused = rest.DoCallRestPut("/api/bmsapi/device-feature/key", key, "gzip", null);
             Assert.NotEqual(RestDeviceResult.TypeResult.Ok, refused.result);
+        }
+
+        // An IoT unit below 1.19 is not REST-only: it goes online over TCP, where its device info reply
+        // (not a REST call) gives serial and version and keeps it online past the 2 s reply check.
+        [Fact]
+        public void IotUnitBelow119GoesOnlineOverTcpWithItsDeviceInfo()
+        {
+            Common.InitOnLoad.Initialise();
+            standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, Gtin = "4062172114189", VersionMajor = 1, VersionMinor = 18 };
+            standIn.Start();
+            unit = new CytaVik.Professional.DaliUnit_Professional_2P { flagUseTLC = false };
+            unit.SetAdapter(new DaliCommunication.Adapter.Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            unit.Open();
+            Assert.True(Pump(() => unit.daliUnitProperties.lineVoltage.Wert, 10), "device info answered");
+            Assert.Equal(standIn.SerialText, unit.daliUnitProperties.daliSerialNumber.Text);
+            Assert.Equal(18, unit.daliUnitProperties.versionMinor.Wert);
+            Pump(() => false, 3);
+            Assert.True(unit.IsOnline());
+        }
+
+        static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
+            return done();
         }
     }
 }
