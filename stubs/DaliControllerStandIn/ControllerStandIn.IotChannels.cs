@@ -13,7 +13,11 @@ namespace DaliControllerStandIn
         // Device info, [cmd, request id, ...]: QueryDeviceInfo (1) is answered with DeviceInfo (2): GTIN u48 at 2,
         // serial u64 at 8, firmware major/minor/patch at 16/17/18, port supply at 24 (5 on, 4 off), spy mode at
         // 28 (0 off, 1 on, 2 only signal), name at 30 (16 bytes), clock at 46 (s, min, h, -, day, month, year-2000),
-        // play state at 55, plug&play at 56, feature mask u32 at 57. ReadDeviceName (0x19) gives the whole name.
+        // play state at 55, plug&play at 56, feature mask u32 at 57. ReadDeviceName (0x19) gives the whole name;
+        // Set/QueryRtcDemoMode (0x15/0x17) give the demo mode at 2 and the clock at 3 (s, min, h, -, day, month,
+        // year-2000); SetFeatureKey (0x3F) is refused with status 2 (invalid key), as the REST call is.
+        byte rtcDemoMode;
+
         void DeviceInfoPacket(byte[] p, List<byte[]> replies)
         {
             byte[] r = new byte[PackageSize - 1];
@@ -36,6 +40,15 @@ namespace DaliControllerStandIn
                         break;
                     }
                 case 0x19: { byte[] name = Encoding.UTF8.GetBytes(Title); Array.Copy(name, 0, r, 2, Math.Min(name.Length, 64)); break; }
+                case 0x15:
+                case 0x17:
+                    {
+                        if (p[1] == 0x15) rtcDemoMode = p[3];
+                        DateTime t = DateTime.Now + clockOffset;
+                        r[2] = rtcDemoMode; r[3] = (byte)t.Second; r[4] = (byte)t.Minute; r[5] = (byte)t.Hour; r[7] = (byte)t.Day; r[8] = (byte)t.Month; r[9] = (byte)(t.Year - 2000);
+                        break;
+                    }
+                case 0x3F: r[2] = 2; break;                                                            // a feature key is a licence check: every key is refused (invalid key)
                 default: Say("device info command " + p[1] + " not played"); return;
             }
             replies.Add(Packet(27, r));
