@@ -306,6 +306,7 @@ namespace DaliControllerStandIn
         public uint DeviceGroups;
         public byte OperatingMode;
         public List<DeviceInstance> Instances = new List<DeviceInstance>();
+        public DaliBus Bus;                        // a light sensor (type 4) sees the lamps of its bus beside its daylight
         byte[] latch = new byte[0];
         int latchPos;
         static readonly byte[] types = { 1, 3, 4, 2 };
@@ -452,7 +453,9 @@ namespace DaliControllerStandIn
                 case 0x8C:                                                                          // QUERY INPUT VALUE
                     {
                         int bytes = (inst.Resolution + 7) / 8;
-                        uint v = inst.Value << (bytes * 8 - inst.Resolution);
+                        uint v = inst.Value;
+                        if (inst.Type == 4 && Bus != null) foreach (BusDevice d in Bus.Devices) if (d is ControlGear g) v += g.Actual;
+                        v = Math.Min(v, (1u << inst.Resolution) - 1) << (bytes * 8 - inst.Resolution);
                         latch = new byte[bytes];
                         for (int k = 0; k < bytes; k++) latch[k] = (byte)(v >> (8 * (bytes - 1 - k)));
                         latchPos = 1;

@@ -89,7 +89,7 @@ namespace DaliControllerStandIn
                     int address = ka.Length > 1 ? int.Parse(ka[1]) : BusDevice.Mask;
                     if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
                     else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
-                    else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))));
+                    else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))) { Bus = bus });
                     else if (ka[0].StartsWith("v")) bus.Devices.Add(new V0Coupler(address, int.Parse(ka[0].Substring(1))));
                     else throw new ArgumentException("unknown device " + d);
                     if (kg.Length > 1) ((ControlGear)bus.Devices[bus.Devices.Count - 1]).Groups = (ushort)(1 << int.Parse(kg[1]));
