@@ -24,7 +24,7 @@ namespace DaliApplication.Forms
 
         public bool CheckboxDownloadFileChecked
         {
-            get { return checkBox_DownloadFile.Visible && checkBox_DownloadFile.Checked; }
+            get { return checkBox_DownloadFile.Checked; }   // read after the dialog has closed, when its controls no longer count as visible; a hidden box is never ticked
         }
 
         public SelectDaliUnitForm()
@@ -85,12 +85,24 @@ namespace DaliApplication.Forms
                 MessageBox.Show(Resource.GetString("IDS_E_NoDeviceSelected"));
                 return;
             }
-            if (!daliUnit.IsOnline() && !daliUnit.Open())
+            bool suppress = false, cancel = false;
+            if (daliUnit.IsOnline()) DlgOpenResult(daliUnit, true);
+            else if (daliUnit.Open(DlgOpenResult, ref suppress, ref cancel)) button_OK.Enabled = false;   // handed over once its parameters are read
+            else MessageBox.Show(Resource.GetString("IDS_E_DaliUnitCanNotBeOpen"));
+        }
+
+        /// <summary>Comes from the unit's open (a timer thread) or directly.</summary>
+        private void DlgOpenResult(DaliUnit_Base parDaliUnit, bool parResult)
+        {
+            if (IsDisposed) return;                    // cancelled while the unit was opening
+            if (InvokeRequired) { BeginInvoke(new DaliUnitOpenResultEventHandler(DlgOpenResult), parDaliUnit, parResult); return; }
+            button_OK.Enabled = true;
+            if (!parResult)
             {
                 MessageBox.Show(Resource.GetString("IDS_E_DaliUnitCanNotBeOpen"));
                 return;
             }
-            resultSelectDaliUnit = daliUnit;
+            resultSelectDaliUnit = parDaliUnit as DaliUnit_BaseExtended;
             DialogResult = DialogResult.OK;
             Close();
         }
