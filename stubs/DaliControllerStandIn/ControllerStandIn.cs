@@ -13,6 +13,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Linq;
 using System.Threading;
 
 namespace DaliControllerStandIn
@@ -627,6 +628,14 @@ namespace DaliControllerStandIn
                     if (words.Length >= 2 && string.Compare(words[1], "show", true) == 0)
                     {
                         byte[] answer = Encoding.UTF8.GetBytes(ExistLine());
+                        udp.Send(answer, answer.Length, from);
+                    }
+                    else if (words.Length >= 3 && string.Compare(words[1], "getcml", true) == 0)
+                    {
+                        // the unit's description in chunks ("<name> cml <start> <length> <bytes>"), a zero length ends it
+                        byte[] d = Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + SerialText + "\"/>");
+                        int start = Convert.ToInt32(words[2], 16), n = Math.Max(0, Math.Min(64, d.Length - start));
+                        byte[] answer = Concat(Encoding.UTF8.GetBytes(Title + " cml " + start.ToString("X") + " " + n.ToString("X") + (n > 0 ? " " : "")), d.Skip(start).Take(n).ToArray());
                         udp.Send(answer, answer.Length, from);
                     }
                     else if (words.Length >= 1 && string.Compare(words[words.Length > 1 ? 1 : 0], "ping", true) == 0)
