@@ -95,6 +95,27 @@ namespace DaliProfessional.Tests
             Assert.Equal(latitude == null ? old : (double)latitude, parameter.latitude.Wert, 6);
         }
 
+        // Download configuration: the unit the search found is handed over only once it is open, and with the
+        // user's "save download as file" tick (read after the dialog has closed).
+        [Fact]
+        public void ChosenUnitIsHandedOverOpenWithTheDownloadChoice()
+        {
+            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;   // the search also asks the port after the program's own
+            standIn.Start();
+            bool saveAsFile = false;
+            DaliUnit_BaseExtended chosen = null;
+            AsUser<SelectDaliUnitForm>(() => chosen = AppApplicationContainer.SelectDaliUnit(null, null, true, TypeFilterDaliPro.All, true, ref saveAsFile), f =>
+            {
+                ((CheckBox)f.Controls.Find("checkBox_DownloadFile", true)[0]).Checked = true;
+                Click(f, "button_OK");
+            });
+            unit = chosen;
+            Assert.NotNull(chosen);
+            Assert.Equal(standIn.SerialText, chosen.DaliUnitSerialNumber.Text);
+            Assert.True(chosen.IsOnline(), "open when handed over");
+            Assert.True(saveAsFile);
+        }
+
         [Fact]
         public void ControllerPasswordIsCheckedByTheController()
         {
