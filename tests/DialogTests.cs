@@ -95,6 +95,27 @@ namespace DaliProfessional.Tests
             Assert.Equal(latitude == null ? old : (double)latitude, parameter.latitude.Wert, 6);
         }
 
+        // Twilight preview: daylight = reading * 100 / (calibration * geometry factor); light on below
+        // reference - tolerance, off above reference + tolerance, kept in between.
+        [Theory]
+        [InlineData("40 %", "57.6 %", "On")]
+        [InlineData("60 %", "86.4 %", "-")]
+        [InlineData("70 %", "100.8 %", "Off")]
+        public void TwilightPreviewSwitchesAroundTheReference(string reading, string daylight, string light)
+        {
+            AppAction_TwilightCondition_LightList twilight = new AppAction_TwilightCondition_LightList();
+            twilight.referenceLightValue.Wert = 80; twilight.tolerance.Wert = 10;
+            twilight.calibrateSensorValue.Wert = 24.8; twilight.geometryFactor.Wert = 2.8;
+            string table = null;
+            AsUser<TwilightPreviewForm>(() => twilight.DlgButtonOpenRegulationPreviewDialog(null, EventArgs.Empty), f =>
+            {
+                table = f.Controls.Find("textBox_Info", true)[0].Text;
+                Click(f, "btn_Ok");
+            });
+            string row = table.Split('\n').Select(l => l.Trim()).First(l => l.StartsWith(reading + " "));
+            Assert.Equal(new[] { reading, daylight, light }, System.Text.RegularExpressions.Regex.Split(row, @"\s{2,}"));
+        }
+
         // Download configuration: the unit the search found is handed over only once it is open, and with the
         // user's "save download as file" tick (read after the dialog has closed).
         [Fact]
