@@ -2,7 +2,8 @@
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
 //   disk, configuration, LAN code, IoT debug, lamp localisation, firmware update), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
-//   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
+//   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads; "<host> GetCml <start> ..."
+//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end).
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
 // - REST over HTTPS/HTTP (ControllerStandIn.Rest.cs), virtual wiring JSON (ControllerStandIn.VirtualWiring.cs).
 // Behind it one simulated DALI bus per port (DaliBus.cs). Tests can run it in-process:
