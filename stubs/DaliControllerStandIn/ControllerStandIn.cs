@@ -3,7 +3,8 @@
 //   disk, configuration, LAN code, IoT debug, lamp localisation, firmware update; an IoT unit's device info,
 //   device manager and file transfer in ControllerStandIn.IotChannels.cs), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
-//   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
+//   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads; "<host> GetCml <start> ..."
+//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end).
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
 // - REST over HTTPS/HTTP (ControllerStandIn.Rest.cs), virtual wiring JSON (ControllerStandIn.VirtualWiring.cs).
 // Behind it one simulated DALI bus per port (DaliBus.cs). Tests can run it in-process:
@@ -14,6 +15,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Linq;
 using System.Threading;
 
 namespace DaliControllerStandIn
@@ -631,6 +633,14 @@ namespace DaliControllerStandIn
                     if (words.Length >= 2 && string.Compare(words[1], "show", true) == 0)
                     {
                         byte[] answer = Encoding.UTF8.GetBytes(ExistLine());
+                        udp.Send(answer, answer.Length, from);
+                    }
+                    else if (words.Length >= 3 && string.Compare(words[1], "getcml", true) == 0)
+                    {
+                        // the unit's description in chunks ("<name> cml <start> <length> <bytes>"), a zero length ends it
+                        byte[] d = Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + SerialText + "\"/>");
+                        int start = Convert.ToInt32(words[2], 16), n = Math.Max(0, Math.Min(64, d.Length - start));
+                        byte[] answer = Concat(Encoding.UTF8.GetBytes(Title + " cml " + start.ToString("X") + " " + n.ToString("X") + (n > 0 ? " " : "")), d.Skip(start).Take(n).ToArray());
                         udp.Send(answer, answer.Length, from);
                     }
                     else if (words.Length >= 1 && string.Compare(words[words.Length > 1 ? 1 : 0], "ping", true) == 0)
