@@ -668,7 +668,9 @@ namespace DaliApplication
         public void KnxOpenBaosSearchForm(Element parElement)
         {
             bool changedData;
-            if (daliUnit != null && daliUnit.OnlyRest)
+            // Through the controller only over its socket (channel 11): REST-only units and offline or
+            // older units search from the PC.
+            if (daliUnit != null && !daliUnit.OnlyRest && daliUnit.IsOnline() && daliUnit.CheckIfFeatureSupported(DaliCommunication.TypeFeatureSupported.KnxMonior))
             {
                 KNX_BAOS.Forms.KnxBaosSearchRemoteForm form = new KNX_BAOS.Forms.KnxBaosSearchRemoteForm();
                 form.SetData(daliUnit, knxBaos);

@@ -1,7 +1,7 @@
 // Stands in for: one LAN DALI controller as the program's adapter code speaks to it, on 127.0.0.1 only:
 // - TCP: packets of 100 bytes, byte 0 the channel (ping, option, DALI event, DALI sequence, clock,
 //   disk, configuration, LAN code, IoT debug, lamp localisation, firmware update; an IoT unit's device info,
-//   device manager and file transfer in ControllerStandIn.IotChannels.cs), plain or TLS; every reply is one 100-byte write.
+//   device manager and file transfer in ControllerStandIn.IotChannels.cs, KNX in ControllerStandIn.Knx.cs), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
@@ -208,6 +208,7 @@ namespace DaliControllerStandIn
                 case 10: LanCodePacket(p, replies); break;
                 case 24: DebugPacket(p, replies); break;
                 case 25: LocalizationPacket(p, replies); break;
+                case 11: KnxPacket(p, replies); break;
                 case 14: FileTransferPacket(p, replies); break;
                 case 26: DeviceManagerPacket(p, replies); break;
                 case 27: DeviceInfoPacket(p, replies); break;

@@ -18,6 +18,8 @@
 //   --v1-port N      the same REST for the /api/v1 calls the program sends to port 5000 (default 5000; -1 = off)
 //   --user U --password P   the REST login (default admin / admin); a wrong pair is refused
 //   --vw-port N --vw-tls-port N --vw-open-port N   virtual wiring JSON (defaults 27016, 27116, 27118; -1 = off)
+//   --knx-search-port N --knx-baos-port N   where the unit's KNX search sends its request (multicast 224.0.23.12
+//                    on loopback, default 3671) and the BAOS port of a search by IP address (default 12004)
 //   --vw-encrypted   info no longer says controlNoEncryption (the program then logs in and uses 27116)
 // Port 0 picks a free port; the chosen ports are printed.
 using System;
@@ -55,6 +57,8 @@ namespace DaliControllerStandIn
                         case "--vw-port": c.VwPort = int.Parse(v); break;
                         case "--vw-tls-port": c.VwTlsPort = int.Parse(v); break;
                         case "--vw-open-port": c.VwOpenPort = int.Parse(v); break;
+                        case "--knx-search-port": c.KnxSearchPort = int.Parse(v); break;
+                        case "--knx-baos-port": c.KnxBaosPort = int.Parse(v); break;
                         case "--vw-encrypted": c.ControlNoEncryption = false; k--; break;
                         default: throw new ArgumentException("unknown option " + args[k]);
                     }

@@ -263,7 +263,9 @@ namespace KNX_BAOS.Forms
         if (InvokeRequired)
         {
           TypeDlgKnxBaosSearchResult method = new TypeDlgKnxBaosSearchResult(DlgDlgKnxBaosSearchResult);
-          Invoke(method, new object[] { parOk, parInterfaceCount });
+          // BeginInvoke: the result comes on the unit's receive thread, which the select dialog must not
+          // hold (its pings would time out and the unit go offline).
+          BeginInvoke(method, new object[] { parOk, parInterfaceCount });
         }
         else
         {
