@@ -8,6 +8,7 @@
 // - send value 15 [n, ip4, channel u16, size, value]: a BAOS SetDatapointValue to that interface -> 16 [1, 1 sent /
 //   0 interface unknown]; monitor 1B [on] -> 1B [on]. While the monitor is on, the interface's values
 //   (GetDatapointValue) follow the reply as 19 [0, ip4, count, (channel u16, size, value u16)...].
+// - REST GET service/knx: {doConnection, connect, ipAddress} of the first interface found.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -61,6 +62,13 @@ namespace DaliControllerStandIn
                     return;
             }
             Say("KNX command " + p[1] + " not played");
+        }
+
+        // REST service/knx: the unit's link to the first interface it found (its BAOS server answers or not)
+        object KnxState()
+        {
+            KnxInterface k = knxInterfaces.Count > 0 ? knxInterfaces[0] : null;
+            return Obj("doConnection", k != null, "connect", k != null && BaosCall(k, 0x01, 1, 20, new byte[0]) != null, "ipAddress", k != null ? k.Ip : "");
         }
 
         // the values of an interface's datapoints (GetDatapointValue), 18 to a packet

@@ -221,6 +221,7 @@ namespace DaliControllerStandIn
                 case "application-controller/identify-start": Identify = true; return Ok(Obj("identify", Identify));
                 case "application-controller/identify-stop": Identify = false; return Ok(Obj("identify", Identify));
                 case "service/dali-transaction": return Ok(Transaction(b));
+                case "service/knx": return Ok(KnxState());
                 case "service/dali-spy/nextIndex": return Ok(Obj("nextIndex", spyLog.Count));
                 case "service/device-search/start": return Ok(DeviceSearch(b));
                 case "service/device-search/cancel": searchState = "nothing"; return Ok(Obj("running", false));
