@@ -154,5 +154,25 @@ namespace DaliProfessional.Tests
             Assert.Equal(bus.Count, bus.Select(d => d.Address).Distinct().Count());
             Assert.Equal(bus.Count, unit.controlGearContainer.Count);
         }
+
+        // Device test > Level?: the gear's reply arrives on a connection thread; the level bar must still be made
+        // and shown on the window's thread (a bar made on the connection thread never paints: "Level?" showed nothing).
+        [Fact]
+        public void DeviceTestLevelReplyShowsOnTheWindowThread()
+        {
+            using (Form form = new Form())
+            {
+                DaliApplication.Controls.DeviceCheck_Gear_Control check = new DaliApplication.Controls.DeviceCheck_Gear_Control();
+                form.Controls.Add(check);
+                form.Show();
+                check.Visible = true;
+                System.Reflection.MethodInfo reply = check.GetType().GetMethod("DlgCheckLevel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                System.Threading.Tasks.Task t = System.Threading.Tasks.Task.Run(() => reply.Invoke(check, new object[] { (byte)0, Common.TypeReply.Value, (byte)254, null }));
+                Assert.True(Pump(() => t.IsCompleted, 10), "reply handled");
+                Control bar = check.Controls.Find("progressBar_LightLevel", true)[0];
+                Assert.False(bar.InvokeRequired, "level bar made on the connection thread");
+                Assert.Equal("100%", bar.Text);
+            }
+        }
     }
 }

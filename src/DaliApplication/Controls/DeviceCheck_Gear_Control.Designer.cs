@@ -977,7 +977,7 @@ namespace DaliApplication.Controls
 
 		private void UpdateLightLevel(string parText, int parValue, bool parVisible)
 		{
-			if (this.progressBar_LightLevel.InvokeRequired)
+			if (this.InvokeRequired)
 			{
 				TypeDlgUpdateLightLevel work = new TypeDlgUpdateLightLevel(DlgUpdateLightLevel);
 				this.Invoke(work, new object[] { parText, parValue, parVisible });
