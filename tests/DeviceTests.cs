@@ -174,5 +174,23 @@ namespace DaliProfessional.Tests
                 Assert.Equal("100%", bar.Text);
             }
         }
+        // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
+        // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
+        [Fact]
+        public void V0CouplerSignalReachesItsChannel()
+        {
+            Start("0:v4");
+            bool? ok = null;
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (o, tag, e) => ok = o));
+            Assert.True(Pump(() => ok != null, 30), "coupler addressing ends");
+            DaliInputDevice.InputDevice coupler = (DaliInputDevice.InputDevice)unit.inputDeviceContainer.GetElement(0);
+            unit.daliPortContainer.Spy3ByteAnalyseMode = DaliPortContainer.TypeSpy3ByteAnalyseMode.Syrovio;
+            Assert.True(unit.daliUnitProperties.SpyOnlySignal());
+            Assert.True(Pump(() => unit.daliUnitProperties.spy.Valid && unit.daliUnitProperties.spy.Wert == 1, 10), "spy on signals");
+            Assert.True(standIn.InstanceEvent(0, coupler.shortAddress.Wert, 0, 1));
+            DaliInputDevice.InputChannel channel = coupler.GetInputChannel(1, false);
+            Assert.True(Pump(() => channel.lastSendEvent.Valid, 10), "signal arrives");
+            Assert.Equal(1, channel.lastSendEvent.Wert);
+        }
     }
 }

@@ -534,7 +534,16 @@ namespace DaliControllerStandIn
             {
                 BusDevice dev = Bus(port).Devices.Find(d => d.Address == address && (d is InputDevice || d is V0Coupler));
                 V0Coupler coupler = dev as V0Coupler;
-                if (coupler != null && instance < coupler.Channels.Count) { coupler.Input(instance, (byte)info); return true; }
+                if (coupler != null && instance < coupler.Channels.Count)
+                {
+                    coupler.Input(instance, (byte)info);
+                    // a channel in signal mode sends its signal frame itself: even address byte, channel (from 1), value
+                    if (!coupler.SignalEnabled || coupler.Quiescent || !coupler.Channels[instance].Signal || spy == 72) return true;
+                    packet = Packet(0, Event(7, (byte)(address << 1), (byte)(instance + 1), (byte)info, (byte)(port << 4), 0, 24, Ticks));
+                    Say("signal port " + port + " address " + address + " channel " + (instance + 1) + " value " + info);
+                }
+                else
+                {
                 InputDevice device = dev as InputDevice;
                 if (device == null || instance >= device.Instances.Count || !device.Instances[instance].Enabled) return false;
                 DeviceInstance inst = device.Instances[instance];
@@ -546,6 +555,7 @@ namespace DaliControllerStandIn
                 Say("event port " + port + " address " + address + " instance " + instance + " info " + info + " scheme " + scheme);
                 if (spy == 72) return false;
                 packet = Packet(0, Event(7, (byte)high[scheme], (byte)mid, (byte)info, (byte)(port << 4), 0, 24, Ticks));
+                }
             }
             lock (clients) foreach (Socket s in clients) try { s.Send(packet); } catch { }
             return true;
