@@ -154,5 +154,43 @@ namespace DaliProfessional.Tests
             Assert.Equal(bus.Count, bus.Select(d => d.Address).Distinct().Count());
             Assert.Equal(bus.Count, unit.controlGearContainer.Count);
         }
+
+        // Device test > Level?: the gear's reply arrives on a connection thread; the level bar must still be made
+        // and shown on the window's thread (a bar made on the connection thread never paints: "Level?" showed nothing).
+        [Fact]
+        public void DeviceTestLevelReplyShowsOnTheWindowThread()
+        {
+            using (Form form = new Form())
+            {
+                DaliApplication.Controls.DeviceCheck_Gear_Control check = new DaliApplication.Controls.DeviceCheck_Gear_Control();
+                form.Controls.Add(check);
+                form.Show();
+                check.Visible = true;
+                System.Reflection.MethodInfo reply = check.GetType().GetMethod("DlgCheckLevel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                System.Threading.Tasks.Task t = System.Threading.Tasks.Task.Run(() => reply.Invoke(check, new object[] { (byte)0, Common.TypeReply.Value, (byte)254, null }));
+                Assert.True(Pump(() => t.IsCompleted, 10), "reply handled");
+                Control bar = check.Controls.Find("progressBar_LightLevel", true)[0];
+                Assert.False(bar.InvokeRequired, "level bar made on the connection thread");
+                Assert.Equal("100%", bar.Text);
+            }
+        }
+        // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
+        // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
+        [Fact]
+        public void V0CouplerSignalReachesItsChannel()
+        {
+            Start("0:v4");
+            bool? ok = null;
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (o, tag, e) => ok = o));
+            Assert.True(Pump(() => ok != null, 30), "coupler addressing ends");
+            DaliInputDevice.InputDevice coupler = (DaliInputDevice.InputDevice)unit.inputDeviceContainer.GetElement(0);
+            unit.daliPortContainer.Spy3ByteAnalyseMode = DaliPortContainer.TypeSpy3ByteAnalyseMode.Syrovio;
+            Assert.True(unit.daliUnitProperties.SpyOnlySignal());
+            Assert.True(Pump(() => unit.daliUnitProperties.spy.Valid && unit.daliUnitProperties.spy.Wert == 1, 10), "spy on signals");
+            Assert.True(standIn.InstanceEvent(0, coupler.shortAddress.Wert, 0, 1));
+            DaliInputDevice.InputChannel channel = coupler.GetInputChannel(1, false);
+            Assert.True(Pump(() => channel.lastSendEvent.Valid, 10), "signal arrives");
+            Assert.Equal(1, channel.lastSendEvent.Wert);
+        }
     }
 }
