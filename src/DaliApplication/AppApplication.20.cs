@@ -412,12 +412,12 @@ namespace DaliApplication
         }
 
         /// <summary>
-        /// Sets the password of the LAN port (LAN adapters only).
+        /// Sets the password of the LAN port, over the USB adapter only (as the main window enables it).
         /// </summary>
         public void HandlingLanPasswordSet()
         {
             if (!HelperCheckOnline()) return;
-            if (daliUnit.adapter == null || daliUnit.adapter.XmlName != "Adapter_LAN") return;
+            if (daliUnit.adapter == null || daliUnit.adapter.XmlName != "Adapter_USB") return;
             LanPassword lanPassword = daliUnit.GetElementByXmlName("LanPassword") as LanPassword;
             if (lanPassword == null)
             {

@@ -346,7 +346,7 @@ namespace DaliControllerStandIn
                 case 5:                                                                            // stop
                     if (configPassword.Length > 0 && Text(p, 2) != configPassword) { replies.Add(Packet(8, 2, 5)); return; }
                     playing = false; replies.Add(Packet(8, 5)); return;
-                case 6: playing = true; replies.Add(Packet(8, 6)); return;                         // read and start
+                case 6: playing = true; Say("configuration of " + Configuration.Length + " bytes started"); replies.Add(Packet(8, 6)); return;                         // read and start
                 case 0x12: playing = true; replies.Add(Packet(8, 0x12)); return;                   // go on
                 case 11: replies.Add(Packet(8, Concat(new byte[] { 10 }, Latin1(guid)))); return; // query guid
                 case 10: guid = Text(p, 2); replies.Add(Packet(8, 10)); return;

@@ -28,6 +28,14 @@ namespace CytaVik.Professional
             get { return 4; }
         }
 
+        /// <summary>
+        /// The clock: units of this GTIN have it from firmware 3.0.006 on (RtcClockData.RTCSupported).
+        /// </summary>
+        public override bool RtcSupported
+        {
+            get { bool hardware = false; return RtcClockData.RTCSupported(this, ref hardware); }
+        }
+
         public static void InitClass()
         {
             if (dataItemList == null)
