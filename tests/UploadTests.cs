@@ -21,6 +21,14 @@ namespace DaliProfessional.Tests
         readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
         DaliUnit_BaseExtended unit;
 
+        public UploadTests()
+        {
+            // as Program.Main joins the program
+            InitOnLoad.Initialise();
+            Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
+            Resource.Connect("", "Submodules.dalipro_LibraryDaliUnit_WinForm.Resource.LibrarySyrovio", "LibrarySyrovio");
+        }
+
         public void Dispose()
         {
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
@@ -28,15 +36,141 @@ namespace DaliProfessional.Tests
             c.HandlingClose(ref name);
             if (unit != null) { unit.Close(); unit.Destroy(); }
             standIn.Stop();
+            DaliUnitCenter.GetUdp().Terminate();
+            Options.PropOptionData.defaultProjectType.ValidWert = 0;
             Environment.SetEnvironmentVariable("HOME", oldHome);
             if (Directory.Exists(home)) Directory.Delete(home, true);
         }
 
-        static bool Pump(Func<bool> done, int seconds)
+        internal static bool Pump(Func<bool> done, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             return done();
+        }
+
+        internal static T Find<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+        internal static void Click(Form form, string button) { Find<Button>(form, button).PerformClick(); }
+
+        /// <summary>Runs the main window's call, which shows its dialogs modally, and does the user's part on each
+        /// dialog in turn once it is up and ready (message boxes by the name of their form).</summary>
+        internal static void AsUser(Action call, params (string form, Func<Form, bool> ready, Action<Form> user)[] steps)
+        {
+            int next = 0;
+            string stuck = null;
+            DateTime end = DateTime.Now.AddSeconds(40);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (next >= steps.Length) return;
+                if (DateTime.Now > end && stuck == null)   // a dialog that never gets ready fails the test instead of hanging it
+                {
+                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                    stuck = open == null ? "none" : open.GetType().Name + ": " + string.Join(" / ", open.Controls.Find("label_ProgressTitle", true).Select(l => l.Text));
+                    open?.BeginInvoke(new Action(open.Close));
+                    return;
+                }
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.GetType().Name == steps[next].form && o.DialogResult == DialogResult.None && steps[next].ready(o));
+                if (f != null) f.BeginInvoke(steps[next++].user, f);
+            };
+            timer.Start();
+            try
+            {
+                call();
+                Pump(() => next == steps.Length, 20);   // an answer from the controller may still bring its message
+            }
+            finally { timer.Dispose(); }
+            Assert.True(next == steps.Length, "dialog " + (next < steps.Length ? steps[next].form : "") + " done; open: " + stuck);
+        }
+
+        /// <summary>A 4-port project connected to the stand-in as the Connect button does it: the search finds the
+        /// stand-in (it answers on the port after the program's own discovery port) and the user picks it.</summary>
+        AppApplication NewProjectConnected(string devices)
+        {
+            Environment.SetEnvironmentVariable("HOME", home);
+            Directory.CreateDirectory(home);
+            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;
+            DaliControllerStandIn.Program.AddDevices(standIn, devices);
+            standIn.Start();
+            Options.PropOptionData.defaultProjectType.ValidWert = 2;
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            c.HandlingNew(false, false, false);
+            bool connected = false;
+            AsUser(() => connected = c.HandlingConnect(), ("SelectDaliUnitForm", f => true, f =>
+            {
+                ListBox units = Find<ListBox>(f, "listBox_Units");
+                units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == standIn.SerialText);
+                Click(f, "button_OK");
+            }));
+            AppApplication app = c.GetActualApplication();
+            unit = app.daliUnit;
+            Assert.True(connected && unit.IsOnline(), "connected");
+            return app;
+        }
+
+        [Fact]
+        public void ConnectUploadAndDisconnectAsTheMainWindowCallsThem()
+        {
+            AppApplication app = NewProjectConnected("0:g@0,g@1");
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+
+            // Upload: the project is saved first, then the upload dialog checks it and the user starts it
+            app.fileName.ValidText = Path.Combine(home, "p.osrdpc2");
+            AsUser(() => c.HandlingUpload(),
+                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
+                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+            Assert.True(File.Exists(app.fileName.Text));
+            Assert.True(standIn.Configuration.Length > 100);
+            Assert.Equal(app.bralatixData.stream.ToArray(), standIn.Configuration);
+
+            Assert.True(c.HandlingDisconnect());
+            Assert.False(unit.IsOnline());
+        }
+
+        [Fact]
+        public void PasswordClockAndPlugPlayAsTheMainWindowCallsThem()
+        {
+            AppApplication app = NewProjectConnected("0:g@0,g@1");
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+
+            // Controller password: the current one (none yet), then the new one; the controller's answer is shown
+            AsUser(() => c.HandlingPasswordSet(),
+                ("PasswordForm", f => true, f => Click(f, "button_OK")),
+                ("PasswordForm", f => true, f => { Find<TextBox>(f, "textBox_Password").Text = "secret"; Click(f, "button_OK"); }),
+                ("MessageBoxForm", f => true, f => f.Close()));
+            TypePasswordState? state = null;
+            Pump(() => false, 1);
+            Assert.True(unit.configurationBinary.CheckPassword("secret", (u, ok, st, e) => state = ok ? st : TypePasswordState.Unknow));
+            Assert.True(Pump(() => state != null, 5));
+            Assert.Equal(TypePasswordState.Password, state);
+
+            // Clock: set by hand, then the dialog opened again shows the controller's new time
+            DateTime set = new DateTime(2031, 6, 2, 10, 30, 0);
+            AsUser(() => c.HandlingClockChange(), ("DateTimeForm", f => true, f =>
+            {
+                Find<RadioButton>(f, "radioButton_ManualAdjust").Checked = true;
+                Find<DateTimePicker>(f, "dateTimePicker_Date").Value = set;
+                Find<DateTimePicker>(f, "dateTimePicker_Time").Value = set;
+                Find<CheckBox>(f, "checkBox_DaylightSaving").Checked = false;   // else the controller keeps summer dates an hour back
+                Click(f, "button_OK");
+            }));
+            DateTime shown = DateTime.MinValue;
+            AsUser(() => c.HandlingClockChange(), ("DateTimeForm", f => Find<DateTimePicker>(f, "dateTimePicker_DateTimeController").Value.Year == 2031, f =>
+            {
+                shown = Find<DateTimePicker>(f, "dateTimePicker_DateTimeController").Value;
+                Click(f, "button_Cancel");
+            }));
+            Assert.InRange(shown, set, set.AddMinutes(1));
+
+            // Reset to Plug&Play with the gear addresses: an empty configuration runs and the gear lose their addresses
+            standIn.Configuration = new byte[200];
+            AsUser(() => c.HandlingResetToPlugPlay(), ("ResetToPlugPlayForm", f => true, f =>
+            {
+                Find<CheckBox>(f, "checkBox_ResetGearShortAddress").Checked = true;
+                Click(f, "btn_Ok");
+            }));
+            Assert.True(standIn.Configuration.Length < 10);
+            Assert.All(standIn.Bus(0).Devices, d => Assert.Equal(BusDevice.Mask, d.Address));
         }
 
         [Fact]
