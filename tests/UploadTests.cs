@@ -32,6 +32,8 @@ namespace DaliProfessional.Tests
         public void Dispose()
         {
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            AppApplication app = c.GetActualApplication();
+            if (app != null) app.changed.ValidWert = false;   // no question whether to save
             string name = null;
             c.HandlingClose(ref name);
             if (unit != null) { unit.Close(); unit.Destroy(); }
@@ -65,7 +67,7 @@ namespace DaliProfessional.Tests
                 if (next >= steps.Length) return;
                 if (DateTime.Now > end && stuck == null)   // a dialog that never gets ready fails the test instead of hanging it
                 {
-                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.GetType().Name == steps[next].form);
                     stuck = open == null ? "none" : open.GetType().Name + ": " + string.Join(" / ", open.Controls.Find("label_ProgressTitle", true).Select(l => l.Text));
                     open?.BeginInvoke(new Action(open.Close));
                     return;
@@ -94,6 +96,7 @@ namespace DaliProfessional.Tests
             standIn.Start();
             Options.PropOptionData.defaultProjectType.ValidWert = 2;
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            if (c.GetActualApplication() != null) c.GetActualApplication().changed.ValidWert = false;   // one left by an earlier test
             c.HandlingNew(false, false, false);
             bool connected = false;
             AsUser(() => connected = c.HandlingConnect(), ("SelectDaliUnitForm", f => true, f =>
@@ -109,10 +112,16 @@ namespace DaliProfessional.Tests
         }
 
         [Fact]
-        public void ConnectUploadAndDisconnectAsTheMainWindowCallsThem()
+        public void ConnectUploadCompareAndDisconnectAsTheMainWindowCallsThem()
         {
             AppApplication app = NewProjectConnected("0:g@0,g@1");
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+
+            // the gear found on the bus come into the project (Search DALI devices, go on, naming closed)
+            AsUser(() => c.HandlingSearch(),
+                ("DeviceSearchForm2", f => Find<Button>(f, "btn_Ok").Visible && Find<Button>(f, "btn_Ok").Enabled, f => Click(f, "btn_Ok")),
+                ("NamingGearForm", f => true, f => f.Close()));
+            Assert.Equal(2, app.outputContainer.CountOfXmlName("AppOutput_BLGear"));
 
             // Upload: the project is saved first, then the upload dialog checks it and the user starts it
             app.fileName.ValidText = Path.Combine(home, "p.osrdpc2");
@@ -122,6 +131,18 @@ namespace DaliProfessional.Tests
             Assert.True(File.Exists(app.fileName.Text));
             Assert.True(standIn.Configuration.Length > 100);
             Assert.Equal(app.bralatixData.stream.ToArray(), standIn.Configuration);
+
+            // Compare: a gear whose maximum level was changed on the bus since the upload is listed
+            ((ControlGear)standIn.Bus(0).Devices[0]).Max = 200;
+            string[] rows = null;
+            AsUser(() => c.HandlingCompare(),
+                ("DeviceCompareForm", f => Find<Button>(f, "btn_StartSearch").Visible, f => Click(f, "btn_StartSearch")),
+                ("DeviceCompareForm", f => Find<Button>(f, "btn_Close").Visible, f =>
+                {
+                    rows = Find<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+                    Click(f, "btn_Close");
+                }));
+            Assert.StartsWith("ECG|ECG A00|A|0|levelMax|254|", Assert.Single(rows));   // the uploaded value, the bus now differs
 
             Assert.True(c.HandlingDisconnect());
             Assert.False(unit.IsOnline());
