@@ -65,7 +65,14 @@ namespace DaliApplication.Forms
             bool flagOk = false;
             string textStatus;
             application.bralatixData.onlyReplace = flagOnlyReplace;
-            if (!application.Generate(errorContainer, true, null, false))
+            // As in the configuration check (MakeSimulateForm): a used device that is not on the bus
+            // (virtual, without a preselected port) stops the upload before the project is generated.
+            ReportSection section = new ReportSection();
+            if (!flagOnlyReplace && !CheckDevicePresent(section))
+            {
+                textStatus = Resource.GetString("IDS_I_DoCheckDevice");
+            }
+            else if (!application.Generate(errorContainer, true, null, false))
             {
                 textStatus = Resource.GetString("IDS_E_CancelMake");
             }
@@ -84,7 +91,6 @@ namespace DaliApplication.Forms
             btn_Start.Enabled = flagOk;
             if (errorContainer.daten != null && errorContainer.daten.Count > 0)
             {
-                ReportSection section = new ReportSection();
                 ReportSection subSection = new ReportSection(ReportSection.SectionStyle.Table, true);
                 subSection.Title = Resource.GetString("IDS_L_ProblemConfig");
                 section.AddSubSection(subSection);
@@ -102,9 +108,65 @@ namespace DaliApplication.Forms
                     subSection.AddRow(row);
                     ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Build project error", errorItem.textEng);
                 }
+            }
+            if (section.SubSectionList.Count > 0)
+            {
                 panel_Center.Visible = true;
                 webBrowser.DocumentText = new ReportGeneratorHTML().GenerateHTML(section);
             }
+        }
+
+        /// <summary>
+        /// Lists activated gear and couplers that are virtual and have no preselected (or broadcast)
+        /// port, one table each; false when there is any.
+        /// </summary>
+        private bool CheckDevicePresent(ReportSection parSection)
+        {
+            ReportSection gears = NewDeviceTable("IDS_L_RroblemGear");
+            ReportSection couplers = NewDeviceTable("IDS_L_RroblemCoupler");
+            foreach (AppOutput output in application.outputContainer)
+            {
+                AppOutput_BLGear gear = output as AppOutput_BLGear;
+                bool preset = gear != null && ((gear.broadcastPort.Valid && gear.broadcastPort.Wert < 255) || (gear.preselectPort.Valid && gear.preselectPort.Wert != 255));
+                if (output.IsExternDevice && output.activated.Wert && output.IsVirtual && !preset)
+                {
+                    DeviceTitel dt = output.ConnectDeviceTitel;
+                    AddDeviceRow(gears, output.Titel.Text, dt != null && dt.shortAddress.Valid && dt.port.Valid, output.IsUsed);
+                }
+            }
+            foreach (AppInput input in application.inputContainer)
+            {
+                bool preset = input.preselectPort != null && input.preselectPort.Valid && input.preselectPort.Wert != 255;
+                if (input.IsExternDevice && input.activated.Wert && input.IsVirtual && !preset)
+                {
+                    DeviceTitel coupler = input.ConnectDeviceTitel?.PropInputCoupler;
+                    AddDeviceRow(couplers, input.TitelFull.Text, coupler != null && coupler.shortAddress.Valid && coupler.port.Valid, input.IsUsed);
+                }
+            }
+            if (gears.RowList.Count > 1) parSection.AddSubSection(gears);
+            if (couplers.RowList.Count > 1) parSection.AddSubSection(couplers);
+            return parSection.SubSectionList.Count == 0;
+        }
+
+        private static ReportSection NewDeviceTable(string parTitleId)
+        {
+            ReportSection table = new ReportSection(ReportSection.SectionStyle.Table, true);
+            table.Title = Resource.GetString(parTitleId);
+            ReportSectionRow row = new ReportSectionRow();
+            row.AddText(Resource.GetString("IDS_Title"), true);
+            row.AddText(Resource.GetString("IDS_L_Rroblem"), true);
+            row.AddText(Resource.GetString("IDS_L_Used"), true);
+            table.AddRow(row);
+            return table;
+        }
+
+        private static void AddDeviceRow(ReportSection parTable, string parTitle, bool parMissing, bool parUsed)
+        {
+            ReportSectionRow row = new ReportSectionRow();
+            row.AddText(parTitle);
+            row.AddText(Resource.GetString(parMissing ? "IDS_L_Missing" : "IDS_L_Virtual"));
+            row.AddText(parUsed ? "X" : "");
+            parTable.AddRow(row);
         }
 
         private void btn_Start_Click(object sender, EventArgs e)
