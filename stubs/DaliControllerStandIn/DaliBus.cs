@@ -125,6 +125,22 @@ namespace DaliControllerStandIn
             Actual = PowerOn;
         }
 
+        /// <summary>An LED driver (GTIN 4052899559516, firmware 1.x) with its OEM bank 1 and its valuable-data
+        /// bank 50 (multi-purpose centre 0x1C00): operating time in minutes, power-up and lamp-on counts.</summary>
+        public static ControlGear ValuableData(int address)
+        {
+            ControlGear g = new ControlGear(address, 6);
+            ulong gtin = 4052899559516UL;
+            for (int i = 0; i < 6; i++) g.Banks[0][3 + i] = (byte)(gtin >> (40 - 8 * i));
+            byte[] bank50 = new byte[0x3C];
+            bank50[0] = 0x3B; bank50[2] = 0xFF; bank50[3] = 0x1C; bank50[4] = 0x00; bank50[5] = 1;
+            uint minutes = 90000, powerUps = 420, lampOns = 1337;
+            for (int i = 0; i < 4; i++) bank50[0x07 + i] = (byte)(minutes >> (24 - 8 * i));
+            for (int i = 0; i < 3; i++) { bank50[0x0B + i] = (byte)(powerUps >> (16 - 8 * i)); bank50[0x0E + i] = (byte)(lampOns >> (16 - 8 * i)); }
+            g.Banks[50] = bank50;
+            return g;
+        }
+
         bool Addressed(byte a)
         {
             if (a >= 0xFE) return true;

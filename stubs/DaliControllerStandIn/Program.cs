@@ -8,7 +8,8 @@
 //   --serial HEX     16 hex digits (default random)   --title T   (default StandIn)
 //   --version M.m    firmware version (default 3.12)  --features HEX  feature word (default 0)
 //   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
-//                    g = control gear (DT6), c = colour control gear (DT8, Tc), iN = input device with
+//                    g = control gear (DT6), c = colour control gear (DT8, Tc), e = control gear (DT6) with the
+//                    valuable-data bank 50 (GTIN 4052899559516, firmware 1.x), iN = input device with
 //                    N instances, vN = older (v0) input coupler with N channels; @n = short address n
 //                    (else none); +k = gear in DALI group k
 // While it runs, a line "event PORT ADDRESS INSTANCE INFO" on stdin is an input change: the input
@@ -98,6 +99,7 @@ namespace DaliControllerStandIn
                     int address = ka.Length > 1 ? int.Parse(ka[1]) : BusDevice.Mask;
                     if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
                     else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
+                    else if (ka[0] == "e") bus.Devices.Add(ControlGear.ValuableData(address));
                     else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))) { Bus = bus });
                     else if (ka[0].StartsWith("v")) bus.Devices.Add(new V0Coupler(address, int.Parse(ka[0].Substring(1))));
                     else throw new ArgumentException("unknown device " + d);
