@@ -132,6 +132,7 @@ namespace DaliControllerStandIn
             ControlGear g = new ControlGear(address, 6);
             ulong gtin = 4052899559516UL;
             for (int i = 0; i < 6; i++) g.Banks[0][3 + i] = (byte)(gtin >> (40 - 8 * i));
+            g.Banks[0][2] = 50;                                                             // last accessible memory bank
             byte[] bank50 = new byte[0x3C];
             bank50[0] = 0x3B; bank50[2] = 0xFF; bank50[3] = 0x1C; bank50[4] = 0x00; bank50[5] = 1;
             uint minutes = 90000, powerUps = 420, lampOns = 1337;
