@@ -55,15 +55,45 @@ namespace DaliControllerStandIn
         }
 
         // Device manager, [cmd, request id, ...]: GetDaliDeviceTimeInfo (21) is answered (22) with the date
-        // (12 bytes at 3) and time (10 bytes at 15) of the last device search.
+        // (12 bytes at 3) and time (10 bytes at 15) of the last device search. DeviceSearchStart (3) [port mask,
+        // gear, input devices, SYROVIO mask, IEC mask, DALI data, stop player] runs the same random-address search
+        // as the REST call (result file DeviceSearch/DaliDeviceSearch.xml, read over file transfer) and is acked
+        // (4) [status 1 started, state]; GetState (1) is answered by State (2) [state, gear, SYROVIO, IEC count,
+        // index, config index u16, config count u16, upload state, upload index u16, upload count u16]: the first
+        // poll after a start tells the search reading its devices, the next one that it has finished, followed by
+        // DeviceSearchFinish (5) [status 1, state]. DeviceSearchCancel (6) is acked (7) [status 1, state].
+        byte managerState, searchPolls;
+
         void DeviceManagerPacket(byte[] p, List<byte[]> replies)
         {
-            if (p[1] != 21) { Say("device manager command " + p[1] + " not played"); return; }
             byte[] r = new byte[PackageSize - 1];
-            r[0] = 22; r[1] = p[2];
-            byte[] date = Encoding.ASCII.GetBytes((string)Stored("search-date", "")), time = Encoding.ASCII.GetBytes((string)Stored("search-time", ""));
-            Array.Copy(date, 0, r, 2, Math.Min(date.Length, 12));
-            Array.Copy(time, 0, r, 14, Math.Min(time.Length, 10));
+            r[0] = (byte)(p[1] + 1); r[1] = p[2];
+            switch (p[1])
+            {
+                case 21:
+                    {
+                        byte[] date = Encoding.ASCII.GetBytes((string)Stored("search-date", "")), time = Encoding.ASCII.GetBytes((string)Stored("search-time", ""));
+                        Array.Copy(date, 0, r, 2, Math.Min(date.Length, 12));
+                        Array.Copy(time, 0, r, 14, Math.Min(time.Length, 10));
+                        break;
+                    }
+                case 3:
+                    DeviceSearch(new Dictionary<string, object> { { "portMask", (int)p[3] }, { "gear", p[4] != 0 }, { "coupler", p[5] != 0 }, { "stopPlayer", p[9] != 0 } });
+                    managerState = 6; searchPolls = 0;                                                 // ScanCouplerIec
+                    r[2] = 1; r[3] = managerState;
+                    break;
+                case 1:
+                    if (managerState == 6 && ++searchPolls > 1) managerState = 8;                       // SearchFinish
+                    r[2] = managerState; r[3] = (byte)countGear; r[5] = (byte)countCoupler;
+                    replies.Add(Packet(26, r));
+                    if (managerState != 8) return;
+                    managerState = 0;
+                    r = new byte[PackageSize - 1];
+                    r[0] = 5; r[1] = p[2]; r[2] = 1; r[3] = 8;
+                    break;
+                case 6: managerState = 0; r[2] = 1; break;
+                default: Say("device manager command " + p[1] + " not played"); return;
+            }
             replies.Add(Packet(26, r));
         }
 
@@ -88,7 +118,8 @@ namespace DaliControllerStandIn
                     {
                         string name = Text(p, 3);
                         byte[] data = null;
-                        if (p[1] == 0x0B && !Files.TryGetValue(name, out data)) { r[2] = 1; break; }
+                        if (p[1] == 0x0B && name == "DeviceSearch/DaliDevice.xml") data = Encoding.UTF8.GetBytes(DeviceXml(false, 0xFF, true, true));  // the devices as they are now
+                        else if (p[1] == 0x0B && !Files.TryGetValue(name, out data)) { r[2] = 1; break; }
                         byte h = ++nextFileHandle;
                         fileNames[h] = name;
                         fileStreams[h] = data != null ? new MemoryStream(data) : new MemoryStream();
