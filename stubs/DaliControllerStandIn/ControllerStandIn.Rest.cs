@@ -459,16 +459,35 @@ namespace DaliControllerStandIn
             DaliBus bus = Bus(Int(b, "port", 0));
             List<object> result = new List<object>();
             object[] commands = b != null && b.ContainsKey("commands") ? (object[])((System.Collections.ArrayList)b["commands"]).ToArray() : new object[0];
+            int r = -1;
             foreach (Dictionary<string, object> c in commands)
             {
                 string type = (string)c["type"];
                 int data = Int(c, "data", 0);
-                int r = Query(bus, type == "threeByte" ? 24 : 16, (uint)data);
+                r = Query(bus, type == "threeByte" ? 24 : 16, (uint)data);
                 Dictionary<string, object> item = Obj("type", type, "data", data, "replyType", r >= 0 ? "value" : (r == -2 ? "invalid" : "timeout"));
                 if (r >= 0) item["replyValue"] = r;
                 result.Add(item);
             }
-            return Obj("result", result);
+            return Bool(b, "frameTiming") ? Obj("result", result, "frameTimingResult", FrameTiming(r)) : Obj("result", result);
+        }
+
+        // "frameTiming": the levels (µs between edges, low first) of the last backward frame as the unit measures
+        // them: start bit and 8 bits in Manchester code (1 = low then high), Te 417 µs; the high after the last
+        // rising edge runs into the stop bits and is not measured. No backward frame: no timings.
+        static List<int> FrameTiming(int reply)
+        {
+            List<int> t = new List<int>();
+            if (reply < 0) return t;
+            bool low = true;
+            int te = 0;
+            for (int bit = 8; bit >= -1; bit--)
+                foreach (bool half in bit == -1 ? new[] { false } : (bit == 8 || ((reply >> bit) & 1) == 1) ? new[] { true, false } : new[] { false, true })
+                {
+                    if (half != low) { t.Add(te == 2 ? 833 : 417); te = 0; low = half; }
+                    te++;
+                }
+            return t;
         }
 
         object DeviceSearch(Dictionary<string, object> b)
