@@ -18,10 +18,12 @@ namespace DaliProfessional.Tests
         readonly string home = Path.Combine(Path.GetTempPath(), "iottcp_" + Guid.NewGuid().ToString("N"));
         readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
         DaliUnit_BaseExtended unit;
+        AppApplication app;
 
         public void Dispose()
         {
             string name = null;
+            if (app != null) app.changed.ValidWert = false;
             AppApplicationCenter.applicationContainer.HandlingClose(ref name);
             if (unit != null) { unit.Close(); unit.Destroy(); }
             standIn.Stop();
@@ -49,7 +51,7 @@ namespace DaliProfessional.Tests
             unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
             unit.Open();
             Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
-            AppApplication app = new AppApplication(unit);                                        // the project the unit is connected to
+            app = new AppApplication(unit);                                        // the project the unit is connected to
             AppApplicationCenter.applicationContainer.AddWithFilter(app);
             Assert.False(unit.OnlyRest);
 
@@ -61,11 +63,11 @@ namespace DaliProfessional.Tests
             Assert.True(Pump(() => ok != null, 15), "search ends");
             Assert.True(ok);
 
-            // the unaddressed gear got the free short addresses, on each port; the input device (103) is in the project too
+            // the unaddressed gear got the free short addresses, on each port; the input device (103) is read into the unit
             Assert.Equal(new[] { "0:0", "0:1", "1:0" }, unit.controlGearContainer.container.Cast<DaliControlGear.ControlGear>()
                 .Select(g => g.port.Wert + ":" + g.shortAddress.Wert).OrderBy(s => s).ToArray());
             Assert.Equal(1, unit.controlDeviceContainer.Count);
-            app.changed.ValidWert = false;
+            Assert.True(app.CheckExistingNotLocatedGears(), "the project has the found gear to name");
         }
     }
 }
