@@ -67,7 +67,7 @@ namespace DaliProfessional.Tests
             Assert.Equal(new[] { "0:0", "0:1", "1:0" }, unit.controlGearContainer.container.Cast<DaliControlGear.ControlGear>()
                 .Select(g => g.port.Wert + ":" + g.shortAddress.Wert).OrderBy(s => s).ToArray());
             Assert.Equal(1, unit.controlDeviceContainer.Count);
-            Assert.True(app.CheckExistingNotLocatedGears(), "the project has the found gear to name");
+            Assert.True(app.CheckExistingNotLocatedGears() && app.CheckExistingNotLocatedInputs(), "the project has the found gear and inputs to name");
         }
     }
 }

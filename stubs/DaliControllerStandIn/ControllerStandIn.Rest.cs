@@ -599,7 +599,7 @@ namespace DaliControllerStandIn
                             continue;
                         }
                         int instances = Query(bus, bits, QueryFrame(bits, a, 0, 0x35));
-                        sb.AppendFormat(" instanceSize=\"{0}\">\r\n", instances);
+                        sb.AppendFormat(" instanceSize=\"{0}\" deviceCount=\"{1}\" deviceIndex=\"{2}\">\r\n", instances, bank[24], bank[26]);
                         for (int i = 0; i < instances; i++)
                         {
                             uint instFrame = (uint)((((a << 1) | 1) << 16) | (i << 8));
