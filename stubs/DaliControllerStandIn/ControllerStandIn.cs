@@ -61,6 +61,10 @@ namespace DaliControllerStandIn
 
         public string SerialText { get { return Serial.ToString("X16"); } }
 
+        // The serial a unit names in discovery and info: an IoT (2 port) unit gives the lower 32 bits (8 hex digits),
+        // as the program keeps them from its device info; the whole 64 bits are its daliSerial.
+        public string UnitSerialText { get { return Array.IndexOf(new[] { "4062172114189", "4052899627079", "4058075841888", "6977078993692" }, Gtin) < 0 ? SerialText : (Serial & 0xFFFFFFFF).ToString("X8"); } }
+
         public DaliBus Bus(int port)
         {
             DaliBus bus;
@@ -627,7 +631,7 @@ namespace DaliControllerStandIn
         public string ExistLine()
         {
             string fw = ((VersionMajor & 0xFF) << 24 | (VersionMinor & 0xFF) << 16).ToString("X8");
-            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + SerialText + " 7F000001 "
+            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " 7F000001 "
                 + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
         }
 
@@ -649,7 +653,7 @@ namespace DaliControllerStandIn
                     else if (words.Length >= 3 && string.Compare(words[1], "getcml", true) == 0)
                     {
                         // the unit's description in chunks ("<name> cml <start> <length> <bytes>"), a zero length ends it
-                        byte[] d = Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + SerialText + "\"/>");
+                        byte[] d = Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + UnitSerialText + "\"/>");
                         int start = Convert.ToInt32(words[2], 16), n = Math.Max(0, Math.Min(64, d.Length - start));
                         byte[] answer = Concat(Encoding.UTF8.GetBytes(Title + " cml " + start.ToString("X") + " " + n.ToString("X") + (n > 0 ? " " : "")), d.Skip(start).Take(n).ToArray());
                         udp.Send(answer, answer.Length, from);
@@ -666,7 +670,7 @@ namespace DaliControllerStandIn
 
         public string InfoJson()
         {
-            return "{\"gtin\":\"" + Gtin + "\",\"serial\":\"" + SerialText + "\",\"title\":\"" + Title
+            return "{\"gtin\":\"" + Gtin + "\",\"serial\":\"" + UnitSerialText + "\",\"daliSerial\":\"" + SerialText + "\",\"title\":\"" + Title
                 + "\",\"deviceVersion\":\"" + VersionMajor + "." + VersionMinor + ".0\"}";
         }
 
