@@ -212,6 +212,7 @@ namespace DaliApplication
                         newApplication.bralatixData.AfterXmlRead();
                     }
                     newApplication.outputContainer.UpdateSupportDeviceTypeAfterFileLoad();
+                    newApplication.applicationOptions.SetDefaultOptions();
                     if (newApplication.daliUnit != null)
                     {
                         DataItemDiscriptorList dataItemDiscriptorList = new DataItemDiscriptorList();
