@@ -11,6 +11,7 @@ using DaliControllerStandIn;
 using Syrovio.DaliProControl.RemoteLibrary.Communication;
 using Syrovio.DaliProControl.RemoteLibrary.Model;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -36,13 +37,6 @@ namespace DaliProfessional.Tests
             DaliUnitCenter.GetUdp().Terminate();
             Environment.SetEnvironmentVariable("HOME", oldHome);
             try { Directory.Delete(home, true); } catch { }
-        }
-
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return done();
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using DaliCommunication;
 using DaliCommunication.Adapter;
 using DaliControllerStandIn;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -27,13 +28,6 @@ namespace DaliProfessional.Tests
         {
             if (unit != null) { unit.Close(); unit.Destroy(); }
             standIn.Stop();
-        }
-
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return done();
         }
 
         void Connect()

@@ -6,6 +6,7 @@ using CytaVik.Professional.Forms;
 using DaliCommunication.Adapter;
 using DaliControllerStandIn;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -22,13 +23,6 @@ namespace DaliProfessional.Tests
         {
             if (unit != null) { unit.Close(); unit.Destroy(); }
             standIn.Stop();
-        }
-
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return done();
         }
 
         [Fact]

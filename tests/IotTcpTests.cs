@@ -7,6 +7,7 @@ using DaliCommunication;
 using DaliCommunication.Adapter;
 using DaliControllerStandIn;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -29,13 +30,6 @@ namespace DaliProfessional.Tests
             standIn.Stop();
             Environment.SetEnvironmentVariable("HOME", oldHome);
             try { Directory.Delete(home, true); } catch { }
-        }
-
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return done();
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using DaliControllerStandIn;
 using KNX_BAOS;
 using KnxBaosStandIn;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -35,13 +36,6 @@ namespace DaliProfessional.Tests
             baos.Stop();
             Environment.SetEnvironmentVariable("HOME", oldHome);
             try { Directory.Delete(home, true); } catch { }
-        }
-
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-            return done();
         }
 
         void Connect()

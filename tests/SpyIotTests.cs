@@ -9,6 +9,7 @@ using DaliCommunication;
 using DaliControllerStandIn;
 using Spy;
 using Xunit;
+using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
@@ -128,11 +129,5 @@ namespace DaliProfessional.Tests
             Assert.True(unit.IsOnline());
         }
 
-        static bool Pump(Func<bool> done, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(10); }
-            return done();
-        }
     }
 }
