@@ -1,9 +1,11 @@
 using Common;
+using DaliApplication.Forms;
 
 namespace DaliApplication
 {
     /// <summary>
-    /// Library of emergency-light test profiles; groups refer to a profile by its index.
+    /// Library of emergency-light test profiles, edited with EmergencyLightProfilForm; groups refer
+    /// to a profile by its index.
     /// </summary>
     public class AppEmergencyLightProfilContainer : AppEffectContainerBase<AppEmergencyLightProfil>
     {
@@ -24,13 +26,13 @@ namespace DaliApplication
             OpenForm(-1, parApplication);
         }
 
-        /// <summary>
-        /// No editor form for emergency-light profiles exists in the project: the call reports that
-        /// and leaves the profiles unchanged.
-        /// </summary>
         public void OpenForm(int parSelectIndex, AppApplication parApplication)
         {
-            ProtocolCenter.AddIfNotEqualToLast(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.DISPLAY, Resource.GetString("IDS_P_EmergencyLightProfile") + ": no editor");
+            using (EmergencyLightProfilForm form = new EmergencyLightProfilForm())
+            {
+                form.SetData(this, parSelectIndex, parApplication);
+                form.ShowDialog();
+            }
         }
     }
 }
