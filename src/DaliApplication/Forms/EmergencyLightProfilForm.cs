@@ -205,9 +205,16 @@ namespace DaliApplication.Forms
             // One profile always remains.
             if (editContainer != null && editContainer.GetCount() > 1 && selectEmergencyLightProfil != null)
             {
-                comboBox_Title.Items.Remove(selectEmergencyLightProfil.title);
-                editContainer.DeleteItem(selectEmergencyLightProfil.title);
+                // Removing the shown title changes the combo box's selection; the first remaining
+                // profile is selected here.
+                string title = selectEmergencyLightProfil.title;
+                self = true;
+                comboBox_Title.Items.Remove(title);
+                editContainer.DeleteItem(title);
                 comboBox_Title.Text = (string)comboBox_Title.Items[0];
+                selectEmergencyLightProfil = editContainer.GetItemByTitle(comboBox_Title.Text);
+                UpdateControls();
+                self = false;
             }
         }
 
