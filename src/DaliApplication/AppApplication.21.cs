@@ -388,7 +388,8 @@ namespace DaliApplication
 
         /// <summary>
         /// Units with their properties go into the binary as unit description. With an output
-        /// folder, IotData.xml describes light groups, gears and properties for the cloud.
+        /// folder, IotData.xml describes light groups, gears, properties and the used emergency light
+        /// profiles for the cloud.
         /// </summary>
         public bool GenerateIotDescription(BralatixData bralatixData, ErrorContainer error, string parOutFolder)
         {
@@ -459,6 +460,17 @@ namespace DaliApplication
                 device.AddProperty("status");
                 device.AddProperty("lampFailure");
                 iotConfiguration.iotDeviceContainer.Add(device);
+            }
+
+            for (int index = 0; index < defaultParameter.emergencyLightProfilContainer.list.Count; index++)
+            {
+                AppEmergencyLightProfil profil = defaultParameter.emergencyLightProfilContainer.list[index];
+                if (profil.used)
+                {
+                    AppIotEmergencyLightProfil iotProfil = new AppIotEmergencyLightProfil();
+                    iotProfil.SetByProfil(profil);
+                    iotConfiguration.iotEmergencyLightProfilContainer.Add(iotProfil);
+                }
             }
 
             if (!iotConfiguration.WriteXmlFile(Path.Combine(parOutFolder, "IotData.xml")))
