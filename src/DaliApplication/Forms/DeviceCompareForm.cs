@@ -1300,7 +1300,7 @@ namespace DaliApplication.Forms
 
             // DeviceCompareForm
             this.AutoScaleMode = AutoScaleMode.None;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.BackColor = Color.White;
             this.ClientSize = new Size(1011, 646);
