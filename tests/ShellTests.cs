@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
+using Common.Forms;
 using DaliApplication;
 using DaliApplication.Forms;
 using DaliProfessional_v3;
@@ -123,6 +125,46 @@ namespace DaliProfessional.Tests
             Application.DoEvents();
             answer.Dispose();
             return form;
+        }
+
+        // About: the Privacy, EULA and licence pages show the documents the build puts into the Doc
+        // folder beside the program, under the names the program asks for (a page whose document
+        // is missing removes its tab when first shown). The test host is not the program, so each
+        // page is given its file as the program's own lookup names it.
+        [Fact]
+        public void AboutPagesShowTheirDocuments()
+        {
+            InitOnLoad.Initialise();
+            // the program's texts and images, as MainForm connects them before any About page does
+            Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
+            Resource.Connect("", "Submodules.dalipro_LibraryDaliUnit_WinForm.Resource.LibrarySyrovio", "LibrarySyrovio");
+            string doc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Doc");
+            AboutPage_Base[] pages =
+            {
+                new AboutPage_Privacy { PrivacyFile = Path.Combine(doc, "Calvarix Privacy Information English.rtf") },
+                new AboutPage_EULA { EulaFile = Path.Combine(doc, Resource.GetString("IDS_EulaFileName")) },
+                new AboutPage_LicenseOss { LicenseFile = Path.Combine(doc, Resource.GetString("IDS_OssFileName")) },
+            };
+            AboutForm about = new AboutForm();
+            foreach (AboutPage_Base page in pages)
+                about.AddPage(page);
+            about.Show();
+            try
+            {
+                TabControl tabs = (TabControl)about.Controls.Find("tabControl_Info", true)[0];
+                foreach (AboutPage_Base page in pages)
+                {
+                    tabs.SelectedTab = page.Page;
+                    Application.DoEvents();
+                    Assert.True(tabs.TabPages.Contains(page.Page), page.GetType().Name);
+                    Assert.NotEmpty(page.Controls[0].Controls.OfType<RichTextBox>().Single().Text.Trim());
+                }
+            }
+            finally
+            {
+                about.Close();
+                about.Dispose();
+            }
         }
 
         // Service mode page: a password of AccessRightConst raises the access level that the
