@@ -76,6 +76,15 @@ namespace DaliProfessional.Tests
                     if (((LanguageEntry)item.Tag).Culture == Languages.T_Culture_German)
                         item.PerformClick();
                 }
+                // the language takes effect at the next start, which the status line says
+                string notice = Resource.GetString("IDS_RestartSoftwareLanguage");
+                Label status = (Label)form.Controls.Find("lbl_Status_Text1", true)[0];
+                for (int i = 0; i < 100 && status.Text != notice; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(notice, status.Text);
                 panelsMenu["toolStripMenuItem_Report"].PerformClick();
                 ((ValidBool)Options.PropOptionData.GetParameterByName(OptionID.StartWithOne)).ValidWert = true;
             }

@@ -22,7 +22,7 @@ namespace Common
         /// <summary>
         /// A filter of NONE lets every category through.
         /// </summary>
-        static private LogbookTypes.RaiseCategory raiseCategoryFilter = LogbookTypes.RaiseCategory.REQUEST | LogbookTypes.RaiseCategory.RESPONSE | LogbookTypes.RaiseCategory.ERROR | LogbookTypes.RaiseCategory.WARNING;
+        static private LogbookTypes.RaiseCategory raiseCategoryFilter = LogbookTypes.RaiseCategory.INFO | LogbookTypes.RaiseCategory.REQUEST | LogbookTypes.RaiseCategory.RESPONSE | LogbookTypes.RaiseCategory.ERROR | LogbookTypes.RaiseCategory.WARNING;
 
         public static string LogFilePath { get => logFilePath; set => logFilePath = value; }
         public static string LogApplicationName { get => logApplicationName; set => logApplicationName = value; }
