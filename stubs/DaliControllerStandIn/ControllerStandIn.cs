@@ -79,7 +79,7 @@ namespace DaliControllerStandIn
             running = true;
             SetOption(0, Latin1(Title));
             SetOption(1, new byte[] { 0 });
-            SetOption(2, new byte[] { 127, 0, 0, 1 });
+            SetOption(2, ListenAddress.GetAddressBytes());
             SetOption(3, new byte[] { 255, 0, 0, 0 });
             SetOption(4, new byte[] { 0, 0, 0, 0 });
             SetOption(13, new byte[] { 0 });
@@ -96,8 +96,11 @@ namespace DaliControllerStandIn
                 udp = new UdpClient(new IPEndPoint(ListenAddress, UdpPort));
                 UdpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
                 SetOption(8, new byte[] { (byte)UdpPort, (byte)(UdpPort >> 8) });
-                // the program's search goes to each interface's broadcast address (127.255.255.255 here)
-                udpBroadcast = new UdpClient(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
+                // the program's search goes to each interface's broadcast address (127.255.255.255 here); a second
+                // unit (--ip) binds it too, so each takes the address for reuse and each gets the search
+                udpBroadcast = new UdpClient();
+                udpBroadcast.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                udpBroadcast.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
                 Thread(() => UdpLoop(udp), "udp");
                 Thread(() => UdpLoop(udpBroadcast), "udp broadcast");
             }
@@ -631,7 +634,7 @@ namespace DaliControllerStandIn
         public string ExistLine()
         {
             string fw = ((VersionMajor & 0xFF) << 24 | (VersionMinor & 0xFF) << 16).ToString("X8");
-            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " 7F000001 "
+            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " " + BitConverter.ToString(ListenAddress.GetAddressBytes()).Replace("-", "") + " "
                 + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
         }
 
