@@ -15,7 +15,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>J8: search, connect, keep-alive and disconnect of a LAN controller, and the login of an IoT
+    /// <summary>J8: search, connect, keep-alive and disconnect of a LAN controller, its LAN login, and the login of an IoT
     /// controller, through the program's own classes against the controller stand-in started in-process.</summary>
     public class ConnectionTests : IDisposable
     {
@@ -66,6 +66,33 @@ namespace DaliProfessional.Tests
 
             unit.Close();
             Assert.False(unit.IsOnline());
+        }
+
+        [Theory]
+        [InlineData("secret", true)]
+        [InlineData("wrong", false)]
+        public void LanLoginOfAUnitWithALanPassword(string password, bool accepted)
+        {
+            standIn.LanPassword = "secret";
+            standIn.Start();
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliUnitCenter.daliUnitContainer.Add(unit);
+            unit.daliUnitProperties.serialNumber.ValidText = standIn.SerialText;       // as the search gives it
+            unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            unit.Open();
+            Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
+
+            LanPassword lanPassword = new LanPassword((DaliUnit_BaseExtended)unit);
+            bool? answered = null;
+            Assert.True(lanPassword.QueryPasswordState((u, ok) => answered = ok));
+            Assert.True(Pump(() => answered != null, 5), "state answered");
+            Assert.True(lanPassword.lanPasswordExist.Wert);
+            Assert.False(lanPassword.communicationEnabled.Wert);                        // the program asks for the login
+
+            answered = null;
+            Assert.True(lanPassword.CheckPassword(password, (u, ok) => answered = ok));
+            Assert.True(Pump(() => answered != null, 5), "check answered");
+            Assert.Equal(accepted, lanPassword.communicationEnabled.Wert);
         }
 
         [Fact]

@@ -44,7 +44,8 @@ namespace DaliControllerStandIn
         TimeSpan clockOffset = TimeSpan.Zero;
         byte spy;                                               // TypeDaliEventType: 71 SpyOn, 72 SpyOff, 73 SpyOnlySignal
         bool supplyOn = true, playing = true;
-        string configPassword = "", lanPassword = "";
+        string configPassword = "";
+        public string LanPassword = "";                         // --lan-password
         readonly object sync = new object();
 
         TcpListener tcp, http;
@@ -190,7 +191,7 @@ namespace DaliControllerStandIn
                 }
             }
             catch { }
-            finally { lock (clients) clients.Remove(s); try { s.Close(); } catch { } }
+            finally { lock (clients) { clients.Remove(s); if (clients.Count == 0) lanEnabled = false; } try { s.Close(); } catch { } }
         }
 
         static byte[] Packet(byte channel, params byte[] payload)
@@ -394,14 +395,28 @@ namespace DaliControllerStandIn
             return sb.ToString();
         }
 
-        // LAN password (channel 10): the stand-in keeps a password set in plain (0x03); a check (0x02)
-        // is never passed while one is set, so the password stays in force.
+        // LAN password (channel 10): query 0x01, check 0x02 [16 bytes], set 0x03 [text, kept in plain]; the reply
+        // [0, state, code u32] says 0 no password, 1 password and communication enabled, 2 password and communication
+        // disabled (the program then asks for the LAN login). A check passes when its bytes are what the program
+        // computes from the password kept here (LanPassword.CheckPassword): password[i] + head[i & 3] + key[i], head the
+        // serial's lower 32 bits + 13864 + the code of the last reply (little endian), key the program's placeholder
+        // key (16 zeros). Each reply gives a new code; when the last connection closes, communication is disabled again.
         void LanCodePacket(byte[] p, List<byte[]> replies)
         {
-            if (p[1] == 0x03) lanPassword = Text(p, 2);
-            byte state = lanPassword.Length == 0 ? (byte)0 : (byte)2;
-            replies.Add(Packet(10, 0, state, 0, 0, 0, 0));
+            if (p[1] == 0x03) LanPassword = Text(p, 2);
+            if (p[1] == 0x02)
+            {
+                byte[] password = new byte[16], head = BitConverter.GetBytes((uint)Serial + 13864u + lanCode), key = new byte[16];
+                if (LanPassword.Length <= 16) for (int i = 0; i < LanPassword.Length; i++) password[i] = (byte)LanPassword[i];
+                lanEnabled = true;
+                for (int i = 0; i < 16; i++) lanEnabled &= p[2 + i] == (byte)(password[i] + head[i & 3] + key[i]);
+            }
+            byte state = LanPassword.Length == 0 ? (byte)0 : (lanEnabled ? (byte)1 : (byte)2);
+            lanCode = (uint)new Random().Next();
+            replies.Add(Packet(10, 0, state, (byte)lanCode, (byte)(lanCode >> 8), (byte)(lanCode >> 16), (byte)(lanCode >> 24)));
         }
+        uint lanCode;
+        bool lanEnabled;
 
         // Lamp localisation (channel 25): [cmd, request id, mode (bit 7 auto restart), ...]; the
         // controller itself switches gear (1 off, 2 middle, 3 max, 4/9 blink) and answers cmd+1 with

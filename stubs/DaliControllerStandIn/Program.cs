@@ -23,6 +23,7 @@
 //   --knx-search-port N --knx-baos-port N   where the unit's KNX search sends its request (multicast 224.0.23.12
 //                    on loopback, default 3671) and the BAOS port of a search by IP address (default 12004)
 //   --vw-encrypted   info no longer says controlNoEncryption (the program then logs in and uses 27116)
+//   --lan-password P a LAN password set in the unit: the program asks for its LAN login and the unit checks it
 // Port 0 picks a free port; the chosen ports are printed.
 using System;
 
@@ -62,6 +63,7 @@ namespace DaliControllerStandIn
                         case "--knx-search-port": c.KnxSearchPort = int.Parse(v); break;
                         case "--knx-baos-port": c.KnxBaosPort = int.Parse(v); break;
                         case "--vw-encrypted": c.ControlNoEncryption = false; k--; break;
+                        case "--lan-password": c.LanPassword = v; break;
                         default: throw new ArgumentException("unknown option " + args[k]);
                     }
                 }
