@@ -114,6 +114,7 @@ namespace DaliControllerStandIn
             }
             StartRest();
             StartVirtualWiring();
+            StartMdns();
             Say("TCP " + TcpPort + ", UDP " + UdpPort + ", HTTP " + HttpPort + ", serial " + SerialText + ", GTIN " + Gtin);
         }
 
@@ -126,6 +127,7 @@ namespace DaliControllerStandIn
             try { http?.Stop(); } catch { }
             try { udp?.Close(); udpBroadcast?.Close(); } catch { }
             foreach (TcpListener l in restListeners) try { l.Stop(); } catch { }
+            StopMdns();
             lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
         }
 

@@ -24,6 +24,7 @@
 //                    on loopback, default 3671) and the BAOS port of a search by IP address (default 12004)
 //   --vw-encrypted   info no longer says controlNoEncryption (the program then logs in and uses 27116)
 //   --lan-password P a LAN password set in the unit: the program asks for its LAN login and the unit checks it
+//   --mdns           the unit answers the mDNS search for _dalipro2iot._tcp (the program reaches it on TCP 27015)
 // Port 0 picks a free port; the chosen ports are printed.
 using System;
 
@@ -63,6 +64,7 @@ namespace DaliControllerStandIn
                         case "--knx-search-port": c.KnxSearchPort = int.Parse(v); break;
                         case "--knx-baos-port": c.KnxBaosPort = int.Parse(v); break;
                         case "--vw-encrypted": c.ControlNoEncryption = false; k--; break;
+                        case "--mdns": c.Mdns = true; k--; break;
                         case "--lan-password": c.LanPassword = v; break;
                         default: throw new ArgumentException("unknown option " + args[k]);
                     }
