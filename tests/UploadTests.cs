@@ -192,6 +192,32 @@ namespace DaliProfessional.Tests
         }
 
         [Fact]
+        public void ReplaceControllerMovesTheProjectToTheOtherUnitTheSearchFinds()
+        {
+            AppApplication app = NewProjectConnected("0:g@0");
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            // a second unit beside the first, on its own loopback address: the search finds both
+            ControllerStandIn other = new ControllerStandIn { ListenAddress = System.Net.IPAddress.Parse("127.0.0.2"), TcpPort = 0, UdpPort = standIn.UdpPort, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, VersionMajor = 3, VersionMinor = 86 };
+            other.Start();
+            try
+            {
+                AsUser(() => c.HandlingReplaceDaliUnit(),
+                    ("ReplaceControllerForm", f => true, f => Click(f, "btn_Ok")),   // Exchange controller of this project
+                    ("SelectDaliUnitForm", f => Find<ListBox>(f, "listBox_Units").Items.Count == 2, f =>
+                    {
+                        ListBox units = Find<ListBox>(f, "listBox_Units");
+                        units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == other.SerialText);
+                        Click(f, "button_OK");
+                    }));
+                Assert.Equal(other.SerialText, app.daliUnit.DaliUnitSerialNumber.Text);
+                Assert.True(app.daliUnit.IsOnline(), "the project is online on the other unit");
+                Assert.False(unit.IsOnline(), "the first unit is closed");
+                unit = app.daliUnit;
+            }
+            finally { other.Stop(); }
+        }
+
+        [Fact]
         public void GeneratedProjectIsCompiledSentAndReadBack()
         {
             Environment.SetEnvironmentVariable("HOME", home);
