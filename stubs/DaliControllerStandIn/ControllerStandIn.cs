@@ -44,7 +44,8 @@ namespace DaliControllerStandIn
         TimeSpan clockOffset = TimeSpan.Zero;
         byte spy;                                               // TypeDaliEventType: 71 SpyOn, 72 SpyOff, 73 SpyOnlySignal
         bool supplyOn = true, playing = true;
-        string configPassword = "", lanPassword = "";
+        string configPassword = "";
+        public string LanPassword = "";                         // --lan-password
         readonly object sync = new object();
 
         TcpListener tcp, http;
@@ -79,7 +80,7 @@ namespace DaliControllerStandIn
             running = true;
             SetOption(0, Latin1(Title));
             SetOption(1, new byte[] { 0 });
-            SetOption(2, new byte[] { 127, 0, 0, 1 });
+            SetOption(2, ListenAddress.GetAddressBytes());
             SetOption(3, new byte[] { 255, 0, 0, 0 });
             SetOption(4, new byte[] { 0, 0, 0, 0 });
             SetOption(13, new byte[] { 0 });
@@ -96,8 +97,11 @@ namespace DaliControllerStandIn
                 udp = new UdpClient(new IPEndPoint(ListenAddress, UdpPort));
                 UdpPort = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
                 SetOption(8, new byte[] { (byte)UdpPort, (byte)(UdpPort >> 8) });
-                // the program's search goes to each interface's broadcast address (127.255.255.255 here)
-                udpBroadcast = new UdpClient(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
+                // the program's search goes to each interface's broadcast address (127.255.255.255 here); a second
+                // unit (--ip) binds it too, so each takes the address for reuse and each gets the search
+                udpBroadcast = new UdpClient();
+                udpBroadcast.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                udpBroadcast.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
                 Thread(() => UdpLoop(udp), "udp");
                 Thread(() => UdpLoop(udpBroadcast), "udp broadcast");
             }
@@ -110,6 +114,7 @@ namespace DaliControllerStandIn
             }
             StartRest();
             StartVirtualWiring();
+            StartMdns();
             Say("TCP " + TcpPort + ", UDP " + UdpPort + ", HTTP " + HttpPort + ", serial " + SerialText + ", GTIN " + Gtin);
         }
 
@@ -122,6 +127,7 @@ namespace DaliControllerStandIn
             try { http?.Stop(); } catch { }
             try { udp?.Close(); udpBroadcast?.Close(); } catch { }
             foreach (TcpListener l in restListeners) try { l.Stop(); } catch { }
+            StopMdns();
             lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
         }
 
@@ -187,7 +193,7 @@ namespace DaliControllerStandIn
                 }
             }
             catch { }
-            finally { lock (clients) clients.Remove(s); try { s.Close(); } catch { } }
+            finally { lock (clients) { clients.Remove(s); if (clients.Count == 0) lanEnabled = false; } try { s.Close(); } catch { } }
         }
 
         static byte[] Packet(byte channel, params byte[] payload)
@@ -391,14 +397,28 @@ namespace DaliControllerStandIn
             return sb.ToString();
         }
 
-        // LAN password (channel 10): the stand-in keeps a password set in plain (0x03); a check (0x02)
-        // is never passed while one is set, so the password stays in force.
+        // LAN password (channel 10): query 0x01, check 0x02 [16 bytes], set 0x03 [text, kept in plain]; the reply
+        // [0, state, code u32] says 0 no password, 1 password and communication enabled, 2 password and communication
+        // disabled (the program then asks for the LAN login). A check passes when its bytes are what the program
+        // computes from the password kept here (LanPassword.CheckPassword): password[i] + head[i & 3] + key[i], head the
+        // serial's lower 32 bits + 13864 + the code of the last reply (little endian), key the program's placeholder
+        // key (16 zeros). Each reply gives a new code; when the last connection closes, communication is disabled again.
         void LanCodePacket(byte[] p, List<byte[]> replies)
         {
-            if (p[1] == 0x03) lanPassword = Text(p, 2);
-            byte state = lanPassword.Length == 0 ? (byte)0 : (byte)2;
-            replies.Add(Packet(10, 0, state, 0, 0, 0, 0));
+            if (p[1] == 0x03) LanPassword = Text(p, 2);
+            if (p[1] == 0x02)
+            {
+                byte[] password = new byte[16], head = BitConverter.GetBytes((uint)Serial + 13864u + lanCode), key = new byte[16];
+                if (LanPassword.Length <= 16) for (int i = 0; i < LanPassword.Length; i++) password[i] = (byte)LanPassword[i];
+                lanEnabled = true;
+                for (int i = 0; i < 16; i++) lanEnabled &= p[2 + i] == (byte)(password[i] + head[i & 3] + key[i]);
+            }
+            byte state = LanPassword.Length == 0 ? (byte)0 : (lanEnabled ? (byte)1 : (byte)2);
+            lanCode = (uint)new Random().Next();
+            replies.Add(Packet(10, 0, state, (byte)lanCode, (byte)(lanCode >> 8), (byte)(lanCode >> 16), (byte)(lanCode >> 24)));
         }
+        uint lanCode;
+        bool lanEnabled;
 
         // Lamp localisation (channel 25): [cmd, request id, mode (bit 7 auto restart), ...]; the
         // controller itself switches gear (1 off, 2 middle, 3 max, 4/9 blink) and answers cmd+1 with
@@ -631,7 +651,7 @@ namespace DaliControllerStandIn
         public string ExistLine()
         {
             string fw = ((VersionMajor & 0xFF) << 24 | (VersionMinor & 0xFF) << 16).ToString("X8");
-            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " 7F000001 "
+            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " " + BitConverter.ToString(ListenAddress.GetAddressBytes()).Replace("-", "") + " "
                 + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
         }
 
