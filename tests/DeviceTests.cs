@@ -128,6 +128,27 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // Control gear Ed2 terminal, LED page (207): the fast fade time query, sent after ENABLE DEVICE TYPE 6,
+        // brings the DT6 gear's value into the page.
+        [Fact]
+        public void LedTerminalQueryShowsTheGearsFastFadeTime()
+        {
+            Start("0:l@0");
+            ((DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0]).FastFade = 12;
+            using (Form form = new Form())
+            {
+                DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                Button query = (Button)terminal.Controls.Find("btn_QueryFastFadeTime", true)[0];
+                for (Control c = query; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                query.PerformClick();
+                Common.Controls.IntControl time = (Common.Controls.IntControl)terminal.Controls.Find("dec_FastFadeTime", true)[0];
+                Assert.True(Pump(() => time.Wert == 12, 10), "fast fade time shown, is " + time.Wert);
+            }
+        }
+
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
 
         // Rules the gear search rests on: double short addresses are split, a random address that two gear share

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DaliApplication;
 using DaliCommunication;
 using DaliCommunication.Adapter;
+using DaliCommunication.Forms;
 using DaliControllerStandIn;
 using Xunit;
 using static DaliProfessional.Tests.UploadTests;
@@ -32,13 +33,12 @@ namespace DaliProfessional.Tests
             try { Directory.Delete(home, true); } catch { }
         }
 
-        [Fact]
-        public void DeviceSearchOverTheSocketAddressesTheBusAndFillsTheProject()
+        void Connect(string devices)
         {
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
             Assert.NotNull(AppApplicationCenter.applicationContainer);
-            DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g,i2;1:g");
+            DaliControllerStandIn.Program.AddDevices(standIn, devices);
             standIn.Start();
             unit = new CytaVik.Professional.DaliUnit_Professional_2P { flagUseTLC = false };
             DaliUnitCenter.daliUnitContainer.Add(unit);
@@ -48,7 +48,10 @@ namespace DaliProfessional.Tests
             app = new AppApplication(unit);                                        // the project the unit is connected to
             AppApplicationCenter.applicationContainer.AddWithFilter(app);
             Assert.False(unit.OnlyRest);
+        }
 
+        void Search()
+        {
             // as DeviceSearchRemoteForm starts it
             DeviceManager manager = unit.GetMakeDeviceManager();
             Assert.IsType<DeviceManagerTcp>(manager);
@@ -56,12 +59,36 @@ namespace DaliProfessional.Tests
             Assert.True(manager.StartSearch(true, true, 0x03, 0, 0x03, null, null, null, null, false, new Common.Progress(), 0, (r, e, id) => ok = r, null, true, false));
             Assert.True(Pump(() => ok != null, 15), "search ends");
             Assert.True(ok);
+        }
+
+        [Fact]
+        public void DeviceSearchOverTheSocketAddressesTheBusAndFillsTheProject()
+        {
+            Connect("0:g@0,g,i2;1:g");
+            Search();
 
             // the unaddressed gear got the free short addresses, on each port; the input device (103) is read into the unit
             Assert.Equal(new[] { "0:0", "0:1", "1:0" }, unit.controlGearContainer.container.Cast<DaliControlGear.ControlGear>()
                 .Select(g => g.port.Wert + ":" + g.shortAddress.Wert).OrderBy(s => s).ToArray());
             Assert.Equal(1, unit.controlDeviceContainer.Count);
             Assert.True(app.CheckExistingNotLocatedGears() && app.CheckExistingNotLocatedInputs(), "the project has the found gear and inputs to name");
+        }
+
+        // DALI device error list: a gear whose memory answers come garbled puts an error section into the search
+        // result (invalid reply for its GTIN); the unit keeps it and the list's search page shows it.
+        [Fact]
+        public void SearchErrorIsListedInTheDeviceErrorList()
+        {
+            Connect("0:g@0,f@1");
+            Search();
+            using (DeviceErrorContainerForm form = new DeviceErrorContainerForm())
+            {
+                form.SetData(unit);
+                form.Show();
+                ListView list = Find<Common.Controls.BaseListControl>(form, "baseListControl_Search").Controls.OfType<ListView>().Single();
+                Assert.Contains(list.Items.Cast<ListViewItem>(), item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "Invalid DALI replay for GTIN")
+                    && item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "ECG"));
+            }
         }
     }
 }

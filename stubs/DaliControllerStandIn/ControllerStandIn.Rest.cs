@@ -6,7 +6,7 @@
 // Everything is answered from the simulated buses (DaliBus.cs) and from what was stored before:
 // dali-transaction, spy, device search (a real random-address search on the bus, result as the
 // DaliDeviceSearch.xml the program imports), plug&play, blinking, upload, state file (the files last uploaded), file download,
-// KNX state, info/state/run/stop/restart, settings and logs (PUT/POST/PATCH store, GET reads
+// KNX state, info/state (with the feature word)/run/stop/restart, settings and logs (PUT/POST/PATCH store, GET reads
 // back). The feature-key endpoint always refuses: a licence check stays in force.
 using System;
 using System.Collections.Generic;
@@ -207,7 +207,7 @@ namespace DaliControllerStandIn
                     return Ok(info);
                 case "application-controller/state":
                     return Ok(Obj("running", playing, "plugAndPlayMode", plugAndPlay, "changed", changed, "portA", supplyOn ? "on" : "off", "portB", supplyOn ? "on" : "off",
-                        "dateSearch", Stored("search-date", ""), "timeSearch", Stored("search-time", "")));
+                        "dateSearch", Stored("search-date", ""), "timeSearch", Stored("search-time", ""), "feature", Features));
                 case "application-controller/stop": playing = false; return Ok(Obj("running", playing));
                 case "application-controller/run": playing = true; return Ok(Obj("running", playing));
                 case "application-controller/changed": changed = true; return Ok(Obj("changed", changed));
@@ -554,12 +554,17 @@ namespace DaliControllerStandIn
 
         bool Compare(DaliBus bus, int bits, uint search) { SetSearch(bus, bits, search); return Query(bus, bits, Op(bits, 0xA9, 0x03, 0)) != -1; }
 
-        byte[] ReadBank0(DaliBus bus, int bits, int address)
+        byte[] ReadBank0(DaliBus bus, int bits, int address, List<int> invalid = null)
         {
             Query(bus, bits, bits == 16 ? 0xC300u : 0xC13100u);                         // DTR1 = 0
             Query(bus, bits, bits == 16 ? 0xA300u : 0xC13000u);                         // DTR0 = 0
             byte[] bank = new byte[0x1B];
-            for (int i = 0; i < bank.Length; i++) bank[i] = (byte)Math.Max(0, Query(bus, bits, QueryFrame(bits, address, 197, 0x3C)));
+            for (int i = 0; i < bank.Length; i++)
+            {
+                int r = Query(bus, bits, QueryFrame(bits, address, 197, 0x3C));
+                if (r == -2 && invalid != null) invalid.Add(i);                         // an invalid (garbled) answer
+                bank[i] = (byte)Math.Max(0, r);
+            }
             return bank;
         }
 
@@ -573,6 +578,7 @@ namespace DaliControllerStandIn
             sb.AppendFormat("<DeviceItemData date=\"{0:yyyy-MM-dd}\" time=\"{0:HH:mm:ss}\" gtin=\"{1}\" serialNumber=\"{2}\" title=\"{3}\" version=\"{4}.{5}\" searchGear=\"{6}\" searchCoupler=\"{7}\" searchPortMask=\"{8}\" searchIecPortMask=\"{8}\">\r\n",
                 t, Gtin, Serial, SecurityElement(Title), VersionMajor, VersionMinor, gear ? "true" : "false", coupler ? "true" : "false", mask & 0xFF);
             countGear = countCoupler = 0;
+            StringBuilder errors = new StringBuilder();                                 // invalid answers to the bank 0 reads (1100: GTIN 2, firmware 5, serial 3)
             foreach (int bits in new[] { 16, 24 })
             {
                 if (!(bits == 16 ? gear : coupler)) continue;
@@ -585,7 +591,11 @@ namespace DaliControllerStandIn
                     for (int a = 0; a < 64; a++)
                     {
                         if (!Present(bus, bits, a)) continue;
-                        byte[] bank = ReadBank0(bus, bits, a);
+                        List<int> invalid = new List<int>();
+                        byte[] bank = ReadBank0(bus, bits, a, invalid);
+                        foreach (int[] part in new[] { new[] { 3, 9, 2 }, new[] { 9, 11, 5 }, new[] { 11, 19, 3 } })
+                            if (search && invalid.Exists(i => i >= part[0] && i < part[1]))
+                                errors.AppendFormat("<ErrorItem type=\"Error\" id=\"1100\" deviceClass=\"{0}\" port=\"{1}\" param_0=\"{2}\" param_1=\"{3}\" />\r\n", bits == 16 ? 1 : 3, kv.Key, a, part[2]);
                         sb.AppendFormat("<{0} port=\"{1}\" shortAddress=\"{2}\" randomHigh=\"{3}\" randomMid=\"{4}\" randomLow=\"{5}\" version=\"{6}\" gtin=\"{7}\" serialNumber=\"{8}\" versionMajor=\"{9}\" versionMinor=\"{10}\"",
                             bits == 16 ? "DeviceItemBallast" : "DeviceItemCouplerIec", kv.Key, a,
                             Query(bus, bits, QueryFrame(bits, a, 194, 0x39)), Query(bus, bits, QueryFrame(bits, a, 195, 0x3A)), Query(bus, bits, QueryFrame(bits, a, 196, 0x3B)),
@@ -612,6 +622,7 @@ namespace DaliControllerStandIn
                 }
                 sb.Append("</" + list + ">\r\n");
             }
+            if (errors.Length > 0) sb.AppendFormat("<ErrorContainer date=\"{0:dd.MM.yyyy}\" time=\"{0:HH:mm:ss}\">\r\n{1}</ErrorContainer>\r\n", t, errors);
             return sb.Append("</DeviceItemData>\r\n").ToString();
         }
 

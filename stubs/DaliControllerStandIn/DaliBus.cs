@@ -1,6 +1,7 @@
 // Stands in for: the DALI bus behind one port of a LAN DALI controller, with its devices:
-// control gear (IEC 62386-102, device type 6 LED, or device type 8 colour with colour temperature)
-// and input devices (IEC 62386-103 with instances). Each device keeps its own random (long)
+// control gear (IEC 62386-102, device type 6 LED, or device type 8 colour with colour temperature;
+// with their application extended commands also LED (207), switching (208) and emergency (202) gear)
+// and input devices (IEC 62386-103 with instances, push buttons with the feedback feature of 332). Each device keeps its own random (long)
 // address, short address, groups, scenes, levels, DTRs and memory banks and answers the forward
 // frames the program sends (16-bit gear frames, 24-bit device frames). Several answers to one
 // frame are a collision.
@@ -117,6 +118,13 @@ namespace DaliControllerStandIn
         int enabledDt = -1, dtFrame = -1;
         // device type 8, colour temperature in mirek
         public ushort Tc = 250, TempTc = 0xFFFF, TcCoolest = 153, TcWarmest = 370;
+        // device type 6 with its 207 commands (Led), 7 (208) and 1 (202): what their commands set and queries read
+        public bool Led, ProtectorEnabled = true, MemoryFault;     // MemoryFault: its memory answers reach the bus garbled
+        public byte FastFade = 4, MinFastFade = 2, DimmingCurve, Failure;
+        public byte UpOn = 1, UpOff = 0xFF, DownOn = 0xFF, DownOff, HoldOff, Acted;
+        public byte EmergencyLevel = 254, EmergencyMin = 1, EmergencyMax = 254, EmergencyMode = 0x02, EmergencyStatus = 0x08,
+            RatedDuration = 90, DurationResult, LampEmergencyTime = 3, LampOperationTime = 25;
+        public byte[] TestTiming = { 0, 96, 0, 96, 7, 52, 7, 0 };   // QUERY TEST TIMING by DTR0: next tests (quarter hours), intervals, timeout, prolong
 
         public ControlGear(int address, int deviceType) : base(address, true, 0)
         {
@@ -177,13 +185,23 @@ namespace DaliControllerStandIn
             else { enabledDt = -1; dtFrame = -1; }
             if (!Addressed(a)) return -1;
             if ((a & 1) == 0) { Dapc(b); return -1; }
-            if (b >= 224 && b <= 254 || (b == 255 && dt >= 0)) return dt == 8 && DeviceType == 8 ? Colour(b, twice) : -1;
+            if (b >= 224 && b <= 254 || (b == 255 && dt >= 0))
+            {
+                if (dt != DeviceType) return -1;
+                switch (dt) { case 8: return Colour(b, twice); case 6: return Led ? Led207(b, twice) : -1; case 7: return Switching(b, twice); case 1: return Emergency(b, twice); }
+                return -1;
+            }
             return Command(b, twice);
         }
 
         void SetLevel(int level)
         {
             if (level > 0) { level = Math.Max(Min, Math.Min(Max, level)); LastActive = (byte)level; }
+            if (DeviceType == 7)                                                                // the switch threshold the level passed
+            {
+                if (level > Actual) { if (UpOff != 0xFF && level >= UpOff) Acted = 1; else if (level >= UpOn) Acted = 0; }
+                else if (level < Actual) { if (DownOn != 0xFF && level <= DownOn && level > DownOff) Acted = 2; else if (level <= DownOff) Acted = 3; }
+            }
             Actual = (byte)level;
             ResetState = false;
         }
@@ -268,7 +286,122 @@ namespace DaliControllerStandIn
                 case 194: return (int)(RandomAddress >> 16) & 0xFF;
                 case 195: return (int)(RandomAddress >> 8) & 0xFF;
                 case 196: return (int)RandomAddress & 0xFF;
-                case 197: return ReadMemory();
+                case 197: { int r = ReadMemory(); return MemoryFault && r >= 0 ? 0x1FF : r; }   // a garbled answer reads as two
+            }
+            return -1;
+        }
+
+        // Device type 6 application extended commands (207): stores taken when sent twice, the reference
+        // measurement runs at once (and succeeds), failures as Failure holds them (bit n: query F2 + n, bit 7: FA).
+        int Led207(byte c, bool twice)
+        {
+            if (c < 240)
+            {
+                if (!twice) return -1;
+                switch (c)
+                {
+                    case 224: Failure &= 0x7F; break;                                               // REFERENCE SYSTEM POWER
+                    case 225: ProtectorEnabled = true; break;
+                    case 226: ProtectorEnabled = false; break;
+                    case 227: if (Dtr0 <= 1) DimmingCurve = Dtr0; break;                            // SELECT DIMMING CURVE
+                    case 228: if (Dtr0 == 0 || Dtr0 >= MinFastFade && Dtr0 <= 27) FastFade = Dtr0; break;   // STORE DTR AS FAST FADE TIME
+                }
+                return -1;
+            }
+            switch (c)
+            {
+                case 237: return 0x01;                                                              // GEAR TYPE: LED power supply integrated
+                case 238: return DimmingCurve;
+                case 239: return 0x01;                                                              // POSSIBLE OPERATING MODES: PWM
+                case 240: return 0x1F;                                                              // FEATURES: short/open circuit, load decrease/increase, current protector
+                case 241: return Failure;
+                case 249: return -1;                                                                // REFERENCE RUNNING: no
+                case 250: return (Failure & 0x80) != 0 ? 0xFF : -1;
+                case 251: return ProtectorEnabled ? 0xFF : -1;
+                case 252: return 0x01 | (DimmingCurve == 1 ? 0x10 : 0);                             // OPERATING MODE: PWM, non-logarithmic curve
+                case 253: return FastFade;
+                case 254: return MinFastFade;
+                case 255: return 1;                                                                 // EXTENDED VERSION
+            }
+            return c <= 248 ? ((Failure & (1 << (c - 242))) != 0 ? 0xFF : -1) : -1;               // 242..248 one failure bit each
+        }
+
+        // Device type 7 application extended commands (208): thresholds and hold-off time stored when sent twice,
+        // the switch status tells which threshold the level last passed (bits 2-3).
+        int Switching(byte c, bool twice)
+        {
+            if (c < 240)
+            {
+                if (!twice) return -1;
+                switch (c)
+                {
+                    case 225: UpOn = Dtr0; break;
+                    case 226: UpOff = Dtr0; break;
+                    case 227: DownOn = Dtr0; break;
+                    case 228: DownOff = Dtr0; break;
+                    case 229: HoldOff = Dtr0; break;
+                }
+                return -1;                                                                          // 224 REFERENCE SYSTEM POWER: done at once
+            }
+            switch (c)
+            {
+                case 240: return 0x18;                                                              // FEATURES: adjustable thresholds and hold-off time
+                case 241: return Acted << 2;
+                case 242: return UpOn;
+                case 243: return UpOff;
+                case 244: return DownOn;
+                case 245: return DownOff;
+                case 246: return HoldOff;
+                case 247: return 0x02;                                                              // SWITCH TYPE: relay, default open
+                case 255: return 1;
+            }
+            return -1;
+        }
+
+        // Device type 1 application extended commands (202): tests run at once and pass, stores taken when sent twice;
+        // the test delay (EA/EB) is the time to the next function and duration test.
+        int Emergency(byte c, bool twice)
+        {
+            if (c <= 240)
+            {
+                if (!twice) return -1;
+                switch (c)
+                {
+                    case 224: EmergencyMode = 0x01; break;                                          // REST
+                    case 225: EmergencyStatus |= 0x01; break;                                       // INHIBIT
+                    case 226: EmergencyStatus &= 0xFE; EmergencyMode = 0x02; break;                 // RE-LIGHT/RESET INHIBIT
+                    case 227: EmergencyStatus |= 0x02; break;                                       // START FUNCTION TEST
+                    case 228: EmergencyStatus |= 0x04; DurationResult = RatedDuration; break;       // START DURATION TEST
+                    case 230: EmergencyStatus &= 0xFD; break;
+                    case 231: EmergencyStatus &= 0xFB; break;
+                    case 232: LampEmergencyTime = 0; LampOperationTime = 0; break;                  // RESET LAMP TIME
+                    case 233: EmergencyLevel = (byte)Math.Max(EmergencyMin, Math.Min(EmergencyMax, Dtr0)); break;
+                    case 234: TestTiming[0] = TestTiming[2] = Dtr0; break;                          // STORE TEST DELAY TIME HIGH/LOW BYTE
+                    case 235: TestTiming[1] = TestTiming[3] = Dtr0; break;
+                    case 236: TestTiming[4] = Dtr0; break;
+                    case 237: TestTiming[5] = Dtr0; break;
+                    case 238: TestTiming[6] = Dtr0; break;
+                    case 239: TestTiming[7] = Dtr0; break;
+                    case 240: EmergencyStatus |= 0x40; break;                                       // START IDENTIFICATION
+                }
+                return -1;
+            }
+            switch (c)
+            {
+                case 241: return 254;                                                               // BATTERY CHARGE
+                case 242: return Dtr0 < TestTiming.Length ? TestTiming[Dtr0] : -1;
+                case 243: return DurationResult;
+                case 244: return LampEmergencyTime;
+                case 245: return LampOperationTime;
+                case 246: return EmergencyLevel;
+                case 247: return EmergencyMax;                                                      // as the program's page names 247 and 248
+                case 248: return EmergencyMin;
+                case 249: return RatedDuration;
+                case 250: return EmergencyMode;
+                case 251: return 0x19;                                                              // FEATURES: integral, auto test, adjustable level
+                case 252: return 0;                                                                 // FAILURE STATUS
+                case 253: return EmergencyStatus;
+                case 255: return 1;
             }
             return -1;
         }
@@ -315,6 +448,8 @@ namespace DaliControllerStandIn
         public bool Enabled = true;
         public uint EventFilter = 0xFFFFFF, Value;
         public Dictionary<byte, byte> Parameters = new Dictionary<byte, byte>();
+        public Dictionary<byte, byte> Feedback;    // the feedback feature (332) of a push button: its settings by set command, else null
+        public bool FeedbackActive;
     }
 
     /// <summary>Input device per IEC 62386-103 with instances.</summary>
@@ -332,7 +467,24 @@ namespace DaliControllerStandIn
         public InputDevice(int address, int instances) : base(address, false, instances)
         {
             for (int k = 0; k < instances; k++)
-                Instances.Add(new DeviceInstance { Type = types[k % 4], Resolution = resolutions[k % 4], Value = (uint)rnd.Next(1 << resolutions[k % 4]) });
+                Instances.Add(new DeviceInstance { Type = types[k % 4], Resolution = resolutions[k % 4], Value = (uint)rnd.Next(1 << resolutions[k % 4]),
+                    Feedback = types[k % 4] != 1 ? null : new Dictionary<byte, byte> { { 0x12, 0 }, { 0x13, 254 }, { 0x14, 0 }, { 0x15, 0 }, { 0x16, 0 }, { 0x17, 0 }, { 0x18, 0 } } });
+        }
+
+        /// <summary>A DALI-2 light sensor with presence (GTIN 4052899630482, one the sensor range editor is offered for):
+        /// instance 0 occupancy, 1 light, and its measurement range in memory bank 5 (bytes 23 and 25).</summary>
+        public static InputDevice LightSensor(int address, DaliBus bus)
+        {
+            InputDevice d = new InputDevice(address, 0) { Bus = bus };
+            d.Instances.Add(new DeviceInstance { Type = 3, Resolution = 2 });
+            d.Instances.Add(new DeviceInstance { Type = 4, Resolution = 10, Value = (uint)rnd.Next(1 << 10) });
+            ulong gtin = 4052899630482UL;
+            for (int i = 0; i < 6; i++) d.Banks[0][3 + i] = (byte)(gtin >> (40 - 8 * i));
+            d.Banks[0][2] = 5;                                                              // last accessible memory bank
+            byte[] bank5 = new byte[0x1A];
+            bank5[0] = 0x19; bank5[2] = 0xFF; bank5[23] = 24; bank5[25] = 40;
+            d.Banks[5] = bank5;
+            return d;
         }
 
         bool Addressed(byte a)
@@ -377,14 +529,17 @@ namespace DaliControllerStandIn
             }
             if (!Addressed(a)) return -1;
             if (i == 0xFE) return DeviceCommand(o, twice);
+            // a feature on instance number (0x2n), type (0x6n), group (0xAn) or all instances (0xFD) is addressed as its instance
+            bool feature = i == 0xFD || (i & 0xE0) == 0x20 || (i & 0xE0) == 0x60 || (i & 0xE0) == 0xA0;
+            if (feature) i = i == 0xFD ? (byte)0xFF : (byte)((i & 0xE0) == 0x60 ? i + 0x60 : i - 0x20);
             int result = -1, answers = 0;
             for (int k = 0; k < Instances.Count; k++)
             {
                 DeviceInstance inst = Instances[k];
                 bool hit = i == 0xFF || i == k || (i >= 0x80 && i <= 0x9F && inst.PrimaryGroup == (i & 0x1F))
                     || (i >= 0xC0 && i <= 0xDF && inst.Type == (i & 0x1F));
-                if (!hit) continue;
-                int r = InstanceCommand(inst, o, twice);
+                if (!hit || feature && inst.Feedback == null) continue;
+                int r = feature ? FeedbackCommand(inst, o, twice) : InstanceCommand(inst, o, twice);
                 if (r >= 0) { result = r; answers++; }
             }
             return answers > 1 ? 0x1FF : result;     // 0x1FF: several instances answered (one device, one frame: a collision)
@@ -444,6 +599,20 @@ namespace DaliControllerStandIn
             { 0x21E, 0x101E }, { 0x21D, 0x1102 },                                                                                 // 302 timers
             { 0x32C, 0x2302 }, { 0x32D, 0x215A }, { 0x32E, 0x2214 },                                                              // 303 timers
             { 0x43C, 0x3305 }, { 0x43D, 0x321E }, { 0x43E, 0x301E }, { 0x43F, 0x3105 } };                                       // 304 hysteresis, timers
+
+        // Feedback (332): activate/stop, settings from DTR0 when sent twice, each query (0x27..0x2D) reads its setting (0x18..0x12).
+        int FeedbackCommand(DeviceInstance inst, byte o, bool twice)
+        {
+            switch (o)
+            {
+                case 0x10: inst.FeedbackActive = true; return -1;
+                case 0x11: inst.FeedbackActive = false; return -1;
+                case 0x2E: return inst.FeedbackActive ? 0xFF : -1;
+                case 0x2F: return 0x03;                                                             // CAPABILITY: visible, brightness
+            }
+            if (o >= 0x12 && o <= 0x18) { if (twice) inst.Feedback[o] = Dtr0; return -1; }
+            return o >= 0x27 && o <= 0x2D ? inst.Feedback[(byte)(0x3F - o)] : -1;
+        }
 
         int InstanceCommand(DeviceInstance inst, byte o, bool twice)
         {

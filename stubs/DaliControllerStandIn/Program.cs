@@ -9,9 +9,11 @@
 //   --version M.m    firmware version (default 3.12)  --features HEX  feature word (default 0)
 //   --devices SPEC   bus devices per port, e.g. "0:g@0,g,c,i2@1,i3;1:g" (default "0:g@0,g,c,i2,i3@1")
 //                    g = control gear (DT6), c = colour control gear (DT8, Tc), e = control gear (DT6) with the
-//                    valuable-data bank 50 (GTIN 4052899559516, firmware 1.x), iN = input device with
-//                    N instances, vN = older (v0) input coupler with N channels; @n = short address n
-//                    (else none); +k = gear in DALI group k
+//                    valuable-data bank 50 (GTIN 4052899559516, firmware 1.x), l = LED gear (DT6) answering 207,
+//                    w = switching gear (DT7, 208), m = emergency gear (DT1, 202), f = control gear whose memory
+//                    answers come garbled (the search reports them), iN = input device with N instances (push
+//                    buttons with the feedback feature, 332), s = light sensor with presence (GTIN 4052899630482),
+//                    vN = older (v0) input coupler with N channels; @n = short address n (else none); +k = gear in DALI group k
 // While it runs, a line "event PORT ADDRESS INSTANCE INFO" on stdin is an input change: the input
 // device's instance sends its event (e.g. info 1 button pressed), a v0 coupler latches channel/value;
 // a line "config FILE" writes the configuration binary last uploaded to FILE.
@@ -100,6 +102,11 @@ namespace DaliControllerStandIn
                     if (ka[0] == "g") bus.Devices.Add(new ControlGear(address, 6));
                     else if (ka[0] == "c") bus.Devices.Add(new ControlGear(address, 8));
                     else if (ka[0] == "e") bus.Devices.Add(ControlGear.ValuableData(address));
+                    else if (ka[0] == "l") bus.Devices.Add(new ControlGear(address, 6) { Led = true });
+                    else if (ka[0] == "w") bus.Devices.Add(new ControlGear(address, 7));
+                    else if (ka[0] == "m") bus.Devices.Add(new ControlGear(address, 1));
+                    else if (ka[0] == "f") bus.Devices.Add(new ControlGear(address, 6) { MemoryFault = true });
+                    else if (ka[0] == "s") bus.Devices.Add(InputDevice.LightSensor(address, bus));
                     else if (ka[0].StartsWith("i")) bus.Devices.Add(new InputDevice(address, int.Parse(ka[0].Substring(1))) { Bus = bus });
                     else if (ka[0].StartsWith("v")) bus.Devices.Add(new V0Coupler(address, int.Parse(ka[0].Substring(1))));
                     else throw new ArgumentException("unknown device " + d);
