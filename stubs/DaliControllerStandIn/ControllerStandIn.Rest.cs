@@ -570,7 +570,8 @@ namespace DaliControllerStandIn
 
         static ulong BigEndian(byte[] b, int offset, int count) { ulong v = 0; for (int i = 0; i < count; i++) v = (v << 8) | b[offset + i]; return v; }
 
-        /// <summary>The device file the program imports (DeviceItemData), read from the buses by DALI queries.</summary>
+        /// <summary>The device file the program imports (DeviceItemData), read from the buses by DALI queries; a search's
+        /// invalid (garbled) answers to the bank 0 reads go into its error section (ErrorContainer).</summary>
         string DeviceXml(bool search, int mask, bool gear, bool coupler)
         {
             DateTime t = DateTime.Now + clockOffset;
