@@ -149,6 +149,33 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // Emergency page (202): QUERY EMERGENCY MIN LEVEL (247) and QUERY EMERGENCY MAX LEVEL (248) each fill their
+        // own box (the page had them the other way round).
+        [Fact]
+        public void EmergencyTerminalShowsMinAndMaxLevel()
+        {
+            Start("0:m@0");
+            DaliControllerStandIn.ControlGear gear = (DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0];
+            gear.EmergencyMin = 20;
+            gear.EmergencyMax = 200;
+            using (Form form = new Form())
+            {
+                DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                foreach (string name in new[] { "MinEmergencyLevel", "MaxEmergencyLevel" })
+                {
+                    Button query = (Button)terminal.Controls.Find("btn_Query" + name, true)[0];
+                    for (Control c = query; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                    Application.DoEvents();
+                    query.PerformClick();
+                    Common.Controls.ByteControl level = (Common.Controls.ByteControl)terminal.Controls.Find("byteControl_" + name, true)[0];
+                    byte expected = name.StartsWith("Min") ? gear.EmergencyMin : gear.EmergencyMax;
+                    Assert.True(Pump(() => level.WertIntern == expected, 10), name + " shown, is " + level.WertIntern);   // Wert would set a cleared box to its default
+                }
+            }
+        }
+
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
 
         // Rules the gear search rests on: double short addresses are split, a random address that two gear share

@@ -453,7 +453,7 @@ namespace DaliControlGear
 
 			DaliSequence Sequence = new DaliSequence( new DaliSequenceResultEventHandler( DaliSequenceResult ) );
 			Sequence.AddTwoByteCommand( 0xC1, conDeviceType, null );
-            Sequence.AddTwoByteCommand(selector.HighByteEins, 0xF7, new DaliSequenceReplyEventHandler(DlgQueryMaxEmergencyLevel));
+            Sequence.AddTwoByteCommand(selector.HighByteEins, 0xF8, new DaliSequenceReplyEventHandler(DlgQueryMaxEmergencyLevel));
 			selector.SendDaliSequence( daliPortContainer, Sequence);
         }
 		
@@ -468,7 +468,7 @@ namespace DaliControlGear
 
 			DaliSequence Sequence = new DaliSequence( new DaliSequenceResultEventHandler( DaliSequenceResult ) );
 			Sequence.AddTwoByteCommand( 0xC1, conDeviceType, null );
-            Sequence.AddTwoByteCommand(selector.HighByteEins, 0xF8, new DaliSequenceReplyEventHandler(DlgQueryMinEmergencyLevel));
+            Sequence.AddTwoByteCommand(selector.HighByteEins, 0xF7, new DaliSequenceReplyEventHandler(DlgQueryMinEmergencyLevel));
 			selector.SendDaliSequence( daliPortContainer, Sequence);
         }
 		

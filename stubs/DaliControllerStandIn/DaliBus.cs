@@ -394,8 +394,8 @@ namespace DaliControllerStandIn
                 case 244: return LampEmergencyTime;
                 case 245: return LampOperationTime;
                 case 246: return EmergencyLevel;
-                case 247: return EmergencyMax;                                                      // as the program's page names 247 and 248
-                case 248: return EmergencyMin;
+                case 247: return EmergencyMin;
+                case 248: return EmergencyMax;
                 case 249: return RatedDuration;
                 case 250: return EmergencyMode;
                 case 251: return 0x19;                                                              // FEATURES: integral, auto test, adjustable level
