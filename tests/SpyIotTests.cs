@@ -82,6 +82,45 @@ namespace DaliProfessional.Tests
             Assert.Single(filtered);
             Assert.Equal(TypCmdAdress.Address, filtered[0].cmdAdressTyp);
             Assert.Equal(0, (int)filtered[0].cmdAdressValue);
+
+            // a filter on one command keeps that query and its answer
+            DaliSpyFilter onlyActualLevel = new DaliSpyFilter { FilterCommand = true };
+            onlyActualLevel.Command.Add(DaliItemDescriptionCenter.GetDescription(TypeCmdNr.Cmd_160, 0xFF));
+            filtered = Read(reader, done => reader.SetFilterAndAnalyseFile(onlyActualLevel, done, null));
+            Assert.Equal(new[] { TypDaliItemGroup.Command, TypDaliItemGroup.Reply }, filtered.Select(i => i.group).ToArray());
+            Assert.All(filtered, i => Assert.Equal(TypeCmdNr.Cmd_160, i.cmdNr));
+        }
+
+        static string Text(DaliItem item, string column) { return item.GetDataItemStringObject(new DataItemDiscriptor(column))?.Text; }
+
+        // The spy names each frame from the command table, pairs a query's answer with the query, knows a
+        // configuration command sent twice and numbers a scene: QUERY ACTUAL LEVEL and its answer, ADD TO
+        // GROUP 3 twice, GO TO SCENE 5.
+        [Fact]
+        public void SpyNamesFramesPairsRepliesAndSeesCommandsSentTwice()
+        {
+            DaliItemDescriptionCenter.InitClass();
+            DaliItemGenerator generator = new DaliItemGenerator();
+            DaliItem query = generator.MakeDaliItem(new DaliEvent(100, 50, TypeDaliEventType.TwoByte, 0x03, 0xA0));
+            DaliItem reply = generator.MakeDaliItem(new DaliEvent(102, 10, TypeDaliEventType.OneByte, 0xFE));
+            DaliItem first = generator.MakeDaliItem(new DaliEvent(200, 100, TypeDaliEventType.TwoByte, 0x01, 0x63));
+            DaliItem second = generator.MakeDaliItem(new DaliEvent(202, 20, TypeDaliEventType.TwoByte, 0x01, 0x63));
+            DaliItem scene = generator.MakeDaliItem(new DaliEvent(300, 100, TypeDaliEventType.TwoByte, 0x01, 0x15));
+
+            Assert.Equal("160", Text(query, "command"));
+            Assert.Equal("QUERY ACTUAL LEVEL", Text(query, "description"));
+            Assert.True(query.IsQuery && query.QueryNeedsAnswer);
+            Assert.Equal(TypDaliItemGroup.Reply, reply.group);
+            Assert.Equal(TypeCmdNr.Cmd_160, reply.cmdNr);
+            Assert.StartsWith("Level = 254 (100", Text(reply, "description"));
+
+            int one = query.StartWithOne ? 1 : 0;
+            Assert.Equal("ADD TO GROUP " + (3 + one), Text(first, "description"));
+            Assert.True(first.IsTwice);
+            Assert.Equal(TypeTwice.No, first.twice);
+            Assert.Equal(TypeTwice.Yes, second.twice);
+            Assert.Equal("GO TO SCENE " + (5 + one), Text(scene, "description"));
+            Assert.False(scene.IsTwice || scene.IsQuery);
         }
 
         [Fact]
