@@ -200,7 +200,7 @@ namespace DaliCommunication
             // Without a device type the same numbers are only known as extended commands.
             for (int nr = 224; nr <= 254; nr++)
             {
-                DeviceType(GearDeviceType.All, nr, "APPLICATION EXTENDED COMMAND", none, nothing);
+                DeviceType(GearDeviceType.All, nr, "APPLICATION EXTENDED COMMAND " + nr, none, nothing);
             }
             DeviceType(GearDeviceType.All, 255, "QUERY EXTENDED VERSION NUMBER", query, value);
 
