@@ -592,8 +592,6 @@ namespace DaliApplication
             }
 
 
-            result = 0;
-
             return result;
         }
 
