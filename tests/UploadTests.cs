@@ -76,13 +76,17 @@ namespace DaliProfessional.Tests
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.GetType().Name == steps[next].form && o.DialogResult == DialogResult.None && steps[next].ready(o));
                 if (f != null) f.BeginInvoke(steps[next++].user, f);
             };
+            // the main window's message timer: recalls (the boxes of controller answers) come on this thread
+            Timer messages = new Timer { Interval = 10 };
+            messages.Tick += (s, e) => ChangeMessageCenter.Action();
             timer.Start();
+            messages.Start();
             try
             {
                 call();
                 Pump(() => next == steps.Length, 20);   // an answer from the controller may still bring its message
             }
-            finally { timer.Dispose(); }
+            finally { timer.Dispose(); messages.Dispose(); }
             Assert.True(next == steps.Length && stuck == null, "dialog " + (next < steps.Length ? steps[next].form : "") + " done; left open: " + stuck);
         }
 

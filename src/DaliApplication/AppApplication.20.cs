@@ -322,13 +322,22 @@ namespace DaliApplication
             }
             else
             {
-                Common.Controls.MessageBoxOnTop.Show(Resource.GetString("IDS_PasswordControllerInvalid"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ChangeMessageCenter.AddRecallHandler(50, DlgShowMessageOnTop, Resource.GetString("IDS_PasswordControllerInvalid"), string.Empty, MessageBoxIcon.Warning);
             }
         }
 
         private void DlgOpenDeviceSearch(object tag1, object tag2, object tag3)
         {
             OpenDeviceSearchDialog();
+        }
+
+        /// <summary>
+        /// A controller's answer shown on the UI thread (text, caption, icon): a box opened on the
+        /// communication thread that brought the answer stops its pings until it is closed.
+        /// </summary>
+        private void DlgShowMessageOnTop(object tag1, object tag2, object tag3)
+        {
+            Common.Controls.MessageBoxOnTop.Show((string)tag1, (string)tag2, MessageBoxButtons.OK, (MessageBoxIcon)tag3);
         }
 
         /// <summary>
@@ -408,7 +417,7 @@ namespace DaliApplication
                 }
             }
             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.DISPLAY, text);
-            Common.Controls.MessageBoxOnTop.Show(text, Resource.GetString("IDS_M_PasswordSet"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ChangeMessageCenter.AddRecallHandler(50, DlgShowMessageOnTop, text, Resource.GetString("IDS_M_PasswordSet"), MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -438,7 +447,7 @@ namespace DaliApplication
         {
             string text = Resource.GetString(parOk ? "IDS_I_LanPasswordChanged" : "IDS_I_LanPasswordNotChanged");
             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.DISPLAY, text);
-            Common.Controls.MessageBoxOnTop.Show(text, Resource.GetString("IDS_M_PasswordLan"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ChangeMessageCenter.AddRecallHandler(50, DlgShowMessageOnTop, text, Resource.GetString("IDS_M_PasswordLan"), MessageBoxIcon.Information);
         }
 
         public void HandlingClockChange()
