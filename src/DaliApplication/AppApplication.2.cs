@@ -152,7 +152,10 @@ namespace DaliApplication
                     break;
 
                 default:
-                    return base.SetDataItem(name, discriptor, ref valueString, ref parError);
+                    // As the project's other elements do, an edited property marks the project changed.
+                    bool result = base.SetDataItem(name, discriptor, ref valueString, ref parError);
+                    ChangedParameter();
+                    return result;
             }
             return false;
         }
