@@ -195,6 +195,39 @@ namespace DaliProfessional.Tests
             Assert.True(standIn.Configuration.Length < 10);
         }
 
+        // Load configuration from controller on an IoT unit that holds none: its state file is refused (404), and
+        // the load says so instead of leaving an empty project without a word.
+        [Fact]
+        public void LoadFromAnIotUnitWithoutConfigurationSaysSo()
+        {
+            ControllerStandIn iot = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = 27020, HttpsPort = -1, V1Port = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, Gtin = "4062172114189", VersionMajor = 1, VersionMinor = 18 };
+            iot.Start();
+            try
+            {
+                // an IoT unit found without TLS: its REST adapter (port 27020) comes with its open
+                unit = new CytaVik.Professional.DaliUnit_Professional_2P { flagUseTLC = false };
+                DaliUnitCenter.daliUnitContainer.Add(unit);
+                unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = iot.TcpPort });
+                unit.Open();
+                Assert.True(Pump(() => unit.IsOnline() && unit.daliUnitProperties.versionMinor.Wert == 18, 10), "unit online");
+
+                string[] shown = new string[2];
+                Func<Form, string> text = f => (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);   // Mono's box draws its text itself
+                AsUser(() => AppApplicationCenter.applicationContainer.HandlingOpenFromDevice(),
+                    ("SelectDaliUnitForm", f => true, f =>
+                    {
+                        ListBox units = Find<ListBox>(f, "listBox_Units");
+                        units.SelectedItem = unit;
+                        Click(f, "button_OK");
+                    }),
+                    ("MessageBoxForm", f => true, f => { shown[0] = text(f); f.Close(); }),
+                    ("MessageBoxForm", f => true, f => { shown[1] = text(f); f.Close(); }));
+                Assert.Equal(new[] { "Connection to the device not possible", Resource.GetString("IDS_E_ConfigErrorDownload") }, shown);
+                Assert.NotNull(AppApplicationCenter.applicationContainer.GetActualApplication());   // the user goes on with a new project
+            }
+            finally { iot.Stop(); }
+        }
+
         [Fact]
         public void GeneratedProjectIsCompiledSentAndReadBack()
         {

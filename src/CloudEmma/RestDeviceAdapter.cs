@@ -11,8 +11,9 @@ using Common;
 namespace CloudEmma
 {
     /// <summary>
-    /// REST client of an IoT controller. With a handler a call runs in the background and returns
-    /// Wait; the handler gets the result. Without a handler the call waits and returns the result.
+    /// REST client of an IoT controller. With a handler a call runs in the background; ended within
+    /// a second it returns its result (the caller takes an Ok itself), else it returns Wait and the
+    /// handler gets the result. Without a handler the call waits and returns the result.
     /// With user and password (TLS login) every call carries the Authorization header of the login.
     /// </summary>
     public class RestDeviceAdapter : Element
@@ -25,6 +26,7 @@ namespace CloudEmma
 
         private const string conDefaultPort = "27020";
         private const int conTimeOut = 10000;
+        private const int conSyncWait = 1000;
 
         private readonly string host;
         private readonly string scheme;
@@ -306,10 +308,14 @@ namespace CloudEmma
             if (parHandler == null)
                 return Execute(request, url, parTag);
 
-            Task.Run(() =>
+            // A call that ends within conSyncWait returns its result (Ok or Error) to the caller,
+            // which handles it itself; only a longer one returns Wait and reaches the handler.
+            Task<RestDeviceResult> call = Task.Run(() => Execute(request, url, parTag));
+            if (call.Wait(conSyncWait))
+                return call.Result;
+            call.ContinueWith(t =>
             {
-                RestDeviceResult result = Execute(request, url, parTag);
-                try { parHandler(result); }
+                try { parHandler(t.Result); }
                 catch (Exception ex)
                 {
                     ProtocolCenter.Add(LogbookTypes.RaiseCategory.WARNING, LogbookTypes.Logging.FILE, "REST " + url + ": " + ex.Message);
