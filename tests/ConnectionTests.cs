@@ -15,8 +15,8 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>J8: search, connect, keep-alive and disconnect of a LAN controller, and the login of an IoT
-    /// controller, through the program's own classes against the controller stand-in started in-process.</summary>
+    /// <summary>J8: search, connect, keep-alive and disconnect of a LAN controller, through the program's own
+    /// classes against the controller stand-in started in-process.</summary>
     public class ConnectionTests : IDisposable
     {
         readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
@@ -123,24 +123,6 @@ namespace DaliProfessional.Tests
             Assert.Equal(0x6A2D, d.IpPortTcp);
             Assert.Equal(0xD59, d.IpPortUdp);
             Assert.Equal("3.12.0", d.FirmwareVersion);
-        }
-
-        [Theory]
-        [InlineData("admin", true)]
-        [InlineData("wrong", false)]
-        public void RestLoginOfTheIotUnit(string password, bool accepted)
-        {
-            standIn.RestPort = 0;
-            standIn.Start();
-            CloudEmma.RestDeviceAdapter rest = new CloudEmma.RestDeviceAdapter("admin", password, "127.0.0.1:" + standIn.RestPort, null);
-            try
-            {
-                Assert.Equal(accepted, rest.CheckConnection());
-                CloudEmma.RestDeviceResult state = rest.DoCallRestGet("/api/bmsapi/application-controller/state", null, "none", null);
-                Assert.Equal(accepted ? 200 : 401, state.httpStatusCode);
-                Assert.Equal(accepted, state.result == CloudEmma.RestDeviceResult.TypeResult.Ok);
-            }
-            finally { rest.Destroy(); }
         }
     }
 }

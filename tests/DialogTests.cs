@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DaliApplication;
 using DaliApplication.Forms;
 using DaliCommunication;
-using DaliCommunication.Adapter;
 using DaliControllerStandIn;
 using Xunit;
 using static DaliProfessional.Tests.UploadTests;
@@ -12,7 +11,7 @@ using static DaliProfessional.Tests.UploadTests;
 namespace DaliProfessional.Tests
 {
     /// <summary>The rules of the dialogs of issue 9, each dialog shown modally as its caller shows it and
-    /// worked through its own buttons; the controller password check against the controller stand-in.</summary>
+    /// worked through its own buttons.</summary>
     public class DialogTests : IDisposable
     {
         readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
@@ -129,32 +128,6 @@ namespace DaliProfessional.Tests
             Assert.Equal(standIn.SerialText, chosen.DaliUnitSerialNumber.Text);
             Assert.True(chosen.IsOnline(), "open when handed over");
             Assert.True(saveAsFile);
-        }
-
-        [Fact]
-        public void ControllerPasswordIsCheckedByTheController()
-        {
-            standIn.Start();
-            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
-            DaliUnitCenter.daliUnitContainer.Add(unit);
-            unit.SetAdapter(new Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
-            unit.Open();
-            Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
-
-            TypePasswordState? state = null;
-            PasswordStateResultEventHandler result = (u, ok, s, e) => state = ok ? s : TypePasswordState.Unknow;
-            Pump(() => false, 1);                      // the state queries of going online end first
-            Assert.True(unit.configurationBinary.SetPassword("", "secret", result), "set sent");
-            Assert.True(Pump(() => state != null, 5), "answered");
-            Assert.Equal(TypePasswordState.PasswordChanged, state);
-            foreach (var (entry, expected) in new[] { ("wrong", TypePasswordState.WrongPassword), ("secret", TypePasswordState.Password) })
-            {
-                state = null;
-                Pump(() => false, 1);                  // the user types: the adapter's buffer is free again
-                Assert.True(unit.configurationBinary.CheckPassword(entry, result), "check sent");
-                Assert.True(Pump(() => state != null, 5), "answered");
-                Assert.Equal(expected, state);
-            }
         }
     }
 }

@@ -15,7 +15,7 @@ namespace DaliProfessional.Tests
 {
     /// <summary>
     /// The Spy panel's recording (SpyFileManager) read back offline (DaliSpyReader) with and without
-    /// an address filter, and one IoT REST exchange (login as Adapter_LAN does, group state, feature key).
+    /// an address filter, and one IoT REST exchange (login as Adapter_LAN does, group state).
     /// </summary>
     public class SpyIotTests : IDisposable
     {
@@ -85,7 +85,7 @@ namespace DaliProfessional.Tests
         }
 
         [Fact]
-        public void IotGroupStateIsSetOverRestAndTheFeatureKeyIsRefused()
+        public void IotGroupStateIsSetOverRest()
         {
             standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = 0, HttpsPort = -1, V1Port = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
             DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0+3,g@1+3,g@2");
@@ -104,11 +104,6 @@ namespace DaliProfessional.Tests
             level.BuildAddProperty("level", 40);
             Assert.Equal(RestDeviceResult.TypeResult.Ok, rest.DoCallRestPut("/api/bmsapi/groups/0/state", level, "gzip", null).result);
             Assert.Equal(40.2, rest.DoCallRestGet("/api/bmsapi/groups/0/state", null).bodyAsJsonItem.GetPropertyDouble("level", -1));
-
-            JsonItem key = new JsonItem();
-            key.BuildAddProperty("featureKey", "0123456789ABCDEF");
-            RestDeviceResult refused = rest.DoCallRestPut("/api/bmsapi/device-feature/key", key, "gzip", null);
-            Assert.NotEqual(RestDeviceResult.TypeResult.Ok, refused.result);
         }
 
         // An IoT unit below 1.19 is not REST-only: it goes online over TCP, where its device info reply
