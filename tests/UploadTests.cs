@@ -19,6 +19,7 @@ namespace DaliProfessional.Tests
         readonly ControllerStandIn standIn = new ControllerStandIn { TcpPort = 0, UdpPort = -1, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, VersionMajor = 3, VersionMinor = 86 };
         readonly string home = Path.Combine(Path.GetTempPath(), "uploadtests_" + Guid.NewGuid().ToString("N"));
         readonly string oldHome = Environment.GetEnvironmentVariable("HOME");
+        readonly bool autoConnectionDisabled = Options.PropOptionData.disableApplicationAutoConnection.Wert;
         DaliUnit_BaseExtended unit;
 
         public UploadTests()
@@ -40,6 +41,7 @@ namespace DaliProfessional.Tests
             standIn.Stop();
             DaliUnitCenter.GetUdp().Terminate();
             Options.PropOptionData.defaultProjectType.ValidWert = 0;
+            Options.PropOptionData.disableApplicationAutoConnection.ValidWert = autoConnectionDisabled;
             Environment.SetEnvironmentVariable("HOME", oldHome);
             if (Directory.Exists(home)) Directory.Delete(home, true);
         }
@@ -228,6 +230,33 @@ namespace DaliProfessional.Tests
             finally { iot.Stop(); }
         }
 
+        // Load configuration from controller right after an upload: the project read from the 4-port unit's disk is
+        // the one the user goes on with, not an empty one.
+        [Fact]
+        public void LoadFromA4PortUnitGivesTheUploadedProject()
+        {
+            AppApplication app = NewProjectConnected("0:g@0");
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            ViewBoxes.ViewBoxRegion zone = new ViewBoxes.ViewBoxRegion();
+            app.viewBoxRegionContainer.AutoTitel(zone, "Zone", Element.TitleSeperator.Blank, 1, false);
+            app.viewBoxRegionContainer.Add(zone);
+            app.fileName.ValidText = Path.Combine(home, "p.osrdpc2");
+            AsUser(() => c.HandlingUpload(),
+                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
+                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+
+            AsUser(() => c.HandlingOpenFromDevice(), ("SelectDaliUnitForm", f => true, f =>
+            {
+                ListBox units = Find<ListBox>(f, "listBox_Units");
+                units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == standIn.SerialText);
+                Click(f, "button_OK");
+            }));
+            AppApplication loaded = c.GetActualApplication();
+            unit = loaded.daliUnit;
+            Assert.Equal(1, loaded.viewBoxRegionContainer.Count);   // the uploaded zone
+            Assert.Equal(zone.Titel.Text, loaded.viewBoxRegionContainer.GetElement(0).Titel.Text);
+        }
+
         [Fact]
         public void ReplaceControllerMovesTheProjectToTheOtherUnitTheSearchFinds()
         {
@@ -259,6 +288,7 @@ namespace DaliProfessional.Tests
         {
             Environment.SetEnvironmentVariable("HOME", home);
             Assert.NotNull(AppApplicationCenter.applicationContainer);   // made at the program's start; it listens for units coming online
+            Options.PropOptionData.disableApplicationAutoConnection.ValidWert = false;   // the setting unticked
             DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0,g@1,i2@1");
             standIn.Start();
             unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
@@ -268,7 +298,7 @@ namespace DaliProfessional.Tests
             unit.Open();
             Assert.True(Pump(() => unit.IsOnline(), 10), "unit online");
 
-            // a controller that comes online without a project gets a new one (AppApplicationContainer)
+            // with it unticked, a controller that comes online without a project gets a new one (AppApplicationContainer)
             Assert.True(Pump(() => unit.UserGetElementByXmlName("AppApplication") != null, 5), "project made for the unit");
             AppApplication app = (AppApplication)unit.UserGetElementByXmlName("AppApplication");
             ViewBoxes.ViewBoxRegion zone = new ViewBoxes.ViewBoxRegion();

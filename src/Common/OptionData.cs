@@ -60,7 +60,9 @@ namespace Common
 			AddBool(OptionID.UseLan, true);
 			AddBool(OptionID.UseProtocol, false);
 			AddBool(OptionID.AutoResetReplayAnalyse, false);
-			disableApplicationAutoConnection = AddBool(OptionID.DisableApplicationAutoConnection, false);
+			// Set unless the user unticks it: Connect, Search without a project and Load configuration from
+			// controller make or pick the project for the chosen unit themselves (one project at a time).
+			disableApplicationAutoConnection = AddBool(OptionID.DisableApplicationAutoConnection, true);
 			AddBool(OptionID.WriteDataBuffered, false);
 			AddBool(OptionID.DontScanPlugPlayTypeZero, false);
 			showLevelPercent = AddBool(OptionID.ShowLevelPercent, false);
