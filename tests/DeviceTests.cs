@@ -140,13 +140,19 @@ namespace DaliProfessional.Tests
                 DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
                 form.Controls.Add(terminal);
                 form.Show();
-                Button query = (Button)terminal.Controls.Find("btn_QueryFastFadeTime", true)[0];
-                for (Control c = query; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-                Application.DoEvents();
-                query.PerformClick();
+                ClickOnItsPage(terminal, "btn_QueryFastFadeTime");
                 Common.Controls.IntControl time = (Common.Controls.IntControl)terminal.Controls.Find("dec_FastFadeTime", true)[0];
                 Assert.True(Pump(() => time.Wert == 12, 10), "fast fade time shown, is " + time.Wert);
             }
+        }
+
+        // A terminal's button clicked as the user does: its page brought to the front first.
+        static void ClickOnItsPage(Control terminal, string button)
+        {
+            Button query = (Button)terminal.Controls.Find(button, true)[0];
+            for (Control c = query; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            Application.DoEvents();
+            query.PerformClick();
         }
 
         // Emergency page (202): QUERY EMERGENCY MIN LEVEL (247) and QUERY EMERGENCY MAX LEVEL (248) each fill their
@@ -165,10 +171,7 @@ namespace DaliProfessional.Tests
                 form.Show();
                 foreach (string name in new[] { "MinEmergencyLevel", "MaxEmergencyLevel" })
                 {
-                    Button query = (Button)terminal.Controls.Find("btn_Query" + name, true)[0];
-                    for (Control c = query; c != null; c = c.Parent) if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-                    Application.DoEvents();
-                    query.PerformClick();
+                    ClickOnItsPage(terminal, "btn_Query" + name);
                     Common.Controls.ByteControl level = (Common.Controls.ByteControl)terminal.Controls.Find("byteControl_" + name, true)[0];
                     byte expected = name.StartsWith("Min") ? gear.EmergencyMin : gear.EmergencyMax;
                     Assert.True(Pump(() => level.WertIntern == expected, 10), name + " shown, is " + level.WertIntern);   // Wert would set a cleared box to its default
