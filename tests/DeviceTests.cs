@@ -146,6 +146,26 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // LED page (207): the linear curve stored with Store Dimming Curve (SELECT DIMMING CURVE) comes back on
+        // Dimming Curve? (QUERY DIMMING CURVE, 238, which the gear took for a configuration command and left unanswered).
+        [Fact]
+        public void LedTerminalShowsTheStoredDimmingCurve()
+        {
+            Start("0:l@0");
+            using (Form form = new Form())
+            {
+                DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                Common.Controls.ByteControl curve = (Common.Controls.ByteControl)terminal.Controls.Find("byte_DimmingCurve", true)[0];
+                curve.Wert = 1;
+                ClickOnItsPage(terminal, "btn_StoreDimmingCurve");
+                Assert.True(Pump(() => ((DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0]).DimmingCurve == 1, 10), "curve stored");
+                ClickOnItsPage(terminal, "btn_QueryDimmingCurve");
+                Assert.True(Pump(() => !curve.IsClear && curve.WertIntern == 1, 10), "dimming curve shown, is " + curve.WertIntern);
+            }
+        }
+
         // A terminal's button clicked as the user does: its page brought to the front first.
         static void ClickOnItsPage(Control terminal, string button)
         {

@@ -295,7 +295,7 @@ namespace DaliControllerStandIn
         // measurement runs at once (and succeeds), failures as Failure holds them (bit n: query F2 + n, bit 7: FA).
         int Led207(byte c, bool twice)
         {
-            if (c < 240)
+            if (c < 237)                                                                            // 237..239 are queries
             {
                 if (!twice) return -1;
                 switch (c)
