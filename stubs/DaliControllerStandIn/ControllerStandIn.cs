@@ -480,12 +480,26 @@ namespace DaliControllerStandIn
             { 100, 101 }, // QueryLineVoltage -> LineVoltageOn
         };
 
-        static byte[] Event(byte type, byte b0, byte b1, byte b2, byte flag, byte nr, byte bitSize, uint time)
+        static byte[] Event(byte type, byte b0, byte b1, byte b2, byte flag, byte nr, byte bitSize, uint time, byte delta = 0)
         {
-            return new byte[] { type, b0, b1, b2, flag, nr, bitSize, 0, (byte)time, (byte)(time >> 8), (byte)(time >> 16), (byte)(time >> 24) };
+            return new byte[] { type, b0, b1, b2, flag, nr, bitSize, delta, (byte)time, (byte)(time >> 8), (byte)(time >> 16), (byte)(time >> 24) };
         }
 
         uint Ticks { get { return (uint)((DateTime.Now - start).TotalMilliseconds / 10); } }
+
+        readonly Dictionary<int, System.Diagnostics.Stopwatch> lastFrame = new Dictionary<int, System.Diagnostics.Stopwatch>();
+
+        // A frame's delta: the time since the previous frame on its port in Te (1/2400 s; the program pairs a repeat
+        // within 244 Te), at least 1 (0 is no time), 255 when longer or the port's first frame.
+        byte Delta(int port)
+        {
+            System.Diagnostics.Stopwatch since;
+            byte delta = 255;
+            if (lastFrame.TryGetValue(port, out since)) delta = (byte)Math.Max(1, Math.Min(255, Math.Ceiling(since.Elapsed.TotalMilliseconds * 2.4)));
+            else lastFrame[port] = since = new System.Diagnostics.Stopwatch();
+            since.Restart();
+            return delta;
+        }
 
         void DaliEventPacket(byte[] p, List<byte[]> replies)
         {
@@ -524,9 +538,9 @@ namespace DaliControllerStandIn
                         byte value = 0;
                         BusReply r = BusReply.None;
                         for (int k = 0; k < (twice ? 2 : 1); k++) r = Bus(port).Send(bits, frame, out value);
-                        replies.Add(Packet(0, Event(type, p[2], p[3], p[4], (byte)(portFlag | 1 | (twice ? 2 : 0)), nr, (byte)bits, Ticks)));
+                        replies.Add(Packet(0, Event(type, p[2], p[3], p[4], (byte)(portFlag | 1 | (twice ? 2 : 0)), nr, (byte)bits, Ticks, Delta(port))));
                         if (r != BusReply.None || IsQuery(bits, frame))
-                            replies.Add(Packet(0, Event(r == BusReply.Value ? (byte)2 : (r == BusReply.Collision ? (byte)4 : (byte)3), value, 0, 0, (byte)(portFlag | 1), nr, 8, Ticks)));
+                            replies.Add(Packet(0, Event(r == BusReply.Value ? (byte)2 : (r == BusReply.Collision ? (byte)4 : (byte)3), value, 0, 0, (byte)(portFlag | 1), nr, 8, Ticks, r == BusReply.None ? (byte)0 : Delta(port))));
                         return;
                     }
             }
@@ -552,8 +566,9 @@ namespace DaliControllerStandIn
 
         void Spy(byte port, byte type, byte b0, byte b1, byte b2, byte bits, List<byte[]> replies)
         {
+            byte delta = Delta(port);
             if (spy != 71) return;
-            replies.Add(Packet(0, Event(type, b0, b1, b2, (byte)((port << 4) | 1), 0, bits, Ticks)));
+            replies.Add(Packet(0, Event(type, b0, b1, b2, (byte)((port << 4) | 1), 0, bits, Ticks, delta)));
         }
 
         /// <summary>An input change on the bus: a 103 instance sends its event frame in its event scheme
@@ -570,7 +585,7 @@ namespace DaliControllerStandIn
                     coupler.Input(instance, (byte)info);
                     // a channel in signal mode sends its signal frame itself: even address byte, channel (from 1), value
                     if (!coupler.SignalEnabled || coupler.Quiescent || !coupler.Channels[instance].Signal || spy == 72) return true;
-                    packet = Packet(0, Event(7, (byte)(address << 1), (byte)(instance + 1), (byte)info, (byte)(port << 4), 0, 24, Ticks));
+                    packet = Packet(0, Event(7, (byte)(address << 1), (byte)(instance + 1), (byte)info, (byte)(port << 4), 0, 24, Ticks, Delta(port)));
                     Say("signal port " + port + " address " + address + " channel " + (instance + 1) + " value " + info);
                 }
                 else
@@ -585,7 +600,7 @@ namespace DaliControllerStandIn
                 int mid = (scheme == 0 || scheme == 2 ? 0x80 | (instance << 2) : inst.Type << 2) | ((info >> 8) & 3);
                 Say("event port " + port + " address " + address + " instance " + instance + " info " + info + " scheme " + scheme);
                 if (spy == 72) return false;
-                packet = Packet(0, Event(7, (byte)high[scheme], (byte)mid, (byte)info, (byte)(port << 4), 0, 24, Ticks));
+                packet = Packet(0, Event(7, (byte)high[scheme], (byte)mid, (byte)info, (byte)(port << 4), 0, 24, Ticks, Delta(port)));
                 }
             }
             lock (clients) foreach (Socket s in clients) try { s.Send(packet); } catch { }
