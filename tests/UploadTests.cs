@@ -284,6 +284,31 @@ namespace DaliProfessional.Tests
         }
 
         [Fact]
+        public void LanCheckMarksWhatEachOfTwoUnitsHeardFromTheOther()
+        {
+            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;
+            standIn.Start();
+            ControllerStandIn other = new ControllerStandIn { ListenAddress = System.Net.IPAddress.Parse("127.0.0.2"), TcpPort = 0, UdpPort = standIn.UdpPort, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
+            other.Start();
+            try
+            {
+                bool[,] heard = null;
+                // the project tree's LAN Interconnect ▸ Check LAN functionality: the search lists both units, OK checks them
+                AsUser(() => { DaliApplication.Forms.LanSelectConnectionForm f = new DaliApplication.Forms.LanSelectConnectionForm(); f.SetDataNet(); f.ShowDialog(); },
+                    ("LanSelectConnectionForm", f => Find<ListView>(f, "listView_Devices").Items.Count == 2, f => Click(f, "button_OK")),
+                    ("LanCheckMulticastForm", f => Find<Button>(f, "btn_Ok").Enabled, f =>
+                    {
+                        heard = (bool[,])f.GetType().GetField("resultArray", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);   // the matrix its (under Mono blank) web pane shows
+                        Click(f, "btn_Ok");
+                    }),
+                    ("LanSelectConnectionForm", f => true, f => Click(f, "button_Cancel")));
+                // sender in the row, receiver in the column (the last one the PC): each unit heard the other's multicast
+                Assert.Equal(new bool[,] { { false, true, false }, { true, false, false }, { false, false, false } }, heard);
+            }
+            finally { other.Stop(); }
+        }
+
+        [Fact]
         public void GeneratedProjectIsCompiledSentAndReadBack()
         {
             Environment.SetEnvironmentVariable("HOME", home);

@@ -4,7 +4,8 @@
 //   device manager and file transfer in ControllerStandIn.IotChannels.cs, KNX in ControllerStandIn.Knx.cs), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads; "<host> GetCml <start> ..."
-//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end).
+//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end); the LAN
+//   multicast check (CheckMcA, CheckMcB) in ControllerStandIn.Multicast.cs.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
 // - REST over HTTPS/HTTP (ControllerStandIn.Rest.cs), virtual wiring JSON (ControllerStandIn.VirtualWiring.cs).
 // Behind it one simulated DALI bus per port (DaliBus.cs). Tests can run it in-process:
@@ -104,6 +105,7 @@ namespace DaliControllerStandIn
                 udpBroadcast.Client.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), UdpPort));
                 Thread(() => UdpLoop(udp), "udp");
                 Thread(() => UdpLoop(udpBroadcast), "udp broadcast");
+                StartMulticast();
             }
             if (HttpPort >= 0)
             {
@@ -125,7 +127,7 @@ namespace DaliControllerStandIn
             running = false;
             try { tcp?.Stop(); } catch { }
             try { http?.Stop(); } catch { }
-            try { udp?.Close(); udpBroadcast?.Close(); } catch { }
+            try { udp?.Close(); udpBroadcast?.Close(); multicast?.Close(); } catch { }
             foreach (TcpListener l in restListeners) try { l.Stop(); } catch { }
             StopMdns();
             lock (clients) { foreach (Socket s in clients) try { s.Close(); } catch { } clients.Clear(); }
@@ -683,6 +685,7 @@ namespace DaliControllerStandIn
                         byte[] answer = Encoding.UTF8.GetBytes(Title + " PingPong");
                         udp.Send(answer, answer.Length, from);
                     }
+                    else CheckMulticast(words);
                 }
                 catch { if (!running) return; }
             }
