@@ -95,7 +95,7 @@ namespace DaliProfessional.Tests
 
         // The spy names each frame from the command table, pairs a query's answer with the query, knows a
         // configuration command sent twice and numbers a scene: QUERY ACTUAL LEVEL and its answer, ADD TO
-        // GROUP 3 twice, GO TO SCENE 5.
+        // GROUP 3 twice, GO TO SCENE 5, and after ENABLE DEVICE TYPE 7 the switching gear's (208) query and answer.
         [Fact]
         public void SpyNamesFramesPairsRepliesAndSeesCommandsSentTwice()
         {
@@ -106,6 +106,9 @@ namespace DaliProfessional.Tests
             DaliItem first = generator.MakeDaliItem(new DaliEvent(200, 100, TypeDaliEventType.TwoByte, 0x01, 0x63));
             DaliItem second = generator.MakeDaliItem(new DaliEvent(202, 20, TypeDaliEventType.TwoByte, 0x01, 0x63));
             DaliItem scene = generator.MakeDaliItem(new DaliEvent(300, 100, TypeDaliEventType.TwoByte, 0x01, 0x15));
+            generator.MakeDaliItem(new DaliEvent(400, 100, TypeDaliEventType.TwoByte, 0xC1, 0x07));
+            DaliItem threshold = generator.MakeDaliItem(new DaliEvent(402, 20, TypeDaliEventType.TwoByte, 0x03, 0xF2));
+            DaliItem thresholdReply = generator.MakeDaliItem(new DaliEvent(404, 10, TypeDaliEventType.OneByte, 0x64));
 
             Assert.Equal("160", Text(query, "command"));
             Assert.Equal("QUERY ACTUAL LEVEL", Text(query, "description"));
@@ -121,6 +124,10 @@ namespace DaliProfessional.Tests
             Assert.Equal(TypeTwice.Yes, second.twice);
             Assert.Equal("GO TO SCENE " + (5 + one), Text(scene, "description"));
             Assert.False(scene.IsTwice || scene.IsQuery);
+
+            Assert.Equal("QUERY UP SWITCH-ON THRESHOLD", Text(threshold, "description"));
+            Assert.Equal("Switching", Text(threshold, "deviceType"));
+            Assert.Equal("Reply = 100 (0x64)", Text(thresholdReply, "description"));
         }
 
         [Fact]

@@ -109,7 +109,7 @@ namespace DaliCommunication
             Gear(197, "READ MEMORY LOCATION (DTR1, DTR0)", qry, systemQuery, query, value, null);
 
             // Device type commands 224 to 254 after ENABLE DEVICE TYPE: emergency lighting (202),
-            // LED modules (207) and colour control (209).
+            // LED modules (207), switching function (208) and colour control (209).
             GearDeviceType dt = GearDeviceType.EmergencyLighting;
             DeviceType(dt, 224, "REST", none, nothing);
             DeviceType(dt, 225, "INHIBIT", none, nothing);
@@ -167,6 +167,24 @@ namespace DaliCommunication
             DeviceType(dt, 252, "QUERY OPERATING MODE", query, value);
             DeviceType(dt, 253, "QUERY FAST FADE TIME", query, value);
             DeviceType(dt, 254, "QUERY MIN FAST FADE TIME", query, value);
+
+            dt = GearDeviceType.Switching;
+            DeviceType(dt, 224, "REFERENCE SYSTEM POWER", twice, nothing);
+            DeviceType(dt, 225, "STORE DTR AS UP SWITCH-ON THRESHOLD", twice, nothing);
+            DeviceType(dt, 226, "STORE DTR AS UP SWITCH-OFF THRESHOLD", twice, nothing);
+            DeviceType(dt, 227, "STORE DTR AS DOWN SWITCH-ON THRESHOLD", twice, nothing);
+            DeviceType(dt, 228, "STORE DTR AS DOWN SWITCH-OFF THRESHOLD", twice, nothing);
+            DeviceType(dt, 229, "STORE DTR AS ERROR HOLD-OFF TIME", twice, nothing);
+            DeviceType(dt, 240, "QUERY FEATURES", query, value);
+            DeviceType(dt, 241, "QUERY SWITCH STATUS", query, value);
+            DeviceType(dt, 242, "QUERY UP SWITCH-ON THRESHOLD", query, value);
+            DeviceType(dt, 243, "QUERY UP SWITCH-OFF THRESHOLD", query, value);
+            DeviceType(dt, 244, "QUERY DOWN SWITCH-ON THRESHOLD", query, value);
+            DeviceType(dt, 245, "QUERY DOWN SWITCH-OFF THRESHOLD", query, value);
+            DeviceType(dt, 246, "QUERY ERROR HOLD-OFF TIME", query, value);
+            DeviceType(dt, 247, "QUERY GEAR TYPE", query, value);
+            DeviceType(dt, 249, "QUERY REFERENCE RUNNING", query, yesNo);
+            DeviceType(dt, 250, "QUERY REFERENCE MEASUREMENT FAILED", query, yesNo);
 
             dt = GearDeviceType.Color;
             DeviceType(dt, 224, "SET TEMPORARY X-COORDINATE", none, nothing);
@@ -364,6 +382,8 @@ namespace DaliCommunication
             Input(TypeCmdNr.Cmd_IecII_23, null, "SET DEADTIME TIMER (DTR0)", instance, general, twice, nothing, null, TypeValueFormat.Nothing);
             Input(TypeCmdNr.Cmd_IecII_24, null, "CANCEL HOLD TIMER", instance, general, none, nothing, null, TypeValueFormat.Nothing);
             Input(TypeCmdNr.Cmd_IecII_29, null, "QUERY CAPABILITIES", instance, status, query, value, null, TypeValueFormat.Nothing);
+            // 0xFF 0xC0 0x2A, the older coupler's STOP QUIESCENT MODE that the device search sends twice.
+            Input(TypeCmdNr.Cmd_IecII_2A, null, "STOP QUIESCENT MODE", instance, general, twice, nothing, null, TypeValueFormat.Nothing);
             Input(TypeCmdNr.Cmd_IecII_2C, null, "QUERY DEADTIME TIMER", instance, status, query, value, null, TypeValueFormat.Nothing);
             Input(TypeCmdNr.Cmd_IecII_2D, null, "QUERY HOLD TIMER", instance, status, query, value, null, TypeValueFormat.Nothing);
             Input(TypeCmdNr.Cmd_IecII_2E, null, "QUERY REPORT TIMER", instance, status, query, value, null, TypeValueFormat.Nothing);
