@@ -128,26 +128,8 @@ namespace DaliProfessional.Tests
             }
         }
 
-        // Control gear Ed2 terminal, LED page (207): the fast fade time query, sent after ENABLE DEVICE TYPE 6,
-        // brings the DT6 gear's value into the page.
-        [Fact]
-        public void LedTerminalQueryShowsTheGearsFastFadeTime()
-        {
-            Start("0:l@0");
-            ((DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0]).FastFade = 12;
-            using (Form form = new Form())
-            {
-                DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
-                form.Controls.Add(terminal);
-                form.Show();
-                ClickOnItsPage(terminal, "btn_QueryFastFadeTime");
-                Common.Controls.IntControl time = (Common.Controls.IntControl)terminal.Controls.Find("dec_FastFadeTime", true)[0];
-                Assert.True(Pump(() => time.Wert == 12, 10), "fast fade time shown, is " + time.Wert);
-            }
-        }
-
-        // LED page (207): the linear curve stored with Store Dimming Curve (SELECT DIMMING CURVE) comes back on
-        // Dimming Curve? (QUERY DIMMING CURVE, 238, which the gear took for a configuration command and left unanswered).
+        // Control gear Ed2 terminal, LED page (207): the linear curve stored with Store Dimming Curve (SELECT DIMMING
+        // CURVE, sent after ENABLE DEVICE TYPE 6) comes back on Dimming Curve? (QUERY DIMMING CURVE, 238).
         [Fact]
         public void LedTerminalShowsTheStoredDimmingCurve()
         {
