@@ -257,14 +257,20 @@ namespace DaliProfessional.Tests
             Assert.Equal(zone.Titel.Text, loaded.viewBoxRegionContainer.GetElement(0).Titel.Text);
         }
 
+        // A second unit beside the first, on its own loopback address and the same UDP port: the search finds both.
+        ControllerStandIn SecondUnit()
+        {
+            ControllerStandIn other = new ControllerStandIn { ListenAddress = System.Net.IPAddress.Parse("127.0.0.2"), TcpPort = 0, UdpPort = standIn.UdpPort, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, VersionMajor = 3, VersionMinor = 86 };
+            other.Start();
+            return other;
+        }
+
         [Fact]
         public void ReplaceControllerMovesTheProjectToTheOtherUnitTheSearchFinds()
         {
             AppApplication app = NewProjectConnected("0:g@0");
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
-            // a second unit beside the first, on its own loopback address: the search finds both
-            ControllerStandIn other = new ControllerStandIn { ListenAddress = System.Net.IPAddress.Parse("127.0.0.2"), TcpPort = 0, UdpPort = standIn.UdpPort, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1, VersionMajor = 3, VersionMinor = 86 };
-            other.Start();
+            ControllerStandIn other = SecondUnit();
             try
             {
                 AsUser(() => c.HandlingReplaceDaliUnit(),
@@ -288,8 +294,7 @@ namespace DaliProfessional.Tests
         {
             standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;
             standIn.Start();
-            ControllerStandIn other = new ControllerStandIn { ListenAddress = System.Net.IPAddress.Parse("127.0.0.2"), TcpPort = 0, UdpPort = standIn.UdpPort, HttpPort = -1, RestPort = -1, HttpsPort = -1, VwPort = -1, VwTlsPort = -1, VwOpenPort = -1 };
-            other.Start();
+            ControllerStandIn other = SecondUnit();
             try
             {
                 bool[,] heard = null;

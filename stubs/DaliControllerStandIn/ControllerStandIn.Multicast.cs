@@ -29,7 +29,7 @@ namespace DaliControllerStandIn
 
         void CheckMulticast(string[] words)
         {
-            string own = BitConverter.ToString(ListenAddress.GetAddressBytes()).Replace("-", "");
+            string own = ListenAddressHex;
             if (words.Length >= 4 && string.Compare(words[1], "checkmca", true) == 0)
             {
                 byte[] probe = Encoding.UTF8.GetBytes(Title + " CheckMcB " + words[2] + " " + words[3] + " " + own);

@@ -665,10 +665,13 @@ namespace DaliControllerStandIn
 
         #region UDP discovery and HTTP info
 
+        // the unit's address as the UDP texts carry it (8 hex digits)
+        string ListenAddressHex { get { return BitConverter.ToString(ListenAddress.GetAddressBytes()).Replace("-", ""); } }
+
         public string ExistLine()
         {
             string fw = ((VersionMajor & 0xFF) << 24 | (VersionMinor & 0xFF) << 16).ToString("X8");
-            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " " + BitConverter.ToString(ListenAddress.GetAddressBytes()).Replace("-", "") + " "
+            return Title + " Exist " + ulong.Parse(Gtin).ToString("X") + " " + UnitSerialText + " " + ListenAddressHex + " "
                 + TcpPort.ToString("X") + " " + UdpPortOrZero().ToString("X") + " 0 " + fw;
         }
 
