@@ -290,9 +290,11 @@ namespace DaliProfessional.Tests
         }
 
         [Fact]
-        public void LanCheckMarksWhatEachOfTwoUnitsHeardFromTheOther()
+        public void LanCheckMarksWhatEachOfTwoUnitsAndThePcHeardFromTheOthers()
         {
-            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;
+            // the units on the program's own port (as on a LAN), at addresses that aren't the PC's (127.0.0.1)
+            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port;
+            standIn.ListenAddress = System.Net.IPAddress.Parse("127.0.0.5");
             standIn.Start();
             ControllerStandIn other = SecondUnit();
             try
@@ -307,10 +309,23 @@ namespace DaliProfessional.Tests
                         Click(f, "btn_Ok");
                     }),
                     ("LanSelectConnectionForm", f => true, f => Click(f, "button_Cancel")));
-                // sender in the row, receiver in the column (the last one the PC): each unit heard the other's multicast
-                Assert.Equal(new bool[,] { { false, true, false }, { true, false, false }, { false, false, false } }, heard);
+                // sender in the row, receiver in the column (the last one the PC, which hears its own probe too)
+                Assert.Equal(new bool[,] { { false, true, true }, { true, false, true }, { true, true, true } }, heard);
             }
             finally { other.Stop(); }
+        }
+
+        [Fact]
+        public void LanCheckWithOneUnitFoundSaysTwoAreNeeded()
+        {
+            standIn.UdpPort = DaliUnitCenter.GetUdp().GetUdpServer().Port + 1;
+            standIn.Start();
+            string said = null;
+            AsUser(() => { DaliApplication.Forms.LanSelectConnectionForm f = new DaliApplication.Forms.LanSelectConnectionForm(); f.SetDataNet(); f.ShowDialog(); },
+                ("LanSelectConnectionForm", f => Find<ListView>(f, "listView_Devices").Items.Count == 1, f => Click(f, "button_OK")),
+                ("LanCheckMulticastForm", f => Find<Button>(f, "btn_Ok").Enabled, f => { said = Find<Label>(f, "label_ProgressTitle").Text; Click(f, "btn_Ok"); }),
+                ("LanSelectConnectionForm", f => true, f => Click(f, "button_Cancel")));
+            Assert.Equal(Resource.GetString("IDS_E_CheckMulticastNotEnougtDevices"), said);
         }
 
         [Fact]

@@ -105,11 +105,6 @@ namespace DaliApplication.Forms
             switch (mode)
             {
                 case TypeMode.Net:
-                    if (controlDeviceDataContainer.Count < 2)
-                    {
-                        MessageBox.Show(Resource.GetString("IDS_E_NoDeviceSelected"));
-                        return;
-                    }
                     LanCheckMulticastForm multicastForm = new LanCheckMulticastForm();
                     multicastForm.SetData(controlDeviceDataContainer);
                     multicastForm.ShowDialog(this);

@@ -10,7 +10,8 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
     /// <summary>
     /// UDP socket on one local port (all interfaces), with one UdpChannel per local IPv4 interface.
     /// Received datagrams are reported through OnUdpReceiveEventHandler with the channel of the
-    /// sender's subnet. With a multicast address the group is joined on every interface.
+    /// sender's subnet. With a multicast address (the DALI units' group unless another is given) the group is
+    /// joined on every interface.
     /// </summary>
     public class UdpServer : UdpBase
     {
@@ -24,6 +25,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
         public UdpServer(int parPort)
         {
             port = parPort;
+            MulticastIpAddress = DaliCommunication.DaliUnitCenterUdp.conMulticastIpAddress;
             UdpChannelList = new List<UdpChannel>();
             Refresh();
         }
