@@ -369,5 +369,50 @@ namespace DaliProfessional.Tests
             }
             finally { again.Close(); again.Destroy(); }
         }
+
+        // LAN Interconnect ▸ Import from other devices per LAN: a unit serves the description of its uploaded project's LAN
+        // inputs and outputs (GetCml), and the import takes that unit with them into the project, which keeps them in its file.
+        [Fact]
+        public void ImportPerLanTakesTheOtherUnitWithItsLanInputAndOutputIntoTheProjectFile()
+        {
+            standIn.Title = "UnitB";   // units on one LAN have names of their own
+            AppApplication b = NewProjectConnected("");   // unit B: the stand-in, with a LAN input and output uploaded
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            string[] items = { b.MakeNewInput("AppInput_UdpSwitch", "Door", null, false).Titel.Text, b.MakeNewOutput("AppOutput_UdpSenderSwitch", "Bell").Titel.Text };
+            b.fileName.ValidText = Path.Combine(home, "b.osrdpc2");
+            AsUser(() => c.HandlingUpload(),
+                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
+                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+            ControllerStandIn other = SecondUnit();   // unit A
+            try
+            {
+                c.HandlingNew(false, false, false);
+                AsUser(() => c.HandlingConnect(), ("SelectDaliUnitForm", f => true, f =>
+                {
+                    ListBox units = Find<ListBox>(f, "listBox_Units");
+                    units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == other.SerialText);
+                    Click(f, "button_OK");
+                }));
+                AppApplication a = c.GetActualApplication();
+                unit = a.daliUnit;
+                AsUser(() => { DaliApplication.Forms.LanSelectConnectionForm f = new DaliApplication.Forms.LanSelectConnectionForm(); f.SetData(a); f.ShowDialog(); },
+                    ("LanSelectConnectionForm", f => Find<ListView>(f, "listView_Devices").Items.Count == 2, f =>
+                    {
+                        System.Threading.Thread.Sleep(1000);   // as a user looks: the search's repeats read each description again meanwhile
+                        Click(f, "button_OK");
+                    }));
+                a.fileName.ValidText = Path.Combine(home, "a.osrdpc2");
+                c.HandlingSave();
+                string closed = null;
+                Assert.True(c.HandlingClose(ref closed));
+                Assert.True(c.ReadXmlFile(closed, false, false, false));
+                AppLanDeviceContainer lan = c.GetActualApplication().lanDeviceContainer;
+                Assert.Equal(1, lan.Count);
+                AppLanDevice lanB = (AppLanDevice)lan.GetElement(0);
+                Assert.Equal(new[] { standIn.Title, standIn.SerialText }, new[] { lanB.Titel.Text, lanB.serialNumber.Text });
+                Assert.Equal(items, new[] { lanB.InputContainer.GetElement(0).Titel.Text, lanB.OutputContainer.GetElement(0).Titel.Text });
+            }
+            finally { other.Stop(); }
+        }
     }
 }

@@ -4,7 +4,8 @@
 //   device manager and file transfer in ControllerStandIn.IotChannels.cs, KNX in ControllerStandIn.Knx.cs), plain or TLS; every reply is one 100-byte write.
 // - UDP text discovery: "<host> Show ..." is answered with the "<name> Exist <gtinHex> <serial>
 //   <ipHex> <tcpPortHex> <udpPortHex> <debug> <fwHex>" line the program's parser reads; "<host> GetCml <start> ..."
-//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end); the LAN
+//   with the unit's description in chunks ("<name> cml <start> <length> <bytes>", length 0 at the end): the
+//   UdpXmlDescription block of the uploaded configuration, a bare <CDD N Gt S/> while none holds one; the LAN
 //   multicast check (CheckMcA, CheckMcB) in ControllerStandIn.Multicast.cs.
 // - plain HTTP GET /api/bmsapi/application-controller/info (the search by IP address).
 // - REST over HTTPS/HTTP (ControllerStandIn.Rest.cs), virtual wiring JSON (ControllerStandIn.VirtualWiring.cs).
@@ -693,7 +694,7 @@ namespace DaliControllerStandIn
                     else if (words.Length >= 3 && string.Compare(words[1], "getcml", true) == 0)
                     {
                         // the unit's description in chunks ("<name> cml <start> <length> <bytes>"), a zero length ends it
-                        byte[] d = Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + UnitSerialText + "\"/>");
+                        byte[] d = UploadedDescription() ?? Encoding.UTF8.GetBytes("<CDD N=\"" + Title + "\" Gt=\"" + Gtin + "\" S=\"" + UnitSerialText + "\"/>");
                         int start = Convert.ToInt32(words[2], 16), n = Math.Max(0, Math.Min(64, d.Length - start));
                         byte[] answer = Concat(Encoding.UTF8.GetBytes(Title + " cml " + start.ToString("X") + " " + n.ToString("X") + (n > 0 ? " " : "")), d.Skip(start).Take(n).ToArray());
                         udp.Send(answer, answer.Length, from);
@@ -707,6 +708,16 @@ namespace DaliControllerStandIn
                 }
                 catch { if (!running) return; }
             }
+        }
+
+        // The UdpXmlDescription block (type 8) of the uploaded configuration, null without one. The program's blocks
+        // follow each other (BralatixData.ToBinary): type, length (u32), count (u16), record size (u16), length bytes; 0xFF ends.
+        byte[] UploadedDescription()
+        {
+            byte[] c = Configuration;
+            for (int i = 0; i + 9 <= c.Length && c[i] != 0xFF; i += 9 + (int)BitConverter.ToUInt32(c, i + 1))
+                if (c[i] == 8) return c.Skip(i + 9).Take((int)BitConverter.ToUInt32(c, i + 1)).ToArray();
+            return null;
         }
 
         public string InfoJson()

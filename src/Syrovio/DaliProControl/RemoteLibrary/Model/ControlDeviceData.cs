@@ -364,7 +364,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
         {
             string s = Name;
             XmlRead.ReadAttrString(parXml, XmlConstants.XmlName, ref s);
-            Name = s;
+            if (s != string.Empty) Name = s;   // a unit's description has no name (N=""): the search's name stays, as in ReadJson
             s = Gtin;
             XmlRead.ReadAttrString(parXml, XmlConstants.XmlGtin, ref s);
             Gtin = s;
