@@ -92,6 +92,26 @@ namespace DaliProfessional.Tests
             Assert.True(next == steps.Length && stuck == null, "dialog " + (next < steps.Length ? steps[next].form : "") + " done; left open: " + stuck);
         }
 
+        /// <summary>Upload to the controller: the upload dialog started, and closed once it is done.</summary>
+        static void Upload(AppApplicationContainer c)
+        {
+            AsUser(() => c.HandlingUpload(),
+                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
+                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+        }
+
+        /// <summary>The user picks the unit with this serial in the unit list (Connect, Open from device, Replace controller)
+        /// once it lists at least the given number of units.</summary>
+        static (string, Func<Form, bool>, Action<Form>) PickUnit(string serial, int listed = 1)
+        {
+            return ("SelectDaliUnitForm", f => Find<ListBox>(f, "listBox_Units").Items.Count >= listed, f =>
+            {
+                ListBox units = Find<ListBox>(f, "listBox_Units");
+                units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == serial);
+                Click(f, "button_OK");
+            });
+        }
+
         /// <summary>A 4-port project connected to the stand-in as the Connect button does it: the search finds the
         /// stand-in (it answers on the port after the program's own discovery port) and the user picks it.</summary>
         AppApplication NewProjectConnected(string devices)
@@ -106,12 +126,7 @@ namespace DaliProfessional.Tests
             if (c.GetActualApplication() != null) c.GetActualApplication().changed.ValidWert = false;   // one left by an earlier test
             c.HandlingNew(false, false, false);
             bool connected = false;
-            AsUser(() => connected = c.HandlingConnect(), ("SelectDaliUnitForm", f => true, f =>
-            {
-                ListBox units = Find<ListBox>(f, "listBox_Units");
-                units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == standIn.SerialText);
-                Click(f, "button_OK");
-            }));
+            AsUser(() => connected = c.HandlingConnect(), PickUnit(standIn.SerialText));
             AppApplication app = c.GetActualApplication();
             unit = app.daliUnit;
             Assert.True(connected && unit.IsOnline(), "connected");
@@ -132,9 +147,7 @@ namespace DaliProfessional.Tests
 
             // Upload: the project is saved first, then the upload dialog checks it and the user starts it
             app.fileName.ValidText = Path.Combine(home, "p.osrdpc2");
-            AsUser(() => c.HandlingUpload(),
-                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
-                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+            Upload(c);
             Assert.True(File.Exists(app.fileName.Text));
             Assert.True(standIn.Configuration.Length > 100);
             Assert.Equal(app.bralatixData.stream.ToArray(), standIn.Configuration);
@@ -241,16 +254,9 @@ namespace DaliProfessional.Tests
             app.viewBoxRegionContainer.AutoTitel(zone, "Zone", Element.TitleSeperator.Blank, 1, false);
             app.viewBoxRegionContainer.Add(zone);
             app.fileName.ValidText = Path.Combine(home, "p.osrdpc2");
-            AsUser(() => c.HandlingUpload(),
-                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
-                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+            Upload(c);
 
-            AsUser(() => c.HandlingOpenFromDevice(), ("SelectDaliUnitForm", f => true, f =>
-            {
-                ListBox units = Find<ListBox>(f, "listBox_Units");
-                units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == standIn.SerialText);
-                Click(f, "button_OK");
-            }));
+            AsUser(() => c.HandlingOpenFromDevice(), PickUnit(standIn.SerialText));
             AppApplication loaded = c.GetActualApplication();
             unit = loaded.daliUnit;
             Assert.Equal(1, loaded.viewBoxRegionContainer.Count);   // the uploaded zone
@@ -275,12 +281,7 @@ namespace DaliProfessional.Tests
             {
                 AsUser(() => c.HandlingReplaceDaliUnit(),
                     ("ReplaceControllerForm", f => true, f => Click(f, "btn_Ok")),   // Exchange controller of this project
-                    ("SelectDaliUnitForm", f => Find<ListBox>(f, "listBox_Units").Items.Count == 2, f =>
-                    {
-                        ListBox units = Find<ListBox>(f, "listBox_Units");
-                        units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == other.SerialText);
-                        Click(f, "button_OK");
-                    }));
+                    PickUnit(other.SerialText, 2));
                 Assert.Equal(other.SerialText, app.daliUnit.DaliUnitSerialNumber.Text);
                 Assert.True(app.daliUnit.IsOnline(), "the project is online on the other unit");
                 Assert.False(unit.IsOnline(), "the first unit is closed");
@@ -395,19 +396,12 @@ namespace DaliProfessional.Tests
             AppApplicationContainer c = AppApplicationCenter.applicationContainer;
             string[] items = { b.MakeNewInput("AppInput_UdpSwitch", "Door", null, false).Titel.Text, b.MakeNewOutput("AppOutput_UdpSenderSwitch", "Bell").Titel.Text };
             b.fileName.ValidText = Path.Combine(home, "b.osrdpc2");
-            AsUser(() => c.HandlingUpload(),
-                ("MakeForm", f => Find<Button>(f, "btn_Start").Enabled, f => Click(f, "btn_Start")),
-                ("MakeForm", f => Find<Button>(f, "btn_Ok").Visible, f => Click(f, "btn_Ok")));
+            Upload(c);
             ControllerStandIn other = SecondUnit();   // unit A
             try
             {
                 c.HandlingNew(false, false, false);
-                AsUser(() => c.HandlingConnect(), ("SelectDaliUnitForm", f => true, f =>
-                {
-                    ListBox units = Find<ListBox>(f, "listBox_Units");
-                    units.SelectedItem = units.Items.Cast<DaliUnit_BaseExtended>().First(u => u.DaliUnitSerialNumber.Text == other.SerialText);
-                    Click(f, "button_OK");
-                }));
+                AsUser(() => c.HandlingConnect(), PickUnit(other.SerialText));
                 AppApplication a = c.GetActualApplication();
                 unit = a.daliUnit;
                 AsUser(() => { DaliApplication.Forms.LanSelectConnectionForm f = new DaliApplication.Forms.LanSelectConnectionForm(); f.SetData(a); f.ShowDialog(); },
