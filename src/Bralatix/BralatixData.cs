@@ -728,7 +728,6 @@ namespace Bralatix
             jumpListContainer.WriteToMemoryStream(stream);
             udpMesageContainer.WriteToMemoryStream(stream);
             udpReceiveContainer.WriteToMemoryStream(stream);
-            udpSendContainer.WriteToMemoryStream(stream);
             knxReceiveContainer.WriteToMemoryStream(stream);
             udpXmlDescription.WriteToMemoryStream(stream);
             udpSendContainer.WriteToMemoryStream(stream);
