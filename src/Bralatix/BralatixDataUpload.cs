@@ -236,13 +236,31 @@ namespace Bralatix
                 // The normal path sends the binary and the device changes at the same time. With
                 // switchOffDaliVoltage the device changes go first while the bus is powered, and
                 // the binary follows after the bus is switched off.
+                bool started;
                 if (!switchOffDaliVoltage)
                 {
-                    SendAllData();
+                    started = SendAllData();
                 }
                 else
                 {
-                    SendAllDataSeries();
+                    started = SendAllDataSeries();
+                }
+                if (!started)
+                {
+                    sendOk = false;
+                    if (errorContainer == null)
+                    {
+                        errorContainer = new ErrorContainer();
+                    }
+                    errorContainer.AddError("Error Binary", "Error Binary", null);
+                    if (progress != null)
+                    {
+                        progress.Clear();
+                    }
+                    if (dlgResult != null)
+                    {
+                        dlgResult(false, errorContainer, tagResult);
+                    }
                 }
             }
             else
@@ -266,6 +284,7 @@ namespace Bralatix
         //
 
         bool sendOk = true;
+        bool persistentPending = false;
 
         public bool SendAllData()
         {
@@ -273,6 +292,7 @@ namespace Bralatix
             // result is reported only once it reaches 5 (bits 1 and 4).
             answerBitmap = 0;
             sendOk = true;
+            persistentPending = false;
 
             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Start transmit binary data.");
 
@@ -361,8 +381,10 @@ namespace Bralatix
                     ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Start transmit persistent variables.");
                     // If this send cannot be started, the result still waits for the device-change
                     // answer unless it has already arrived.
+                    persistentPending = true;
                     if (!bralatixData.SendPersistenVariablen(daliUnit.adapter, progress, 1, SendAllResult_Persistent))
                     {
+                        persistentPending = false;
                         sendOk = false;
                     }
                 }
@@ -389,6 +411,7 @@ namespace Bralatix
             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Finish transmit persistent variables: " + tmp );
 
             answerBitmap |= 1;
+            persistentPending = false;
 
             if (!ok)
             {
@@ -438,7 +461,7 @@ namespace Bralatix
             daliSequence.AddTwoByteCommand((byte)TypeSpecialDaliCommand.SPECIFIC_COMMAND, (byte)TypeDaliFrameDefines.INITIALISE_NO_ADDRESS);
             daliUnit.daliPortContainer.SendDaliSequence(daliSequence);
 
-            if (answerBitmap == 5)
+            if (answerBitmap == 5 && !persistentPending)
             {
                 Finish();
             }
@@ -484,7 +507,9 @@ namespace Bralatix
 
         public bool SendAllDataSeries()
         {
+            answerBitmap = 0;
             sendOk = true;
+            persistentPending = false;
 
             if (application != null && !flagAutoConfiguration && !onlyReplace)
             {
@@ -495,6 +520,7 @@ namespace Bralatix
             {
                 // Without device changes the bus is never switched off here, and completion goes
                 // through the normal callbacks and Finish.
+                answerBitmap |= 4;
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Start transmit binary data.");
 
                 if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllResult_Binary) != TypeConfigurationError.NoError)
@@ -536,6 +562,12 @@ namespace Bralatix
 
         public void SendAllSeriesResult_Ballast(bool ok, TypeSequenceResult error)
         {
+            // Without device changes the answer comes twice (SendDeviceConfigurationByChangeItems);
+            // a second one would switch off and send the binary again.
+            if ((answerBitmap & 4) != 0)
+            {
+                return;
+            }
             answerBitmap |= 4;
 
             if (ok)
@@ -582,11 +614,9 @@ namespace Bralatix
             if (bralatixData.Send(daliUnit.adapter, progress, 0, SendAllSeriesResult_Binary) != TypeConfigurationError.NoError)
             {
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.ERROR, LogbookTypes.Logging.FILE, "Transmit binary data can not be started");
-                // Feeding a failure through the callback records it in errorContainer and marks
-                // the binary answer.
+                // Feeding a failure through the callback records it in errorContainer, marks
+                // the binary answer and finishes.
                 SendAllSeriesResult_Binary(false, TypeConfigurationError.DiskStoreConfiguration, null, null);
-                sendOk = false;
-                FinishForNoVoltage();
             }
         }
 
@@ -824,6 +854,8 @@ namespace Bralatix
                             }
                             errorContainer.AddError("No enougth space to store configuration file", null);
                         }
+
+                        SwitchDaliVoltageOn();
 
                         if (dlgResult != null)
                         {
