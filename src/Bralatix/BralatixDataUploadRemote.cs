@@ -674,7 +674,10 @@ namespace Bralatix
                 }
                 catch { }
             }
-            transferFileList.Add(fileName, shortFileName);
+            if (!parReUpload || File.Exists(fileName))
+            {
+                transferFileList.Add(fileName, shortFileName);
+            }
             #endregion
 
             #region Write LAN-Config if needed
@@ -903,12 +906,26 @@ namespace Bralatix
             progress = parProgress;
             progressChannel = parProgressChannel;
 
-            progress.ActionStart(null);
+            if (progress != null)
+            {
+                progress.ActionStart(null);
+            }
             string localFileName = string.Empty;
 
             // An empty name makes MakeZipOfProjectFiles write Temp/UploadData.osrud under the base
             // path and return that path in localFileName.
-            MakeZipOfProjectFiles(parDataFolder, ref localFileName);
+            if (!MakeZipOfProjectFiles(parDataFolder, ref localFileName) || !File.Exists(localFileName))
+            {
+                if (dlgFileTransferResult != null)
+                {
+                    dlgFileTransferResult(false, 0);
+                }
+                if (progress != null)
+                {
+                    progress.ActionFinish();
+                }
+                return false;
+            }
             byte[] b = File.ReadAllBytes(localFileName);
 
             if (b != null && b.Length > 0)
@@ -935,7 +952,10 @@ namespace Bralatix
                         {
                             dlgFileTransferResult(false, 0);
                         }
-                        progress.ActionFinish();
+                        if (progress != null)
+                        {
+                            progress.ActionFinish();
+                        }
                         return false;
                     }
                     else if (restDeviceResult.result == CloudEmma.RestDeviceResult.TypeResult.Ok)
