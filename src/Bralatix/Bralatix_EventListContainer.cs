@@ -190,7 +190,7 @@ namespace Bralatix
             }
 
             // len ... size of all steps in byte
-            len = (UInt16)(this.stepCount * 8);
+            len = (UInt32)this.stepCount * 8;
 
             // Steps
             stream.WriteByte(Bralatix.BralatixConst.HeaderType_Step);
