@@ -71,7 +71,7 @@ namespace Bralatix
         /// </summary>
         public void MakeReady()
         {
-            byte loop = 0;
+            int loop = 0;
 
             // sort the jumps by channel (must be done!)
             container.Sort(CompareByIndex);
@@ -81,7 +81,7 @@ namespace Bralatix
                 if (this.container[loop].channel > loop)
                 {
                     // add invalid jump
-                    Bralatix_Jump jump = new Bralatix_Jump(loop, UInt16.MaxValue);
+                    Bralatix_Jump jump = new Bralatix_Jump((byte)loop, UInt16.MaxValue);
                     this.container.Insert(loop, jump); // new jump
                 }
             }
