@@ -927,7 +927,9 @@ namespace Bralatix
                     {
                         line.error = true;
                         line.outputLst.Add(line.GetLine() + ": " + errorOut.ToString(exp));
+                        output = output + line.GetLine() + ": " + errorOut.ToString(exp) + System.Environment.NewLine;
                     }
+                    error = true;
                 }
             }
 
