@@ -128,6 +128,12 @@ namespace Bralatix
 
                 daliUnit.controlGearContainer.Scan(255, dataItemDiscriptorList, null, this.DlgScanResult);
             }
+            else
+            {
+                resultOk = false;
+                resultBitmap |= 1;
+                CheckFinish();
+            }
         }   // DlgSearchResult
 
 
@@ -165,8 +171,8 @@ namespace Bralatix
 
             // Es passen auf jeden Fall immer einige Variablen in ein Paket -> das spart Zeit
 
-            UInt32 maxStep = (UInt32)((persistVariableSizeInPacket) / daliUnit.PersitentVariableCount);
-            if ((persistVariableSizeInPacket / daliUnit.PersitentVariableCount) > 0)
+            UInt32 maxStep = (UInt32)(daliUnit.PersitentVariableCount / (persistVariableSizeInPacket));
+            if ((daliUnit.PersitentVariableCount % persistVariableSizeInPacket) > 0)
             {
                 maxStep++;
             }
@@ -182,7 +188,18 @@ namespace Bralatix
             // Restart at the first packet. Each reply advances the step and sends the next query,
             // so reads form a chain rather than running in parallel.
             persistVariableActualStep = 0;
-            QueryPersistVariableNext(ref finished);
+            if (!QueryPersistVariableNext(ref finished))
+            {
+                resultOk = false;
+                resultBitmap |= 2;
+                CheckFinish();
+                return false;
+            }
+            if (finished == true)
+            {
+                resultBitmap |= 2;
+                CheckFinish();
+            }
 
             return true;
 
@@ -223,7 +240,13 @@ namespace Bralatix
         {
             _bool finished = false;
 
-            if (package[0] != 0x08) return;
+            if (timeOut || package == null || package[0] != 0x08)
+            {
+                resultOk = false;
+                resultBitmap |= 2;
+                CheckFinish();
+                return;
+            }
 
             UInt16 startAddress = Binary.GetUInt16(package, 1);
 
@@ -258,6 +281,12 @@ namespace Bralatix
                     resultBitmap |= 2;
                     CheckFinish();
                 }
+            }
+            else
+            {
+                resultOk = false;
+                resultBitmap |= 2;
+                CheckFinish();
             }
         }   // DlgQueryPersistVariableResult
 
