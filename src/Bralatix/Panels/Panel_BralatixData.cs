@@ -203,8 +203,8 @@ namespace Bralatix.Panels
         this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("shortAddress", 75));
         this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("groups", 250));
 
-        this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("fadeTime", 100, TypeDataItemFormat.DaliFadeRate));
-        this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("fadeRate", 100, TypeDataItemFormat.DaliFadeTime));
+        this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("fadeTime", 100, TypeDataItemFormat.DaliFadeTime));
+        this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("fadeRate", 100, TypeDataItemFormat.DaliFadeRate));
         this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("levelPhysMin", 120, TypeDataItemFormat.DaliProcent));
         this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("levelMin", 100, TypeDataItemFormat.DaliProcent));
         this.dataItemList_ControlGear.list.Add(new DataItemDiscriptor("levelMax", 100, TypeDataItemFormat.DaliProcent));
