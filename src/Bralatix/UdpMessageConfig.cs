@@ -72,7 +72,7 @@ namespace Bralatix
             {
                 if (onlyDefault)
                 {
-                    list.AddItem(dataItemList.GetDataItemByName("toString"));
+                    list.AddItem(dataItemList.GetDataItemByName("index"));
                     list.AddItem(dataItemList.GetDataItemByName("ipPort"));
                     list.AddItem(dataItemList.GetDataItemByName("ipAddress"));
                     list.AddItem(dataItemList.GetDataItemByName("binaryFormat"));
