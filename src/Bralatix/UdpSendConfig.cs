@@ -31,7 +31,7 @@ namespace Bralatix
         }
 
         /// <summary>
-        /// Used when loading from XML. Unlike the byte constructor, it creates no id item.
+        /// Used when loading from XML. Like the byte constructor, it creates the id item, but sets no value.
         /// </summary>
         public UdpSendConfig()
         {
@@ -41,10 +41,11 @@ namespace Bralatix
             }
             xmlName = "UdpSendConfig";
             name = "UdpSendConfig";
-
+            id = new ValidByte(dataItemList.GetDataItemByName("id"), this);
+            dataItems.Add(id);
         }
         /// <summary>
-        /// The id item is created and added to dataItems only here.
+        /// The id item is created with the given value and added to dataItems.
         /// </summary>
         public UdpSendConfig(byte parId)
         {
