@@ -70,6 +70,7 @@ namespace CloudEmma.Forms
         // "Generate Files" and Start is not enabled from here.
         if (!CheckConfiguration())
         {
+          btn_Start.Enabled = false;
           return;
         }
       }
@@ -454,7 +455,7 @@ namespace CloudEmma.Forms
         }
       }
 
-      // These controls are disabled before the build. Neither outcome below re-enables them. A
+      // These controls are disabled before the build. Only a failed zip step shows Cancel again. A
       // success shows the Close button instead.
       btn_Start.Enabled = false;
       btn_Cancel.Visible = false;
@@ -479,10 +480,13 @@ namespace CloudEmma.Forms
             ShowResult();
           }
         }
-        catch
+        catch (Exception ex)
         {
+          SetProgressTitle(ex.Message);
+          btn_Cancel.Visible = true;
+          return;
         }
-        // Runs after the zip step even when that step threw, because the catch above is empty.
+        // Runs only when the steps above did not throw.
         bralatixDataUploadRemote.StoreConfigurationArchive(application);
       }
       else
