@@ -81,7 +81,7 @@ namespace CloudEmma
 								// rooted path leading outside C:\Temp is not written.
 								if( fullPath.StartsWith( baseFolder, System.StringComparison.OrdinalIgnoreCase ) )
 								{
-									System.IO.BinaryWriter writer = new System.IO.BinaryWriter( System.IO.File.OpenWrite( fullPath ) );
+									System.IO.BinaryWriter writer = new System.IO.BinaryWriter( System.IO.File.Create( fullPath ) );
 									writer.Write( bodyAsBinary );
 									writer.Flush();
 									writer.Close();
