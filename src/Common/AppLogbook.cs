@@ -80,6 +80,8 @@ namespace Common
         private StreamWriter writer;                // Zielstream
         private string path;                        // Dateipfad
         private Queue queue;                        // Anforderungsqueue
+        private readonly object flushLock =         // Schreibsperre
+            new object();
 
         // private Data structures
         //------------------------
@@ -190,6 +192,7 @@ namespace Common
                 Flush(false);                       // Nachrichten im Buffer muß abgearbeitet werden
 
             // Datei schließen
+            lock (flushLock)
             if (writer != null)
             {               
                 StreamWriter wr = writer;
@@ -336,14 +339,17 @@ namespace Common
         private void Flush(bool notify)
         {
             // A string is taken as-is, an exception gives only its Message, and anything else
-            // gives ToString. The message object must be non-null.
+            // gives ToString. A null message object gives an empty text.
+            lock (flushLock)
+            {
+            if (queue.Count == 0) return;
             Message message = queue.Dequeue();
             string data = String.Empty;
             string text = String.Empty;
 
             if (message.message is String) text = message.message as String;
             else if (message.message is Exception) text = (message.message as Exception).Message;
-            else text = message.message.ToString();
+            else if (message.message != null) text = message.message.ToString();
 
             // Only the FILE bit produces output here; an entry without it is dequeued and dropped.
             if ((message.logging & LogbookTypes.Logging.FILE) != 0)
@@ -353,7 +359,7 @@ namespace Common
                 string time = message.time.ToString("yyyy'.'MM'.'dd' 'HH':'mm':'ss");
                 if (message.param != null)
                     data = String.Format("{0}; {1}; {2}; {3}\n", time, message.category.ToString(), 
-                        message.source, String.Format(text, message.param));
+                        message.source, FormatText(text, message.param));
                 else
                     data = String.Format("{0}; {1}; {2}; {3}\n", time, message.category.ToString(), 
                         message.source, text);
@@ -362,6 +368,19 @@ namespace Common
                 {
                     writer.Write(data);
                 }
+            }
+            }
+        }
+
+        private static string FormatText(string text, object[] param)
+        {
+            try
+            {
+                return String.Format(text, param);
+            }
+            catch (FormatException)
+            {
+                return text;
             }
         }
 
