@@ -28,7 +28,7 @@ namespace Common
         /// <summary>
         /// Emits code that adds the English and German texts under the id. The ContainsKey guard
         /// keeps the first text for a repeated id. Empty fields emit nothing. Texts are written
-        /// verbatim between quotes.
+        /// between quotes with backslashes and quotes escaped.
         /// </summary>
         public void WriteToFile(StreamWriter file)
         {
@@ -38,13 +38,13 @@ namespace Common
             if (textEng != null && textEng != "")
             {
 				file.WriteLine("          if( !self.texts[\"eng\"].ContainsKey( \"" + textId + "\" ) )");
-                file.WriteLine("            self.texts[\"eng\"].Add( \"" + textId + "\", \"" + textEng + "\" );");
+                file.WriteLine("            self.texts[\"eng\"].Add( \"" + textId + "\", \"" + textEng.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" );");
             }
 
 			if (textDe != null && textDe != "")
             {
 				file.WriteLine("          if( !self.texts[\"deu\"].ContainsKey( \"" + textId + "\" ) )");
-				file.WriteLine("            self.texts[\"deu\"].Add( \"" + textId + "\", \"" + textDe + "\" );");
+				file.WriteLine("            self.texts[\"deu\"].Add( \"" + textId + "\", \"" + textDe.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" );");
 			}
 		}
 
@@ -64,9 +64,9 @@ namespace Common
                 else
                     file.WriteLine("            case TxtId." + this.textId + ":");
 
-                // Inside a verbatim string, a double quote must be doubled. The text is written
-                // exactly as stored.
-                file.WriteLine("            result = @\"" + textDe + "\";");
+                // Inside a verbatim string, a double quote must be doubled. Quotes in the text
+                // are doubled accordingly.
+                file.WriteLine("            result = @\"" + textDe.Replace("\"", "\"\"") + "\";");
                 file.WriteLine("            break;");
             }
         }
@@ -85,7 +85,7 @@ namespace Common
                 else
                     file.WriteLine("            case TxtId." + this.textId + ":");
 
-                file.WriteLine("            result = @\"" + textEng + "\";");
+                file.WriteLine("            result = @\"" + (textEng ?? "").Replace("\"", "\"\"") + "\";");
                 file.WriteLine("            break;");
             }
         }
