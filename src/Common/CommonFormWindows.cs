@@ -379,6 +379,7 @@ namespace Common {
             }
             else {
                 file.Write(s);
+                newLine = false;
             }
             // Cleared after the first item, so from here on every item is preceded by either a
             // separator or a line break.
