@@ -3472,7 +3472,7 @@ namespace Common
         public const int DALI_Coupler_C_QueryPlugAndPlayType = 153;
         public const int DALI_Coupler_C_QueryResolution = 155;
         public const int DALI_Coupler_C_QueryContentDtr1 = 156;
-        public const int DALI_Coupler_C_QueryContentDtr2 = 156;
+        public const int DALI_Coupler_C_QueryContentDtr2 = 157;
         public const int DALI_Coupler_C_QueryLockTime = 159;
         public const int DALI_Coupler_C_QueryShortAddress = 187;
         /// <summary>
