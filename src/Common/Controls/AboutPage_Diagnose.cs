@@ -206,6 +206,7 @@ namespace Common.Controls
 
             progressDiagnose.Value = progressDiagnose.Maximum = 0;
             buttonExplorePath.Enabled = true;
+            button_DiagnoseFileCreate.Enabled = true;
           }
           else
           {
@@ -279,6 +280,7 @@ namespace Common.Controls
             dlgCreatePostMortemImage(ZipDiagnose);
 
           buttonExplorePath.Enabled = false;
+          button_DiagnoseFileCreate.Enabled = false;
           diagnoseFilePath.Enabled = true;
           diagnoseFilePath.Text = string.Empty;
           listBoxInfo.Enabled = true;
