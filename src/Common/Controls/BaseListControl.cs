@@ -1247,7 +1247,11 @@ namespace Common.Controls
                {
                   if (nextIndex < element.Count)
                   {
-                     listView.Items[nextIndex].Selected = true;
+                     Element nextElement = element.container[nextIndex];
+                     if (dlgFilter == null || dlgFilter( nextElement ))
+                     {
+                        DoSelectElement( nextElement );
+                     }
                   }
                }
                if (nextIndex != -1) return true;
