@@ -665,6 +665,7 @@ namespace Common.Controls
 					CleanUpNode(node, true);
 					node.Nodes.Remove(node);
 				}
+				treeView.Nodes.Clear();
 		}
         
         private void treeView_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -996,8 +997,10 @@ namespace Common.Controls
 						Bitmap ttempBmp = new Bitmap(nbnd.Width, nbnd.Height, ex.Graphics);
 						Graphics ttempGph = Graphics.FromImage(ttempBmp);
 						Brush backColorFillingBrush = new SolidBrush(treeView.BackColor);
-						Brush nodeColorFillingInSelectionBrush = new SolidBrush(treeView.BackColor);
-						Brush nodeTextBrush = new SolidBrush(treeView.ForeColor);
+						Brush ownSelectionBrush = new SolidBrush(treeView.BackColor);
+						Brush ownTextBrush = new SolidBrush(treeView.ForeColor);
+						Brush nodeColorFillingInSelectionBrush = ownSelectionBrush;
+						Brush nodeTextBrush = ownTextBrush;
                         if (fa2)
                         {
                             nodeColorFillingInSelectionBrush = SystemBrushes.Highlight;
@@ -1047,6 +1050,13 @@ namespace Common.Controls
 							focusPen.Dispose();
 						}
 						ex.Graphics.DrawImage(ttempBmp, ex.Bounds.X, ex.Bounds.Y);
+						ownSelectionBrush.Dispose();
+						ownTextBrush.Dispose();
+						backColorFillingBrush.Dispose();
+						ttempGph.Dispose();
+						ttempBmp.Dispose();
+						theLedGraphics.Dispose();
+						theLedBitmap.Dispose();
 					}
 			}
 		}

@@ -911,6 +911,8 @@ namespace Common.Controls
 
           e.Graphics.TranslateTransform(this.AutoScrollPosition.X, this.AutoScrollPosition.Y);
           e.Graphics.DrawImage(image, 0, 0);
+          graphics.Dispose();
+          image.Dispose();
         }
       }
       catch

@@ -891,6 +891,15 @@ namespace VirtualWiring.Controls
 
 					e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
 					e.Graphics.DrawImage(bmp, 0, 0);
+					fontBoldV.Dispose();
+					fontRegularV.Dispose();
+					brushBlack.Dispose();
+					brushGray.Dispose();
+					brushVirtual.Dispose();
+					brushReal.Dispose();
+					brushEncrypted.Dispose();
+					graphicsInfo.Dispose();
+					bmp.Dispose();
 				}
 			}
 			catch { }
