@@ -58,15 +58,16 @@ namespace Common.Controls {
 
           // The title and text are joined into one string, with a line break only when both are
           // present, e.g. "A" and "B" become "A", newline, "B".
+          string joinedText = toolTipTitle;
           if (toolTipText.Length != 0) {
-            if (toolTipTitle.Length != 0) {
-              toolTipTitle += Environment.NewLine;
+            if (joinedText.Length != 0) {
+              joinedText += Environment.NewLine;
             }
-            toolTipTitle += toolTipText;
+            joinedText += toolTipText;
           }
           // BoxControlPanel must be set before this call. Any exception is swallowed, so nothing
           // is shown.
-          ToolTipUtil.SetToolTip(boxControlPanel.ToolTip, boxControlPanel, 32000, toolTipTitle);
+          ToolTipUtil.SetToolTip(boxControlPanel.ToolTip, boxControlPanel, 32000, joinedText);
         }
       } catch { }
     }
@@ -582,7 +583,7 @@ namespace Common.Controls {
           // Entries match by ToString text, so the number 1 and the string "1" are equal. A null
           // dataVal never matches. The first match wins.
           if(dataVal != null && dataVal.GetType() == dataVal.GetType()) {
-            if (lst[i].Data.ToString() == dataVal.ToString()) return i;
+            if (lst[i].Data != null && lst[i].Data.ToString() == dataVal.ToString()) return i;
           }
         }
       } catch(Exception) {
