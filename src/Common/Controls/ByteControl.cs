@@ -733,11 +733,11 @@ namespace Common.Controls
 				return;
 			}
 
-			// An untouched empty or "invalid" box keeps its Clear or Invalid state instead of
+			// An untouched empty, "invalid", "unknown" or "Ports!" box keeps its state instead of
 			// taking the default value.
-			if((state == TypeByteState.Clear)||(state == TypeByteState.Invalid))
+			if((state == TypeByteState.Clear)||(state == TypeByteState.Invalid)||(state == TypeByteState.Unknown)||(state == TypeByteState.MultiPort))
 			{
-				if((text.Text.Length == 0)||(text.Text == Common.Resource.GetString("IDS_Invalid")))
+				if((text.Text.Length == 0)||(text.Text == Common.Resource.GetString("IDS_Invalid"))||(text.Text == Common.Resource.GetString("IDS_Unknown"))||(text.Text == "Ports!"))
 				{
 					return;
 				}
@@ -746,7 +746,7 @@ namespace Common.Controls
 			// lastText holds what DlgUpdate last wrote for a value or range. Equal text means
 			// nothing was typed, so a displayed range such as "10...20" or the mask text is not
 			// re-parsed into the default value.
-			if(lastText == text.Text)
+			if(((state == TypeByteState.Value)||(state == TypeByteState.Range))&&(lastText == text.Text))
 			{
 				return;
 			}
