@@ -131,7 +131,7 @@ namespace Common.Controls
 
                 KeyValuePair<int, Color> min = colorTable.First();
                 KeyValuePair<int, Color> max = colorTable.Last();
-                parMinimum = 800;
+                parMinimum = Math.Max(800, parMinimum);
                 // Both limits are clamped to the first and last keys (1194 and 13175), so GetColor
                 // below never sees a value outside the table.
                 parMinimum = Math.Max(min.Key, parMinimum);
@@ -165,8 +165,8 @@ namespace Common.Controls
                 float dDivider = parMaximum - parMinimum;
                 foreach (KeyValuePair<int, Color> clr in colors)
                 {
-                    // Colours are written in descending key order while positions ascend.
-                    parColors[colors.Count - 1 - idx] = clr.Value;
+                    // Colours and positions are both written in ascending key order.
+                    parColors[idx] = clr.Value;
                     float pos = clr.Key - parMinimum;
                     pos = pos / dDivider;
                     parPositions[idx] = pos;

@@ -158,7 +158,7 @@ namespace NewLib.Controls
                 var firtItem = colorTable.First();
                 var lastItem = colorTable.Last();
 
-                parMinimum = 800;
+                parMinimum = Math.Max(800, parMinimum);
                 // Clamping to the first and last keys keeps both endpoint lookups inside the
                 // table.
                 parMinimum = Math.Max(firtItem.Key, parMinimum);
@@ -201,10 +201,8 @@ namespace NewLib.Controls
                 float diff = parMaximum - parMinimum;
                 foreach (var col in tmpColorTable)
                 {
-                    // Colours are written from the end while positions ascend. Position 0
-                    // therefore gets the colour of the highest temperature and position 1 that of
-                    // the lowest.
-                    parColors[tmpColorTable.Count - 1 - cnt] = col.Value;
+                    // Colours and positions are both written in ascending key order.
+                    parColors[cnt] = col.Value;
 
                     // Positions are scaled to 0..1. With a range of 1194 to 6500, key 3006 lands
                     // at 1812 / 5306 ≈ 0.34.
