@@ -160,7 +160,7 @@ namespace Common.Controls
         for( int i = 0; i < container.Count; ++i )
         {
           Element element = container[i];
-          if( dlgFilter == null || dlgFilter( element ) == true )
+          if( element != null && ( dlgFilter == null || dlgFilter( element ) == true ) )
           {
             if( comboBox_Title.Items.Contains( element ) == false )
               comboBox_Title.Items.Add( element );
@@ -213,7 +213,8 @@ namespace Common.Controls
           break;
 
         case TypeMessage.AddElement:
-          if( comboBox_Title.Items.Contains( message.element ) == false )
+          if( comboBox_Title.Items.Contains( message.element ) == false
+            && ( dlgFilter == null || dlgFilter( message.element ) == true ) )
           { 
             comboBox_Title.Items.Add( message.element );
             // The first element added to an empty selection becomes the selection.
