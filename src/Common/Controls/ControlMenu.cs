@@ -510,9 +510,9 @@ namespace Common.Controls
                                     if (parControlMenueEntry.eventHandler != null)
                                     {
                                         // CheckStateChanged also fires when code changes Checked,
-                                        // such as an init handler. Any question is asked after the
-                                        // state has already changed, and answering No only skips
-                                        // the handler.
+                                        // so it is detached while the init handler runs. Any
+                                        // question is asked after the state has already changed,
+                                        // and answering No puts the state back.
                                         checkBox.CheckStateChanged += ClickHandler;
                                     }
 
@@ -529,7 +529,12 @@ namespace Common.Controls
 
                                     // The CheckBox is passed so the init handler can set its
                                     // starting state.
+                                    checkBox.CheckStateChanged -= ClickHandler;
                                     parControlMenueEntry.CallInitHandler(toolStripControlHost, checkBox);                                    
+                                    if (parControlMenueEntry.eventHandler != null)
+                                    {
+                                        checkBox.CheckStateChanged += ClickHandler;
+                                    }
 
                                     break;
 
@@ -672,6 +677,16 @@ namespace Common.Controls
                             {
                                 // Any exception thrown by the handler is swallowed here.
                                 controlMenuEntry.eventHandler(controlMenuEntry, controlMenuEntry.tag, sender);
+                            }
+                            else
+                            {
+                                CheckBox checkBox = sender as CheckBox;
+                                if (checkBox != null)
+                                {
+                                    checkBox.CheckStateChanged -= ClickHandler;
+                                    checkBox.Checked = !checkBox.Checked;
+                                    checkBox.CheckStateChanged += ClickHandler;
+                                }
                             }
                         }
                     }
