@@ -343,8 +343,12 @@ namespace Common.Controls
         /// </summary>
         private void RefreshSelectedItems()
         {
-            // Only if the selected list shows any item.
-            if(ListViewSelectedItems.TopItem != null)
+            // Created here when SetLists was given no selected list.
+            if (selectedItems == null)
+            {
+                selectedItems = new DataItemDiscriptorList();
+            }
+            // Rebuilt even when the selected list shows no item.
             {
                 // selectedItems is rebuilt in row order, which is how Up and Down reorder it.
                 // Every descriptor in AllItems whose Text equals a row's text is added, so equal
