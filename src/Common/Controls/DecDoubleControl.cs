@@ -134,10 +134,11 @@ namespace Common.Controls
 					value;
 				wert = Math.Round(wert, stellen);
 				flagIsClear = false;
-				// Makes the next TextChanged skip the Change callback. The handler resets the
-				// flag.
+				// Makes the TextChanged raised by this assignment skip the Change callback. The
+				// flag is reset right after it, also when the text did not change.
 				noEvent = true;
 				textBox.Text = wert.ToString();
+				noEvent = false;
 			}
 		}
         
