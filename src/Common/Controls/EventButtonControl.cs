@@ -11,6 +11,7 @@ namespace Common.Controls
         /// </summary>
         public System.Threading.Timer dimTimer = null;			// null means off
         bool dimMode;
+        readonly object dimLock = new object();
         const byte conEventShort = 1;
         const byte conEventLongStart = 4;
         const byte conEventLongStop = 7;
@@ -30,25 +31,33 @@ namespace Common.Controls
 
         private void btn_Button_MouseDown(object sender, MouseEventArgs e)
         {
-            if (dimTimer == null)
+            lock (dimLock)
             {
-                dimMode = false;
-                // The first tick after 500 ms turns the press into a long press; later ticks every
-                // 200 ms change nothing.
-                dimTimer = new System.Threading.Timer(DimAction, null, 500, 200);
+                if (dimTimer == null)
+                {
+                    dimMode = false;
+                    // The first tick after 500 ms turns the press into a long press; later ticks every
+                    // 200 ms change nothing.
+                    dimTimer = new System.Threading.Timer(DimAction, null, 500, 200);
+                }
             }
         }
 
         private void btn_Button_MouseUp(object sender, MouseEventArgs e)
         {
-            if (dimTimer != null)
+            bool longPress;
+            lock (dimLock)
             {
-                dimTimer.Dispose();
-                dimTimer = null;
+                if (dimTimer != null)
+                {
+                    dimTimer.Dispose();
+                    dimTimer = null;
+                }
+                longPress = dimMode;
             }
             // Release before the first tick gives a short event; after it, a long-stop that pairs
             // the earlier long-start.
-            if (dimMode == false)
+            if (longPress == false)
             {
                 if (OnButtonEvent != null)
                     OnButtonEvent(this, conEventShort);
@@ -66,12 +75,14 @@ namespace Common.Controls
         /// </summary>
         public void DimAction(object state)
         {
-            if (dimMode == false)
+            lock (dimLock)
             {
+                if (dimTimer == null || dimMode)
+                    return;
                 dimMode = true;
-                if (OnButtonEvent != null)
-                    OnButtonEvent(this, conEventLongStart);
             }
+            if (OnButtonEvent != null)
+                OnButtonEvent(this, conEventLongStart);
         }
     }
 }
