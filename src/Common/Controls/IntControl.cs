@@ -180,7 +180,7 @@ namespace Common.Controls
             set
             {
                 flagIsClear = false;
-                wert += value;
+                wert = (wert & ~0xFF) | value;
                 UpdateText();
             }
         }
