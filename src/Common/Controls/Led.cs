@@ -444,7 +444,7 @@ namespace Common.Controls
 
 			// All painting happens in OnPaint into one buffer, which keeps the blinking lamp from
 			// flickering.
-			SetStyle(ControlStyles.DoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+			SetStyle(ControlStyles.DoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
 
 			ForeColor = Color.Green;
 			BackColor = Color.Transparent;
@@ -498,6 +498,8 @@ namespace Common.Controls
 
 			// transfer the result to the screen
 			e.Graphics.DrawImage(objBitmap, 0, 0);
+			objGraphics.Dispose();
+			objBitmap.Dispose();
 		}
 
 		///<summary>
