@@ -73,6 +73,20 @@ namespace Common.Controls
                 this.marqueeTimer.Dispose();
             }
         }
+
+        /// <summary>
+        /// Releases the marquee timer when the control is disposed.
+        /// </summary>
+        /// <param name="disposing">True to release managed resources.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.marqueeTimer != null)
+            {
+                this.marqueeTimer.Dispose();
+                this.marqueeTimer = null;
+            }
+            base.Dispose(disposing);
+        }
         #endregion
 
         #region PROPERTIES
