@@ -200,6 +200,10 @@ namespace Common.Controls
             {
                 btn_Cancel.Visible = true;
             }
+            else
+            {
+                btn_Cancel.Visible = false;
+            }
 		}
 		else
 		{
