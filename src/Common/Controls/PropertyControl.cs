@@ -458,15 +458,24 @@ namespace Common.Controls
                                     if (pgd.Val == null)
                                         pgd.Val = string.Empty;
 
-                                    // Non-string values, such as the double held by a slider row,
-                                    // are always written and always count as a change. String
-                                    // values are written only when the text differs.
+                                    // String values are written only when the text differs. A
+                                    // slider row's double takes the parsed percent string, only
+                                    // when the number differs. Other values are always written.
                                     if (cp.Value is string && pgd.Val is string)
                                     {
                                         if (string.Compare(cp.Value as string, pgd.Val as string) != 0)
                                         {
                                             flagChanged = true;
                                             cp.Value = pgd.Val;
+                                        }
+                                    }
+                                    else if (cp.Value is double && pgd.Val is string)
+                                    {
+                                        double db = StringUtil.ProzentStringToDouble(pgd.Val as string, false);
+                                        if (db != (double)cp.Value)
+                                        {
+                                            flagChanged = true;
+                                            cp.Value = db;
                                         }
                                     }
                                     else
@@ -1115,7 +1124,14 @@ namespace Common.Controls
         {
             try
             {
+                Control[] oldPanels = new Control[xPanderPanelList.Controls.Count];
+                xPanderPanelList.Controls.CopyTo(oldPanels, 0);
                 xPanderPanelList.Controls.Clear();
+                currentPropertyGrid = null;
+                foreach (Control oldPanel in oldPanels)
+                {
+                    oldPanel.Dispose();
+                }
                 List<string> lstExpanderId = new List<string>();
                 currentExpanderData = parExpanderData;
 
