@@ -206,6 +206,15 @@ namespace Common.Controls
         /// </summary>
         private void DlgTimer(Object state)
         {
+            if (InvokeRequired)
+            {
+                try
+                {
+                    BeginInvoke(new Action<Object>(DlgTimer), state);
+                }
+                catch { }
+                return;
+            }
             if (twKelvin != slider.Value)
             {
                 SetValueKelvin(slider.Value, false, true);
