@@ -424,8 +424,8 @@ namespace Common.Controls
 
 
         /// <summary>
-        /// Returns true unless the item is time-controlled (non-static without OK button, or
-        /// AutoClean). Then it is true only while the elapsed time is under
+        /// Returns true unless the item is time-controlled (non-static or AutoClean, without OK
+        /// button). Then it is true only while the elapsed time is under
         /// NoneErrorDisplayTimeSeconds; with 0 it is false at once.
         /// </summary>
         private bool MessageDisplayed()
@@ -433,7 +433,7 @@ namespace Common.Controls
             bool visible = true;
             try
             {
-                if ((!isStatic && !currentStatusHasOkButton) || isAutoClean)
+                if ((!isStatic || isAutoClean) && !currentStatusHasOkButton)
                 {
                     visible = false;
                     if (currentPi != null && noneErrorDisplayTimeSeconds > 0)
