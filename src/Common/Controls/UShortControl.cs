@@ -471,6 +471,9 @@ namespace Common.Controls
 			// leaves the display unchanged and valueRange null.
 			case ValueRange.TypeValueRangeState.Range:
 				valueRange = new ValueRange(setValueRange);
+				flagIsClear = false;
+				flagIsInvalid = false;
+				flagIsMultiPort = false;
 				wert = (ushort)setValueRange.wertMax;
 				UpdateText();
 				break;
@@ -551,10 +554,18 @@ namespace Common.Controls
 		{
 			if (!readOnly)
 			{
+				keyHit = false;
+				// An untouched empty, "??" or "Ports!" box keeps its state instead of taking the
+				// default value.
+				if ((flagIsClear || flagIsInvalid || flagIsMultiPort) && ((text.Text.Length == 0) || (text.Text == "??") || (text.Text == "Ports!")))
+				{
+					return;
+				}
 				wert = UShortFormat.ParseText(text.Text, inputMode, inputMask, defaultWert);
 				wert = ((wert < minWert) ? minWert : ((wert > maxWert) ? maxWert : wert));
 				flagIsClear = false;
 				flagIsInvalid = false;
+				flagIsMultiPort = false;
 				UpdateText();
 				if (this.OnWertChange != null)
 				{
