@@ -793,6 +793,10 @@ namespace Common.Controls
 						{
 							// The shift happens on a byte, so only the last two hex digits
 							// survive. "0x1A3" gives 0xA3, and "0xc" gives 2 + 10 = 12.
+							if(!Uri.IsHexDigit(textString[i]))
+							{
+								continue;
+							}
 							wert <<= 4;
 							if(textString[i] >= '0' && textString[i] <= '9')
 							{

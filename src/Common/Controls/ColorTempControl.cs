@@ -650,8 +650,12 @@ namespace Common.Controls
 
 						for(int n = idx; n < str.Length; n ++)
 						{
-							// The shift comes before the digit test, so a non-hex character counts
-							// as a 0 digit: "1g" gives 0x10, while "0x190" gives 400.
+							// A non-hex character is skipped: "1g" gives 0x1, while "0x190" gives
+							// 400.
+							if(!Uri.IsHexDigit(str[n]))
+							{
+								continue;
+							}
 							ml <<= 4;
 
 							if((str[n] >= '0') && (str[n] <= '9'))

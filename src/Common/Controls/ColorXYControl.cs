@@ -773,6 +773,10 @@ namespace Common.Controls
 										int hexWert = 0;
 										for (int i = start; i < str.Length; i++)
 										{
+											if (!Uri.IsHexDigit(str[i]))
+											{
+												continue;
+											}
 											hexWert <<= 4;
 											if ((str[i] >= '0') && (str[i] <= '9'))
 											{

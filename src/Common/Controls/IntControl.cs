@@ -342,6 +342,10 @@ namespace Common.Controls
                         wert = 0;
                         for (int i = offset; i < inhalt.Length; i++)
                         {
+                            if (!Uri.IsHexDigit(inhalt[i]))
+                            {
+                                continue;
+                            }
                             wert <<= 4;
                             if ((inhalt[i] >= '0') && (inhalt[i] <= '9'))
                             {

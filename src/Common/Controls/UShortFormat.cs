@@ -50,6 +50,11 @@ namespace Common.Controls
                     // defaultWert.
                     for (int i = vonIndex; i < s.Length; i++)
                     {
+                        if (!Uri.IsHexDigit(s[i]))
+                        {
+                            continue;
+                        }
+
                         wert = wert << 4;
                         if ((s[i] >= '0') && (s[i] <= '9'))
                         {
