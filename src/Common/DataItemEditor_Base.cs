@@ -391,7 +391,7 @@ namespace Common
       {
         if (parValueRange.State == ValueRange.TypeValueRangeState.Range)
         {
-          return (new StringObject("IDS_Maybe", true));
+          return (new StringObject(valueMaybe, true));
         }
         else if (parValueRange.State == ValueRange.TypeValueRangeState.Value)
         {
