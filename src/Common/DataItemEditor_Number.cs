@@ -279,7 +279,7 @@ namespace Common
                         // {0x01, 0x2C} gives 300.
                         for (int i = 0; i < bigEndianByteSize; i++)
                         {
-                            if (i < parArray.Length)
+                            if (i + iBytes < parArray.Length)
                             {
                                 qwValue += ((UInt64)parArray[i + iBytes]) << ((bigEndianByteSize - i - 1) * 8);
                             }
@@ -502,6 +502,7 @@ namespace Common
                     break;
 
                 case TypeMpcFormat.C3:
+                case TypeMpcFormat.C3t:
                     if (d == 16777213)
                     {
                         return Common.Resource.GetString("IDS_L_Overflow");
