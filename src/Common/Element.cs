@@ -1550,7 +1550,7 @@ namespace Common
         {
             if (Count <= 1) return false;
             int index = container.IndexOf(parElement);
-            if (index < (Count - 1))
+            if (index >= 0 && index < (Count - 1))
             {
                 container.Remove(parElement);
                 container.Insert(index + 1, parElement);
