@@ -167,7 +167,7 @@ namespace Common
 				// parElement counts as the same order.
 				for (int ii = 0; ii < parElement.Count; ii++)
 				{
-					if (parElement[ii] != data[ii])
+					if (ii >= data.Count || parElement[ii] != data[ii])
 					{
 						return false;
 					}
