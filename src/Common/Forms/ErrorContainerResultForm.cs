@@ -115,10 +115,10 @@ namespace Common.Forms
                     string devName = string.Empty;
                     if (item.source != null)
                     {
-                        // A non-empty full title is replaced by the source's own string form. An
-                        // empty title leaves the cell empty, and sourceText is then not used.
+                        // An empty full title is replaced by the source's own string form, and
+                        // sourceText is then not used.
                         devName = item.source.TitelFull.Text;
-                        if (!string.IsNullOrEmpty(devName))
+                        if (string.IsNullOrEmpty(devName))
                         {
                             devName = item.source.ToString();
                         }
