@@ -46,6 +46,7 @@ namespace Common.Forms
             {
                 backgroundWorker = new BackgroundWorker();
                 backgroundWorker.DoWork += new DoWorkEventHandler(DlgBackgroundWorker_DoWork);
+                backgroundWorker.RunWorkerCompleted += (s, args) => Close();
                 backgroundWorker.WorkerSupportsCancellation = false;
                 backgroundWorker.RunWorkerAsync();
             }
