@@ -196,9 +196,16 @@ public static class SplashScreen
             {
                 if (dlgShowSplashScreenUserProcess != null)
                 {
-                    // The user process runs on the worker thread. After it returns, setting
-                    // DialogResult to OK ends the ShowDialog call above.
-                    dlgShowSplashScreenUserProcess(tag);
+                    // The user process runs on the worker thread. After it returns or throws,
+                    // setting DialogResult to OK ends the ShowDialog call above.
+                    try
+                    {
+                        dlgShowSplashScreenUserProcess(tag);
+                    }
+                    catch
+                    {
+
+                    }
                 }
                 //User process has been finished.
                 splashForm.DialogResult = DialogResult.OK;
