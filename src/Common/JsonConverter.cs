@@ -319,7 +319,7 @@ namespace Common
                                         this.mode = ModeType.Nothing;
                                         this.actualItem.ParseSetValueText(string.Empty);
                                     }
-                                    else if(this.text.Length > 0 && this.text[this.text.Length - 1] == '\\')
+                                    else if(JsonConverter.EndsWithOddBackslashes(this.text))
                                     {
                                         this.text.Remove(this.text.Length - 1, 1);
                                         this.text.Append('"');
@@ -404,9 +404,16 @@ namespace Common
                             }
                             else
                             {
-                                // Only a pending name ("name": [) becomes a nested array.
+                                // Only a pending name ("name": [) or a bracket inside an array
+                                // becomes a nested array.
                                 // Otherwise the bracket starts a new root array.
-                                if(this.actualItem == null)
+                                if(this.nodeItem != null && this.nodeItem.jsonItemType == JsonItem.JsonItemType.Array)
+                                {
+                                    this.nodeItem = new JsonItem(this.nodeItem, JsonItem.JsonItemType.Array);
+                                    this.actualItem = null;
+                                    this.mode = ModeType.Nothing;
+                                }
+                                else if(this.actualItem == null)
                                 {
                                     this.jsonItem = new JsonItem(); //just empty, will set during first call
                                     this.jsonItem.jsonType = JsonItem.JsonType.Array;
@@ -441,6 +448,12 @@ namespace Common
                                 // is a Collection is ignored.
                                 if(this.nodeItem != null && this.nodeItem.jsonItemType == JsonItem.JsonItemType.Array)
                                 {
+                                    if(this.actualItem != null && this.mode == ModeType.ValueStart)
+                                    {
+                                        JsonConverter.FinishActualPropertyItem(this.actualItem, this.text);
+                                        this.text = null;
+                                        this.mode = ModeType.Nothing;
+                                    }
                                     if(this.nodeItem.masterItem != null)
                                     {
                                         this.nodeItem = this.nodeItem.masterItem;
@@ -552,11 +565,11 @@ namespace Common
             // unchanged.
             try
             {
-                parActualItem.valueString = parText.ToString(); // incoming string is not formatted (e.g. \" is possible)
-                // The match is exact and case-sensitive. Anything else, including malformed text,
+                parActualItem.valueString = parText.ToString().Trim(); // incoming string is not formatted (e.g. \" is possible)
+                // The match on the trimmed text is exact and case-sensitive. Anything else, including malformed text,
                 // is typed Number and is only checked later by the GetProperty readers, which then
                 // return their default.
-                switch(parText.ToString())
+                switch(parActualItem.valueString)
                 {
                     case "false":
                     case "true":
@@ -574,6 +587,21 @@ namespace Common
             {
                 // do nothing, pessimistic approach
             }
+        }
+
+        /// <summary>
+        /// True if the text ends with an odd number of backslashes
+        /// </summary>
+        /// <param name="parText">Collected text</param>
+        /// <returns>True if the last backslash is not itself escaped</returns>
+        private static bool EndsWithOddBackslashes(StringBuilder parText)
+        {
+            int count = 0;
+            for(int i = parText.Length - 1; i >= 0 && parText[i] == '\\'; i--)
+            {
+                count++;
+            }
+            return (count % 2) == 1;
         }
     }
     /// <summary>
@@ -875,7 +903,7 @@ namespace Common
                     {
                         if(list[n].jsonItemType == JsonItemType.Array)
                         {
-                            if(list[n].list.Count > 0)
+                            if(list[n].Count > 0)
                             {
                                 // Only the first element is checked, and an existing array must
                                 // hold strings.
