@@ -79,7 +79,7 @@ namespace Common
 
         public string GetLastResentFile()
         {
-            if (toolStripButton.DropDownItems.Count > 0)
+            if (toolStripButton.DropDownItems.Count > (flagUpload ? 1 : 0))
             {
                 return toolStripButton.DropDownItems[0].Text;
             }
