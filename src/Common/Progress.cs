@@ -169,6 +169,7 @@ namespace Common
                 {
                     try { timeOutTimer.Dispose(); }
                     catch (Exception) { }
+                    timeOutTimer = null;
                 }
                 prozent = 100;
             }
@@ -223,7 +224,8 @@ namespace Common
         /// </summary>
         public void TimeOutAction(Object state)
         {
-            timeOutTimer.Dispose();
+            Timer timer = timeOutTimer;
+            if (timer != null) timer.Dispose();
             timeOutTimer = null;
             UpdateProgress(100);
             if (cancelProgressEventHandler != null) cancelProgressEventHandler(false);
