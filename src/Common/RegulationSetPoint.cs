@@ -56,11 +56,10 @@ namespace Common
             {
                 return false;
             }
-            // Returns true without touching the results, so result fields keep their earlier
-            // values, which start at 0.
+            // A low-light reading that is not below the setpoint reading is rejected.
             if (lowLight_Sensor >= setPoint_Sensor || this.lowLight_ArcPower >= this.setPoint_ArcPower)
             {
-                return true;
+                return false;
             }
 
             double s = DaliUtil.DimmkurveDaliTo255Percent(setPoint_ArcPower);
@@ -87,8 +86,8 @@ namespace Common
             double V = ((messwert_G_Low / (messwert_G_High - messwert_G_Low)) * (sensor_G_High - sensor_G_Low));
             double geo = Math.Round(sensor_G_Low / V, 1);
 
-            // Negative results become 1.0, and results above 10 become 10.
-            if (geo < 0)
+            // Results below 1 become 1.0, and results above 10 become 10.
+            if (geo < 1)
             {
                 geo = 1.0;
             }
