@@ -2051,7 +2051,7 @@ namespace Common
             if (array.Length >= 2)
             {
               sDate = StringUtil.NormalDateToLocalDateFormat(array[0]);
-              sTime = StringUtil.NormalTimeToLocalTimeFormat(array[1]);
+              sTime = StringUtil.NormalTimeToLocalTimeFormat(array[1].TrimEnd('Z'));
 
               result = sDate + " " + sTime;
             }
@@ -2107,7 +2107,7 @@ namespace Common
             {
               // Passing false makes invalid input return DateTime.MinValue rather than the current
               // time.
-              return StringUtil.ParseNormalDateTime(array[0], array[1], false);
+              return StringUtil.ParseNormalDateTime(array[0], array[1].TrimEnd('Z'), false);
             }
           }
         }
