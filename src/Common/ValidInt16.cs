@@ -121,6 +121,7 @@ namespace Common
         public void ClearSetReplayHigh(TypeReply replyType, byte replyValue, bool changeMessage)
         {
             this.validState = TypeValidState.Clear;
+            this.wert = 0;
             switch (replyType)
             {
                 case TypeReply.Value:
@@ -133,8 +134,7 @@ namespace Common
                         SendChangeMessage();
                     }
                     break;
-                // These reply types leave the state Clear and keep the old value, without a
-                // message.
+                // These reply types leave the state Clear with the value 0, without a message.
                 case TypeReply.Nothing:
                     break;
                 case TypeReply.Invalid:
