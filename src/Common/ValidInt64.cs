@@ -119,12 +119,17 @@ namespace Common
         {
             if ((reader != null) && (dataItem != null))
             {
-                // The value is read as unsigned and then cast. Values above Int64.MaxValue wrap to
+                // The value is read as unsigned and then cast; otherwise it is read as signed. Values above Int64.MaxValue wrap to
                 // negative, e.g. 18446744073709551615 becomes -1.
                 UInt64 buffer = 0;
+                Int64 signedBuffer = 0;
                 if (reader.Xml.ReadAttrUInt64X(dataItem.Name, ref buffer))
                 {
                     ValidWert = (Int64)buffer;
+                }
+                else if (Int64.TryParse(reader.Xml.GetAttribute(dataItem.Name), out signedBuffer))
+                {
+                    ValidWert = signedBuffer;
                 }
             }
 
