@@ -191,6 +191,7 @@ namespace Common
             // Reset first so that an unhandled reply type leaves the holder Clear, which
             // SetReplayLow accepts.
             validState = TypeValidState.Clear;
+            this.wert = 0;
 
             switch (replyType)
             {
