@@ -192,6 +192,7 @@ namespace Common
 				{
 					writer.Xml.Close();
 				}
+				throw;
 			}
 		}
 	}
