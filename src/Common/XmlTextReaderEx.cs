@@ -299,7 +299,9 @@ namespace Common
 
 			try
 			{
-				int intValue = ReadAttrInt( localName, 0 );
+				int intValue = defaultColor.ToArgb();
+				if (!ReadAttrIntX( localName, ref intValue ))
+					return value;
 				byte a = (byte)(intValue >> 24);
 				byte r = (byte)(intValue >> 16);
 				byte g = (byte)(intValue >> 8);
@@ -582,7 +584,7 @@ namespace Common
 							}
 							else if (parValueType == typeof(double))
 							{
-								parValue = double.Parse(strValue);
+								parValue = double.Parse(strValue.Replace(",", "."), CultureInfo.InvariantCulture);
 								ret = true;
 							}
 							else if (parValueType == typeof(int))
