@@ -748,7 +748,7 @@ namespace CytaVik.Professional
                     return true;
                 }
             }
-            return true;
+            return false;
         }
 
 
@@ -2025,6 +2025,7 @@ namespace CytaVik.Professional
                                 jsonItem.BuildAddProperty("demoMode", "veryFast");
                                 break;
                         }
+                        dlgRtcDemoMode = parDlgRtcDemoMode;
                         restDeviceResult = restDeviceAdapter.DoCallRestPut("/api/bmsapi/application-controller/rtc-demo-mode", jsonItem, this.DlgRtcDemoModeResult);
                         switch (restDeviceResult.result)
                         {
@@ -2616,6 +2617,7 @@ namespace CytaVik.Professional
                     // The cached feature mask is reset as soon as the clear frame is handed to the
                     // adapter, without waiting for an ack.
                     daliUnitProperties.feature.ValidWert = 0;
+                    return true;
                 }
             }
             return false;
