@@ -142,7 +142,7 @@ namespace CytaVik.Professional.Forms
                 textOutControl.TextOut(txt);
 
                 // Sent before it is known whether the update can start; the failure path below
-                // sends the matching stop message, and a started update sends it on Finished.
+                // sends the matching stop message, and a started update sends it on Finished or Error.
                 Common.BroadcastMessageCenter.Send(null, "firmwareUpdateDaliUnitStart");
 
                 if (radioButton_SourceResource.Checked == true)
@@ -266,8 +266,8 @@ namespace CytaVik.Professional.Forms
                     txt = Common.Resource.GetString("IDS_L_PressCloseExit");
                     textOutControl.TextOut(txt);
 
-                    // Finished is the only step that calls daliUnit.Close and sends the stop
-                    // message.
+                    // Finished is the only step that calls daliUnit.Close; it and Error send the
+                    // stop message.
                     daliUnit.Close();
                     Common.BroadcastMessageCenter.Send(null, "firmwareUpdateDaliUnitStop");
 
@@ -278,6 +278,8 @@ namespace CytaVik.Professional.Forms
                     textOutControl.TextOut("");
                     txt = Common.Resource.GetString("IDS_Error") + ": " + parTxt;
                     textOutControl.TextOut(txt);
+
+                    Common.BroadcastMessageCenter.Send(null, "firmwareUpdateDaliUnitStop");
 
                     EnableCloseButton(true);
                     break;
