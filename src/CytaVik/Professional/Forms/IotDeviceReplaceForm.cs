@@ -2256,6 +2256,11 @@ namespace CytaVik.Professional.Forms
                 JsonItem jsonItem = new JsonItem();
                 jsonItem.BuildAddProperty("noRestart", false);
                 SendSimplePostMessage("/api/bmsapi/service/blinking/gear/finish", jsonItem);
+                if (blinkBackgroundTimer != null)
+                {
+                    blinkBackgroundTimer.Dispose();
+                    blinkBackgroundTimer = null;
+                }
                 stopBlinkBackgroundFlag = false;
                 startBlinkBackgroundFlag = false;
             }
