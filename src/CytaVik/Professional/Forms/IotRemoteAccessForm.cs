@@ -122,18 +122,36 @@ namespace CytaVik.Professional.Forms
 						DlgGetStateResult(restDeviceResult);
 						if (flagScanUntilStable == false)
 							{
-							progressControl.StopShowDefaultActivity();
+							StopProgressOnUiThread();
 							}
 						break;
 
 					case CloudEmma.RestDeviceResult.TypeResult.Error:
 						if (flagScanUntilStable == false)
 							{
-							progressControl.StopShowDefaultActivity();
+							StopProgressOnUiThread();
 							}
 						MessageBox.Show("Connection to the device not possible");
 						break;
 					}
+				}
+			}
+
+		private void StopProgressOnUiThread()
+			{
+			try
+				{
+				if (InvokeRequired == true)
+					{
+					Invoke(new MethodInvoker(progressControl.StopShowDefaultActivity));
+					}
+				else
+					{
+					progressControl.StopShowDefaultActivity();
+					}
+				}
+			catch (Exception)
+				{
 				}
 			}
 
