@@ -167,6 +167,11 @@ namespace CytaVik.Professional.Forms
 								textBox_Payload.Text = dataJsonItem.ToJsonString();
 								lastPayload = textBox_Payload.Text;
 							}
+							else
+							{
+								System.Windows.Forms.MessageBox.Show("Payload is not valid JSON");
+								return;
+							}
 						}
 					}
 				}
