@@ -1386,7 +1386,8 @@ namespace DaliApplication
 			{
 				for (int i = 0; i < this.Count; i++)
 				{
-					if ((this.GetElement(i) as AppOutput).IsSameOutput(appOutput))
+					AppOutput appOutput2 = this.GetElement(i) as AppOutput;
+					if (appOutput2 != null && appOutput2.IsSameOutput(appOutput))
 					{
 						return true;
 					}
@@ -1506,7 +1507,7 @@ namespace DaliApplication
 
 			public virtual void GenerationCleanUp()
 			{
-				for (int i = this.UserCount; i >= 0; i--)
+				for (int i = this.UserCount - 1; i >= 0; i--)
 				{
 					AppBallastList appBallastList = this.UserGetElement(i) as AppBallastList;
 					if (appBallastList != null)
@@ -2892,9 +2893,9 @@ namespace DaliApplication
 			public bool CheckDeviceVirtual(ErrorContainer parError)
 			{
 				bool result = true;
-				for (int i = 0; i < this.Count; i++)
+				for (int i = 0; i < this.UserCount; i++)
 				{
-					AppInput appInput = this.GetElement(i) as AppInput;
+					AppInput appInput = this.UserGetElement(i) as AppInput;
 					if (appInput != null && appInput.activated.Wert && appInput.IsVirtual)
 					{
 						result = false;
