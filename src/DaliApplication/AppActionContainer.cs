@@ -166,6 +166,11 @@ namespace DaliApplication
         /// </summary>
         public void ReplaceOutputUserIndex(int oldIndex, int newIndex)
 		{
+			if (container == null)
+			{
+				return;
+			}
+
 			foreach (AppAction appAction in container)
 			{
 				if (appAction.outputUserIndex == oldIndex)
