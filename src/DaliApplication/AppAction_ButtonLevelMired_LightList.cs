@@ -111,7 +111,7 @@ namespace DaliApplication
                 dataItem.DataItemEditor = new DataItemEditor_Bool();
                 dataItemListClass.list.Add(dataItem);
 
-                dataItem = new DataItemDiscriptor("pirTimerEnabled", "IDS_P_PirTimerEnabled", "IDS_C_MovementDetection", 75);
+                dataItem = new DataItemDiscriptor("pirLightIgnore", "IDS_P_PirLightIgnore", "IDS_C_MovementDetection", 75);
                 dataItem.DataItemEditor = new DataItemEditor_Bool();
                 dataItemListClass.list.Add(dataItem);
 
