@@ -121,7 +121,7 @@ namespace DaliApplication
 			dataItemDiscriptor.DataItemEditor = new Common.DataItemEditor_Bool();
 			dataItemListClass.list.Add(dataItemDiscriptor);
 			
-			dataItemDiscriptor = new Common.DataItemDiscriptor("pirTimerEnabled", "IDS_P_PirTimerEnabled", "IDS_C_MovementDetection", 75);
+			dataItemDiscriptor = new Common.DataItemDiscriptor("pirLightIgnore", "IDS_P_PirLightIgnore", "IDS_C_MovementDetection", 75);
 			dataItemDiscriptor.DataItemEditor = new Common.DataItemEditor_Bool();
 			dataItemListClass.list.Add(dataItemDiscriptor);
 
