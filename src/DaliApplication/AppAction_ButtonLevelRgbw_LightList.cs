@@ -98,7 +98,7 @@ namespace DaliApplication
 				discriptor.DataItemEditor = new DataItemEditor_Bool ();
 				dataItemListClass.list.Add (discriptor);
 
-                discriptor = new DataItemDiscriptor("pirTimerEnabled", "IDS_P_PirTimerEnabled", "IDS_C_MovementDetection", 75);
+                discriptor = new DataItemDiscriptor("pirLightIgnore", "IDS_P_PirLightIgnore", "IDS_C_MovementDetection", 75);
                 discriptor.DataItemEditor = new DataItemEditor_Bool();
                 dataItemListClass.list.Add(discriptor);
 
