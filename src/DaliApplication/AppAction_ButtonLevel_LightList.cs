@@ -130,7 +130,7 @@ namespace DaliApplication
                 actDataItemDiscriptor.DataItemEditor = new Common.DataItemEditor_Bool();
                 dataItemListClass.list.Add(actDataItemDiscriptor);
 
-                actDataItemDiscriptor = new Common.DataItemDiscriptor("pirTimerEnabled", "IDS_P_PirTimerEnabled", "IDS_C_MovementDetection", 75);
+                actDataItemDiscriptor = new Common.DataItemDiscriptor("pirLightIgnore", "IDS_P_PirLightIgnore", "IDS_C_MovementDetection", 75);
                 actDataItemDiscriptor.DataItemEditor = new Common.DataItemEditor_Bool();
                 dataItemListClass.list.Add(actDataItemDiscriptor);
 
@@ -765,7 +765,7 @@ namespace DaliApplication
             byte tab = 2;
             bool addStatVar = false;
 
-            string outputListName = lightControlList.GenerateGetArrayName();
+            string outputListName = (lightControlList != null) ? lightControlList.GenerateGetArrayName() : null;
             if (outputListName == null)
             {
                 error.AddError("No LightControlList", this);
