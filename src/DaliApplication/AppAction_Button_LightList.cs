@@ -2998,6 +2998,7 @@ namespace DaliApplication
                             // to 4. Slot 5 collects the multi-toggle state variables in the same
                             // way as the level toggle.
                             Common.ColorUtil.LongColorNumberToRgb(rgb.Wert, ref red, ref green, ref blue);
+                            commandValue = Common.DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
                             bralatixData.AddBralatixSourceLine(tab, variableNameParameter + "[0] = " + fadeTimeValue.ToString());
                             bralatixData.AddBralatixSourceLine(tab, variableNameParameter + "[1] = " + commandValue.ToString());
                             bralatixData.AddBralatixSourceLine(tab, variableNameParameter + "[2] = " + red.ToString());
@@ -3355,7 +3356,7 @@ namespace DaliApplication
                         break;
                     case "startRegulation":
                     case "goToMasterLevelRegulation":
-                        bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListLightOn( " + commandVaribaleName + "[], 2, " + fadeTimeValue.ToString() + ", " + effectParameter.ToString() + ", " + lockPir.ToString() + ", " + pirLightIgnoreValue.ToString() + " )");
+                        bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListLightOn( " + commandVaribaleName + "[], 2, " + fadeTimeValue.ToString() + ", 0, " + effectParameter.ToString() + ", " + lockPir.ToString() + ", " + pirLightIgnoreValue.ToString() + " )");
                         break;
                     case "suppressPresenceDetection":
                         bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListPirSetFlagLock( " + commandVaribaleName + "[], 1 )");

@@ -1259,9 +1259,8 @@ namespace DaliApplication
                     }
                 case "startRegulation":
                     {
-                        // No level argument is passed, so this call has one argument fewer than
-                        // startRegulationScaled.
-                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlArray + "[], 2, " + fadetime + "," + strSetOptions + " )");
+                        // Value 0 takes the scale's place of startRegulationScaled.
+                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlArray + "[], 2, " + fadetime + ", 0," + strSetOptions + " )");
                         break;
                     }
                 case "startRegulationScaled":

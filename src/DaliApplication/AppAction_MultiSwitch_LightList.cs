@@ -1292,7 +1292,7 @@ namespace DaliApplication
                         break;
 
                     case "startRegulation":
-                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlListName + "[], " + 2 + ", " + li_fadeTime + "," + brightnessCenterFlickerSpeedParam + " )");
+                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlListName + "[], " + 2 + ", " + li_fadeTime + ", 0," + brightnessCenterFlickerSpeedParam + " )");
                         break;
 
                     case "startRegulationScaled":

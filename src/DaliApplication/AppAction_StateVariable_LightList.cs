@@ -1242,7 +1242,7 @@ namespace DaliApplication
                         break;
 
                     case "startRegulation":
-                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlListName + "[], 2, " + fadeTime.ToString() + "," + actionOptions + " )");
+                        bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + lightControlListName + "[], 2, " + fadeTime.ToString() + ", 0," + actionOptions + " )");
                         break;
 
                     case "startRegulationScaled":
