@@ -472,7 +472,7 @@ namespace DaliApplication {
 			if (shortAction.Text != "nothing" || twilightConnection.Text != "noChange") {
 				flag = true;
 			}
-			if (delayedAction.Text == "count_1" && actionStep1.Text != "noChange") {
+			if ((delayedAction.Text == "count_1" || delayedAction.Text == "count_2") && actionStep1.Text != "noChange") {
 				flag = true;
 			}
 			if (delayedAction.Text == "count_2" && actionStep2.Text != "noChange") {
