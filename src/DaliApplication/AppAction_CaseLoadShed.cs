@@ -81,6 +81,7 @@ namespace DaliApplication
             {
                 string varActivate = varInput.GenerateGetVariableName();
 
+                bralatixData.AddBralatixSourceLine(tab, "If (" + varActivate + " != " + loadShedLevel.Wert.ToString() + ")");
                 bralatixData.AddBralatixSourceLine(tab + 2, "Exit()");
                 bralatixData.AddBralatixSourceLine(tab, "EndIf");
             }
@@ -100,6 +101,7 @@ namespace DaliApplication
             {
                 string varActivate = varInput.GenerateGetVariableName();
 
+                bralatixData.AddBralatixSourceLine(tab, "If (" + varActivate + " == " + loadShedLevel.Wert.ToString() + ")");
                 tab += 2;
                 ifCount++;
             }
