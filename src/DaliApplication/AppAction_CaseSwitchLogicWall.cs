@@ -200,8 +200,8 @@ namespace DaliApplication
 
             clone.switchState.SetValidByte = switchState;
             clone.comment.SetValidString = comment;
-            clone.lightSynchronisation = lightSynchronisation;
-            clone.switchSynchronisation = switchSynchronisation;
+            clone.lightSynchronisation.ValidWert = lightSynchronisation.Wert;
+            clone.switchSynchronisation.ValidWert = switchSynchronisation.Wert;
 
             if (parCopyExtension != null)
             {
