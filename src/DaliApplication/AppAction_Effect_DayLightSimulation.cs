@@ -376,6 +376,7 @@ namespace DaliApplication
       ret.powerOnAutostart.SetValidBool = powerOnAutostart;
       ret.lightOnAutostart.SetValidBool = lightOnAutostart;
       ret.changeByApi.SetValidBool = changeByApi;
+      ret.scale.SetValidByte = scale;
 
       ret.moodSize.SetValidByte = moodSize;
       // When cloning into another application, each selected time table is looked up in the target
@@ -1024,7 +1025,7 @@ namespace DaliApplication
 
         bralatixData.AddBralatixSourceLine(tab, parArray + "[" + parIndex.ToString() + "] = 0x0100");
         bralatixData.AddBralatixSourceLine(tab, "SetVariableAddress( " + parArray + "[" + (parIndex + 1).ToString() + "], " + arrayName + "[" + 0 + "] )");
-        helperRetIndex = helperIndexVariable + 2;
+        helperRetIndex = parIndex + 2;
         bralatixData.AddBralatixSourceLine(tab, "");
       }
 
@@ -1280,7 +1281,7 @@ namespace DaliApplication
       { return false; }
 
       bool ifChangeByApi = false;
-      if (changeByApi.Wert && ExchangeByApiPossible())
+      if (changeByApi.Wert && ExchangeByApiPossible() && (mode.Text == "table"))
       { ifChangeByApi = true; }
 
       // With change by API, the controller call gets this effect's parameter array, which holds
