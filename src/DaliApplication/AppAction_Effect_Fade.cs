@@ -395,10 +395,10 @@ namespace DaliApplication
           return new ValidByte();
         }
 
-        AppDaylightSimulation srcDs = srcApp.defaultParameter.daylightSimulationContainer.GetItemByIndex(parIndex.Wert);
+        AppEffectFade srcDs = srcApp.defaultParameter.effectFadeContainer.GetItemByIndex(parIndex.Wert);
         if (srcDs != null)
         {
-          destValue = parDesApplication.defaultParameter.daylightSimulationContainer.SearchOrCopy(srcDs);
+          destValue = parDesApplication.defaultParameter.effectFadeContainer.SearchOrCopy(srcDs);
         }
         else
         {
