@@ -328,28 +328,23 @@ namespace DaliApplication
 			time = (short)(randomTimeOffMax.Wert * 10);
 			bralatixData.constDataConfigContainer.SetConstData(time, Titel.Text);
 
-			bralatixData.constDataConfigContainer.SetConstData((short)gearCount, Titel.Text);
-
+			// Only the list's own gears that have a RealControlGear get an address entry, so the
+			// count written first is the number of addresses that follow it.
+			System.Collections.Generic.List<short> addresses = new System.Collections.Generic.List<short>();
 			for (int i=0; i < gearCount; i++)
 			{
 				AppOutput_BLGear light =  lightControlList.GetElementByXmlName("AppOutput_BLGear", i) as AppOutput_BLGear;
-				// A gear that is not an AppOutput_BLGear, or has no RealControlGear, writes no
-				// address entry. The gear count written above still counts it.
-				if(light != null)
+				if(light != null && light.RealControlGear != null)
 				{
-					if(light.RealControlGear != null)
-					{
-						// The port goes in the high byte and the short address in the low byte.
-						// For example, port 1 with short address 5 gives 0x0105, which is 261.
-						short addr = (short) ((light.RealControlGear.port.Wert) << 8 | (light.RealControlGear.shortAddress.Wert));
-						bralatixData.constDataConfigContainer.SetConstData(addr, Titel.Text);
-					}
+					// The port goes in the high byte and the short address in the low byte.
+					// For example, port 1 with short address 5 gives 0x0105, which is 261.
+					addresses.Add((short) ((light.RealControlGear.port.Wert) << 8 | (light.RealControlGear.shortAddress.Wert)));
 				}
-				else if(gearCount == 0)
-				{
-					error.AddError("Not enought light outputs", "Not enought light outputs", this, GetConnectedRegionsString(), GetConnectedOutputString());
-					return false;
-				}
+			}
+			bralatixData.constDataConfigContainer.SetConstData((short)addresses.Count, Titel.Text);
+			foreach (short addr in addresses)
+			{
+				bralatixData.constDataConfigContainer.SetConstData(addr, Titel.Text);
 			}
 
 			return true;
