@@ -1340,7 +1340,7 @@ namespace DaliApplication
         public override Element MakeClone(string parCopyExtension, Element parSystem)
         {
             // Standart-Konstruktor muss konstruierbar sein
-            AppAction_Button_LightList ret = new AppAction_Button_LightList();
+            AppAction_Encoder_LightList ret = new AppAction_Encoder_LightList();
 
             // die eigenen Werte auf das Ziel kopieren. es dürfen keine Referenzen auf Elemente der eigenen Applikation sein. Werte am besten durch "if (value != null)" absichern.
             ret.guid.ValidText = Guid.NewGuid().ToString();
@@ -1380,6 +1380,8 @@ namespace DaliApplication
 			ret.fadeTimeStep2.SetValidString = fadeTimeStep2;
 			ret.actionStep2.SetValidString = actionStep2;
             ret.levelStep2.SetValidDouble = levelStep2;
+            ret.effectMood.SetValidString = effectMood;
+            ret.encoderAction.SetValidString = encoderAction;
 
             // Die baulichen Referenzen auf das geklonte übergeordnete System muss zum neuen Clone-System geändert werden.
             if (parCopyExtension != null)
@@ -2479,6 +2481,7 @@ namespace DaliApplication
                                 break;
                             case "toggleColourAndLevel":
                                 actionToggle = true;     //toggle
+                                daliLightValue = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
                                 int redPercent = 0;
                                 int greenPercent = 0;
                                 int bluePercent = 0;
