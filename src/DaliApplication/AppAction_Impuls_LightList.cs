@@ -367,7 +367,7 @@ namespace DaliApplication
                         // explicitly on every refresh rather than only when it changes.
                         if (!isSwarm)
                         {
-                            dataItemEditor.ChangeEnable("goToScene", false);
+                            dataItemEditor.ChangeEnable("goToScene", true);
                             dataItemEditor.ChangeEnable("gotoLastScene", false);
                         }
 
