@@ -349,6 +349,8 @@ namespace DaliApplication
 			retVal.action.SetValidString = this.action;
 			retVal.pirConnection.SetValidString = this.pirConnection;
 			retVal.twilightConnection.SetValidString = this.twilightConnection;
+			retVal.pirTimerEnabled.ValidWert = this.pirTimerEnabled.Wert;
+			retVal.onlyInCondition.ValidWert = this.onlyInCondition.Wert;
 
 			// Children and users are not carried over here. DlgButtonDuplicateAction wires them to
 			// the clone.
