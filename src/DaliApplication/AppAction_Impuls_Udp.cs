@@ -193,6 +193,7 @@ namespace DaliApplication
             //-------------------
             // Datenpunkt auffüllen
             actCopy.timeAction.SetValidDouble = this.timeAction;
+            actCopy.eventMessage.ValidWert = this.eventMessage.Wert;
 
             //-------------------
             if (parCopyExtension != null)
