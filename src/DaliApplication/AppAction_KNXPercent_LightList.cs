@@ -149,6 +149,7 @@ namespace DaliApplication
          System.Guid guid = System.Guid.NewGuid();
          action_KNXPercent.guid.ValidText = guid.ToString();
          action_KNXPercent.fadeTime.SetValidString = fadeTime;
+         action_KNXPercent.action.SetValidString = action;
          action_KNXPercent.effectEnable.SetValidBool = effectEnable;
          action_KNXPercent.pirConnection.SetValidString = pirConnection;
          action_KNXPercent.pirTimerEnabled.SetValidBool = pirTimerEnabled;
