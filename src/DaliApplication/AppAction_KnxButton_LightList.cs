@@ -1509,6 +1509,8 @@ namespace DaliApplication
 			action.scene_5.SetValidElement = this.scene_5;
 
 			action.pirConnection.SetValidString = this.pirConnection;
+			action.pirTimerDisabled.SetValidBool = this.pirTimerDisabled;
+			action.effectMood.SetValidString = this.effectMood;
 			action.pirTimerEnabled.SetValidBool = this.pirTimerEnabled;
 			action.pirLightIgnore.SetValidBool = this.pirLightIgnore;
 
@@ -2496,6 +2498,7 @@ namespace DaliApplication
                                 // outputs. Layout: [0] fade, [1] level, [2] to [4] red, green and
                                 // blue, [5] sum of the state variables.
                                 Common.ColorUtil.LongColorNumberToRgb(this.rgb.Wert, ref redValue, ref greenValue, ref blueValue);
+                                lcLightLevelInt = Common.DaliUtil.InverseDimmkurvePercentToDali(this.level.Wert);
                                 bralatixData.AddBralatixSourceLine(lcTab, paramVariableName + "[0] = " + lcFadeTime.ToString());
                                 bralatixData.AddBralatixSourceLine(lcTab, paramVariableName + "[1] = " + lcLightLevelInt.ToString());
                                 bralatixData.AddBralatixSourceLine(lcTab, paramVariableName + "[2] = " + redValue.ToString());
