@@ -220,9 +220,9 @@ namespace DaliApplication
 					if (GlobalAccessValue.CheckAccess(AccessRight.ExpertI)) list.AddItem(dataItemListClass.GetDataItemByName("geometryFactor"));
 					if (GlobalAccessValue.CheckAccess(AccessRight.ExpertIII)) list.AddItem(dataItemListClass.GetDataItemByName("tolerance"));
 
-					// Combining sensors matters only with more than one coupler light sensor, so
+					// Combining sensors matters only with more than one KNX light level input, so
 					// the choice is hidden otherwise.
-					if (UserCountOfXmlName("AppInput_CouplerLightSensor") > 1)
+					if (UserCountOfXmlName("AppInput_KnxInputLightlevel") > 1)
 					{
 						list.AddItem(dataItemListClass.GetDataItemByName("sensorCombination"));
 					}
@@ -483,7 +483,7 @@ namespace DaliApplication
 						// light sensor found is cleared.
 						for (int i = 0; i < UserCount; i++)
 						{
-							AppInput_CouplerLightSensor appInputLightSensor = GetElement(i) as AppInput_CouplerLightSensor;
+							AppInput_CouplerLightSensor appInputLightSensor = UserGetElementByXmlName("AppInput_CouplerLightSensor", i) as AppInput_CouplerLightSensor;
 							if (appInputLightSensor != null) appInputLightSensor.calibrateSensorValue.Clear();
 						}
 					}
