@@ -791,6 +791,11 @@ namespace DaliApplication
             element.effectEnable.SetValidBool = this.effectEnable;
             element.pirConnection.SetValidString = this.pirConnection;
             element.pirTimerEnabled.SetValidBool = this.pirTimerEnabled;
+            element.sceneCount.ValidWert = this.sceneCount.Wert;
+            for (byte loop = 0; loop < conMaxSceneCount; loop++)
+            {
+                this.CopySceneData(element, loop);
+            }
 
             // Klonen und Titel entsprechend anpassen
             AppActionContainer actionContainer = null;
@@ -819,6 +824,27 @@ namespace DaliApplication
             }
 
             return element;
+        }
+
+        /// <summary>
+        /// Parameter einer Szene in das Ziel-Element uebertragen.
+        /// </summary>
+        private void CopySceneData(AppAction_KnxScene_LightList parElement, byte parIndex)
+        {
+            String idx = "_" + parIndex.ToString();
+            ((ValidByte)parElement.GetParameterByName("sceneNumber" + idx)).ValidWert = ((ValidByte)this.GetParameterByName("sceneNumber" + idx)).Wert;
+            ((ValidString)parElement.GetParameterByName("action" + idx)).ValidText = ((ValidString)this.GetParameterByName("action" + idx)).Text;
+            ((ValidDouble)parElement.GetParameterByName("level" + idx)).ValidWert = ((ValidDouble)this.GetParameterByName("level" + idx)).Wert;
+            ((ValidElement)parElement.GetParameterByName("scene" + idx)).SetValidElement = (ValidElement)this.GetParameterByName("scene" + idx);
+            ((ValidDouble)parElement.GetParameterByName("scale" + idx)).ValidWert = ((ValidDouble)this.GetParameterByName("scale" + idx)).Wert;
+            ((ValidString)parElement.GetParameterByName("pirConnection" + idx)).ValidText = ((ValidString)this.GetParameterByName("pirConnection" + idx)).Text;
+            ((ValidBool)parElement.GetParameterByName("pirTimerEnabled" + idx)).ValidWert = ((ValidBool)this.GetParameterByName("pirTimerEnabled" + idx)).Wert;
+            ((ValidBool)parElement.GetParameterByName("pirLightIgnore" + idx)).ValidWert = ((ValidBool)this.GetParameterByName("pirLightIgnore" + idx)).Wert;
+            ((ValidString)parElement.GetParameterByName("effectEnable" + idx)).ValidText = ((ValidString)this.GetParameterByName("effectEnable" + idx)).Text;
+            ((ValidString)parElement.GetParameterByName("effectMood" + idx)).ValidText = ((ValidString)this.GetParameterByName("effectMood" + idx)).Text;
+            ((ValidDouble)parElement.GetParameterByName("regulationValue" + idx)).ValidWert = ((ValidDouble)this.GetParameterByName("regulationValue" + idx)).Wert;
+            ((ValidDouble)parElement.GetParameterByName("colourTemperature" + idx)).ValidWert = ((ValidDouble)this.GetParameterByName("colourTemperature" + idx)).Wert;
+            ((ValidUInt32)parElement.GetParameterByName("rgb" + idx)).ValidWert = ((ValidUInt32)this.GetParameterByName("rgb" + idx)).Wert;
         }
 
         /// <summary>
