@@ -744,7 +744,7 @@ namespace DaliApplication
         case "knx1BitStatusChannel":
           // The three channel descriptors are answered by the element found under this xml name.
           // If there is no such input element, the result is null.
-          AppInput_KnxInput inputObject = UserGetElementByXmlName("AppAction_Knx_LightList") as AppInput_KnxInput;
+          AppInput_KnxInput inputObject = UserGetElementByXmlName("AppInput_KnxInput") as AppInput_KnxInput;
           if (inputObject != null)
             return (inputObject.GetDataItemStringObject(discriptor));
           return (null);
