@@ -158,6 +158,9 @@ namespace DaliApplication
             // Same cloning rules as the UDP state action: fresh guid, title set through the
             // container.
             clone.guid.ValidText = Guid.NewGuid().ToString();
+            clone.switchOn.ValidWert = this.switchOn.Wert;
+            clone.switchOff.ValidWert = this.switchOff.Wert;
+            clone.onlyInCondition.ValidWert = this.onlyInCondition.Wert;
 
             AppActionContainer actionContainer = null;
             AppApplication app = parSystem as AppApplication;
