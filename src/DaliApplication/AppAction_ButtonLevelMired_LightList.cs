@@ -804,7 +804,7 @@ namespace DaliApplication
             bool writeToState = false;
             byte numberToState = 0;
 
-            string lightArrayName = lightControlList.GenerateGetArrayName();
+            string lightArrayName = lightControlList?.GenerateGetArrayName();
             if (lightArrayName == null)
             {
                 error.AddError("No LightControlList", this);

@@ -769,8 +769,8 @@ namespace DaliApplication
 			bool									isColourAction = false;
 			Int32									stateVariableNr = 0;
 
-		string									lightControlListName = lightControlList.GenerateGetArrayName();
-		// A missing array name stops generation with an error before any script is written.
+		string									lightControlListName = lightControlList?.GenerateGetArrayName();
+		// A missing list or array name stops generation with an error before any script is written.
 		if (lightControlListName == null)
 			{
 			error.AddError("No LightControlList", this);

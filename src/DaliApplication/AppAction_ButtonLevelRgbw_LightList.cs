@@ -585,9 +585,9 @@ namespace DaliApplication
 			bool scaleEnable = false;
 			byte merge = 0;
 			int mergeIndex = 0;
-			// lightControlList must already be set, because it is dereferenced before any check.
-			// The declaration step reports a missing list as "No light output".
-			string arrayName = this.lightControlList.GenerateGetArrayName ();
+			// A missing list or array name stops generation with an error. The declaration step
+			// reports a missing list as "No light output".
+			string arrayName = this.lightControlList?.GenerateGetArrayName ();
 			if (arrayName == null) {
 				error.AddError ("No LightControlList", this);
 				return false;

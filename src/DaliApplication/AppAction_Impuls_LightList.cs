@@ -1188,9 +1188,8 @@ namespace DaliApplication
                 return true;
             }
 
-            // Requires SetLightControlList to have run first, because lightControlList is
-            // dereferenced here. A null array name is reported as an error and generation fails.
-            string controlListName = this.lightControlList.GenerateGetArrayName();
+            // A missing list (SetLightControlList not run) or a null array name is reported as an error and generation fails.
+            string controlListName = this.lightControlList?.GenerateGetArrayName();
             if (controlListName == null)
             {
                 error.AddError("No LightControlList", this);

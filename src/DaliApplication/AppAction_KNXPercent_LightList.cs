@@ -237,9 +237,9 @@ namespace DaliApplication
          string eventListName = null;
          string variableName = null;
          byte condition_1 = 2;
-         // This requires SetLightControlList to have been called first. ClearLightControlList sets
-         // the list to null, and calling this afterwards would dereference null.
-         string ligthControlListName = lightControlList.GenerateGetArrayName();
+         // A list not set by SetLightControlList, or cleared by ClearLightControlList, is reported
+         // as an error.
+         string ligthControlListName = lightControlList?.GenerateGetArrayName();
          if (ligthControlListName == null)
          {
             error.AddError("No LightControlList", this);

@@ -992,10 +992,9 @@ namespace DaliApplication
             byte tabs = 2;
             byte fadetime;
 
-            // lightControlList must have been set by SetLightControlList; after
-            // ClearLightControlList this line throws. A null array name aborts generation with an
-            // error.
-            String lightControlArray = this.lightControlList.GenerateGetArrayName();
+            // A list not set by SetLightControlList, or cleared by ClearLightControlList, and a null
+            // array name abort generation with an error.
+            String lightControlArray = this.lightControlList?.GenerateGetArrayName();
             if (lightControlArray == null)
             {
                 error.AddError("No LightControlList", this);
