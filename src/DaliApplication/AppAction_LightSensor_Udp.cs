@@ -106,14 +106,19 @@ namespace DaliApplication
         //---------------------------------------------
         public override Boolean GenerateAddInitBralatix_Function(BralatixData bralatixData, ref byte tab, ErrorContainer error)
         {
-            // Start is emitted only under the same sensor-free and name checks that gate the event
+            // Start is emitted only under the same sensor-free, name and device checks that gate the event
             // list below. The name is also needed for the Start line itself.
             if(GenerationHelperIfSensorFree())
             {
                 String name = GenerationGetEventListName();
                 if(!string.IsNullOrEmpty(name))
                 {
-                    bralatixData.AddBralatixSourceLine(tab, "Start( " + name + " )");
+                    AppInput_CouplerLightSensor input = UserGetElementByXmlName("AppInput_CouplerLightSensor") as AppInput_CouplerLightSensor;
+                    DeviceTitel deviceTitel = (input != null) ? input.ConnectDeviceTitel : null;
+                    if((deviceTitel != null) && (deviceTitel.port.Valid == true) && (deviceTitel.shortAddress.Valid == true))
+                    {
+                        bralatixData.AddBralatixSourceLine(tab, "Start( " + name + " )");
+                    }
                 }
             }
             return(true);
