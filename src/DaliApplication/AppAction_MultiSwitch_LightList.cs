@@ -746,6 +746,8 @@ namespace DaliApplication
                 // effect
                 h_str = "effectEnable_" + i;
                 this.MakeCloneForProperty(nAction, h_str);
+                h_str = "effectMood_" + i;
+                this.MakeCloneForProperty(nAction, h_str);
             }
 
             // The title is changed only when a copy extension is given. The container comes from
