@@ -256,6 +256,10 @@ namespace DaliApplication
                 did.DataItemEditor = new DataItemEditor_Number(conMinScale, conMaxScale, DataItemEditor_Number.TypeResolution.Decimals_0, "%");
                 dataItemListClass.list.Add(did);
 
+                did = new DataItemDiscriptor("scaleLimitEnableStep2", "IDS_P_ScaleLimitEnableStep", "IDS_C_Step2", false);
+                did.DataItemEditor = new DataItemEditor_Bool();
+                dataItemListClass.list.Add(did);
+
 
                 did = new DataItemDiscriptor( "lightCanGoOff", "IDS_P_LightCanGoOff", "IDS_C_PirLightOff", TypeTranslation.ByList );
                 did.DataItemEditor = new DataItemEditor_Bool(  );
