@@ -209,9 +209,9 @@ namespace DaliApplication
             {
                 AppAction_TwilightCondition_Relay twilight = GetTwilightRelay();
 
-                // With a twilight action on any output, switch-on is gated by its array slot 0
-                // being 0; without one the relays switch on unconditionally.
-                if (twilight != null)
+                // With a twilight action on any output and only-in-twilight set, switch-on is gated by
+                // its array slot 0 being 0; otherwise the relays switch on unconditionally.
+                if (twilight != null && onlyInTwilight.Wert)
                 {
                     string twilightName = twilight.GenerateGetArrayName();
 
