@@ -365,6 +365,9 @@ namespace DaliApplication
 			clone.sensorCombination.SetValidString = sensorCombination;
 			clone.referenceVariableArrayAddress.SetValidUInt16 = referenceVariableArrayAddress;
 			clone.referenceVariableArraySize.SetValidByte = referenceVariableArraySize;
+			clone.fastDimUp.SetValidBool = fastDimUp;
+			clone.levelMax.SetValidDouble = levelMax;
+			clone.levelMin.SetValidDouble = levelMin;
 			
 			if (parCopyExtension != null)
 			{
@@ -1357,7 +1360,7 @@ namespace DaliApplication
 		public override bool GenerationAfterBralatixCompile(BralatixData bralatixData, ErrorContainer error)
 		{
 			int index;
-			string variableParameter = "$persistent_" + titel.Text + "_SP";
+			string variableParameter = GenerateGetVariableName("SetpointArray");
 
 			if (bralatixData != null)
 			{
