@@ -59,7 +59,7 @@ namespace DaliApplication
 
                 Common.DataItemDiscriptor dataItem = null;
 
-                for (byte i = 0; i <= 16; i++)
+                for (byte i = 1; i <= 16; i++)
                 {
                     string name = "scene" + i.ToString();
                     // Display names are built once here from the resource text valid at
