@@ -234,6 +234,7 @@ namespace DaliApplication
             clone.loop.SetValidBool = loop;
             clone.timeDelay.SetValidDouble = timeDelay;
             clone.sequenceExclusive.SetValidBool = sequenceExclusive;
+            clone.powerOnAutostart.SetValidBool = powerOnAutostart;
 
             // The title is rewritten as a copy title only when an extension is given. The target
             // application's container is preferred over this action's own.
@@ -605,7 +606,7 @@ namespace DaliApplication
                     if (element != null)
                     {
                         AppAction action = element as AppAction;
-                        if ((action != null) && (action.timeAction.Valid))
+                        if ((action != null) && (action.timeAction != null) && (action.timeAction.Valid))
                         {
                             trigger = true;
                         }
@@ -873,12 +874,12 @@ namespace DaliApplication
         }
 
         /// <summary>
-        /// Shifts appAction and all later timed steps by the change to the gap before it, using
-        /// whole-second values.
+        /// Shifts appAction and all later timed steps by the change to the gap before it, as the
+        /// double overload below does.
         /// </summary>
         public void SetDelay(AppAction appAction, uint delay)
         {
-            uint delayOffset = 0;
+            double delayOffset = 0;
             AppAction prevAction = null;
             bool found = false;
 
@@ -894,9 +895,9 @@ namespace DaliApplication
                         if (action == appAction)
                         {
                             if (prevAction == null)
-                                delayOffset = (ushort)(delay - action.timeAction.Wert);
+                                delayOffset = System.Math.Round(delay - action.timeAction.Wert, 1);
                             else
-                                delayOffset = (ushort)(delay - (action.timeAction.Wert - prevAction.timeAction.Wert));
+                                delayOffset = System.Math.Round(delay - (action.timeAction.Wert - prevAction.timeAction.Wert), 1);
 
                             found = true;
 
@@ -911,7 +912,7 @@ namespace DaliApplication
 
                     if (found)
                     {
-                        ushort time = (ushort)(action.timeAction.Wert + delayOffset);
+                        double time = System.Math.Round(action.timeAction.Wert + delayOffset, 1);
 
                         if (time > 0)
                             action.timeAction.ValidWert = time;
