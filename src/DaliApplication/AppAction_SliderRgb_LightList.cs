@@ -201,7 +201,7 @@ namespace DaliApplication
         /// <returns>True = no error has occurred.</returns>
         public override bool GenerateAddInlineEventBralatixSub(BralatixData bralatixData, ref byte tab, AppInput parInput, ErrorContainer error)
         {
-            string lightListArrayname = lightControlList.GenerateGetArrayName();
+            string lightListArrayname = (lightControlList != null) ? lightControlList.GenerateGetArrayName() : null;
             if (lightListArrayname == null)
             {
                 error.AddError("No LightControlList", this);
