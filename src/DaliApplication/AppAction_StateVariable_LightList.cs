@@ -1337,10 +1337,10 @@ namespace DaliApplication
         {
             int elementCount;
 
-            // Scans action_0 to action_(2^InputCount - 1). For example, InputCount 2 checks
-            // action_0 to action_3. Names with no matching ValidString parameter fail the type
-            // test and are skipped.
-            elementCount = (int)Math.Pow(2, InputCount);
+            // Scans action_0 to action_(stateCount - 1) of the connected state variable. For
+            // example, stateCount 4 checks action_0 to action_3. Names with no matching
+            // ValidString parameter fail the type test and are skipped.
+            elementCount = GetStateCount();
             for (int i = 0; i < elementCount; i++)
             {
                 string name;
