@@ -257,6 +257,7 @@ namespace DaliApplication
             tmp.fadeTime.SetValidString = this.fadeTime;
             tmp.action.SetValidString = this.action;
             tmp.level.SetValidDouble = this.level;
+            tmp.autoLightOff.SetValidBool = this.autoLightOff;
 
             AppActionContainer actionContainer = null;
 
