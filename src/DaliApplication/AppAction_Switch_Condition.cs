@@ -209,7 +209,7 @@ namespace DaliApplication
 			{
 				// Capture and exit reuse this name. Each resets it to 0 first, so neither depends
 				// on the other's value.
-				string tempInputName = "$global_In" + this.titel.Text;
+				string tempInputName = "$global_In" + Common.StringUtil.Cleanup(this.titel.Text);
 
 				bralatixData.AddBralatixSourceLine(tab, tempInputName + " = 0");
 
@@ -313,7 +313,7 @@ namespace DaliApplication
 
 			if (InputCount > 1)
 			{
-				string tempInputName = "$global_In" + this.titel.Text;
+				string tempInputName = "$global_In" + Common.StringUtil.Cleanup(this.titel.Text);
 
 				bralatixData.AddBralatixSourceLine(tab, tempInputName + " = 0");
 
