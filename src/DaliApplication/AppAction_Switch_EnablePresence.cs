@@ -228,6 +228,12 @@ namespace DaliApplication
 
 		public override bool GenerateAddInitBralatix_Function(Bralatix.BralatixData bralatixData, ref byte tab, Common.ErrorContainer error)
 		{
+			// GenerateAddEventList declares no event list when there are no inputs.
+			if (InputCount == 0)
+			{
+				return true;
+			}
+
 			bralatixData.AddBralatixSourceLine(tab, "");
 			// The restarted list name must match the one declared in GenerateAddEventList, so both
 			// take it from GenerateGetSignalEventListName.
@@ -277,7 +283,7 @@ namespace DaliApplication
 			// 1, 1, 0 give 2. Serial mode then fails (2 != 3), while parallel mode holds (2 >= 1).
 			if (InputCount > 1)
 			{
-				string tempInputName = "$local_In" + this.titel.Text;
+				string tempInputName = "$local_In" + Common.StringUtil.Cleanup(this.titel.Text);
 
 				bralatixData.AddBralatixSourceLine(2, tempInputName + " = 0");
 
