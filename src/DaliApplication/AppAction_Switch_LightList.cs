@@ -1036,6 +1036,7 @@ namespace DaliApplication
             actionNew.regulationValueOn.SetValidDouble = this.regulationValueOn;
             actionNew.colourTemperatureOn.SetValidDouble = this.colourTemperatureOn;
             actionNew.rgbOn.SetValidUInt32 = this.rgbOn;
+            actionNew.effectMoodOn.SetValidString = this.effectMoodOn;
 
             actionNew.switchOff.SetValidString = this.switchOff;
             actionNew.levelOff.SetValidDouble = this.levelOff;
@@ -1048,6 +1049,7 @@ namespace DaliApplication
             actionNew.regulationValueOff.SetValidDouble = this.regulationValueOff;
             actionNew.colourTemperatureOff.SetValidDouble = this.colourTemperatureOff;
             actionNew.rgbOff.SetValidUInt32 = this.rgbOff;
+            actionNew.effectMoodOff.SetValidString = this.effectMoodOff;
             actionNew.supportDisplayValue.SetValidBool = this.supportDisplayValue;
 
             actionNew.onlyInCondition.SetValidBool = this.onlyInCondition;
@@ -1300,7 +1302,7 @@ namespace DaliApplication
                 else  //toggleMode
                 {
                     // Toggle mode reads the current on/off state of this light list.
-                    string localOut = "$local_Out" + titel.Text;
+                    string localOut = StringUtil.Cleanup("$local_Out" + titel.Text);
 
                     bralatixData.AddBralatixSourceLine(2, "CheckLightListOnOff( " + localOut + ", " + lightListName + "[] )");
 
@@ -1312,7 +1314,7 @@ namespace DaliApplication
                     stringContainer = HelperSearchOtherToggleFunction();
                     if (stringContainer != null)
                     {
-                        string localTemp = "$local_Temp" + titel.Text;
+                        string localTemp = StringUtil.Cleanup("$local_Temp" + titel.Text);
                         for (int i = 0; i < stringContainer.Count; i++)
                         {
                             bralatixData.AddBralatixSourceLine(2, "CheckLightListOnOff( " + localTemp + ", " + stringContainer.data[i] + "[] )");

@@ -289,7 +289,7 @@ namespace DaliApplication
 					// Each input variable is summed into a local named after the title. Example:
 					// with 3 inputs and 2 active the sum is 2, so serial (needs 3) switches off
 					// and parallel (needs at least 1) switches on.
-					string parInputSum = "$local_In" + titel.Text;
+					string parInputSum = Common.StringUtil.Cleanup("$local_In" + titel.Text);
 
 					bralatixData.AddBralatixSourceLine(2, parInputSum + " = 0");
 					for(int index = 0; index < this.UserCount; index++)
@@ -319,8 +319,8 @@ namespace DaliApplication
 						// Toggle mode with several inputs and outputs: relay states are summed,
 						// and the If branch runs only when all are 0. So all relays go on when all
 						// are off, and otherwise all go off.
-						string parOutput_Variable = "$local_Out" + titel.Text;
-						string parResult_Variable = "$local_Sum" + titel.Text;
+						string parOutput_Variable = Common.StringUtil.Cleanup("$local_Out" + titel.Text);
+						string parResult_Variable = Common.StringUtil.Cleanup("$local_Sum" + titel.Text);
 
 						bralatixData.AddBralatixSourceLine(2, parOutput_Variable + " = 0");
 						bralatixData.AddBralatixSourceLine(2, parResult_Variable + " = 0");
