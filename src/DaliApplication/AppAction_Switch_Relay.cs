@@ -138,6 +138,7 @@ namespace DaliApplication
 
 			retVal.switchMode.SetValidString = this.switchMode;
 			retVal.invert.SetValidBool = this.invert;
+			retVal.onlyInCondition.SetValidBool = this.onlyInCondition;
 
 			AppActionContainer actionContainer = null;
 			AppApplication appApplication = parSystem as AppApplication;
