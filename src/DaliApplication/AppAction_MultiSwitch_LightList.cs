@@ -968,7 +968,9 @@ namespace DaliApplication
         }
         public override Boolean GenerateAddInitBralatix_Function(BralatixData bralatixData, ref Byte tab, ErrorContainer error)
         {
-            bralatixData.AddBralatixSourceLine(tab, "ReStart( " + GenerateGetSignalEventListName() + " )");
+            // GenerateAddEventList declares no event list when there are no inputs.
+            if (InputCount > 0)
+                bralatixData.AddBralatixSourceLine(tab, "ReStart( " + GenerateGetSignalEventListName() + " )");
             return true;
         }
         /// <summary>

@@ -1183,11 +1183,12 @@ namespace DaliApplication
 
         /// <summary>
         /// Adds a ReStart of this action's event list at init, so the outputs take the input state
-        /// at startup. With several inputs in toggle mode, nothing is added.
+        /// at startup. With several inputs in toggle mode, or with no inputs (no event list), nothing
+        /// is added.
         /// </summary>
         public override bool GenerateAddInitBralatix_Function(BralatixData bralatixData, ref byte tab, ErrorContainer error)
         {
-            if ((InputCount == 1) || (switchMode.Text == "serialMode") || (switchMode.Text == "parallelMode"))
+            if ((InputCount > 0) && ((InputCount == 1) || (switchMode.Text == "serialMode") || (switchMode.Text == "parallelMode")))
             {
                 if (HelperIsConnectedWithTimeSwitch())
                 {

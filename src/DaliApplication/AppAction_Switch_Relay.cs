@@ -220,8 +220,9 @@ namespace DaliApplication
 		public override bool GenerateAddInitBralatix_Function(Bralatix.BralatixData bralatixData, ref byte tab, Common.ErrorContainer error)
 			{
 			// ReStart is written for a single input, or for serial or parallel mode. Toggle mode
-			// with zero or several inputs gets none.
-			if((InputCount == 1) || ((switchMode.Text == "serialMode") || (switchMode.Text == "parallelMode")))
+			// with several inputs gets none, and so does an action whose event list is not
+			// written (no inputs or no outputs).
+			if((InputCount > 0) && (OutputCount > 0) && ((InputCount == 1) || ((switchMode.Text == "serialMode") || (switchMode.Text == "parallelMode"))))
 				{
 				bralatixData.AddBralatixSourceLine(tab, "");
 				bralatixData.AddBralatixSourceLine(tab, "ReStart( " + GenerateGetSignalEventListName() + " )");

@@ -233,8 +233,8 @@ namespace DaliApplication
         public override bool GenerateAddInitBralatix_Function(BralatixData bralatixData, ref byte tab, ErrorContainer error)
         {
             // With switchMode limited to the two listed values, this emits the ReStart of the
-            // event list at init.
-            if (InputCount == 1 || switchMode.Text == "serialMode" || switchMode.Text == "parallelMode")
+            // event list at init whenever inputs are connected.
+            if (InputCount > 0 && (InputCount == 1 || switchMode.Text == "serialMode" || switchMode.Text == "parallelMode"))
             {
                 bralatixData.AddBralatixSourceLine(tab, "ReStart( " + GenerateGetSignalEventListName() + " )");
             }
