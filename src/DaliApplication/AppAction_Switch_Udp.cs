@@ -97,12 +97,13 @@ namespace DaliApplication
         //---------------------------------------------------------
         public override Element MakeClone(String parCopyExtension, Element parSystem)
         {
-            // Only guid and, when an extension is given, the title are set. switchMode resets to
-            // parallelMode in the clone.
+            // Only guid, switchMode and, when an extension is given, the title are set. switchMode
+            // is copied from this switch.
             AppAction_Switch_Udp newItem = new AppAction_Switch_Udp();
 
             Guid id = System.Guid.NewGuid();
             newItem.guid.ValidText = "" + id;
+            newItem.switchMode.ValidText = switchMode.Text;
             
             if(parCopyExtension != null)
             {
