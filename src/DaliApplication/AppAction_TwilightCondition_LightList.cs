@@ -316,6 +316,7 @@ namespace DaliApplication
 			newElement.referenceLightValue.SetValidDouble = referenceLightValue;
 			newElement.referenceSensorValue.SetValidDouble = referenceSensorValue;
 			newElement.geometryFactor.SetValidDouble = geometryFactor;
+			newElement.tolerance.SetValidDouble = tolerance;
 			newElement.calibrateSensorValue.SetValidDouble = calibrateSensorValue;
 			newElement.fadeTime.SetValidString = fadeTime;
 			newElement.lightOffEnabled.SetValidBool = lightOffEnabled;
