@@ -159,11 +159,12 @@ namespace DaliApplication
 
             parPort                = XmlRead.ReadAttrInt(parXml, "port", -1);
             parShortAddress        = XmlRead.ReadAttrInt(parXml, "shortAddress", -1);
-            byte instanceSize = (byte)XmlRead.ReadAttrInt(parXml, "instanceSize", -1);
+            int tmpInstanceSize    = XmlRead.ReadAttrInt(parXml, "instanceSize", -1);
+            byte instanceSize = (byte)tmpInstanceSize;
 
             // A rejected element returns -1 for port and address, so the caller does not mark it
             // as present.
-            if (parPort < 0 || parShortAddress < 0 || instanceSize <=0)
+            if (parPort < 0 || parShortAddress < 0 || tmpInstanceSize <= 0 || instanceSize <=0)
             {
                 parPort                = -1;
                 parShortAddress        = -1;
