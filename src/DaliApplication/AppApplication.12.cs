@@ -611,7 +611,8 @@ namespace DaliApplication
                                                     for (int jj = 0; jj < el.Count; jj++)
                                                     {
                                                         Element elementMemberCopy = elementCopyHelper.GetCopy(el[jj]);
-                                                        elementCopy.Add(elementMemberCopy);
+                                                        if (elementMemberCopy != null)
+                                                            elementCopy.Add(elementMemberCopy);
                                                     }
                                                 }
                                             }
@@ -861,7 +862,7 @@ namespace DaliApplication
                                         if (appLanAccessDataFromApp != null)
                                         {
                                             appLanAccessData = new AppLanAccessData(accBit, appLanAccessDataFromApp.Titel.Text, appLanAccessDataFromApp.passWord.Text);
-                                            parDesApplication.lanAccessContainer.AutoTitel(appLanAccessDataFromApp, appLanAccessDataFromApp.Titel.Text, true, false);
+                                            parDesApplication.lanAccessContainer.AutoTitel(appLanAccessData, appLanAccessDataFromApp.Titel.Text, true, false);
                                             parDesApplication.lanAccessContainer.Add(appLanAccessData);
                                         }
                                     }
