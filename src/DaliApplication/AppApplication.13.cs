@@ -29,7 +29,7 @@ namespace DaliApplication
             ElementCopyHelper elementCopyHelper = new ElementCopyHelper();
 
             // Suspended for the whole copy and resumed by CheckChangeCombination once the second
-            // pass has linked everything.
+            // pass has linked everything, or after CleanUp when the first pass fails.
             this.CheckChangeCombinationSuspend();
 
             bool copyAborded = false;
@@ -55,6 +55,7 @@ namespace DaliApplication
             if (copyAborded)
             {
                 elementCopyHelper.CleanUp();
+                this.CheckChangeCombination();
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.WARNING, LogbookTypes.Logging.DISPLAY,Resource.GetString("IDS_I_CopyNotComplete"));
                 return false;
             }
