@@ -559,6 +559,7 @@ namespace DaliApplication
                             bool virt = false;
 
                             int cnt = 0;
+                            canal = string.Empty;
                             addresses.Clear();
                             zones.Clear();
                             // Channel users of the coupler are fetched by a growing index until
@@ -694,7 +695,7 @@ namespace DaliApplication
                                 // For preselected-only couplers, the product name is looked up
                                 // from the device data provider by the coupler's GTIN, because no
                                 // device data was read from hardware.
-                                if (virt == true)
+                                if (virt == true && found == false)
                                 {
                                     newSectionRow.AddText("Virtual", false, ReportSectionRowEntry.TypeTableEntryAlignment.center);
                                     str = DaliCommunication.DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("productName",
