@@ -277,6 +277,7 @@ namespace DaliApplication {
 		}
 
 		private void GenerationUpdateSwarmHelper() {
+			GenerationClearSwarmHelper();
 			for (int cnt = 0; cnt < lightControlListContainer.Count; ++cnt) {
 				AppLightControlList lightControlList = lightControlListContainer.GetElement(cnt) as AppLightControlList;
 				if (lightControlList == null) {
@@ -302,8 +303,6 @@ namespace DaliApplication {
 					}
 					if (helperSwarmRegionContainer == null) {
 						helperSwarmRegionContainer = new AppHelperSwarmRegionContainer();
-					} else {
-						helperSwarmRegionContainer.ClearContainer();
 					}
 					AppHelperSwarmRegion helperSwarmRegion = helperSwarmRegionContainer.GetMakeItem(viewBoxRegion);
 					if (helperSwarmRegion != null) {
