@@ -198,10 +198,9 @@ namespace DaliApplication
                                 con.Add(output);
                             }
                         }
-                        // This break leaves the outer loop after the first non-null AppAction.
-                        // Only that action's outputs end up in the container, and later actions of
-                        // the mapping are never scanned.
-                        break;
+                        // The scan goes on with the next action of the mapping, so the outputs of
+                        // every action end up in the container.
+                        continue;
 					}
 				}
 			}
