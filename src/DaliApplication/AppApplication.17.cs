@@ -403,7 +403,7 @@ namespace DaliApplication {
                     try {
                         ViewBoxes.ViewBoxRegion xRegion = xCaptureHelper.GetZone(xWRoom);  // Region
                         if (xRegion == null) {
-                            break;
+                            continue;
                         }
                         // W-Coupler
                         Common.ElementContainer xCouplerElements = new Common.ElementContainer();
@@ -412,7 +412,7 @@ namespace DaliApplication {
                         // two-trigger layout below.
                         xCouplerElements.Add(xCaptureHelper.GetInput(xWRoom.roomCondition.CondItems[0].Coupler));
                         if (xCouplerElements.Count == 0) {
-                            break;
+                            continue;
                         }
                         if (xWRoom.roomCondition.CondItems.Count > 1 && xWRoom.roomCondition.CondItems[1].Coupler != null) {
                             xCouplerElements.Add(xCaptureHelper.GetInput(xWRoom.roomCondition.CondItems[1].Coupler));
