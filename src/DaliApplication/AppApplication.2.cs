@@ -266,7 +266,7 @@ namespace DaliApplication
                 {
                     if ((newTitel != null) && (newTitel.Length > 0))
                     {
-                        outputContainer.AutoTitel(newInput, newTitel, true, false);
+                        inputContainer.AutoTitel(newInput, newTitel, true, false);
                     }
                 }
                 else
@@ -928,17 +928,31 @@ namespace DaliApplication
             // postpone it.
             if (this.autoSaveTimer == null)
             {
-                this.autoSaveTimer = new System.Threading.Timer(DlgAutoSave, null, conAutoSaveTime, -1);
+                this.autoSaveTimer = new System.Threading.Timer(DlgAutoSave, SynchronizationContext.Current, conAutoSaveTime, -1);
             }
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not the UI thread. The timer is disposed first so the next
+        /// The timer fires on a thread-pool thread and hands the save to the context that armed it,
+        /// when one exists. The timer is disposed first so the next
         /// change can arm a new one. The skip conditions are checked again because they may have
         /// changed since the timer was armed.
         /// </summary>
         private void DlgAutoSave(object state)
         {
+            if (state is SynchronizationContext context)
+            {
+                try
+                {
+                    context.Post(DlgAutoSave, null);
+                    return;
+                }
+                catch
+                {
+                    // context gone (window closed): save here as before
+                }
+            }
+
             try
             {
                 if (this.autoSaveTimer != null)
