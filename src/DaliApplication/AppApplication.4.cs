@@ -508,7 +508,7 @@ namespace DaliApplication
 					appOutput_Relay.SendChangeMessage("toString");
 				}
 			}
-			for (int num = outputContainer.Count; num >= 0; num--)
+			for (int num = outputContainer.Count - 1; num >= 0; num--)
 			{
 				AppOutput_Relay appOutput_Relay3 = outputContainer[num] as AppOutput_Relay;
 				if (appOutput_Relay3 != null && appOutput_Relay3.relayIndex.Wert > daliUnit.RelaySize)
