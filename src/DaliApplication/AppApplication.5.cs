@@ -29,7 +29,7 @@ namespace DaliApplication
 
             // Walks from the end so deleting from the source during a move does not shift entries
             // not yet visited.
-            for (int i = inputSource.UserCount - 1; i >= 0; i--)
+            for (int i = inputSource.Count - 1; i >= 0; i--)
             {
                 if (inputSource.GetElement(i) is AppAction action)
                 {
@@ -1131,7 +1131,7 @@ namespace DaliApplication
             {
                 if(parSequencer.UserGetElement(i) is AppAction actionUser)
                 {
-                    for(int j = actionUser.UserCount; j >= 0; --j)
+                    for(int j = actionUser.UserCount - 1; j >= 0; --j)
                     {
                         if(actionUser.UserGetElement(j) is AppInput input)
                         {
@@ -1153,7 +1153,7 @@ namespace DaliApplication
             {
                 if(parSequencer.GetElement(i) is AppAction action)
                 {
-                    for(int j = action.Count; j >= 0; --j)
+                    for(int j = action.Count - 1; j >= 0; --j)
                     {
                         if(action.GetElement(j) is AppOutput output)
                         {
@@ -1165,10 +1165,10 @@ namespace DaliApplication
                             
                             RegionsRemoveDeviceIfNotUsed(containerViewBoxRegion, output);
 
-                            parSequencer.Delete(action);
-                            action.Destroy();
                         }
                     }
+                    parSequencer.Delete(action);
+                    action.Destroy();
                 }
             }
 
