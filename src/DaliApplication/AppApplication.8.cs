@@ -323,7 +323,7 @@ namespace DaliApplication
           DeviceTitelContainer.Add(device);
         }
 
-        AppOutput_BLGear applicationExist = device.GetElementByXmlName("AppOutput_BLGear") as AppOutput_BLGear;
+        AppOutput_BLGear applicationExist = device.UserGetElementByXmlName("AppOutput_BLGear") as AppOutput_BLGear;
 
         if (applicationExist == null)                           // Not found: search one luminaire with no device titel
         {
@@ -721,7 +721,7 @@ namespace DaliApplication
 
       }
 
-      AppInput appInputExist = deviceTitelExist.GetElementByXmlName(xmlName) as AppInput;
+      AppInput appInputExist = deviceTitelExist.UserGetElementByXmlName(xmlName) as AppInput;
       if (appInputExist == null)                                  // Not found: search a application with same xmlName in ApplicationContainer;
       {
         appInputExist = inputContainer.GetContainerElement(xmlName, false, true) as AppInput;
