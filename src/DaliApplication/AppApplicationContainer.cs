@@ -134,15 +134,27 @@ namespace DaliApplication
                 // are reconnected. The suspendStart/suspendStop broadcast pair brackets the whole
                 // load; suspendStop carries the current message index counter.
                 BroadcastMessageCenter.Send(this, "suspendStart");
-                ChangeMessageCenter.StartBlockMessages();
-                xmlFileSyrovioRead.ReadFile(parFileName);
-                ChangeMessageCenter.StopBlockMessages();
-                // Cross references inside the file are resolved by GUID only after every element
-                // has been read, because a reference can point to an element that comes later in
-                // the file.
-                guidConnectionContainer.Reconnect();
-                AppApplicationCenter.CheckChangeCombination();
-                BroadcastMessageCenter.Send(this, "suspendStop", ChangeMessage.IndexCounter);
+                try
+                {
+                    ChangeMessageCenter.StartBlockMessages();
+                    try
+                    {
+                        xmlFileSyrovioRead.ReadFile(parFileName);
+                    }
+                    finally
+                    {
+                        ChangeMessageCenter.StopBlockMessages();
+                    }
+                    // Cross references inside the file are resolved by GUID only after every element
+                    // has been read, because a reference can point to an element that comes later in
+                    // the file.
+                    guidConnectionContainer.Reconnect();
+                    AppApplicationCenter.CheckChangeCombination();
+                }
+                finally
+                {
+                    BroadcastMessageCenter.Send(this, "suspendStop", ChangeMessage.IndexCounter);
+                }
 
                 // The result reflects only the MirolorXmlFile state flag. The post-processing
                 // below still runs when the flag is missing.
@@ -2217,7 +2229,7 @@ namespace DaliApplication
                             daliUnitCurrent = application.daliUnit;
                         }
                         SelectApplicationByBroadcastMessage(application);
-                        if (application.OldAppControlsCheckExist())
+                        if (application != null && application.OldAppControlsCheckExist())
                         {
                             if (MessageBox.Show("Merge smartphone App controls to new design?", string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
@@ -2227,7 +2239,7 @@ namespace DaliApplication
                         // For IoT units, the live adapter and the RestDeviceAdapter are moved from
                         // the temporary search unit to the loaded project's unit. Only after that
                         // is the temporary unit destroyed.
-                        if (application.daliUnit != null && application.daliUnit.IotBoard)
+                        if (application != null && application.daliUnit != null && application.daliUnit.IotBoard)
                         {
                             Adapter_Base adapterReuse = device.RemoveAdapterForReuse();
 
@@ -2250,7 +2262,7 @@ namespace DaliApplication
                                 application.daliUnit.Add(restDeviceAdapter);
                             }
                         }
-                        device.Destroy();
+                        if (application != null) device.Destroy();
                     }
                 }
                 else
