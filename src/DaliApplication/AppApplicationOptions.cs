@@ -525,6 +525,10 @@ namespace DaliApplication
 			repeatUdpMessage.SetValidBool = parApplicationOptions.repeatUdpMessage;
 			knxMessageFilter.SetValidBool = parApplicationOptions.knxMessageFilter;
 			effectApiGroupDepending.SetValidBool = parApplicationOptions.effectApiGroupDepending;
+			ignoreButtonsInSensors.SetValidBool = parApplicationOptions.ignoreButtonsInSensors;
+			ignoreDaliData.SetValidBool = parApplicationOptions.ignoreDaliData;
+			controlNoEncryption.SetValidBool = parApplicationOptions.controlNoEncryption;
+			appNoEncryption.SetValidBool = parApplicationOptions.appNoEncryption;
 			motionBlockingTime.SetValidByte = parApplicationOptions.motionBlockingTime;
 		}
 
