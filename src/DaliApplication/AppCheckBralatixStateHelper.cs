@@ -135,9 +135,16 @@ namespace DaliApplication
                         list[i].valueValid = true;
                     }
                }
-                // Fires on the first accepted reply, whether or not every variable has arrived
-                // yet.
-                if (dlgFinish != null)
+                // Fires once every queried variable has arrived.
+                bool flagAll = true;
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if ((list[i].address >= 0) && !list[i].valueValid)
+                    {
+                        flagAll = false;
+                    }
+                }
+                if (flagAll && (dlgFinish != null))
                 {
                     dlgFinish();
                     dlgFinish = null;
