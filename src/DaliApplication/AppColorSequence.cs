@@ -130,7 +130,7 @@ namespace DaliApplication
     public class AppColorSequence
     {
         /// <summary>
-        /// GetItemByIndex accepts steps 0..99, and ReadAttributeXml accepts stored counts 0..99.
+        /// GetItemByIndex accepts steps 0..99, and ReadAttributeXml accepts stored counts 0..100.
         /// </summary>
         public const int conMaxItemCount = 100;
 
@@ -355,7 +355,7 @@ namespace DaliApplication
             // A missing or out-of-range count leaves the current items unchanged.
             if (reader.Xml.ReadAttrIntX(name, ref trueCount))
 			{
-				if ((trueCount >= 0) && (trueCount < conMaxItemCount))
+				if ((trueCount >= 0) && (trueCount <= conMaxItemCount))
 				{
 					list.Clear();
 					
