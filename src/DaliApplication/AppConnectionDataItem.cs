@@ -480,9 +480,9 @@ namespace DaliApplication
                     item = GetConnectionDataItem(inputXmlName, outputXmlName, parFlagDirect);
                     if (item != null)
                     {
-                        // This overload compares the exception name with the entry's XmlName,
-                        // while the lookup overload compares it with the output name.
-                        if (item.flagExpert == false || parFagExpertUser == true || (parExceptionXml != null && item.XmlName == parExceptionXml))
+                        // Like the lookup overload, this compares the exception name with the
+                        // entry's output name.
+                        if (item.flagExpert == false || parFagExpertUser == true || (parExceptionXml != null && item.xmlNameActionOut == parExceptionXml))
                         {
                             result++;
                         }
