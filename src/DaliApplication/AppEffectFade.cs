@@ -40,7 +40,12 @@ namespace DaliApplication
 		
 		public bool Compare(AppEffectFade parEffectFade)
 		{
-			if(parEffectFade != null)
+			if(parEffectFade != null
+				&& this.title == parEffectFade.title
+				&& this.used == parEffectFade.used
+				&& this.time == parEffectFade.time
+				&& this.level == parEffectFade.level
+				&& this.colourTemp == parEffectFade.colourTemp)
 			{
 				return(true);
 			}
