@@ -484,6 +484,7 @@ namespace DaliApplication
             if (parJsonItem != null)
             {
                 parJsonItem.BuildAddProperty("guid", this.guid);
+                parJsonItem.BuildAddProperty("title", this.title);
                 parJsonItem.BuildAddProperty("functionTest", this.functionTest);
                 parJsonItem.BuildAddProperty("functionTestInterval", (double)functionTestInterval);
                 // The JSON names for the start flags drop "Time" from the field names, so they
