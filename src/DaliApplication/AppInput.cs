@@ -624,7 +624,7 @@ namespace DaliApplication
                         if (IsUsed)
                             retText = "used";
 
-                        if (titleChanged.Wert)
+                        if ((titleChanged != null) && titleChanged.Wert)
                         {
                             if (!string.IsNullOrEmpty(retText))
                                 retText += ", ";
@@ -1917,7 +1917,7 @@ namespace DaliApplication
         /// </summary>
         public void SetDefaultTitle()
         {
-            if ((this.InputFamily == TypeInputFamily.Dali) && (!titleChanged.Wert) && !IsVirtual)
+            if ((this.InputFamily == TypeInputFamily.Dali) && ((titleChanged == null) || !titleChanged.Wert) && !IsVirtual)
             {
                 var application = Application;
                 var devTitle = ConnectDeviceTitel;
