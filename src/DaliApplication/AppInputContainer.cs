@@ -833,6 +833,7 @@ namespace DaliApplication
 		public void InputUdp_FillReport( ReportSection parSection , string parFilterString )
 		{
 			bool sectionCreated = false;
+			ReportSection section = null;
 			for( int i = 0; i < Count; i++ )
 			{
 				AppInput_Udp input = GetElement(i) as AppInput_Udp;
@@ -841,7 +842,7 @@ namespace DaliApplication
 					if( !sectionCreated )
 					{
 						sectionCreated = true;
-						ReportSection section = new ReportSection( ReportSection.SectionStyle.Table, true );
+						section = new ReportSection( ReportSection.SectionStyle.Table, true );
 						section.Title = "Lan Input";
 						section.TableOfContents = true;
 						parSection.AddSubSection( section );
@@ -855,7 +856,7 @@ namespace DaliApplication
 						
 						section.AddRow( row );
 					}
-					input.FillReport( parSection , parFilterString );
+					input.FillReport( section , parFilterString );
 				}
 			}
 		}
