@@ -28,8 +28,8 @@ namespace DaliApplication
 		}
 
 		/// <summary>
-		/// A control instance shows "version" and "instance"; any other input shows "inputVersion"
-		/// and "channel". The common fields come first in a fixed order.
+		/// A control instance shows "instance"; any other input shows "channel". The common fields
+		/// come first in a fixed order.
 		/// </summary>
 		public static void FillDataItemDiscriptorList(AppInput parInput, DataItemDiscriptorList parList, DataItemDiscriptorList parDataItemList)
 		{
@@ -39,14 +39,7 @@ namespace DaliApplication
 			parList.AddItem(parDataItemList.GetDataItemByName("serialNumber"));
 			parList.AddItem(parDataItemList.GetDataItemByName("deviceIndex"));
 			parList.AddItem(parDataItemList.GetDataItemByName("firmwareVersion"));
-			if (parInput != null && parInput.RealControlInstance != null)
-			{
-				parList.AddItem(parDataItemList.GetDataItemByName("version"));
-			}
-			else
-			{
-				parList.AddItem(parDataItemList.GetDataItemByName("inputVersion"));
-			}
+			parList.AddItem(parDataItemList.GetDataItemByName("version"));
 			parList.AddItem(parDataItemList.GetDataItemByName("randomAddress"));
 			parList.AddItem(parDataItemList.GetDataItemByName("port"));
 			parList.AddItem(parDataItemList.GetDataItemByName("shortAddress"));
