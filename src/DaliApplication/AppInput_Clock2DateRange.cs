@@ -295,7 +295,7 @@ namespace DaliApplication
 
         public override Element MakeClone(string parCopyExtension, Element parSystem)
         {
-            AppInput_ClockRange newItem = new AppInput_ClockRange();
+            AppInput_Clock2DateRange newItem = new AppInput_Clock2DateRange();
             // Neue GUID
             Guid guid = Guid.NewGuid();
             newItem.guid.ValidText = guid.ToString();
@@ -321,10 +321,16 @@ namespace DaliApplication
                 }
             }
 
+            newItem.date.ValidWert = date.Wert;
             newItem.onTime.ValidWert = onTime.Wert;
             newItem.onWeekMask.ValidWert = onWeekMask.Wert;
             newItem.offTime.ValidWert = offTime.Wert;
             newItem.offWeekMask.ValidWert = offWeekMask.Wert;
+            newItem.date2.ValidWert = date2.Wert;
+            newItem.onTime2.ValidWert = onTime2.Wert;
+            newItem.onWeekMask2.ValidWert = onWeekMask2.Wert;
+            newItem.offTime2.ValidWert = offTime2.Wert;
+            newItem.offWeekMask2.ValidWert = offWeekMask2.Wert;
 
             return newItem;
         }
