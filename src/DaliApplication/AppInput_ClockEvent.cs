@@ -388,8 +388,8 @@ namespace DaliApplication
 		#region Clone Methodes
 
 		/// <summary>
-		/// The clone gets a fresh GUID. It copies the time, the week mask and the exception dates
-		/// from this element.
+		/// The clone gets a fresh GUID. It copies the time, the week mask, the mode, offset and
+		/// limits, and the exception dates with their flag from this element.
 		/// </summary>
 		public override Common.Element MakeClone(string parCopyExtension, Common.Element parSystem)
 		{
@@ -432,6 +432,13 @@ namespace DaliApplication
 
             element.time.ValidWert = this.time.Wert;
             element.weekMask.ValidWert = this.weekMask.Wert;
+            element.mode.ValidText = this.mode.Text;
+            element.offsetTime.ValidWert = this.offsetTime.Wert;
+            element.minLimit.ValidWert = this.minLimit.Wert;
+            element.minTime.ValidWert = this.minTime.Wert;
+            element.maxLimit.ValidWert = this.maxLimit.Wert;
+            element.maxTime.ValidWert = this.maxTime.Wert;
+            element.exceptionDaysEnable.ValidWert = this.exceptionDaysEnable.Wert;
             element.blakeDateList.Copy(this.blakeDateList);
             return element;
         }
