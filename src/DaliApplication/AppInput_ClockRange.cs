@@ -363,6 +363,11 @@ namespace DaliApplication
                 }
             }
 
+            result.onlyMinutes.ValidWert = onlyMinutes.Wert;
+            result.onMinute.ValidWert = onMinute.Wert;
+            result.offMinute.ValidWert = offMinute.Wert;
+            result.exceptionDaysEnable.ValidWert = exceptionDaysEnable.Wert;
+
             result.onTime.ValidWert = onTime.Wert;
             result.onWeekMask.ValidWert = onWeekMask.Wert;
 
