@@ -258,7 +258,7 @@ namespace DaliApplication
 
             // This condition must match the wrapper case in HelperGetEventListName. The
             // declaration points the handle at this name, and only this branch writes the list.
-            if (flagInlineEvent == true || counter > 1)
+            if (flagInlineEvent == true || counter != 1)
             {
                 bralatixData.AddBralatixSourceLine(0, "");
                 bralatixData.AddBralatixSourceLine(0, "");
