@@ -925,6 +925,7 @@ namespace DaliApplication
                 instance.guid.ValidText = newGuid.ToString();
             }
             instance.activated.SetValidBool = activated;
+            instance.invert.SetValidBool = invert;
             if (IsTemplateProject)
             {
                 instance.titleTemplate.SetValidString = titleTemplate;
