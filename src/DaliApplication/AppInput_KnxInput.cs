@@ -92,7 +92,7 @@ namespace DaliApplication
             statusChannel = 0;
             if (this.mode.Wert == 1)
             {
-                if (this.functionGroup.Valid || (this.functionGroup.Wert > 0))
+                if (this.functionGroup.Valid && (this.functionGroup.Wert > 0))
                 {
                     statusChannel = (ushort) (KNX_BAOS.KnxBaos.GetFirstChannelOfFunctionGroup(this.functionGroup.Wert) + 4);
                 }
@@ -267,12 +267,16 @@ namespace DaliApplication
             {
                 if (this.mode.Wert == 1)
                 {
-                    if (this.functionGroup.Valid || (this.functionGroup.Wert > 0))
+                    if (this.functionGroup.Valid && (this.functionGroup.Wert > 0))
                     {
                         ushort channel = KNX_BAOS.KnxBaos.GetFirstChannelOfFunctionGroup(this.functionGroup.Wert);
                         // The second channel of the function group carries the 4-bit telegrams.
                         channel = (ushort) (channel + 1);
                         bralatixData.knxReceiveConfigContainer.MakeNewItem(channel, eventListName, variableName);
+                    }
+                    else
+                    {
+                        error.AddWarning(Common.Resource.GetString("IDS_E_KnxFunctionGroupNotSet"), "BAOS function group not set", this, this.GetConnectedRegionsString(false), this.Titel.Text);
                     }
                 }
                 else if (this.knx4BitChannel.Valid && (this.knx4BitChannel.Wert != 0))
@@ -334,7 +338,7 @@ namespace DaliApplication
                     ushort statusChannel = 0;
                     if (this.mode.Wert == 1)
                     {
-                        if (this.functionGroup.Valid || (this.functionGroup.Wert > 0))
+                        if (this.functionGroup.Valid && (this.functionGroup.Wert > 0))
                         {
                             statusChannel = (ushort) (KNX_BAOS.KnxBaos.GetFirstChannelOfFunctionGroup(this.functionGroup.Wert) + 4);
                         }
