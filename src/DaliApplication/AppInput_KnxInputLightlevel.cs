@@ -258,10 +258,9 @@ namespace DaliApplication
 						if (action != null)
 						{
 							actionEvnetListName = action.GenerateGetSignalEventListName("Knx2byte");
-							if (string.IsNullOrEmpty(actionEvnetListName)) break;
+							if (string.IsNullOrEmpty(actionEvnetListName)) continue;
 
 							bralatixData.AddBralatixSourceLine(4, "ReStart( " + actionEvnetListName + " )");
-							break;
 						}
 					}
 					bralatixData.AddBralatixSourceLine("EndList");
