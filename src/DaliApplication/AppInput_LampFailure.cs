@@ -265,7 +265,10 @@ namespace DaliApplication
         }
 
         bralatixData.AddBralatixSourceLine(tab, "");      
-        bralatixData.AddBralatixSourceLine(tab, "Start( ev_IC_CheckGear )   //Check Lamp failure");      
+        if (activated.Wert && HelperAnyBallastInUse())
+        {
+          bralatixData.AddBralatixSourceLine(tab, "Start( ev_IC_CheckGear )   //Check Lamp failure");
+        }
         
         // Each action's failure list is restarted once, after the handlers are registered.
         for (int i = 0; i < Count; i++)
@@ -371,10 +374,10 @@ namespace DaliApplication
               }
             }
           }
-          // The cycle is padded to about 256 s by subtracting one second per checked gear. For
-          // example, 10 gears give Delay( 246000 ). With all 256 addresses in use, no delay line
-          // is emitted.
-          Int32 seDelayMs = 256 - seCheckCount;
+          // The cycle is padded to about the configured interval by subtracting one second per
+          // checked gear. For example, 10 gears with a 60 s interval give Delay( 50000 ). With at
+          // least as many checked gears as interval seconds, no delay line is emitted.
+          Int32 seDelayMs = intervall.Wert - seCheckCount;
           if (seDelayMs > 0)
           {
             seDelayMs = seDelayMs * 1000;
@@ -403,6 +406,20 @@ namespace DaliApplication
       {
         return "ev_" + StringUtil.Cleanup(titel.Text) + "_Change";
       }
+    }
+
+    private bool HelperAnyBallastInUse()
+    {
+      AppApplication seAppSystem = this.Application;
+      for (Int32 i = 0; i < seAppSystem.outputContainer.Count; i++)
+      {
+        AppOutput_BLGear seAppBLGear = seAppSystem.outputContainer.GetElement(i) as AppOutput_BLGear;
+        if (seAppBLGear != null && seAppBLGear.RealControlGear != null && seAppBLGear.RealControlGear.port.Valid && seAppBLGear.RealControlGear.shortAddress.Valid)
+        {
+          return true;
+        }
+      }
+      return false;
     }
 
     #endregion
