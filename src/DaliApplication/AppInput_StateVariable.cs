@@ -159,7 +159,7 @@ namespace DaliApplication
 				AppApplication application = Application;
 				if (application != null)
 				{
-					for (int j = thisOutput.UserCount; j >= 0; j--)
+					for (int j = thisOutput.UserCount - 1; j >= 0; j--)
 					{
 						AppAction action = thisOutput.UserGetElement(j) as AppAction;
 						if (action != null) application.DesignDestroyAction(action, null);
