@@ -88,9 +88,10 @@ namespace DaliApplication
 
         public override void WriteToJson(JsonItem parJsonItem)
         {
-            iotLightGroupContainer.WriteToJson(parJsonItem);
+            iotControlContainer.WriteToJson(parJsonItem);
             iotLightGroupContainer.WriteToJson(parJsonItem);
             iotPropertyContainer.WriteToJson(parJsonItem);
+            iotPropertyGroupContainer.WriteToJson(parJsonItem);
             iotDeviceContainer.WriteToJson(parJsonItem);
             iotGtinTitleContainer.WriteToJson(parJsonItem);
         }
