@@ -624,7 +624,7 @@ namespace DaliApplication
                 if (onlyDefault == true)
                 {
                     list.AddItem(dataItemList.GetDataItemByName("titel"));
-                    list.AddItem(dataItemList.GetDataItemByName("id"));
+                    list.AddItem(dataItemList.GetDataItemByName("deviceGuid"));
                 }
                 else
                 {
