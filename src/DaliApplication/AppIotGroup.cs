@@ -631,7 +631,7 @@ namespace DaliApplication
                 if (onlyDefault)
                 {
                     list.AddItem(dataItemList.GetDataItemByName("titel"));
-                    list.AddItem(dataItemList.GetDataItemByName("lightGroupId"));
+                    list.AddItem(dataItemList.GetDataItemByName("id"));
                     list.AddItem(dataItemList.GetDataItemByName("zone"));
                     list.AddItem(dataItemList.GetDataItemByName("colorType"));
                 }
