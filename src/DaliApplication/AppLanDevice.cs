@@ -520,7 +520,7 @@ namespace DaliApplication
                     AppLanInput inputOld = inputContainer.GetLanInputById(inputNew.id.Text);
                     if (inputOld == null)
                     {
-                        Add(inputNew.MakeClone(null, null));
+                        inputContainer.Add(inputNew.MakeClone(null, null));
                     }
                 }
             }
@@ -568,7 +568,7 @@ namespace DaliApplication
                     AppLanOutput outputOld = outputContainer.GetLanOutputById(outputNew.id.Text);
                     if (outputOld == null)
                     {
-                        Add(outputNew.MakeClone(null, null));
+                        outputContainer.Add(outputNew.MakeClone(null, null));
                     }
                 }
             }
