@@ -278,8 +278,8 @@ namespace DaliApplication
                   {
                     bool found = false;
                     // Backwards because Delete unlinks the user during the loop. For an entry
-                    // naming this unit, only the linked input whose title equals split[1] is kept,
-                    // and every other linked input is unlinked.
+                    // naming this unit, the linked input whose title equals split[1] is kept,
+                    // and linked inputs named by no entry for this unit are unlinked.
                     for (int k = appOutput_UdpSender.UserCount - 1; k >= 0; k--)
                     {
                       AppInput_Udp appInput_Udp = appOutput_UdpSender.UserGetElement(k) as AppInput_Udp;
@@ -296,7 +296,7 @@ namespace DaliApplication
                           }
                           found = true;
                         }
-                        else
+                        else if (HelperCheckIfDeviceInConnectionList(appOutput_UdpSender.connectionList, userUnitListname, appInput_Udp.Titel.Text) == false)
                         {
                           String message = appInput_Udp.TitelFull.Text + " <-|- " + appOutput_UdpSender.TitelFull.Text;
                           ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Delete own connection: " + message);
@@ -365,7 +365,7 @@ namespace DaliApplication
                           }
                           found = true;
                         }
-                        else
+                        else if (HelperCheckIfDeviceInConnectionList(appLanInput.connectionList, userUnitListname, appOutput_UdpSender.Titel.Text) == false)
                         {
                           String message = appOutput_UdpSender.TitelFull.Text + " -|-> " + appLanInput.TitelFull.Text;
                           ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, "Delete own connection: " + message);
