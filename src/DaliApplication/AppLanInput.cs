@@ -612,7 +612,7 @@ namespace DaliApplication
         public override Common.Element MakeClone(String parCopyExtension, Common.Element parSystem)
         {
             // The clone gets a new GUID and a title with the copy extension. Only label, regions,
-            // id, type, obsolete and access flags carry over. View, level and mired limits,
+            // view, id, type, obsolete and access flags carry over. Level and mired limits,
             // connections, external and all feedback values start as Init sets them.
             AppLanInput result = new AppLanInput();
             Guid xmlParentId = Guid.NewGuid();
@@ -620,6 +620,7 @@ namespace DaliApplication
             if (titel.Valid == true) result.titel.ValidText = Common.StringUtil.MakeCopyString(Titel.Text, parCopyExtension);
             if (label.Valid == true) result.label.ValidText = label.Text;
             if (regionList.Valid == true) result.regionList.ValidText = regionList.Text;
+            if (viewVisible.Valid == true) result.viewVisible.ValidText = viewVisible.Text;
             if (id.Valid == true) result.id.ValidText = id.Text;
             if (comType.Valid == true) result.comType.ValidText = comType.Text;
             if (obsolete.Valid == true) result.obsolete.ValidWert = obsolete.Wert;

@@ -350,6 +350,11 @@ public class AppLanOutput : ElementDataItems {
                 c.regionList.ValidText = regionList.Text;
             }
 
+            if (viewVisible.Valid)
+            {
+                c.viewVisible.ValidText = viewVisible.Text;
+            }
+
             if (id.Valid)
             {
                 c.id.ValidText = id.Text;
