@@ -289,15 +289,15 @@ namespace DaliApplication {
         }
 
         /// <summary>
-        /// Returns the first list in container order whose index is at least parIndex, so a missing
-        /// index yields a later list. A negative index yields null.
+        /// Returns the first list in container order whose index equals parIndex, so a missing
+        /// index yields null. A negative index yields null.
         /// </summary>
         public AppLightControlList GetItemByIndex(int parIndex) {
             if (parIndex >= 0) {
                 for (int index = 0; index < this.Count; index++) {
                     AppLightControlList list = GetElement(index) as AppLightControlList;
                     if (list != null) {
-                        if (list.index >= parIndex) {
+                        if (list.index == parIndex) {
                             return list;
                         }
                     }
