@@ -922,6 +922,7 @@ namespace DaliApplication
         public void OutputUdp_FillReport(ReportSection parSection, String parFilterString)
         {
             bool header = false;
+            ReportSection headerSection = null;
             for (int count = 0; count < Count; count++)
             {
                 AppOutput_UdpSenderButton button = GetElement(count) as AppOutput_UdpSenderButton;
@@ -929,7 +930,7 @@ namespace DaliApplication
                 {
                     if (header == false)
                     {
-                        ReportSection headerSection = new ReportSection(ReportSection.SectionStyle.Table, true);
+                        headerSection = new ReportSection(ReportSection.SectionStyle.Table, true);
                         headerSection.Title = "Lan Output";
                         headerSection.TableOfContents = true;
                         parSection.AddSubSection(headerSection);
@@ -943,7 +944,7 @@ namespace DaliApplication
                         headerSection.AddRow(row);
                         header = true;
                     }
-                    button.FillReport(parSection, parFilterString);
+                    button.FillReport(headerSection, parFilterString);
                 }
             }
         }
