@@ -1487,12 +1487,13 @@ namespace DaliApplication {
 			//das Color-Mode kann nur gewählt werden, wenn im 209er-Device die Möglichkeit steckt
 			if(name=="colorMode") {
 				// Colour mode can only be chosen when the colour type feature has both a non-zero
-				// channel count (bits 5..7) and bit 0x02 set. Otherwise the edit is rejected
-				// before the base class sees it.
-				ControlGear209 gear209 = this.RealControlGear.GetDeviceTypeElement(8) as ControlGear209;
+				// channel count (bits 5..7) and bit 0x02 set, or more than three channels.
+				// Otherwise the edit is rejected before the base class sees it.
+				DaliControlGear.ControlGear realGear = this.RealControlGear;
+				ControlGear209 gear209 = realGear!=null ? realGear.GetDeviceTypeElement(8) as ControlGear209 : null;
 				if(gear209!=null && gear209.p209_ColourTypeFeature.Valid) {
 					byte MTC_Type = (byte)((gear209.p209_ColourTypeFeature.Wert & 0xE0) >> 5);
-					if(MTC_Type==0 || (gear209.p209_ColourTypeFeature.Wert & 0x02)==0) {
+					if(!((MTC_Type>0x00 && (gear209.p209_ColourTypeFeature.Wert & 0x02)!=0) || MTC_Type>0x03)) {
 						return false;
 					}
 				}
@@ -1735,7 +1736,7 @@ namespace DaliApplication {
 								value = color.p209_PhysMaxMired.wert;
 								valueSet = true;
 							} else {
-								if(value<color.p209_PhysMaxMired.wert) {
+								if(value>color.p209_PhysMaxMired.wert) {
 									value = color.p209_PhysMaxMired.wert;
 								}
 							}
