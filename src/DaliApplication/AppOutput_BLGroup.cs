@@ -169,7 +169,7 @@ namespace DaliApplication
                   double tmp = currentGear.ParGroupCouldTemperature;
                   if (tmp > 0)
                   {
-                     if ((ret < tmp) || (ret < 0))
+                     if ((ret > tmp) || (ret < 0))
                      {
                         ret = tmp;
                      }
