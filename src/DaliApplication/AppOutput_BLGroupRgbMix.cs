@@ -80,7 +80,10 @@ namespace DaliApplication
             // Otherwise colourRgbId and intensity stay null.
             if (AppOutput_BLGroup.dataItemListClass != null)
             {
-                AppOutput_BLGroup.dataItemListClass.list.Add(new DataItemDiscriptor("colourRgbId", "IDS_P_ColorId", 150));
+                if (AppOutput_BLGroup.dataItemListClass.GetDataItemByName("colourRgbId") == null)
+                {
+                    AppOutput_BLGroup.dataItemListClass.list.Add(new DataItemDiscriptor("colourRgbId", "IDS_P_ColorId", 150));
+                }
                 DataItemDiscriptor dataItem = new DataItemDiscriptor("intensity", "IDS_P_Intensity", "IDS_C_Default", 75);
                 dataItem.DataItemEditor = new DataItemEditor_Number(conIntensityMin,conIntensityMax);
                 dataItemList.list.Add(dataItem);

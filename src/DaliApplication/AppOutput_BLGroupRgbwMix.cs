@@ -84,7 +84,10 @@ namespace DaliApplication
             // colourRgbId and intensity stay null.
             if (dataItemListClass != null)
             {
-                dataItemListClass.list.Add(new DataItemDiscriptor("colourRgbId", "IDS_P_ColorId", 150));
+                if (dataItemListClass.GetDataItemByName("colourRgbId") == null)
+                {
+                    dataItemListClass.list.Add(new DataItemDiscriptor("colourRgbId", "IDS_P_ColorId", 150));
+                }
 
                 DataItemDiscriptor discriptor = new DataItemDiscriptor("intensity", "IDS_P_Intensity", "IDS_C_Default", 75);
                 // Intensity is editable from 10 to 100000, default 100.
