@@ -36,5 +36,15 @@ namespace DaliProfessional.Tests
             Assert.Equal(3, parsed.GetPropertyArray("list").GetArrayCount());
             Assert.Equal(3, parsed.GetPropertyArray("list").GetArrayItemAsNumber(2, -1));
         }
+
+        [Fact]
+        public void StringEndingInAnEscapedBackslashEndsAtItsQuote()
+        {
+            string text = "{\"folder\":\"C:\\\\data\\\\\",\"port\":27016}";   // {"folder":"C:\\data\\","port":27016}
+            JsonItem parsed = new JsonConverter().Parse(ref text);
+
+            Assert.NotNull(parsed);
+            Assert.Equal(27016, parsed.GetPropertyInt("port", -1));
+        }
     }
 }
