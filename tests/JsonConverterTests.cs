@@ -46,5 +46,17 @@ namespace DaliProfessional.Tests
             Assert.NotNull(parsed);
             Assert.Equal(27016, parsed.GetPropertyInt("port", -1));
         }
+
+        [Fact]
+        public void ArrayOfArraysKeepsTheContentAroundIt()
+        {
+            string text = "{\"state\":\"ok\",\"rows\":[[1,2],[3]],\"port\":27016}";
+            JsonItem parsed = new JsonConverter().Parse(ref text);
+
+            Assert.NotNull(parsed);
+            Assert.Equal("ok", parsed.GetPropertyString("state"));
+            Assert.Equal(2, parsed.GetPropertyArray("rows").GetArrayCount());
+            Assert.Equal(27016, parsed.GetPropertyInt("port", -1));
+        }
     }
 }
