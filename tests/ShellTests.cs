@@ -113,6 +113,33 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // Status line as the main window sets it up (AutoClean): a fatal error stays until its OK is clicked,
+        // also past the display timer's tick (it vanished there while OK still held back the later messages).
+        [Fact]
+        public void StatusLineKeepsAFatalErrorUntilItsOkIsClicked()
+        {
+            using (Form form = new Form())
+            {
+                StatusControl status = new StatusControl { AutoClean = true };
+                form.Controls.Add(status);
+                form.Show();
+                try
+                {
+                    Label text = (Label)status.Controls.Find("lbl_Status_Text1", true)[0];
+                    status.AddStatus(new ProtocolItem(LogbookTypes.RaiseCategory.FATAL, LogbookTypes.Logging.DISPLAY, "", "upload failed"));
+                    string error = Resource.GetString("upload failed");
+                    Assert.True(UploadTests.Pump(() => text.Text == error && text.ForeColor == System.Drawing.Color.Red, 10), "error shown");
+                    UploadTests.Pump(() => false, 11);   // past the display timer's tick (10 s)
+                    Assert.Equal(error, text.Text);
+                    Assert.True(status.Controls.Find("button_OK", true)[0].Visible, "OK offered");
+                }
+                finally
+                {
+                    status.Terminate();
+                }
+            }
+        }
+
         private MainForm Start()
         {
             MainForm form = new MainForm();
