@@ -117,6 +117,37 @@ namespace DaliProfessional.Tests
             }
         }
 
+        /// <summary>The project's button set to start the regulation on double push: the call carries the
+        /// value 0 before effect and presence flags, as LightControlListLightOn takes them.</summary>
+        [Fact]
+        public void DoublePushStartRegulationGivesTheLightOnArguments()
+        {
+            InitOnLoad.Initialise();
+            Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
+            Resource.Connect("", "Submodules.dalipro_LibraryDaliUnit_WinForm.Resource.LibrarySyrovio", "LibrarySyrovio");
+            DaliItemDescriptionCenter.InitClass();
+            BroadcastMessageCenter.Init();
+            AppApplicationContainer container = AppApplicationCenter.applicationContainer;
+            container.Init();
+            Assert.True(container.ReadXmlFile(Path.Combine(Here(), "Data", "GuiProject.osrdpc2"), false, true, false));
+            AppApplication app = container.GetActualApplication();
+            try
+            {
+                AppAction_Button_LightList button = (AppAction_Button_LightList)app.actionContainer.GetElementByXmlName("AppAction_Button_LightList");
+                button.doubleAction.ValidText = "startRegulation";
+                ErrorContainer err = new ErrorContainer();
+                Assert.True(app.Generate(err, true, null, false));
+                Assert.True(app.bralatixData.Compile(app.daliUnit.daliUnitProperties, err));
+                Assert.Contains(app.bralatixData.bralatixSourceText, l => l.Trim() == "LightControlListLightOn( $global_LCL_0[], 2, 1, 0, 0, 0, 0 )");
+            }
+            finally
+            {
+                app.changed.ValidWert = false;
+                string closed = null;
+                container.HandlingClose(ref closed);
+            }
+        }
+
         static string Here([CallerFilePath] string file = "") { return Path.GetDirectoryName(file); }
     }
 }
