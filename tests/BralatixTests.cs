@@ -59,6 +59,21 @@ namespace DaliProfessional.Tests
             Assert.StartsWith("Line(4):", e.GetErrorText());
         }
 
+        // A LAN output sends to a LAN input (its Generate adds the input's filter as a UDP send entry): the binary holds
+        // each block once, as the controller walks them (type, length u32, count u16, record size u16, length bytes; 0xFF ends).
+        [Fact]
+        public void BinaryWithAUdpSendEntryHoldsEachBlockOnce()
+        {
+            BralatixData data = Compile(new ErrorContainer(), "Delay( 500 )");
+            data.udpSendConfigContainer.MakeNewItem("Door");
+            data.ToBinary(null);
+            byte[] bin = data.stream.ToArray();
+            List<byte> types = new List<byte>();
+            for (int i = 0; bin[i] != 0xFF; i += 9 + (int)BitConverter.ToUInt32(bin, i + 1)) types.Add(bin[i]);
+            Assert.Contains(BralatixConst.HeaderType_UdpSend, types);
+            Assert.Equal(types.Distinct(), types);
+        }
+
         /// <summary>Data/GuiProject.osrdpc2 was made in the running program against the controller stand-in:
         /// device search (4 gear, 2 DALI-2 input devices), zone 1 with a button toggling group 1 and going to
         /// scene 1 on double push, zone 2 with a motion sensor on group 2 and the colour sequence effect on
