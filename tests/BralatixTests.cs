@@ -81,17 +81,7 @@ namespace DaliProfessional.Tests
         [Fact]
         public void ProjectMadeInTheProgramCompilesToItsEventLists()
         {
-            // as Program.Main and the main window join the program, then Open and the upload dialog (MakeForm)
-            InitOnLoad.Initialise();
-            Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
-            Resource.Connect("", "Submodules.dalipro_LibraryDaliUnit_WinForm.Resource.LibrarySyrovio", "LibrarySyrovio");
-            DaliItemDescriptionCenter.InitClass();
-            BroadcastMessageCenter.Init();
-            AppApplicationContainer container = AppApplicationCenter.applicationContainer;
-            container.Init();
-            Assert.True(container.ReadXmlFile(Path.Combine(Here(), "Data", "GuiProject.osrdpc2"), false, true, false));
-            AppApplication app = container.GetActualApplication();
-            try
+            WithGuiProject(app =>
             {
                 ErrorContainer err = new ErrorContainer();
                 Assert.True(app.Generate(err, true, null, false));
@@ -123,19 +113,28 @@ namespace DaliProfessional.Tests
                 titles = r => new[] { r.Title }.Concat(r.SubSectionList.SelectMany(titles));
                 Assert.Contains("LightControlList[0]", titles(report));
                 Assert.Contains(Resource.GetString("IDS_L_FunctionsAndZones"), titles(report));
-            }
-            finally
-            {
-                app.changed.ValidWert = false;
-                string closed = null;
-                container.HandlingClose(ref closed);
-            }
+            });
         }
 
         /// <summary>The project's button set to start the regulation on double push: the call carries the
         /// value 0 before effect and presence flags, as LightControlListLightOn takes them.</summary>
         [Fact]
         public void DoublePushStartRegulationGivesTheLightOnArguments()
+        {
+            WithGuiProject(app =>
+            {
+                AppAction_Button_LightList button = (AppAction_Button_LightList)app.actionContainer.GetElementByXmlName("AppAction_Button_LightList");
+                button.doubleAction.ValidText = "startRegulation";
+                ErrorContainer err = new ErrorContainer();
+                Assert.True(app.Generate(err, true, null, false));
+                Assert.True(app.bralatixData.Compile(app.daliUnit.daliUnitProperties, err));
+                Assert.Contains(app.bralatixData.bralatixSourceText, l => l.Trim() == "LightControlListLightOn( $global_LCL_0[], 2, 1, 0, 0, 0, 0 )");
+            });
+        }
+
+        /// <summary>Runs check on Data/GuiProject.osrdpc2, opened as Program.Main and the main window join the
+        /// program, then Open and the upload dialog (MakeForm); closes it afterwards.</summary>
+        static void WithGuiProject(Action<AppApplication> check)
         {
             InitOnLoad.Initialise();
             Resource.Connect("", "DaliProfessional_v3.Resource.Dali_Text", "ResText");
@@ -148,12 +147,7 @@ namespace DaliProfessional.Tests
             AppApplication app = container.GetActualApplication();
             try
             {
-                AppAction_Button_LightList button = (AppAction_Button_LightList)app.actionContainer.GetElementByXmlName("AppAction_Button_LightList");
-                button.doubleAction.ValidText = "startRegulation";
-                ErrorContainer err = new ErrorContainer();
-                Assert.True(app.Generate(err, true, null, false));
-                Assert.True(app.bralatixData.Compile(app.daliUnit.daliUnitProperties, err));
-                Assert.Contains(app.bralatixData.bralatixSourceText, l => l.Trim() == "LightControlListLightOn( $global_LCL_0[], 2, 1, 0, 0, 0, 0 )");
+                check(app);
             }
             finally
             {
