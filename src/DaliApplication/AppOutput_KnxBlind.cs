@@ -16,6 +16,7 @@ namespace DaliApplication
         /// up in it by name.
         /// </summary>
         private static DataItemDiscriptorList dataItemList = null;
+        private static bool channelItemsAdded = false;
         /// <summary>
         /// Action types that may be connected to this output; built once in InitClass.
         /// </summary>
@@ -237,6 +238,9 @@ namespace DaliApplication
 
             // These channel descriptors must be in the list before the GetDataItemByName lookups
             // below, or those lookups would not find them.
+            if (!channelItemsAdded)
+            {
+            channelItemsAdded = true;
             item = new DataItemDiscriptor("knx1BitUpDownChannel", "IDS_P_Knx1BitUpDownBaosChannel", "IDS_C_Default", 150);
             item.DataItemEditor = new DataItemEditor_KnxBaosChannel(1, KNX_BAOS.KnxBaos.TypeDirection.Out);
             dataItemList.list.Add(item);
@@ -260,6 +264,7 @@ namespace DaliApplication
             item = new DataItemDiscriptor("knx8BitLamellaFeedback", "IDS_P_Knx8BitLamelleFeedbackBaosChannel", "IDS_C_Default", 150);
             item.DataItemEditor = new DataItemEditor_KnxBaosChannel(5, KNX_BAOS.KnxBaos.TypeDirection.In);
             dataItemList.list.Add(item);
+            }
 
             this.xmlName = "AppOutput_KnxBlind";
             this.name = "IDS_T_KnxOutputBlind";
@@ -346,7 +351,7 @@ namespace DaliApplication
                     // with mode 0; the mode selector and the function group are offered only in
                     // SyrovioMode.
                     bool addChannels = false;
-                    if (knxBaos.SyrovioMode == true)
+                    if (knxBaos != null && knxBaos.SyrovioMode == true)
                     {
                         list.AddItem(dataItemList.GetDataItemByName("mode"));
 
