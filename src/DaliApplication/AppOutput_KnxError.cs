@@ -58,9 +58,12 @@ namespace DaliApplication
 
             DataItemDiscriptor item = null;
 
-            item = new DataItemDiscriptor("knx1BitChannel", "IDS_P_Knx1BitBaosChannel", "IDS_C_Default", 150);
-            item.DataItemEditor = new DataItemEditor_KnxBaosChannel(1, KNX_BAOS.KnxBaos.TypeDirection.Out);
-            dataItemList.list.Add(item);
+            if (dataItemList.GetDataItemByName("knx1BitChannel") == null)
+            {
+                item = new DataItemDiscriptor("knx1BitChannel", "IDS_P_Knx1BitBaosChannel", "IDS_C_Default", 150);
+                item.DataItemEditor = new DataItemEditor_KnxBaosChannel(1, KNX_BAOS.KnxBaos.TypeDirection.Out);
+                dataItemList.list.Add(item);
+            }
 
             this.xmlName = "AppOutput_KnxError";
             this.name = "IDS_T_KnxOutputError";
