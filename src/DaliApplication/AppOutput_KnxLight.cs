@@ -62,6 +62,14 @@ namespace DaliApplication
                 discriptor = new DataItemDiscriptor ("FunctionGroup", "IDS_P_KnxFunctionGroup", "IDS_C_Default", 150);
                 discriptor.DataItemEditor = new DataItemEditor_KnxBaosFunctionGroup (4);
                 dataItemList.list.Add (discriptor);
+
+                discriptor = new DataItemDiscriptor ("knx1BitChannel", "IDS_P_Knx1BitBaosChannel", "IDS_C_Default", 150);
+                discriptor.DataItemEditor = new DataItemEditor_KnxBaosChannel (1, KnxBaos.TypeDirection.Out);
+                dataItemList.list.Add (discriptor);
+
+                discriptor = new DataItemDiscriptor ("knx1ByteChannel", "IDS_P_Knx1ByteBaosChannel", "IDS_C_Default", 150);
+                discriptor.DataItemEditor = new DataItemEditor_KnxBaosChannel (5, KnxBaos.TypeDirection.Out);
+                dataItemList.list.Add (discriptor);
                 }
 
             if (connectXmlNameFilter == null)
@@ -91,16 +99,6 @@ namespace DaliApplication
             {
             if (dataItemList == null)
                 InitClass();
-
-            DataItemDiscriptor discriptor = null;
-
-            discriptor = new DataItemDiscriptor ("knx1BitChannel", "IDS_P_Knx1BitBaosChannel", "IDS_C_Default", 150);
-            discriptor.DataItemEditor = new DataItemEditor_KnxBaosChannel (1, KnxBaos.TypeDirection.Out);
-            dataItemList.list.Add (discriptor);
-
-            discriptor = new DataItemDiscriptor ("knx1ByteChannel", "IDS_P_Knx1ByteBaosChannel", "IDS_C_Default", 150);
-            discriptor.DataItemEditor = new DataItemEditor_KnxBaosChannel (5, KnxBaos.TypeDirection.Out);
-            dataItemList.list.Add (discriptor);
 
             xmlName                  = "AppOutput_KnxLight";
             name                     = "IDS_T_KnxOutputLight";
