@@ -215,7 +215,7 @@ namespace DaliApplication
 
 					// Outside SyrovioMode the mode selector is hidden and the individual channels
 					// are always shown.
-					if( knxBaos.SyrovioMode )
+					if( knxBaos != null && knxBaos.SyrovioMode )
 					{
 						list.AddItem( dataItemList.GetDataItemByName( "mode" ) );
 
@@ -357,7 +357,7 @@ namespace DaliApplication
 
 		public override Element MakeClone( string parCopyExtension, Element parSystem )
 		{
-			AppOutput_KnxLight clone = new AppOutput_KnxLight();
+			AppOutput_KnxLightMonitor clone = new AppOutput_KnxLightMonitor();
 			Guid guid = Guid.NewGuid();
 
 			clone.guid.ValidText = guid.ToString();
