@@ -482,7 +482,11 @@ namespace DaliApplication
 
             for (byte index = 0; index < 3; index++)
             {
-                GetRgbGroup(index).AddChangeItemForLevel(parChangeItemContainer, rgbLevels[index]);
+                AppOutput_BLGroupRgbMix rgbGroup = GetRgbGroup(index);
+                if (rgbGroup != null)
+                {
+                    rgbGroup.AddChangeItemForLevel(parChangeItemContainer, rgbLevels[index]);
+                }
             }
         }
         /// <summary>
