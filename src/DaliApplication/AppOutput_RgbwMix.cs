@@ -506,7 +506,8 @@ namespace DaliApplication
             for (byte colorIndex = 0; colorIndex < 4; colorIndex++)
             {
                 AppOutput_BLGroupRgbwMix rgbwGroup = GetRgbwGroup(colorIndex);
-                rgbwGroup.AddChangeItemForLevel(parChangeItemContainer, colorPartLevel[colorIndex]);
+                if (rgbwGroup != null)
+                    rgbwGroup.AddChangeItemForLevel(parChangeItemContainer, colorPartLevel[colorIndex]);
             }
         }
 
