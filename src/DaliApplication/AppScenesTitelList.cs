@@ -43,10 +43,10 @@ namespace DaliApplication {
         }
 
         public void SetSelectElement(Common.Element parSelectElement) {
+            StopConnection();
+
             application = null;
             selectElement = parSelectElement;
-
-            StopConnection();
 
             // The old entries are dropped first so titles from the previous selection never stay
             // mixed in.
@@ -103,6 +103,7 @@ namespace DaliApplication {
                     }
                 }
             }
+            StartConnection();
         }
 
         private AppApplication GetApplicationFromSelectElement() {
@@ -412,7 +413,9 @@ namespace DaliApplication {
                             }
                         }
                     }
-                    Add(dtSceneNew);
+                    if (!Contains(dtSceneNew)) {
+                        Add(dtSceneNew);
+                    }
                 }
             }
             return dtSceneNew;
