@@ -1557,6 +1557,14 @@ namespace DaliApplication.Controls
 					this.btn_Rename.Enabled = false;
 					return;
 				}
+
+				AppOutput_RgbwMix appOutput_RgbwMix = this.selectElement as AppOutput_RgbwMix;
+				if (appOutput_RgbwMix != null)
+				{
+					this.application.outputContainer.ChangeTitel(appOutput_RgbwMix, this.textBoxControl_SelectDevice.Text);
+					this.btn_Rename.Enabled = false;
+					return;
+				}
 			}
 		}
 
