@@ -220,6 +220,7 @@ namespace DaliApplication.Controls
                 {
                     UpdateSingleInputTest();
                     QueryInputValueStop();
+                    UpdateInputValueControl();
                     bool flag = false;
                     if (daliUnit != null && daliUnit.configurationBinary.play.Wert)
                     {
@@ -644,14 +645,16 @@ namespace DaliApplication.Controls
         /// </summary>
         private void DlgScanInputTimer(object state)
         {
-            if (selectedControlInstance != null && selectedControlInstance.controlDevice != null)
+            ControlInstance controlInstance = selectedControlInstance;
+            InputChannel inputChannel = selectedInputChannel;
+            if (controlInstance != null && controlInstance.controlDevice != null)
             {
-                ScanManager_Base scanManager_Base = new ScanManager_Base(selectedControlInstance, selectedControlInstance.controlDevice.DaliPort, "realInputValue");
+                ScanManager_Base scanManager_Base = new ScanManager_Base(controlInstance, controlInstance.controlDevice.DaliPort, "realInputValue");
                 scanManager_Base.Start();
             }
-            else if (selectedInputChannel != null && selectedInputChannel.inputDevice != null)
+            else if (inputChannel != null && inputChannel.inputDevice != null)
             {
-                ScanManager_Base scanManager_Base2 = new ScanManager_Base(selectedInputChannel, selectedInputChannel.inputDevice.DaliPort, "realInputValue");
+                ScanManager_Base scanManager_Base2 = new ScanManager_Base(inputChannel, inputChannel.inputDevice.DaliPort, "realInputValue");
                 scanManager_Base2.Start();
             }
             else QueryInputValueStop();
@@ -664,10 +667,10 @@ namespace DaliApplication.Controls
         /// </summary>
         private void QueryInputValueStop()
         {
-            if (scanInputTimer != null)
+            System.Threading.Timer oldScanInputTimer = Interlocked.Exchange(ref scanInputTimer, null);
+            if (oldScanInputTimer != null)
             {
-                scanInputTimer.Dispose();
-                scanInputTimer = null;
+                oldScanInputTimer.Dispose();
             }
             testModeSingleInputValueEnabled = false;
         }
