@@ -66,6 +66,7 @@ namespace DaliApplication.Controls {
                 deviceCheck_StateBralatixVariable_Control.SetDaliUnit(parDaliUnit);
                 daliUnit = parDaliUnit;
                 if (daliUnit != null) {
+                    ipAddress = null;
                     DaliCommunication.Adapter.Lan.LanParameter elemLanParameter = daliUnit.GetElementByXmlName("LanParameter") as DaliCommunication.Adapter.Lan.LanParameter;
                     if (elemLanParameter != null) {
                         if (messageListenerHelper_LanParameter == null) {
