@@ -306,7 +306,7 @@ namespace DaliApplication.Controls
         {
           lastValue = actualValue;
           SliderSendValue();
-          SliderUpdateValueLabel();
+          BeginInvoke((MethodInvoker)SliderUpdateValueLabel);
         }
         else
         {
@@ -500,7 +500,7 @@ namespace DaliApplication.Controls
         {
           lastSliderMiredValue = actualSliderMiredValue;
           SliderMiredSendValue();
-          SliderMiredUpdateValueLabel();
+          BeginInvoke((MethodInvoker)SliderMiredUpdateValueLabel);
         }
         else
         {
