@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
         public MessageListenerHelper messageListenerInputs;
         private ViewBoxRegion viewBoxRegionDevices;
         private AppAction mainActionConnected;
+        private List<Element> shownItems = new List<Element>();
         public ActionMappingActionControl(ViewBox viewBox, ViewBoxRegionControl viewBoxRegionControl, ViewBoxRegion parViewBoxRegionDevices)
         {
             // Input rows are checked against this region to decide whether they are shown in
@@ -99,6 +101,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
             // Everything between RedrawLock and RedrawUnLock must not return early, or the box
             // stays locked.
             this.RedrawLock();
+            List<Element> currentItems = new List<Element>();
 
             if (connActionMain != null)
             {
@@ -144,6 +147,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
                                 AppInput targetActionConnectedInput = targetAction.UserGetElement(targetConnectedIndex) as AppInput;
                                 if (targetActionConnectedInput != null)
                                 {
+                                    currentItems.Add(targetActionConnectedInput);
                                     itemIndex = this.ExpanderItemDataGetExpanderIndex(targetActionConnectedInput);
                                     if (itemIndex >= 0)
                                     {
@@ -199,6 +203,7 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
                                     {
                                         if (!(targetConnectedAction is AppAction_Case))
                                         {
+                                            currentItems.Add(targetConnectedAction);
                                             itemIndex = this.ExpanderItemDataGetExpanderIndex(targetConnectedAction);
                                             if (itemIndex >= 0)
                                             {
@@ -228,6 +233,19 @@ namespace DaliApplication.Controls.ViewBoxActionMapping
 
                 }
             }
+            foreach (Element shownItem in this.shownItems)
+            {
+                if (!currentItems.Contains(shownItem))
+                {
+                    int shownCategory = -1, shownIndex = -1;
+                    if (this.GetDataIndex(shownItem, BoxControl.BoxDataType.Item, ref shownCategory, ref shownIndex) >= 0)
+                    {
+                        this.RemoveCategoryItem(shownCategory, shownIndex);
+                    }
+                    this.messageListenerInputs.Disconnect(shownItem);
+                }
+            }
+            this.shownItems = currentItems;
             this.RedrawUnLock();
         }
 
