@@ -594,9 +594,13 @@ namespace DaliApplication.Controls.ViewBoxDeviceLocations
                         // group is not transmitted, last moved Gear will be selected in group
                         if (group == null)
                         {
-                            // A null group comes from the new-group entry. The input is then
-                            // connected to this box's gear, and no group is made.
-                            group = Gear;
+                            // A null group comes from the new-group entry. A new group is then
+                            // made around this box's gear and the input is connected to it.
+                            if (input.Application != null)
+                            {
+                                group = input.Application.MakeNewOutput("AppOutput_BLGroup", null, null);
+                                group.Add(GearOutput);
+                            }
                         }
                         //Get app from input
                         AppApplication app = input.Application;
