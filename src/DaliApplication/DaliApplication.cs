@@ -873,6 +873,12 @@ namespace DaliApplication
       // the copy extension.
       newAction.guid.ValidText = tempGuid.ToString();
 
+      // Copy data items
+      newAction.shortAction.ValidWert = shortAction.Wert;
+      newAction.longAction.ValidWert = longAction.Wert;
+      newAction.doubleAction.ValidWert = doubleAction.Wert;
+      newAction.onlyInCondition.ValidWert = onlyInCondition.Wert;
+
       // Set Titel
       AppActionContainer actionContainer = null;
       AppApplication parentApplication = parSystem as AppApplication;
@@ -1254,6 +1260,7 @@ namespace DaliApplication
         }
 
         list.AddItem(dataItemList.GetDataItemByName("StateValueOn"));
+        list.AddItem(dataItemList.GetDataItemByName("StateValueOff"));
 
         // only in condition if connected
         if (IsConditionConnected)
@@ -1274,14 +1281,15 @@ namespace DaliApplication
 
       // Change Guid
       Guid tempGuid = System.Guid.NewGuid();
-      // The clone gets a fresh GUID and copies the mode and both state values. Its title is taken
-      // unchanged, or built from this title and the copy extension.
+      // The clone gets a fresh GUID and copies the mode, both state values and the condition flag.
+      // Its title is taken unchanged, or built from this title and the copy extension.
       newAction.guid.ValidText = tempGuid.ToString();
 
       // Copy data items
       newAction.switchMode.SetValidString = switchMode;
       newAction.stateValueOn.SetValidInt16 = stateValueOn;
       newAction.stateValueOff.SetValidInt16 = stateValueOff;
+      newAction.onlyInCondition.SetValidBool = onlyInCondition;
 
       // Set Titel
       AppActionContainer actionContainer = null;
