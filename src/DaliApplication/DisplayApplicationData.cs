@@ -318,6 +318,11 @@ namespace DaliApplication
                 }
             }
 
+            inputElement.onDate.ValidWert = this.onDate.Wert;
+            inputElement.offDate.ValidWert = this.offDate.Wert;
+            inputElement.onlyMinutes.ValidWert = this.onlyMinutes.Wert;
+            inputElement.onMinute.ValidWert = this.onMinute.Wert;
+            inputElement.offMinute.ValidWert = this.offMinute.Wert;
             inputElement.onTime.ValidWert = this.onTime.Wert;
             inputElement.onWeekMask.ValidWert = this.onWeekMask.Wert;
             inputElement.offTime.ValidWert = this.offTime.Wert;
@@ -795,8 +800,9 @@ namespace DaliApplication
                 for (; i < switchPointList.Count; i++)
                 {
                     // Points are ordered, so reaching one at or after parSwitchPointNext ends the
-                    // range without an action.
-                    if (switchPointList[i].Compare(parSwitchPointNext) >= 0)
+                    // range without an action, unless the range wraps past the end of the week.
+                    if ((parSwitchPointNext.Compare(parSwitchPoint) > 0)
+                        && (switchPointList[i].Compare(parSwitchPointNext) >= 0))
                     {
                         // switch point is not exist.
                         return false;
@@ -807,8 +813,8 @@ namespace DaliApplication
                     }
                 }
 
-                // This loop is reached only when every remaining point lies before
-                // parSwitchPointNext. It scans again from the start of the list, up to
+                // This loop is reached only when no remaining point ended the range. It scans
+                // again from the start of the list, up to
                 // parSwitchPointNext.
                 for (i = 0; i < switchPointList.Count; i++)
                 {
