@@ -51,9 +51,10 @@ namespace DaliApplication
 			{
 				// Considering space(s) as delimiters only.
 				string[] items = parLine.Split( ' ' );
-				// Lines with fewer than 5 fields are ignored. Field 2 is never read.
+				// Lines with fewer than 5 fields are ignored. Field 2 holds the mode.
 				if( ( items != null ) && ( items.Length >= 5 ) )
 				{
+					mode = items[ 2 ];
 					HelperChangeFileItem item = new HelperChangeFileItem();
 					item.date = items[ 0 ];
 					item.time = items[ 1 ];
