@@ -990,6 +990,7 @@ namespace DaliApplication.Forms
             this.StatusLabel(Resource.GetString("IDS_AdjRegState_ChangeBallasts"));
 
             // find smallest levelPhysMin
+            this.limitLevelMin = 1;
             for (int i = 0; i < this.localGearContainerRegulation.Count; i++)
             {
                 ControlGear cg = this.localGearContainerRegulation.GetElement(i) as ControlGear;

@@ -996,6 +996,7 @@ namespace DaliApplication.Forms
 
             StatusLabel(Common.Resource.GetString("IDS_AdjRegState_ChangeBallasts"));
 
+            limitLevelMin = 0x01;
             for (int idx = 0; idx < localGearContainerRegulation.Count; idx++)
             {
                 ControlGear controlGear = localGearContainerRegulation.GetElement(idx) as ControlGear;
@@ -1003,11 +1004,10 @@ namespace DaliApplication.Forms
                 {
                     if ((controlGear.DeviceTitel != null) && (controlGear.DeviceTitel.deviceType.Wert != locConDeviceTypeSwitch))
                     {
-                        // limitLevelMin is a field that only grows and is not reset per item. It
-                        // therefore holds the largest levelPhysMin of non-switch gear seen so far
-                        // in this form, starting from 0x01. Example: physical minimums of 1, 85
-                        // and 40 give 85. That value is then written as levelMin to every gear of
-                        // the item, switch-type gear included.
+                        // limitLevelMin is reset per item. It therefore holds the largest
+                        // levelPhysMin of non-switch gear of this item, starting from 0x01.
+                        // Example: physical minimums of 1, 85 and 40 give 85. That value is then
+                        // written as levelMin to every gear of the item, switch-type gear included.
                         if (limitLevelMin < controlGear.levelPhysMin.Wert)
                         {
                             limitLevelMin = controlGear.levelPhysMin.Wert;
