@@ -273,7 +273,8 @@ namespace DaliApplication.Forms
                     if (localControlInstanceContainer == null || localControlInstanceContainer.Count == 0)
                         return;
 
-                lastInputChannel = (DaliInputDevice.InputChannel)localInputDeviceContainer[0];
+                if (localInputDeviceContainer != null && localInputDeviceContainer.Count > 0)
+                    lastInputChannel = (DaliInputDevice.InputChannel)localInputDeviceContainer[0];
 
                 if (messageListener == null)
                     messageListener = new MessageListenerHelper(this, new ChangeMessageEventHandler(ChangeMessageEventHandler), "RegulationForm");
@@ -1511,6 +1512,12 @@ namespace DaliApplication.Forms
                 {
                     dimTimer.Dispose();
                     dimTimer = null;
+                }
+
+                if (delayTimer != null)
+                {
+                    delayTimer.Dispose();
+                    delayTimer = null;
                 }
 
                 flagMeasurementRunning = false;
