@@ -662,6 +662,9 @@ namespace DaliApplication.Forms
                 SetProgressTitle(Resource.GetString("IDS_I_SearchFinish"));
                 ProtocolCenter.Add(RaiseCategory.INFO, Logging.FILE, "Device search finish");
 
+                this.FixGearProblems();
+                this.application.CaptureInputAndOutput(this.daliUnit);
+
                 this.ShowResult();
                 this.EnableOkButtonAndGoOn();
             }
