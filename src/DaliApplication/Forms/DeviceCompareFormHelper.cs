@@ -96,7 +96,7 @@ namespace DaliApplication.Forms
 				ValidByte validByte = parRealitiy.GetParameterByName(parName) as ValidByte;
 				if (validBase != null && validBase.Valid)
 				{
-					if (!validByte.Valid)
+					if (validByte == null || !validByte.Valid)
 					{
 						this.errorList.Add(new DeviceCompareError(parSource, parName, validBase));
 					}
