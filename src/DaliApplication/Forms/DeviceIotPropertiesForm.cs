@@ -97,16 +97,34 @@ namespace DaliApplication.Forms
                     case CloudEmma.RestDeviceResult.TypeResult.Ok:
                         {
                             DlgGetStateResult(restDeviceResult);
-                            progressControl.StopShowDefaultActivity();
+                            HelperStopProgress();
                         }
                         break;
                     case CloudEmma.RestDeviceResult.TypeResult.Error:
                         {
-                            progressControl.StopShowDefaultActivity();
+                            HelperStopProgress();
                             MessageBox.Show("Connection to the device not possible");
                         }
                         break;
                 }
+            }
+        }
+
+        private void HelperStopProgress()
+        {
+            try
+            {
+                if (InvokeRequired)
+                {
+                    Invoke(new MethodInvoker(() => progressControl.StopShowDefaultActivity()));
+                }
+                else
+                {
+                    progressControl.StopShowDefaultActivity();
+                }
+            }
+            catch
+            {
             }
         }
 
