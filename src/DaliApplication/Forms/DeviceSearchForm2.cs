@@ -901,8 +901,8 @@ namespace DaliApplication.Forms
                 }
                 else
                 {
-                    // Without a gear search, the coupler search starts after half a second on a
-                    // pool thread, through the timer callback below.
+                    // Without a gear search, the coupler search starts after half a second
+                    // through the timer callback below.
                     delayedCouplerSearchTimer = new System.Threading.Timer(DlgDelayedStartCouplerSearchTimer, null, 500, Timeout.Infinite);
                 }
             }
@@ -922,6 +922,13 @@ namespace DaliApplication.Forms
             {
                 delayedCouplerSearchTimer.Dispose();
                 delayedCouplerSearchTimer = null;
+            }
+
+            // The searches touch controls, so they run on the UI thread.
+            if (InvokeRequired)
+            {
+                Invoke(new TimerCallback(DlgDelayedStartCouplerSearchTimer), new object[] { state });
+                return;
             }
 
             // A zero Syrovio mask goes straight to the Iec search. That search ends the run by
@@ -1533,7 +1540,7 @@ namespace DaliApplication.Forms
 
                     string actTitle = Common.Resource.GetString("IDS_I_CouplerIdentification");
                     SetProgressTitle(actTitle);
-                    state = TypeState.InputDeviceScan;
+                    state = TypeState.ControlDeviceScan;
 
                     daliUnit.controlDeviceContainer.Scan(portMaskCouplerIec, controlDeviceList, errorContainer, DlgScanControlDeviceResult);
                 }
@@ -1559,7 +1566,7 @@ namespace DaliApplication.Forms
 
                 string actTitle = Common.Resource.GetString("IDS_I_CouplerIdentification");
                 SetProgressTitle(actTitle);
-                state = TypeState.InputDeviceScan;
+                state = TypeState.ControlDeviceScan;
 
                 daliUnit.controlDeviceContainer.Scan(portMaskCoupler, inputDeviceScanList, errorContainer, DlgScanInputInstanceDeviceTypeResult);
             }
@@ -1586,7 +1593,7 @@ namespace DaliApplication.Forms
 
                 string actTitle = Common.Resource.GetString("IDS_I_PropertyIdentification");
                 SetProgressTitle(actTitle);
-                state = TypeState.InputDeviceScan;
+                state = TypeState.ControlDeviceScan;
 
                 daliUnit.controlDeviceContainer.Scan(portMaskCouplerIec, inputDeviceList, errorContainer, DlgScanInputInstanceResult, true);
             }
@@ -2090,6 +2097,13 @@ namespace DaliApplication.Forms
                 case TypeState.InputDeviceScan:
                     application.cancelCouplerSearch.ValidWert = true;
                     daliUnit.inputDeviceContainer.Progress.CancelAction();
+                    break;
+                case TypeState.ControlDeviceAdressing:
+                    daliUnit.controlDeviceContainer.AddressingAbort(true);
+                    break;
+                case TypeState.ControlDeviceScan:
+                    application.cancelCouplerSearch.ValidWert = true;
+                    daliUnit.controlDeviceContainer.Progress.CancelAction();
                     break;
             }
 
