@@ -378,7 +378,7 @@ namespace DaliApplication.Forms
                     for (int index = 0; index < daylightSimulationContainer.Count; index++)
                     {
                         AppDaylightSimulation item = daylightSimulationContainer.GetItemByIndex(index);
-                        if ((item != null) && item.used && !comboBox_Title.Items.Contains(item.title))
+                        if ((item != null) && item.used && (item.bioluxId == 0) && !comboBox_Title.Items.Contains(item.title))
                         {
                             comboBox_Title.Items.Add(item.title);
                         }
