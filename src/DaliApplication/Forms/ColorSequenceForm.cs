@@ -246,7 +246,7 @@ namespace DaliApplication.Forms
 
         private void btn_CopySequence_Click(object sender, EventArgs e)
         {
-            if ((colorSequenceContainer != null) && (selectColorSequence != null))
+            if ((colorSequenceContainer != null) && (selectColorSequence != null) && (colorSequenceContainer.Count < conSequenzMaxCount))
             {
                 // The source must be held before MakeNewItem replaces selectColorSequence.
                 AppColorSequence copyColor = selectColorSequence;

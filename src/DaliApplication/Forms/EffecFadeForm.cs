@@ -206,7 +206,7 @@ namespace DaliApplication.Forms {
 		}
 
 		private void btn_CopySequence_Click(object sender, EventArgs e) {
-			if (effectFadeContainer != null && selectEffectFade != null) {
+			if (effectFadeContainer != null && selectEffectFade != null && effectFadeContainer.Count < 20) {
 				// The source is held before selectEffectFade is replaced by the new item.
 				AppEffectFade appEffectFade = selectEffectFade;
 				selectEffectFade = effectFadeContainer.MakeNewItem();
