@@ -84,20 +84,20 @@ namespace DaliApplication.Forms
                     }
                 }
 
+                // Snapshot of real relay states taken before any scan. A relay with an invalid
+                // state counts as open and is opened again in Finished.
+                relayState = new bool[conRelaisCount];
+                for (byte n = 0; n < conRelaisCount; n++)
+                {
+                    AppOutput_Relay output = application.RelaySearch((byte)(n + 1));
+                    if (output != null && output.RealRelay != null && output.RealRelay.state.Valid)
+                        relayState[n] = output.RealRelay.state.Wert;
+                }
+                resultDeviceCount = new byte[conRelaisCount];
+
                 if (application.daliUnit != null
                     && application.daliUnit.IsDaliVoltageOk())
                 {
-                    // Snapshot of real relay states taken before any scan. A relay with an invalid
-                    // state counts as open and is opened again in Finished.
-                    relayState = new bool[conRelaisCount];
-                    for (byte n = 0; n < conRelaisCount; n++)
-                    {
-                        AppOutput_Relay output = application.RelaySearch((byte)(n + 1));
-                        if (output != null && output.RealRelay != null && output.RealRelay.state.Valid)
-                            relayState[n] = output.RealRelay.state.Wert;
-                    }
-                    resultDeviceCount = new byte[conRelaisCount];
-
                     UpdateStartButton();
                 }
                 else
