@@ -238,6 +238,10 @@ namespace DaliApplication.Forms
         private void listView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             int col = e.Column;
+            if (col == 0)
+            {
+                return;
+            }
 
             try
             {
