@@ -258,9 +258,10 @@ namespace DaliApplication.Forms
         {
             if (radioButton_Monitor.Checked)
             {
+                ScanStopLoop();
                 // Spy is switched on when its state is unknown or below 2. Values of 2 and above
                 // are left as they are.
-                if (!application.daliUnit.daliUnitProperties.spy.Valid || (application.daliUnit.daliUnitProperties.spy.Wert < 2))
+                if ((application.daliUnit != null) && (!application.daliUnit.daliUnitProperties.spy.Valid || (application.daliUnit.daliUnitProperties.spy.Wert < 2)))
                 {
                     application.daliUnit.daliUnitProperties.SpyOn();
                 }
