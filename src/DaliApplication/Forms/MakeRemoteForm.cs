@@ -289,8 +289,8 @@ namespace DaliApplication.Forms
                 return;
             }
 
-            // For the whole run Start stays disabled and Cancel hidden. Only the catch below or
-            // EnableOkButton gives the user a way out again.
+            // For the whole run Start stays disabled and Cancel hidden. Only the catch below, a
+            // failed generation or EnableOkButton gives the user a way out again.
             btn_Start.Enabled = false;
             btn_Cancel.Visible = false;
 
@@ -359,6 +359,7 @@ namespace DaliApplication.Forms
             else
             {
                 SetProgressTitle(Resource.GetString("IDS_E_DataGeneration"));
+                btn_Cancel.Visible = true;
             }
         }
 
@@ -400,12 +401,20 @@ namespace DaliApplication.Forms
 
 
         private delegate void TypeDlgSetRedLed();
+        private delegate void TypeDlgRemoteUploadResult(bool parOk, bool parFlagExistErrorData, byte parErrorId);
         /// <summary>
         /// Final callback of the remote upload; it ends the activity display started in
         /// btn_Start_Click for both outcomes.
         /// </summary>
         private void DlgRemoteUploadResult(bool parOk, bool parFlagExistErrorData, byte parErrorId)
         {
+            if (this.InvokeRequired)
+            {
+                TypeDlgRemoteUploadResult dg = new TypeDlgRemoteUploadResult(DlgRemoteUploadResult);
+                this.Invoke(dg, new object[3] { parOk, parFlagExistErrorData, parErrorId });
+                return;
+            }
+
             progress.Finished();
             progressControl.StopShowDefaultActivity();
 
