@@ -492,6 +492,7 @@ namespace CloudEmma.Forms
       else
       {
         this.SetProgressTitle(Resource.GetString("IDS_E_DataGeneration"));
+        btn_Cancel.Visible = true;
       }
     }
 

@@ -304,8 +304,8 @@ namespace DaliApplication.Forms
             // Null when Load found no application, so CheckConfiguration never ran.
             if (bralatixDataUploadRemote == null) return;
 
-            // While generating, Start is disabled and Cancel is hidden. Only EnableOkButton,
-            // reached after the output file step, shows the Close button.
+            // While generating, Start is disabled and Cancel is hidden. EnableOkButton, reached
+            // after the output file step, shows the Close button, and a failure shows Cancel again.
             btn_Start.Enabled = false;
             btn_Cancel.Visible = false;
             if (bralatixDataUploadRemote.MakeProjectFiles(application, dataFolder, true) == true)
@@ -313,7 +313,12 @@ namespace DaliApplication.Forms
                 try
                 {
                     SetProgressTitle("Make Output File");
-                    MakeResultFile();
+                    if (MakeResultFile() == false)
+                    {
+                        SetProgressTitle(Resource.GetString("IDS_E_DataGeneration"));
+                        btn_Cancel.Visible = true;
+                        return;
+                    }
                     SetProgressTitle("Finish");
                     EnableOkButton();
                     // The usage report is built only for users with ExpertI access, after the
@@ -324,17 +329,18 @@ namespace DaliApplication.Forms
                 catch
                 {
                 }
-                // This runs after every successful MakeProjectFiles, even when the output file or
-                // the report threw, because the catch above swallows those exceptions.
+                // This runs after every successful MakeProjectFiles and output file, even when the
+                // report threw, because the catch above swallows those exceptions.
                 bralatixDataUploadRemote.StoreConfigurationArchive(application);
                 return;
             }
             SetProgressTitle(Resource.GetString("IDS_E_DataGeneration"));
+            btn_Cancel.Visible = true;
         }
 
         /// <summary>
-        /// Returns false only when dataFolder is missing. Failures while clearing Temp or writing
-        /// the zip are swallowed and still return true, and the caller ignores the result.
+        /// Returns false when dataFolder is missing or writing the zip fails. Failures while
+        /// clearing Temp are swallowed and still return true.
         /// </summary>
         private bool MakeResultFile()
         {
@@ -374,6 +380,7 @@ namespace DaliApplication.Forms
                 }
                 catch
                 {
+                    return false;
                 }
             }
             catch
