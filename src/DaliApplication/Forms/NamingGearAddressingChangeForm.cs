@@ -171,6 +171,7 @@ public class NamingGearAddressingChangeForm: System.Windows.Forms.Form
         else
         {
             // close the form with actual device not available
+            result = false;
             FormClose();
         }
     }
@@ -258,6 +259,8 @@ public class NamingGearAddressingChangeForm: System.Windows.Forms.Form
         }
         
         // if the device is offline and we are trying to send something, return true (success)
+        // nothing was sent, so no callback will come; report the success here
+        DlgChangeResult(parPort, TypeSequenceResult.SendOk, parSequence);
         return true;
     }        
     
