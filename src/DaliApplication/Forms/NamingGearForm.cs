@@ -187,10 +187,10 @@ namespace DaliApplication.Forms
             // checks; they must stay in step with it.
             titleBoxList.Add(all, "%");
 
-            DeviceDataStatisticContainer deviceDataStatisticContainer = DeviceDataStatistic_Gear.CalculateStatistic(this.application.daliUnit.controlGearContainer, false);
+            DeviceDataStatisticContainer deviceDataStatisticContainer = (this.application.daliUnit != null) ? DeviceDataStatistic_Gear.CalculateStatistic(this.application.daliUnit.controlGearContainer, false) : null;
 
             bool existZeroGtin = false;
-            for (int i = 0; i < deviceDataStatisticContainer.Count; i++)
+            for (int i = 0; (deviceDataStatisticContainer != null) && (i < deviceDataStatisticContainer.Count); i++)
             {
                 DeviceDataStatisticItem deviceDataStatisticItem = deviceDataStatisticContainer.GetItemByIndex(i);
                 if (deviceDataStatisticItem.ExistTitle)
