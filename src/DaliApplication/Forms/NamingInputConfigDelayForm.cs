@@ -174,7 +174,7 @@ namespace DaliApplication.Forms
             if (this.flagClearData)
                 this.application.daliUnit.inputChannelContainer.SetInvalid(switchDiscriptorList, null);
 
-            this.labelControl_Info.Text = "Scan devices coupler SYROVIO"; 
+            this.Invoke((MethodInvoker)(() => this.labelControl_Info.Text = "Scan devices coupler SYROVIO"));
             // scan decives
             this.tempInputChannelContainer = new DaliInputDevice.InputChannelContainer(this.application.daliUnit.daliPortContainer);
             for (int i = 0; i < this.application.daliUnit.inputChannelContainer.Count; i++)
@@ -275,7 +275,7 @@ namespace DaliApplication.Forms
                         // action. Its result handler, not the code below, continues the chain.
                         changeManagerAgent.AddChangeItemContainer(0, changeItemContainer, false);
 
-                        this.labelControl_Info.Text = "Update devices coupler SYROVIO"; 
+                        this.Invoke((MethodInvoker)(() => this.labelControl_Info.Text = "Update devices coupler SYROVIO"));
                         changeManagerAgent.InitChangeAction(this.changeManagerPorts, this.progress, 0, new DaliCommunication.ChangeManagerAgent.ChangeManagerAgentResultEventHandler(DlgEventMonitor_ChangeResult_Syrovio));
                         changeManagerAgent.StartChangeAction();
                         }
@@ -380,7 +380,7 @@ namespace DaliApplication.Forms
             if (this.flagClearData)
                 this.application.daliUnit.controlInstanceContainer.SetInvalid(switchDiscriptorList, null);
 
-            this.labelControl_Info.Text = "Scan devices coupler DALI 2";
+            this.Invoke((MethodInvoker)(() => this.labelControl_Info.Text = "Scan devices coupler DALI 2"));
             // scan decives
             this.tempControlInstanceContainer = new DaliControlDevice.ControlInstanceContainer(this.application.daliUnit.daliPortContainer);
             for (int i = 0; i < this.application.daliUnit.controlInstanceContainer.Count; i++)
@@ -458,7 +458,7 @@ namespace DaliApplication.Forms
                         // and are sent in one action.
                         changeManagerAgent.AddChangeItemContainer(0, changeItemContainer, false);
 
-                        this.labelControl_Info.Text = "Update devices";
+                        this.Invoke((MethodInvoker)(() => this.labelControl_Info.Text = "Update devices"));
                         changeManagerAgent.InitChangeAction(this.changeManagerPorts, this.progress, 0, new DaliCommunication.ChangeManagerAgent.ChangeManagerAgentResultEventHandler(DlgEventMonitor_ChangeResult_Iec));
                         changeManagerAgent.StartChangeAction();
                         }
