@@ -435,7 +435,7 @@ namespace DaliApplication.Forms
                 DeviceTitelContainer deviceTitelContainer = application.DeviceTitelContainer;
                 if (deviceTitelContainer != null)
                 {
-                    deviceTitelContainer.DelegateUsedForMergingAsUnusedDevice = new DeviceTitelContainer.UsedForMergingAsUnusedDeviceEventHandler(DelegateUsedForMergingAsUnusedDevice);
+                    deviceTitelContainer.DelegateUsedForMergingAsUnusedDevice = null;
                 }
 
                 // The spy mode is restored only if a valid state was stored in SetData (not 255)
@@ -1776,6 +1776,10 @@ namespace DaliApplication.Forms
                     case TypeMode.SingleInput:
                         appInput = baseListControl_Input.SelectElement as AppInput;
                         int cnt = application.inputContainer.GetIndexOfElement(appInput);
+                        if (cnt < 0)
+                        {
+                            cnt = 0;
+                        }
                         int pos = cnt;
                         // The chain starts at the selected input's index in inputContainer and
                         // wraps once around the whole container, keeping only inputs the list
