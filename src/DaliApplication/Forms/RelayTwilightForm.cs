@@ -83,7 +83,7 @@ namespace DaliApplication.Forms
             btn_OK.Visible = false;
             btn_Start.Visible = true;
 
-            if (flagErrorNoConnection)
+            if (flagErrorNoConnection || localInputChannelContainer == null)
             {
                 btn_Start.Enabled = false;
             }
@@ -243,6 +243,7 @@ namespace DaliApplication.Forms
 
         private void button_Cancel_Click(object sender, System.EventArgs e)
         {
+            CancelProcess();
             DialogResult = DialogResult.Cancel;
         }
 
@@ -266,6 +267,11 @@ namespace DaliApplication.Forms
 
         private void CancelProcess()
         {
+            if (timer.Enabled)
+            {
+                timer.Enabled = false;
+                RelayRecoverState();
+            }
         }
 
         /// <summary>
@@ -288,6 +294,7 @@ namespace DaliApplication.Forms
                 labelControl_Info.Text = parErrorText;
                 btn_OK.Visible = false;
                 btn_Start.Visible = true;
+                btn_Start.Enabled = true;
             }
         }
 
