@@ -429,6 +429,7 @@ namespace DaliApplication.Forms
             else
             {
                 labelControl_Info.Text = "Error with stop running configuration";
+                EnableCancelButton(true, true);
             }
         }
 
@@ -569,6 +570,11 @@ namespace DaliApplication.Forms
                         {
                             DlgRestTransferFile(restDeviceResult);
                         }
+                    }
+                    else
+                    {
+                        labelControl_Info.Text = "Communication to the device not possible";
+                        EnableCancelButton(true, true);
                     }
                 }
             }
