@@ -651,15 +651,17 @@ namespace DaliApplication.Forms
                     DaliControlGear.ControlGear cg = daliUnit.controlGearContainer.GetElement(i) as DaliControlGear.ControlGear;
                     if (cg != null)
                     {
-                        if ((cg.port.Wert == target_ControlGear.port.Wert) && (cg.shortAddress.Wert == targetShortAddress))
+                        if ((cg != target_ControlGear) && (cg.port.Wert == target_ControlGear.port.Wert) && (cg.shortAddress.Wert == sourceShortAddress))
                         {
                             // find new free ShortAdress
                             int newShortAddress = -1;
                             for (byte newAdr = 0; newAdr < 64; newAdr++)
                             {
-                                daliUnit.controlGearContainer.GetDevice(target_ControlGear.port.Wert, newAdr);
-                                newShortAddress = newAdr;
-                                break;
+                                if (daliUnit.controlGearContainer.GetDevice(target_ControlGear.port.Wert, newAdr) == null)
+                                {
+                                    newShortAddress = newAdr;
+                                    break;
+                                }
                             }
                             if (newShortAddress < 0)
                             {
@@ -668,6 +670,9 @@ namespace DaliApplication.Forms
                                 FinishAction();
                                 return;
                             }
+                            daliSequence.AddTwoByteCommand(163, (byte)((newShortAddress << 1) | 0x01));
+                            daliSequence.AddTwoByteCommand(cg.HighByteEins, (byte)(128));
+                            daliSequence.AddTwoByteCommand(cg.HighByteEins, (byte)(128));
                         }
                     }
                 }
@@ -692,7 +697,7 @@ namespace DaliApplication.Forms
         }
         /// <summary>
         /// Only a Finish result goes on to write the settings. Any other result stops the activity
-        /// indicator and ends here.
+        /// indicator and re-enables the buttons.
         /// </summary>
         public void DlgChangeShortAddressResult_ControlGear(byte parPort, DaliCommunication.TypeSequenceResult parResult, DaliCommunication.DaliSequence parSequence)
         {
@@ -702,6 +707,10 @@ namespace DaliApplication.Forms
             if (parResult == DaliCommunication.TypeSequenceResult.Finish)
             {
                 StartSendingDeviceConfig_ControlGear();
+            }
+            else
+            {
+                FinishAction();
             }
         }
 
@@ -995,6 +1004,12 @@ namespace DaliApplication.Forms
                 // re-enables the buttons through FinishAction.
                 changeAgent.StartChangeAction();
             }
+            else
+            {
+                textOutControl.TextOut("");
+                textOutControl.TextOut("Error: no valid configuration data present");
+                FinishAction();
+            }
         }
 
         /// <summary>
@@ -1161,15 +1176,23 @@ namespace DaliApplication.Forms
             Bralatix.BralatixData bralatixData = null;
             bralatixData = application.GetElementByXmlName("BralatixData") as Bralatix.BralatixData;
             // Without BralatixData, or without a stored configuration for the planned address, the
-            // method returns before anything is compared or printed.
+            // method reports an error and returns before anything is compared.
             if (bralatixData == null)
             {
+                labelControl_State.Text = "";
+                textOutControl.TextOut("");
+                textOutControl.TextOut("Error: no valid configuration data present");
+                FinishAction();
                 return;
             }
             DaliControlGear.ControlGearConfig102 configGear = bralatixData.controlGearConfigContainer.GetGear(sourcePort, sourceShortAddress);
 
             if (configGear == null)
             {
+                labelControl_State.Text = "";
+                textOutControl.TextOut("");
+                textOutControl.TextOut("Error: no valid configuration data present");
+                FinishAction();
                 return;
             }
             DaliControlGear.ControlGearConfig202 configDT201 = configGear.GetDeviceTypeConfig(1) as DaliControlGear.ControlGearConfig202;
@@ -1227,6 +1250,14 @@ namespace DaliApplication.Forms
                 {
                     count++;
                     diffContainer.Add("fade time");
+                }
+            }
+            if (configGear.fadeRate.Valid == true)
+            {
+                if ((target_ControlGear.fadeRate.Valid == false) || (target_ControlGear.fadeRate.Wert != configGear.fadeRate.Wert))
+                {
+                    count++;
+                    diffContainer.Add("fade rate");
                 }
             }
             if (configGear.levelMin.Valid == true)
