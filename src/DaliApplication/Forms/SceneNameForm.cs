@@ -127,8 +127,10 @@ namespace DaliApplication.Forms
                 else
                 {
                     // Renaming starts from the scene's current title.
+                    this.radioButton_ExistingTitel.Enabled = (stdScene != null);
                     this.radioButton_NewName.Checked = true;
                     this.textBoxControl_NewName.Text = selectScene.Titel.Text;
+                    this.textBoxControl_Comment.Text = selectScene.comment.Text;
                 }
                 // Setting Checked from code does not raise Click, so this call syncs the enabled
                 // states and the OK button.
@@ -173,7 +175,7 @@ namespace DaliApplication.Forms
                         this.selectScene.Titel.ValidText = this.textBoxControl_NewName.Text;
                         flagActionDone = true;
                     }
-                    if (this.selectScene.comment.Text != this.textBoxControl_Comment.Text)
+                    if ((this.selectScene.comment.Text ?? string.Empty) != this.textBoxControl_Comment.Text)
                     {
                         this.selectScene.comment.ValidText = this.textBoxControl_Comment.Text;
                         // The change message is sent here only for a comment-only edit. When the
