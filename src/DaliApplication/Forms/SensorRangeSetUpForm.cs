@@ -151,13 +151,13 @@ namespace DaliApplication.Forms
                 }
                 else
                 {
-                    labelControl_Error.Text = "Invalid setting";
+                    SetErrorText("Invalid setting");
                 }
             }
 
             if (!isOk)
             {
-                labelControl_Error.Text = "Read current state not possible";
+                SetErrorText("Read current state not possible");
             }
 
             // WriteRange skips a selection equal to this value. After a failed read this is 0, so
@@ -186,6 +186,22 @@ namespace DaliApplication.Forms
                 else
                 {
                     DlgSetStateResult(parValue);
+                }
+            }
+            catch { }
+        }
+
+        private void SetErrorText(string parText)
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(delegate { labelControl_Error.Text = parText; }));
+                }
+                else
+                {
+                    labelControl_Error.Text = parText;
                 }
             }
             catch { }
