@@ -454,8 +454,8 @@ namespace DaliApplication.Forms
 
         /// <summary>
         /// The osrsd file takes priority over an opened upload file. The upload file is used only
-        /// if its stream holds at least one byte. If neither applies, this returns without starting
-        /// a transfer or changing the labels.
+        /// if its stream holds at least one byte. If neither applies, nothing is sent and Cancel is
+        /// shown again so the dialog can be closed.
         /// </summary>
         private void ReuploadIot()
         {
@@ -466,6 +466,11 @@ namespace DaliApplication.Forms
             else if (application.flagOpenAsUploadFile && application.bralatixData.stream != null && application.bralatixData.stream.Length > 0)
             {
                 ReuploadIotFromUploadFile();
+            }
+            else
+            {
+                labelControl_Info.Text = "No upload data available";
+                EnableCancelButton(true, true);
             }
         }
 

@@ -193,7 +193,7 @@ namespace DaliApplication.Forms {
         /// <summary>
         /// An opened osrsd file takes precedence and is sent unchanged. Otherwise
         /// flagOpenAsUploadFile must be set and the upload stream non-empty. If neither applies,
-        /// nothing is sent and the button states set in btn_Start_Click remain.
+        /// nothing is sent and Cancel is enabled so the dialog can be closed.
         /// </summary>
         private void ReuploadIot() {
             if (this.application.openFromOsrsdFileName != null) {
@@ -201,6 +201,10 @@ namespace DaliApplication.Forms {
             }
             else if (this.application.flagOpenAsUploadFile && ((this.application.bralatixData.stream != null) && (this.application.bralatixData.stream.Length > 0L))) {
                 this.ReuploadIotFromUploadFile();
+            }
+            else {
+                this.labelControl_Info.Text = "No upload data available";
+                this.EnableCancelButton(true, true);
             }
         }
 
@@ -270,6 +274,10 @@ namespace DaliApplication.Forms {
                                 this.EnableCancelButton(true, true);
                                 break;
                         }
+                    }
+                    else {
+                        this.labelControl_Info.Text = "Communication to the device not possible";
+                        this.EnableCancelButton(true, true);
                     }
                 }
             }
