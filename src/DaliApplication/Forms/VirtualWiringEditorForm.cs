@@ -183,10 +183,10 @@ namespace DaliApplication.Forms
         }
 
         /// <summary>
-        /// Packs each row into a bitmask: bit n is set when column n holds any non-empty text. Note
-        /// that "-" and "- - -" count as set, and only an empty cell leaves its bit clear. Bit 0 is
+        /// Packs each row into a bitmask: bit n is set when column n holds "X". Note
+        /// that "-", "- - -" and an empty cell all leave their bit clear. Bit 0 is
         /// never set by the loop and is copied from bit 0 of the existing Wert. Example: cells "X",
-        /// "", "-" in columns 1 to 3 give 0b1010, which is 10, before bit 0 is added.
+        /// "", "-" in columns 1 to 3 give 0b0010, which is 2, before bit 0 is added.
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
@@ -199,7 +199,7 @@ namespace DaliApplication.Forms
                 ListViewItem lListViewItem = listView.Items[idx];
                 for (int idy = 1; idy < lListViewItem.SubItems.Count;idy++)
                 {
-                    if (lListViewItem.SubItems[idy].Text != "")
+                    if (lListViewItem.SubItems[idy].Text == "X")
                     {
                         // C# masks a uint shift count to 5 bits, so column 32 lands on bit 0 again
                         // and column 33 on bit 1.
