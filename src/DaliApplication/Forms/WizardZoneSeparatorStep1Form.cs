@@ -169,6 +169,9 @@ namespace DaliApplication.Forms
             AppAction_CaseDividingWall actionNew = null;
             // For deactivate check change combination. Activate it again after the changes
             application.CheckChangeCombinationSuspend();
+            try
+            {
+            usedInputContainer = new ElementContainer();
 
             // The number of open/closed cases is 2^doorCount. One door gets two cases (open,
             // closed), two doors get 4 and three doors get 8.
@@ -295,9 +298,13 @@ namespace DaliApplication.Forms
                 application.DesignUpdateViewBoxRegionForActionCase(viewBoxRegion);
             }
 
+            }
+            finally
+            {
             // Resumes the check suspended above, after every case exists or has been rewired, so
             // it runs once over the final state.
             application.CheckChangeCombination();
+            }
 
             Close();
         }
