@@ -22,6 +22,7 @@ namespace DaliApplication.Panels
         private RadioButton radioButton_Real;
         private RadioButton radioButton_Changed;
         private GroupBox groupBox1;
+        private AppApplication lastApplicationElement = null;
         #endregion
 
         #region Initialisierung
@@ -81,6 +82,7 @@ namespace DaliApplication.Panels
             {
                 case "selectAppApplication":
                     LApplicationElement = message.Data1 as AppApplication;
+                    lastApplicationElement = LApplicationElement;
                     propertyControl.SetElement(LApplicationElement, TypeProperyShow.ElementAndContainer, new PropertyFilterElementEventHandler(DlgPropertyFilter_Application));
                     break;
 
@@ -271,6 +273,7 @@ namespace DaliApplication.Panels
                 case "suspendStop":
                     propertyControl.suspendIndex = message.Data1_Int;
                     propertyControl.suspend = false;
+                    LApplicationElement = lastApplicationElement;
                     propertyControl.SetElement(LApplicationElement, TypeProperyShow.ElementAndContainer, new PropertyFilterElementEventHandler(DlgPropertyFilter_Application));
                     break;
 
@@ -294,6 +297,11 @@ namespace DaliApplication.Panels
                 default:
                     propertyControl.SetElement(null, TypeProperyShow.OnlyElement, null);
                     break;
+            }
+
+            if (LApplicationElement != null)
+            {
+                lastApplicationElement = LApplicationElement;
             }
         }
 
