@@ -994,7 +994,7 @@ namespace DaliApplication.Panels
 							AppOutput_BLGear tempAppOutputBLGear = tempElement as AppOutput_BLGear;
 							if (tempAppOutputBLGear != null)
 							{
-								if (tempAppOutputBLGear.IsPartOfOffsetGroup() == false && tempAppOutputBLGear.IsUsedInMixLight == false)
+								if (application != null && tempAppOutputBLGear.IsPartOfOffsetGroup() == false && tempAppOutputBLGear.IsUsedInMixLight == false)
 								{
 									if (tempOutputGroup == null)
 									{
@@ -1085,7 +1085,7 @@ namespace DaliApplication.Panels
 					}
 
 					AppAction tempAppAction = itemData.element as AppAction;
-					if (tempAppAction != null)
+					if (tempAppAction != null && application != null)
 					{
 						AppActionMappingDesignAction tempActionMappingDesignAction = new AppActionMappingDesignAction(tempAppAction);
 						application.actionMappingContainer.Add(tempActionMappingDesignAction);
@@ -2208,12 +2208,18 @@ namespace DaliApplication.Panels
 				}
 			}
 
-			application.CheckChangeCombination();
-
 			// Re-adding the collected inputs and outputs as free design boxes keeps them on the
 			// canvas after the link is gone.
-			application.actionMappingContainer.Add(tempInput);
-			application.actionMappingContainer.Add(tempOutput);
+			if (tempInput != null && tempInput.Count > 0)
+			{
+				application.actionMappingContainer.Add(tempInput);
+			}
+			if (tempOutput != null)
+			{
+				application.actionMappingContainer.Add(tempOutput);
+			}
+
+			application.CheckChangeCombination();
 
 		}
 
