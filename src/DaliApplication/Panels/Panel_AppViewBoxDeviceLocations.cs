@@ -1485,7 +1485,7 @@ namespace DaliApplication.Panels
         /// </summary>
         private void viewBoxRegionControl_1_OnDropCopyEventHandler(DragElemenCarrier item, Point position)
         {
-            AddElement(item, 0, viewBoxRegionControl_0.RealPositionToRasterX(position.Y), 1);
+            AddElement(item, 0, viewBoxRegionControl_1.RealPositionToRasterX(position.Y), 1);
         }
         /// <summary>
         /// The box is removed through the application for the selected case. On success both
