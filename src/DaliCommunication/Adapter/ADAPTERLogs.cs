@@ -95,7 +95,7 @@ namespace DaliCommunication.Adapter
                     sb.Append("--> [");
                     break;
             }
-            sb.Append(item.ToString());
+            sb.Append(item);
 
             sb.Append("]");
 
