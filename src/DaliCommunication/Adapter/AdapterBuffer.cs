@@ -58,67 +58,62 @@ namespace DaliCommunication.Adapter
         }
         private void StartItem()
         {
-            if (actualItem == null)
+            AdapterBufferItem item = null;
+            lock (queueLocker)
             {
-                lock (queueLocker)
+                if (actualItem == null && queue.Count != 0)
                 {
-                    if (queue.Count != 0)
+                    actualItem = (AdapterBufferItem)queue.Dequeue();
+                    item = actualItem;
+                    if (timeOutTimer != null)
                     {
-                        actualItem = (AdapterBufferItem)queue.Dequeue();
+                        timeOutTimer.Dispose();
+                        timeOutTimer = null;
+                    }
+                    timeOutTimer = new Timer(DlgTimeOut, item, 10000, -1);
+                }
+            }
+            if (item != null)
+            {
+                try
+                {
+                    if (dlgAdapterSend != null)
+                    {
+                        dlgAdapterSend(item.data, (d, t, to) => FinishItem(item, d, false));
                     }
                 }
-                if (actualItem != null)
+                catch
+                {
+                }
+            }
+        }
+        private void DlgTimeOut(object state)
+        {
+            FinishItem(state as AdapterBufferItem, null, true);
+        }
+        private void DlgAdapterResult(byte[] data, object tag, bool timeOut)
+        {
+            FinishItem(actualItem, data, false);
+        }
+        private void FinishItem(AdapterBufferItem item, byte[] data, bool timeOut)
+        {
+            bool finished = false;
+            lock (queueLocker)
+            {
+                if (item != null && item == actualItem)
                 {
                     if (timeOutTimer != null)
                     {
                         timeOutTimer.Dispose();
                         timeOutTimer = null;
                     }
-                    timeOutTimer = new Timer(DlgTimeOut, null, 10000, -1);
-                    try
-                    {
-                        if (dlgAdapterSend != null)
-                        {
-                            dlgAdapterSend(actualItem.data, DlgAdapterResult);
-                        }
-                    }
-                    catch
-                    {
-                    }
+                    actualItem = null;
+                    finished = true;
                 }
             }
-        }
-        private void DlgTimeOut(object state)
-        {
-            if (timeOutTimer != null)
+            if (finished && item.dlgAdapterResult != null)
             {
-                timeOutTimer.Dispose();
-            }
-            timeOutTimer = null;
-            if (actualItem != null)
-            {
-                if (actualItem.dlgAdapterResult != null)
-                {
-                    actualItem.dlgAdapterResult.Invoke(null, actualItem.tag, true);
-                }
-                actualItem = null;
-            }
-            StartItem();
-        }
-        private void DlgAdapterResult(byte[] data, object tag, bool timeOut)
-        {
-            if (timeOutTimer != null)
-            {
-                timeOutTimer.Dispose();
-                timeOutTimer = null;
-            }
-            if (actualItem != null)
-            {
-                if (actualItem.dlgAdapterResult != null)
-                {
-                    actualItem.dlgAdapterResult.Invoke(data, actualItem.tag, false);
-                }
-                actualItem = null;
+                item.dlgAdapterResult.Invoke(data, item.tag, timeOut);
             }
             StartItem();
         }
