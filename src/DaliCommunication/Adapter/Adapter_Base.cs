@@ -1195,7 +1195,7 @@ namespace DaliCommunication.Adapter
 					sendData[sendOffset + 1 + i] = data[i];
 				}
 				this.dlgSetConfigurationDataPersistVariable = dlgSetConfigurationDataPersistVariable;
-				dlgSetOptionDataEx = null;
+				dlgSetConfigurationDataEx = null;
 				if (PutDataIntoSendBuffer(sendData))
 				{
 					if (logEnable.Wert)
