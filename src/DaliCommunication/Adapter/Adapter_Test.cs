@@ -12,7 +12,7 @@ namespace DaliCommunication.Adapter
 	public class Adapter_Test : Adapter_Base
 	{
 		// Test variables
-		public	Queue							queueDaliSequenceItem = new Queue();
+		public	Queue							queueDaliSequenceItem = Queue.Synchronized(new Queue());
 		/// <summary>
 		/// Spy state reported by QuerySpy; starts on and is changed only by SpyOn and SpyOff
 		/// events.
@@ -74,12 +74,12 @@ namespace DaliCommunication.Adapter
 			{
 				// The worker thread runs while the adapter is online and delivers queued replies
 				// one at a time, at most one every 5 ms.
+				// Open was successful
+				isOnline.ValidWert = true;
+
 				thread = new Thread(new ThreadStart(ThreadProc));
 				thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
 				thread.Start();
-
-				// Open was successful
-				isOnline.ValidWert = true;
 
 				// Tell the ground unit
 				if (daliUnit != null)
@@ -173,11 +173,18 @@ namespace DaliCommunication.Adapter
 				Thread.Sleep(5);
 
 				// Send sequence events
-				if ((queueDaliSequenceItem.Count > 0))
+				byte[] data = null;
+				lock (queueDaliSequenceItem.SyncRoot)
 				{
-					// The queue is not synchronized although callers enqueue from other threads
+					// The queue is synchronized because callers enqueue from other threads
 					// than this one.
-					byte[] data = (byte[])queueDaliSequenceItem.Dequeue();
+					if ((queueDaliSequenceItem.Count > 0))
+					{
+						data = (byte[])queueDaliSequenceItem.Dequeue();
+					}
+				}
+				if (data != null)
+				{
 					SetReceivedData(data);
 				}
 			}
