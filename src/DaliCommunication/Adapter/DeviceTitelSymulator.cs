@@ -340,11 +340,11 @@ namespace DaliCommunication.Adapter
                     break;
 
                 // Answers while this device's random address is at or below the search address,
-                // compared byte by byte, so the result is a per-byte test rather than one 24-bit
-                // comparison.
+                // compared as one 24-bit value.
                 case 0xA9:
-                    if (select && !withdraw && randomHigh <= searchHigh && randomMid <= searchMid  &&
-                        randomLow <= searchLow)
+                    if (select && !withdraw &&
+                        ((randomHigh << 16) | (randomMid << 8) | randomLow) <=
+                        ((searchHigh << 16) | (searchMid << 8) | searchLow))
                     {
                         return new SimulatorAnswer(0xFF);
                     }
