@@ -836,6 +836,7 @@ namespace DaliCommunication.Adapter
                 xmlRead.Password = "<FILE_PASSWORD>";
                 xmlRead.Mode = xmlMode;
                 xmlRead.ReadFile(fileName);
+                result = true;
             }
             catch (Exception e)
             {
