@@ -459,7 +459,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
         writeSeting = true;
 
-        lanParameter.dhcpEnable.ValidWert = newDhcp;
+        if (lanParameter != null) lanParameter.dhcpEnable.ValidWert = newDhcp;
       }
 
       if (!newDhcp)
@@ -476,7 +476,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
             writeSeting = true;
 
-            lanParameter.ipAddress.ValidText = newIpAddress;
+            if (lanParameter != null) lanParameter.ipAddress.ValidText = newIpAddress;
 
           }
           else
@@ -496,7 +496,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
             writeSeting = true;
 
-            lanParameter.subnetMask.ValidText = newSubNetMask;
+            if (lanParameter != null) lanParameter.subnetMask.ValidText = newSubNetMask;
 
           }
           else
@@ -515,7 +515,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
             writeSeting = true;
 
-            lanParameter.gatewayIpAddress.ValidText = newGateway;
+            if (lanParameter != null) lanParameter.gatewayIpAddress.ValidText = newGateway;
 
           }
           else
@@ -538,7 +538,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
         writeSeting = true;
 
-        lanParameter.portTcp.ValidWert = newPortTcp;
+        if (lanParameter != null) lanParameter.portTcp.ValidWert = newPortTcp;
 
       }
 
@@ -552,7 +552,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
 
         writeSeting = true;
 
-        lanParameter.portUdp.ValidWert = newPortUdp;
+        if (lanParameter != null) lanParameter.portUdp.ValidWert = newPortUdp;
 
       }
 
@@ -570,7 +570,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
           adapter.OptionSendBuffered(Data);
 
           // Im Tunnel Mode wird dieser Wert nicht parametriert
-          lanParameter.multicastIpAddress.ValidText = newIpAddressMulticast;
+          if (lanParameter != null) lanParameter.multicastIpAddress.ValidText = newIpAddressMulticast;
 
         }
         else
@@ -617,7 +617,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
         adapter.OptionSendBuffered(LanData, DlgUpdateResult);
       }
 
-      this.lanParameter.SendChangeMessage((string)null);
+      if (this.lanParameter != null) this.lanParameter.SendChangeMessage((string)null);
 
       DialogResult = DialogResult.OK;
       Close();
