@@ -1175,6 +1175,7 @@ namespace DaliCommunication
                             {
                                 if (!flagSendRandom)
                                 {
+                                    this.flagSendRandom = true;
                                     this.state = TypeAddressingState.Random;
                                     SendRandomSequence();
                                 }
