@@ -222,7 +222,10 @@ namespace DaliCommunication
             {
                 if (element.SetScanStepResult(this, sequence))
                 {
-                    Start();
+                    if (!Start() && dlgScanResult != null)
+                    {
+                        dlgScanResult(false, scanResultTag);
+                    }
                     return;
                 }
                 else
@@ -300,6 +303,9 @@ namespace DaliCommunication
         public byte port;
         public ScanManager_List subScan = null;
         private System.Threading.Timer timeOutTimer;
+        private readonly object timeOutLock = new object();
+        private int timeOutId = 0;
+        private bool timedOut = false;
         /// <summary>
         /// Milliseconds one running step may take before the whole scan finishes with failure.
         /// </summary>
@@ -452,21 +458,28 @@ namespace DaliCommunication
 
         public override void DaliSequenceResultHandler(byte port, TypeSequenceResult result, DaliSequence sequence)
         {
-            if (result == TypeSequenceResult.Ok)
+            lock (timeOutLock)
             {
-                // Ok while the element still reports Run means it waits for another reply.
-                // Anything else moves on.
-                if (ActualElement.SetScanStepResult(this, sequence) && ActualElement.ScanStep(this) == Common.TypeQueryDataItemResult.Run)
+                if (timedOut)
                 {
+                    return;
+                }
+                if (result == TypeSequenceResult.Ok)
+                {
+                    // Ok while the element still reports Run means it waits for another reply.
+                    // Anything else moves on.
+                    if (ActualElement.SetScanStepResult(this, sequence) && ActualElement.ScanStep(this) == Common.TypeQueryDataItemResult.Run)
+                    {
+                    }
+                    else
+                    {                   
+                        NextStep(true);
+                    }
                 }
                 else
-                {                   
-                    NextStep(true);
+                {
+                    Finished(false);
                 }
-            }
-            else
-            {
-                Finished(false);
             }
         }
         /// <summary>
@@ -475,6 +488,7 @@ namespace DaliCommunication
         /// </summary>
         public override bool Start()
         {
+            timedOut = false;
             if (errorContainer != null && errorContainerTemp == null)
             {
                 errorContainerTemp = new Common.ErrorContainer();
@@ -534,7 +548,7 @@ namespace DaliCommunication
                 {
                     // One-shot timer. A reply that arrives later goes through NextStep, which
                     // disposes it.
-                    timeOutTimer = new Timer(new TimerCallback(this.DlgTimeOutTimer), null, conTimeOut, Timeout.Infinite);
+                    timeOutTimer = new Timer(new TimerCallback(this.DlgTimeOutTimer), ++timeOutId, conTimeOut, Timeout.Infinite);
                     return true;
                 }
                 else if (queryDataItemResult == Common.TypeQueryDataItemResult.Ok)
@@ -564,10 +578,15 @@ namespace DaliCommunication
         /// </summary>
         private void DlgTimeOutTimer(object state)
         {
-            if(timeOutTimer!=null)
+            lock (timeOutLock)
             {
+                if (timedOut || timeOutTimer == null || (int)state != timeOutId)
+                {
+                    return;
+                }
                 timeOutTimer.Dispose();
                 timeOutTimer = null;
+                timedOut = true;
             }
             Finished(false);
             return;
