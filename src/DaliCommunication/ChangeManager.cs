@@ -618,9 +618,10 @@ namespace DaliCommunication
         {
             try
             {
-                // On a failed stop the item is neither changed nor finished here.
+                // On a failed stop the item is not changed and finishes with Error.
                 if (parTypeResult != TypeResult.Ok)
                 {
+                    this.HelperItemHandlingFinished(TypeResult.Error);
                     return;
                 }
                 if (actualChangeItem == null)
