@@ -89,11 +89,13 @@ namespace DaliCommunication
                 {
                     if (changeManagerAgent.Count > 0)
                     {
+                        int previousChangeHierarchie = actualChangeHierarchie;
+                        actualChangeHierarchie = i;
                         if (changeManagerAgent.StartChangeAction())
                         {
-                            actualChangeHierarchie = i;
                             return true;
                         }
+                        actualChangeHierarchie = previousChangeHierarchie;
                     }
                 }
             }
