@@ -103,6 +103,7 @@ namespace DaliCommunication
                         break;
                     }
                     AddChangeItem(parHierarchieIndex, changeItem);
+                    changeItemAdd = true;
                 }
             }
 
