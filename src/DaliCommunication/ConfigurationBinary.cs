@@ -482,11 +482,11 @@ namespace DaliCommunication
       if (timeOut)
       {
         locErrorContainer = new ErrorContainer("WriteConfiguration", "Write configuration, timeout");
-        Finished(false, TypeConfigurationError.Timeout, locErrorContainer, null);
-        // The cancel flag is cleared so that it does not end the next transfer. Finished has
-        // already reset the mode; it is set again here.
+        // The cancel flag is cleared so that it does not end the next transfer. The mode is reset
+        // before Finished, so a transfer started by the callback keeps its mode.
         flagCancel = false;
         mode = TypeMode.Nothing;
+        Finished(false, TypeConfigurationError.Timeout, locErrorContainer, null);
       }
       else
         // canceled
@@ -523,7 +523,7 @@ namespace DaliCommunication
                 LogbookTypes.RaiseCategory.INFO,
                 LogbookTypes.Logging.FILE,
                 "Binary repeat writing: " + writeRepeatCount.ToString());
-              WriteStep(true);
+              if (!WriteStep(true) && mode == TypeMode.Write) Finished(false, TypeConfigurationError.Error, null, null);
               return;
             }
             else
@@ -563,6 +563,8 @@ namespace DaliCommunication
         locAdrs |= (UInt32)(package[4] << 24);
         UInt16 locCount = package[5];
         locCount |= (UInt16)(package[6] << 8);
+        // The echoed address is absolute; the index into data is relative to the base Address.
+        locAdrs -= address;
         // Compare
         for (int i = 0; i < locCount; i++)
         {
@@ -579,7 +581,7 @@ namespace DaliCommunication
         actualAdressOffset += locCount;
         // The offset advances by the count the device reported, not by the count sent. The next
         // chunk starts where the device says the last one ended.
-        WriteStep(false);
+        if (!WriteStep(false) && mode == TypeMode.Write) Finished(false, TypeConfigurationError.Error, null, null);
       }
     }
 
@@ -662,9 +664,9 @@ namespace DaliCommunication
     {
       if (timeOut)
       {
-        Finished(false, TypeConfigurationError.Timeout, null, null);
         flagCancel = false;
         mode = TypeMode.Nothing;
+        Finished(false, TypeConfigurationError.Timeout, null, null);
       }
       else
       // canceled
@@ -690,11 +692,14 @@ namespace DaliCommunication
         locAdrs |= (UInt32)(package[4] << 24);
         UInt16 locCount = package[5];
         locCount |= (UInt16)(package[6] << 8);
+        // The echoed address is absolute; the index into data is relative to the base Address.
+        locAdrs -= address;
         // Write
         for (int i = 0; i < locCount; i++)
         {
           if (i + locAdrs >= data.Length || i + 7 >= package.Length)
           {
+            Finished(false, TypeConfigurationError.ReadWrongAnswer, null, null);
             return;
           }
           data[i + locAdrs] = package[i + 7];
@@ -702,7 +707,7 @@ namespace DaliCommunication
         //Write next step
         actualAdressOffset += locCount;
         // The next request starts at the offset advanced by the count the device returned.
-        ReadStep();
+        if (!ReadStep()) Finished(false, TypeConfigurationError.Error, null, null);
       }
     }
     #endregion
@@ -810,9 +815,10 @@ namespace DaliCommunication
       this.adapter = adapter;
       this.dlgQueryGuidResult = dlgQueryGuidResult;
       byte[] locSend = new byte[adapter.PackageSize - 1];
-      // Command 9 is answered in the GUID answer format, code 10, and handled by QueryGuidResult.
+      // Command 9 is answered in the GUID answer format, code 10, and handled by the
+      // QueryPersistenteVariablen answer handler.
       locSend[0] = 9;
-      return adapter.ConfigurationSendBuffered(locSend, new Adapter.AdapterResultEventHandler(QueryGuidResult), null);
+      return adapter.ConfigurationSendBuffered(locSend, new Adapter.AdapterResultEventHandler(QueryPersistenteVariablen), null);
     }
 
     /// <summary>
@@ -994,11 +1000,13 @@ namespace DaliCommunication
             case CloudEmma.RestDeviceResult.TypeResult.Wait:
               return true;
             case CloudEmma.RestDeviceResult.TypeResult.Error:
+              mode = TypeMode.Nothing;
               return false;
           }
+          mode = TypeMode.Nothing;
           return false;
         }
-        else return false;
+        else { mode = TypeMode.Nothing; return false; }
       }
       if (mode != TypeMode.Nothing)
       {
@@ -1161,8 +1169,9 @@ namespace DaliCommunication
       // Timeout
       if (timeOut)
       {
-        // A timeout only clears the stored value; no callback is made.
+        // A timeout clears the stored value and reports the timeout.
         lockState.Clear();
+        if (dlgLockStateResult != null) dlgLockStateResult(false, TypeLockState.Unknow, TypeConfigurationError.Timeout);
       }
       // Wrong answer
       else if (package[0] != 0x10)
@@ -1283,7 +1292,15 @@ namespace DaliCommunication
     /// <param name="dlgPasswordStateResult">Result callback event handler</param>
     public bool QueryPasswordState(Adapter.Adapter_Base adapter, PasswordStateResultEventHandler dlgPasswordStateResult)
     {
-      return QueryPasswordState(dlgPasswordStateResult);
+      if (mode != TypeMode.Nothing || adapter == null || !adapter.isOnline.Wert) return false;
+      // Supported only by directconnection
+      if (adapter.daliUnit != null && adapter.daliUnit.OnlyRest) return false;
+      mode = TypeMode.PasswordState;
+      this.adapter = adapter;
+      this.dlgPasswordStateResult = dlgPasswordStateResult;
+      byte[] locSend = new byte[adapter.UserPackageSize];
+      locSend[0] = 0x0d;
+      return adapter.ConfigurationSendBuffered(locSend, new Adapter.AdapterResultEventHandler(QueryPasswordStateResult), null);
     }
 
     /// <summary>
@@ -1294,12 +1311,12 @@ namespace DaliCommunication
     {
       if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !daliUnit.adapter.isOnline.Wert) return false;
       // Supported only by directconnection
-      if (adapter.daliUnit != null && adapter.daliUnit.OnlyRest) return false;
+      if (daliUnit.adapter.daliUnit != null && daliUnit.adapter.daliUnit.OnlyRest) return false;
       //
       mode = TypeMode.PasswordState;
       this.dlgPasswordStateResult = dlgPasswordStateResult;
 
-      byte[] locSend = new byte[adapter.UserPackageSize];
+      byte[] locSend = new byte[daliUnit.adapter.UserPackageSize];
       // Password query 0x0d, check 0x0e and set 0x0f all answer with 0x0c. Byte 1 is 0 for no
       // password, 1 for password, 2 for wrong password, and 3 (only after a set) for changed.
       locSend[0] = 0x0d;
@@ -1383,11 +1400,11 @@ namespace DaliCommunication
     {
       if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !daliUnit.adapter.isOnline.Wert) return false;
       // Supported only by directconnection
-      if (adapter.daliUnit != null && adapter.daliUnit.OnlyRest) return false;
+      if (daliUnit.adapter.daliUnit != null && daliUnit.adapter.daliUnit.OnlyRest) return false;
       mode = TypeMode.CheckPassword;
       this.dlgPasswordStateResult = dlgPasswordStateResult;
 
-      byte[] locSend = new byte[adapter.UserPackageSize];
+      byte[] locSend = new byte[daliUnit.adapter.UserPackageSize];
       // The code to check follows the command from byte 1.
       locSend[0] = 0x0e;
       Binary.StringToBinary(code, locSend, 1);
@@ -1466,11 +1483,11 @@ namespace DaliCommunication
     /// <returns>True, if message began sended</returns>
     public bool SetPassword(string oldPassword, string newPassword, PasswordStateResultEventHandler dlgPasswordStateResult)
     {
-      if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !adapter.isOnline.Wert) return false;
+      if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !daliUnit.adapter.isOnline.Wert) return false;
       mode = TypeMode.PasswordState;
       this.dlgPasswordStateResult = dlgPasswordStateResult;
 
-      byte[] locSend = new byte[adapter.UserPackageSize];
+      byte[] locSend = new byte[daliUnit.adapter.UserPackageSize];
       locSend[0] = 0x0f;
       Binary.StringToBinary(oldPassword, locSend, 1);
       // The old password starts at byte 1 and the new one at byte 17, so each has a 16-byte field.
@@ -1744,11 +1761,10 @@ namespace DaliCommunication
     /// <param name="dlgConnectionResult">Result callback event handler</param>
     public bool QueryConnection(ConnectionResultEventHandler dlgConnectionResult)
     {
-      mode = TypeMode.Nothing;
       if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !daliUnit.adapter.isOnline.Wert) return false;
       mode = TypeMode.ConnectionState;
       this.dlgConnectionResult = dlgConnectionResult;
-      byte[] locSend = new byte[adapter.UserPackageSize];
+      byte[] locSend = new byte[daliUnit.adapter.UserPackageSize];
       // Connection query 24, answered with 23. Byte 1 is passed to the caller unchanged as the
       // connection value.
       locSend[0] = 24;
@@ -1805,7 +1821,7 @@ namespace DaliCommunication
         // Stop is sent with an empty password and no callback. The method returns true once the
         // request has been issued.
         Stop(daliUnit.adapter, string.Empty, null, null);
-        state = TypeConfigurationState.Stop;
+        configurationState = TypeConfigurationState.Stop;
         return true;
       }
       else return false;
