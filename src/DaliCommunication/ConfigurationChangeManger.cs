@@ -134,6 +134,9 @@ namespace DaliCommunication
             this.tagGoOn = parTag;
 
 
+            if (daliUnit == null)
+                return ret;
+
             //Copy the properties to a actionmanger
             ChangeManagerAgentPorts cmap = new ChangeManagerAgentPorts(daliUnit.PortSize, null);
             for (int i = 0; i < this.Count; i++)
