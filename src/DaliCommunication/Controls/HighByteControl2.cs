@@ -14,10 +14,12 @@ namespace DaliCommunication.Controls
     private bool group32Enabled = false;
     private bool broadcastUnadressedEnable = false;
     private bool iecInputDeviceMode = false;
+    private bool groupEnabled;
 
     public HighByteControl2()
     {
       InitializeComponent();
+      groupEnabled = radio_Group.Visible;
 
       // The address combo lists 0 to 63 and the group combo lists 0 to 15. The HighByte getter
       // clamps typed text to the same limits.
@@ -149,10 +151,11 @@ namespace DaliCommunication.Controls
     {
       get
       {
-        return radio_Group.Visible;
+        return groupEnabled;
       }
       set
       {
+        groupEnabled = value;
         bool setting = value;
         // In plug-and-play mode the group radio stays visible even when groups are disabled.
         if (plugPlayTypeEnable)
@@ -225,11 +228,15 @@ namespace DaliCommunication.Controls
           {
             byteValue = 0;
           }
-          if (byteValue > 15)
+          if (!group32Enabled && byteValue > 15)
           {
             byteValue = 15;
           }
-          // The group goes into bits 1 to 4 with bit 7 set. For example, group 5 gives 0x8A.
+          if (byteValue > 31)
+          {
+            byteValue = 31;
+          }
+          // The group goes into bits 1 to 5 with bit 7 set. For example, group 5 gives 0x8A.
           byteValue = (byte)((byteValue << 1) | 0x80);
         }
         if (radio_AllAndUnadressed.Checked)
@@ -281,7 +288,7 @@ namespace DaliCommunication.Controls
             combo_Group.Text = ta.ToString();
             radio_Group.Checked = true;
           }
-          else if (broadcastUnadressedEnable && typeValue == 0xfd)
+          else if (broadcastUnadressedEnable && typeValue == 0xfc)
           {
             radio_AllAndUnadressed.Checked = true;
           }
