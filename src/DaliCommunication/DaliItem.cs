@@ -1556,7 +1556,7 @@ namespace DaliCommunication
             // is rejected before any parsing.
             if (s.Length < ItemLength) return null;
             if (s[0] != '{') return null;
-            if (s[ItemLength - 1] != '}') return null;
+            if ((s[ItemLength - 1] != '}') && ((s.Length < ItemLength + 16) || (s[ItemLength + 15] != '}'))) return null;
 
             DaliItem c = new DaliItem();
 
@@ -1656,9 +1656,12 @@ namespace DaliCommunication
                 pos += t.Length;
                 c.channel = Byte.Parse(t, NumberStyles.HexNumber);
                 // zusätzliche Parameter
-                t = s.Substring(pos, 16);
-                pos += t.Length;
-                c.absoluteTime = DateTime.FromBinary(Int64.Parse(t, NumberStyles.HexNumber));
+                if (s[pos] != '}')
+                {
+                    t = s.Substring(pos, 16);
+                    pos += t.Length;
+                    c.absoluteTime = DateTime.FromBinary(Int64.Parse(t, NumberStyles.HexNumber));
+                }
             }
             catch
             {
@@ -1716,12 +1719,9 @@ namespace DaliCommunication
                         }
                         else
                         {
-                            // For a broadcast with bit 0 set, no command is decoded and cmdNr
-                            // stays Error.
-                            if (cmdAdressTyp != TypCmdAdress.Broadcast)
-                            {
-                                DaliInterpreterTwoByteLowByte() ;                                    
-                            }
+                            // With bit 0 set, lowByte is decoded as the command number for
+                            // every address type, broadcast included.
+                            DaliInterpreterTwoByteLowByte() ;                                    
                         }
                     }
                     break ;
