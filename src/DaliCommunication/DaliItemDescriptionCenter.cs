@@ -118,6 +118,10 @@ namespace DaliCommunication
         public static ArrayList GetDescriptionByGroup(TypeCmdGroup CommandGroup, ForwardFrameType FwdFrameType)
         {
             ArrayList arrayList = new ArrayList();
+            if (daliItemDescriptionContainer.container == null)
+            {
+                return arrayList;
+            }
             foreach (DaliItemDescriptionItem item in daliItemDescriptionContainer.container)
             {
                 if (item.typeCmdGroup == CommandGroup && item.fwdFrameType == FwdFrameType)
