@@ -110,9 +110,9 @@ namespace DaliCommunication
 
         public static void FillDataItemDiscriptorListStatic(Common.DataItemDiscriptorList list, bool onlyDefault)
         {
-            DaliItem.InitClass();
+            InitClass();
 
-            list.AddList(DaliItem.dataItemList);
+            list.AddList(dataItemList);
         }
 
         public override void FillDataItemDiscriptorList(Common.DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
