@@ -324,7 +324,7 @@ namespace DaliCommunication
             switch (this.daliSupply.Wert)
             {
                 case TypeDaliEventType.SupplyOff:
-                    return new StringObject(Resource.GetString("IDS_On"));
+                    return new StringObject(Resource.GetString("IDS_Off"));
                 case TypeDaliEventType.SupplyOn:
                 case TypeDaliEventType.SupplyGoOn:
                 case TypeDaliEventType.SupplyOnLow:
@@ -1086,7 +1086,7 @@ namespace DaliCommunication
         /// </summary>
         public void AbortSequence()
         {
-            if (this.adapter != null && this.adapter.daliUnit != null && this.adapter.isOnline.Wert == false && this.adapter.daliUnit.OnlyRest == false)
+            if (this.adapter != null && this.adapter.daliUnit != null && this.adapter.isOnline.Wert == true && this.adapter.daliUnit.OnlyRest == false)
             {
                 DaliSequenceStep abortSequence = new DaliSequenceStep(this.port, TypeDaliSequenceStepType.Abort, 0);
                 if (this.adapter != null)
@@ -1195,7 +1195,7 @@ namespace DaliCommunication
             }
 
             // Without a connection the sequence is not queued, its dlgResult is not called, and
-            // the method still returns true.
+            // the method returns false.
             if ((this.restDeviceAdapter != null) && (this.restDeviceAdapter.CheckConnection() == true))
             {
                 lock (this.sequenceRestQueueLocker)
@@ -1209,7 +1209,7 @@ namespace DaliCommunication
             }
             else
             {
-                return true;
+                return false;
             }
         }
 
