@@ -222,6 +222,10 @@ namespace DaliCommunication
                         daliEvent = new DaliEvent(TypeDaliEventType.FwSpyRead);
                         stateScan = TypeStateScan.Nothing;
                         break;
+                    case TypeStateScan.Nothing:
+                        if (daliUnit != null)
+                            daliUnit.InternOpenParameterReadFinished();
+                        break;
                 }
 
                 if (daliEvent != null)
