@@ -394,10 +394,10 @@ namespace DaliCommunication
                         sequence[i].SetAnswer(i, daliSequenceStep);
                     }
                 }
-                // Completion fires once start + count + 1 reaches Count. With 5 items, a block at
-                // 2 with count 2 gives 5 and reports Ok; a block at 1 with count 2 gives 4 and
+                // Completion fires once start + count reaches Count. With 5 items, a block at
+                // 3 with count 2 gives 5 and reports Ok; a block at 2 with count 2 gives 4 and
                 // waits.
-                if (daliSequenceStep.param_1 + daliSequenceStep.param_0 + 1 >= sequence.Count)
+                if (daliSequenceStep.param_1 + daliSequenceStep.param_0 >= sequence.Count)
                 {
                     // This was the end of our communication, stop here and give the result Ok to our sender of this sequence.
                     // When sequence contains more than one answer, give OK not before the last answer has been received.
