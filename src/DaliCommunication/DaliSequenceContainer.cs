@@ -319,7 +319,10 @@ namespace DaliCommunication
             // sequence reports back.
             if (inAnyCase)
             {
+                flagCancel = true;
                 Finished(false, TypeSequenceResult.ErrorUnknown);
+                dlgResult = null;
+                progress = null;
             }
             else
             {
