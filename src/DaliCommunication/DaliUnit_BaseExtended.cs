@@ -280,6 +280,7 @@ namespace DaliCommunication
             if (controlGearSearch != null && controlGearSearch.XmlName != newname)
             {
                 controlGearSearch.Destroy();
+                controlGearSearch = null;
             }
             // A new search is created only when none exists and flagOnlyIfExist is false. It is
             // then bound to this unit and added as a child.
