@@ -414,6 +414,7 @@ namespace DaliCommunication
             }
             else if (parRestart)
                 return;
+            timeOutTimer = new Timer(DlgTimeOut, null, conTimeOutValue, Timeout.Infinite);
         }
         protected void StopTimeOut()
         {
