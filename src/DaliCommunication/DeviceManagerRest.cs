@@ -98,8 +98,9 @@ namespace DaliCommunication
       switch (restDeviceResult.result)
       {
         case CloudEmma.RestDeviceResult.TypeResult.Ok:
+          flagSearchRunnding = true;
           DlgDeviceSearchStartResult(restDeviceResult);
-          retValue = true;
+          retValue = flagSearchRunnding;
           break;
 
         case CloudEmma.RestDeviceResult.TypeResult.Error:
@@ -831,6 +832,10 @@ namespace DaliCommunication
         {
           case CloudEmma.RestDeviceResult.TypeResult.Ok:
             DlgInversBlinkingLooptResult(restDeviceResult);
+            break;
+
+          case CloudEmma.RestDeviceResult.TypeResult.Error:
+            intervalBlinkingQuery = false;
             break;
         }
       }
