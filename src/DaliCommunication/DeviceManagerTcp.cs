@@ -424,7 +424,7 @@ namespace DaliCommunication
                 // and +2 for the activity indicator.
                 if (uploadProgress != null)
                 {
-                    uploadProgress.SetSize((byte)(uploadProgressChannnel+2));
+                    uploadProgress.SetSize((byte)(uploadProgressChannnel+3));
 
 
                     // Three placeholder steps, with the first one taken now. UploadStartAck
@@ -545,7 +545,7 @@ namespace DaliCommunication
                 if (daliUnit.adapter.DeviceManagerSend(data, null, null) == false) { return false; }
             }
             while (singleDeviceIndex < parSingleDeviceList.Count);
-            return false;
+            return true;
         }
         #endregion
 
