@@ -262,18 +262,18 @@ namespace DaliCommunication
         }
 
         /// <summary>
-        /// The index is compared with the position among all DeviceTitel elements, not among input
-        /// channels only. Other entries therefore also use up positions, and a matching channel
+        /// The index counts only the input channels among the user elements. A matching channel
         /// without an AppInput gives null.
         /// </summary>
         public DaliApplication.AppInput GetDeviceTitelCouplerInput(int index)
         {
             int i = 0;
+            int j = 0;
             if (deviceTitelClass == TypeDeviceTitelClass.InputCoupler || deviceTitelClass == TypeDeviceTitelClass.InputSubCoupler)
             {
                 for (; ; )
                 {
-                    DeviceTitel deviceTitel = GetElementByXmlName("DeviceTitel", i) as DeviceTitel;
+                    DeviceTitel deviceTitel = UserGetElementByXmlName("DeviceTitel", i) as DeviceTitel;
                     if (deviceTitel == null)
                         break;
                     if (deviceTitel.deviceTitelClass == TypeDeviceTitelClass.InputChannel)
@@ -281,9 +281,10 @@ namespace DaliCommunication
                         DaliApplication.AppInput appInput = deviceTitel.AppInput;
                         if (appInput != null)
                         {
-                            if (i == index)
+                            if (j == index)
                                 return appInput;
                         }
+                        j++;
                     }
                     i++;
                 }
