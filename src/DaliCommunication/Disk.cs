@@ -276,7 +276,13 @@ namespace DaliCommunication
             this.adapter = parAdapter;
             this.dlgDiskResult = parDlgDiskResult;
 
-            return (this.WriteStep());
+            if (!this.WriteStep())
+            {
+                this.dlgDiskResult = null;
+                this.Finished(false, TypeDiskError.WriteWrongAnswer);
+                return (false);
+            }
+            return (true);
         }
 
         private bool WriteStep()
@@ -440,7 +446,10 @@ namespace DaliCommunication
             // Advances by what the reply reports, not by what was sent.
             this.actualAdressOffset += (uint)(blockSize - offset);
 
-            this.WriteStep();
+            if (!this.WriteStep())
+            {
+                this.Finished(false, TypeDiskError.WriteWrongAnswer);
+            }
         }
 
         /// <summary>
@@ -548,7 +557,13 @@ namespace DaliCommunication
             this.adapter = parAdapter;
             this.dlgDiskResult = parDlgDiskResult;
 
-            return (this.ReadStep());
+            if (!this.ReadStep())
+            {
+                this.dlgDiskResult = null;
+                this.Finished(false, TypeDiskError.ReadWrongAnswer);
+                return (false);
+            }
+            return (true);
         }
 
         /// <summary>
@@ -606,6 +621,10 @@ namespace DaliCommunication
             Binary.SetUInt32(package, Disk.locConIndexAddress, diskAddress);
 
             // block size
+            if (this.actualAdressOffset == 0)
+            {
+                packageSize = Math.Min(packageSize + Disk.locConDiskHeaderSize, this.adapter.UserPackageSize - Disk.locConComHeaderSize);
+            }
             Binary.SetUInt16(package, Disk.locConIndexBlockSize, (ushort)packageSize);
 
             if (this.progress != null)
@@ -697,7 +716,10 @@ namespace DaliCommunication
                         this.actualAdressOffset.ToString() + " - " + this.size.ToString());
             }
 
-            this.ReadStep();
+            if (!this.ReadStep())
+            {
+                this.Finished(false, TypeDiskError.ReadWrongAnswer);
+            }
         }
 
         /// <summary>
@@ -720,7 +742,12 @@ namespace DaliCommunication
             // Command: Update Disk Size
             package[0] = 4;
 
-            return (adapter.DiskSendBuffered(package, this.ReadDiskSize, null));
+            bool sent = adapter.DiskSendBuffered(package, this.ReadDiskSize, null);
+            if (!sent)
+            {
+                this.mode = TypeMode.Nothing;
+            }
+            return (sent);
         }
 
         public void ReadDiskSize(byte[] package, object parTag, bool timeOut)
