@@ -55,8 +55,8 @@ namespace DaliCommunication
             if (parJsonItem != null)
             {
                 int ddinfoArraySize = parJsonItem.GetArrayCount();
-                // Holds only the result of the latest CsvFileExtend call, and the file is closed
-                // only when that call returned true.
+                // Becomes true once any CsvFileExtend call returned true, and the file is closed
+                // only in that case.
                 bool validData = false;
                 for (int nrDdinfo = 0; nrDdinfo < ddinfoArraySize; nrDdinfo++)
                 {
@@ -75,7 +75,7 @@ namespace DaliCommunication
 
                             if (this.deviceDataProvider != null)
                             {
-                                validData = this.deviceDataProvider.CsvFileExtend(DeviceDataProviderItem.DeviceClass.Ballast, gtin, deviceTypeName);
+                                validData |= this.deviceDataProvider.CsvFileExtend(DeviceDataProviderItem.DeviceClass.Ballast, gtin, deviceTypeName);
                             }
                         }
                     }
