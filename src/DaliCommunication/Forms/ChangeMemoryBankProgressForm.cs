@@ -59,7 +59,7 @@ namespace DaliCommunication.Forms
       // list of banks.
       if (flagWrite)
       {
-        labelControl_Info.Text = "Write Data";
+        SetInfoText("Write Data");
         if (memoryBankList != null)
           DoNextDeviceWrite();
         else
@@ -70,7 +70,7 @@ namespace DaliCommunication.Forms
       }
       else
       {
-        labelControl_Info.Text = "Read Data";
+        SetInfoText("Read Data");
         if (memoryBankList != null)
           DoNextDeviceRead();
         else
@@ -131,7 +131,7 @@ namespace DaliCommunication.Forms
         indexInList++;
         // The index is incremented before the label is set, so the label counts from 1. The first
         // bank shows "Read Data (1)".
-        labelControl_Info.Text = "Read Data" + " (" + indexInList.ToString() + ")";
+        SetInfoText("Read Data" + " (" + indexInList.ToString() + ")");
 
         ScanManager_List scanManager = new ScanManager_List(scanDataItemListList, memoryBank, memoryBank.DeviceDaliPort, DlgDoNextDeviceReadResult, progress, 0);
         scanManager.Start();
@@ -160,7 +160,7 @@ namespace DaliCommunication.Forms
       if (memoryBank != null)
       {
         indexInList++;
-        labelControl_Info.Text = "Write Data" + " (" + indexInList.ToString() + ")";
+        SetInfoText("Write Data" + " (" + indexInList.ToString() + ")");
 
         ScanManager_Base scanManager = new ScanManager_Base(memoryBank, memoryBank.DeviceDaliPort, "writeChangeData", DlgDoNextDeviceWriteResult);
         scanManager.Start();
@@ -182,6 +182,14 @@ namespace DaliCommunication.Forms
       }
     }
     //**********************************************************************************
+
+    private void SetInfoText(string text)
+    {
+      if (labelControl_Info.InvokeRequired)
+        labelControl_Info.Invoke(new MethodInvoker(delegate { labelControl_Info.Text = text; }));
+      else
+        labelControl_Info.Text = text;
+    }
 
     private void CloseForm()
     {
