@@ -232,7 +232,7 @@ namespace DaliCommunication.Forms
 
         private void StartTest()
         {
-            if ((daliUnit != null) && daliUnit.IsOnline())
+            if ((daliUnit != null) && daliUnit.IsOnline() && (restDeviceAdapter != null))
             {
                 testRunning = true;
                 index = 0;
@@ -323,8 +323,8 @@ namespace DaliCommunication.Forms
                 tmpString = tmpString + " - "   +shortAddress.ToString() + "/64";
             }
             labelControl_Progress.Text = tmpString;
-            SendTestFrame();
             index++;
+            SendTestFrame();
         }
         private void SendTestFrame()
         {
