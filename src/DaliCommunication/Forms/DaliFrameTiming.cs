@@ -41,6 +41,7 @@ namespace DaliCommunication.Forms
                 dataItemList.list.Add((new DataItemDiscriptor("index", "Index", "IDS_C_Default", true)));
                 dataItemList.list.Add((new DataItemDiscriptor("replyType", "Reply type", "IDS_C_Default", true)));
                 dataItemList.list.Add((new DataItemDiscriptor("size", "Size", "IDS_C_Default", true)));
+                dataItemList.list.Add((new DataItemDiscriptor("frameTime", "Frame time", "IDS_C_Default", true)));
             }
         }
 
@@ -298,7 +299,7 @@ namespace DaliCommunication.Forms
             try
             {
                 // The container is cleared before reading starts, so a read that fails leaves it
-                // empty or partly filled. The method returns true even then.
+                // empty or partly filled. The method returns false then.
                 ClearContainer();
                 XmlFileSyrovioRead reader = new XmlFileSyrovioRead();
                 reader.Password = "Nichts";
@@ -306,7 +307,7 @@ namespace DaliCommunication.Forms
                 reader.AddItem(new XmlFileItemRead(DlgReadXmlEventSimulator, null, "FileDaliFrameTiming", "DaliFrameTimingContainer", 1));
                 reader.ReadFile(parFileName);
             }
-            catch { }
+            catch { return false; }
             return true;
         }
 
