@@ -246,6 +246,12 @@ namespace DaliCommunication.Forms
 
 		private void UpdateResult()
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new System.Windows.Forms.MethodInvoker(UpdateResult));
+				return;
+			}
+
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
 			sb.Append(this.transmissionOk.ToString());
