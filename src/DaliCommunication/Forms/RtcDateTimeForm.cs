@@ -165,7 +165,10 @@ namespace DaliCommunication.Forms
 			this.timer_timer_TimeControls_Tick(this, EventArgs.Empty);
 			// When the controller was not read, this copies whatever value the controller picker
 			// already holds.
-			this.dateTimePicker_Date.Value = this.dateTimePicker_DateTimeController.Value;
+			if (this.dateTimePicker_DateTimeController.Value >= this.dateTimePicker_Date.MinDate)
+			{
+				this.dateTimePicker_Date.Value = this.dateTimePicker_DateTimeController.Value;
+			}
 
 
 			this.timer_TimeControls.Enabled = true;
@@ -295,6 +298,7 @@ namespace DaliCommunication.Forms
 			}
 			catch (Exception)
 			{
+				this.DialogResult = DialogResult.Abort;
 			}
 		}
 
