@@ -351,7 +351,7 @@ namespace DaliCommunication
                                         if (valueOfByte.Valid)
                                         {
                                             Byte maske = Binary.MakeBitMask(memoryDescriptor.StartBit, memoryDescriptor.EndBit);
-                                            valueOfByte.ValidWert = valueOfByte.Wert = (byte)(valueOfByte.Wert & maske);
+                                            valueOfByte.ValidWert = valueOfByte.Wert = (byte)((valueOfByte.Wert << memoryDescriptor.StartBit) & maske);
                                             valueOfByte.ValidWert = (byte)(valueOfByte.Wert >> memoryDescriptor.StartBit);
                                         }
                                         valueRange.CaptureValidByte(valueOfByte);
@@ -1233,7 +1233,7 @@ namespace DaliCommunication
 
             if (endAddress < dataArray.Count)
             {
-                for (byte address = startAddress; address <= endAddress; address++)
+                for (int address = startAddress; address <= endAddress; address++)
                 {
                     if (dataArray[address].Valid == false)
                     {
@@ -1487,7 +1487,7 @@ namespace DaliCommunication
                         {
                             numberOfBits = bitPosition;
                         }
-                        ChangeValue(address + 1, data, 0, numberOfBits);
+                        ChangeValue(address + 1, data, 0, (byte)(numberOfBits - 1));
                         counter -= numberOfBits;
                     }
                     index++;
@@ -1600,7 +1600,7 @@ namespace DaliCommunication
                         {
                             numberOfBits = bitPosition;
                         }
-                        UnchangeValue(address + 1, 0, numberOfBits);
+                        UnchangeValue(address + 1, 0, (byte)(numberOfBits - 1));
                         counter -= numberOfBits;
                     }
                     index++;
