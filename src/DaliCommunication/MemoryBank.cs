@@ -256,7 +256,7 @@ namespace DaliCommunication
                 //Alle Dateneinheiten testen ob gelesen werden soll
                 foreach (MemoryDescriptor memoryDescriptor in this.memoryDescriptorContainer)
                 {
-                    if (String.Compare(scanManager.GetItemName(), memoryDescriptor.dataItem.Name, true) == 0)
+                    if ((memoryDescriptor.dataItem != null) && (String.Compare(scanManager.GetItemName(), memoryDescriptor.dataItem.Name, true) == 0))
                     {
                         if (this.bankExisting.Wert == false)
                         {
@@ -456,7 +456,7 @@ namespace DaliCommunication
                 {
                     MemoryDescriptor memoryDescriptor = (MemoryDescriptor)this.memoryDescriptorContainer[memoryDescriptorIndex];
 
-                    if (string.Compare(scanManager.GetItemName(), memoryDescriptor.dataItem.Name, true) == 0)
+                    if ((memoryDescriptor.dataItem != null) && (string.Compare(scanManager.GetItemName(), memoryDescriptor.dataItem.Name, true) == 0))
                     {
                         int startAddress = memoryDescriptor.StartAddress;
                         //Soll Memorybank kommplett gelesen werden?
