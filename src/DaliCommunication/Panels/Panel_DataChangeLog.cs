@@ -182,7 +182,7 @@ namespace DaliCommunication.Panels
         /// </summary>
         private void checkBox_RecordEnabled_Click_1(object sender, EventArgs e)
         {
-            if (daliUnit != null)
+            if (daliUnit != null && daliUnit.dataChangeLog != null)
             {
                 daliUnit.dataChangeLog.recordEnabled.ValidWert = checkBox_RecordEnabled.Checked;
 
@@ -202,7 +202,7 @@ namespace DaliCommunication.Panels
 
         private void checkBox_AnalyseSpyFile_Click(object sender, EventArgs e)
         {
-            if (daliUnit != null)
+            if (daliUnit != null && daliUnit.dataChangeLog != null)
             {
                 daliUnit.dataChangeLog.recordEnabled.ValidWert = checkBox_RecordEnabled.Checked;
             }
