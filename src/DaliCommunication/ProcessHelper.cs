@@ -98,14 +98,19 @@ namespace DaliCommunication
         {
             // The timer is stopped before the result callback runs, so a slow callback cannot also
             // raise a timeout Error for the same item.
-            processHelper.CancelTimeOut();
+            ProcessHelper helper = processHelper;
+            if (helper == null)
+            {
+                return;
+            }
+            helper.CancelTimeOut();
             if (this.dlgProcessResult != null)
             {
                 this.dlgProcessResult(parResult, this.tag);
             }
-            if (processHelper != null)
+            if (helper != null)
             {
-                processHelper.StartNextProcess();
+                helper.StartNextProcess();
             }
         }
 
@@ -155,9 +160,9 @@ namespace DaliCommunication
         {
             // Only one item runs at a time. actualProcessItem stays set until ProzessFinish,
             // StartNextProcess or the timeout clears it, and items queued meanwhile wait.
-            if (actualProcessItem == null)
+            lock (queueLocker)
             {
-                lock (queueLocker)
+                if (actualProcessItem == null)
                 {
                     if (queue.Count > 0)
                     {
@@ -229,6 +234,7 @@ namespace DaliCommunication
             }
             if (actualProcessItem != null)
             {
+                actualProcessItem.processHelper = null;
                 try
                 {
                     if (actualProcessItem.DlgProcessResult != null)
