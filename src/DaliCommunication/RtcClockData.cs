@@ -233,13 +233,22 @@ namespace DaliCommunication
             if (dlgClockResult != null)
             {
                 DateTime actTime = DateTime.MinValue;
-                int hoursDifference = ((data[7] == 0) ? 0 : 1);
+                bool ok = true;
+                try
+                {
+                    int hoursDifference = ((data[7] == 0) ? 0 : 1);
 
-                actTime = new DateTime(data[6] + 2000, data[5], data[4], data[2], data[1], data[0]);
-                if (hoursDifference != 0)
-                    actTime = actTime.AddHours(hoursDifference);
+                    actTime = new DateTime(data[6] + 2000, data[5], data[4], data[2], data[1], data[0]);
+                    if (hoursDifference != 0)
+                        actTime = actTime.AddHours(hoursDifference);
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    ok = false;
+                    actTime = DateTime.MinValue;
+                }
                 if (dlgClockResult != null)
-                    dlgClockResult(true, actTime);
+                    dlgClockResult(ok, actTime);
             }
         }
         public bool isValidDate(DateTime parDateTime)
