@@ -1074,7 +1074,10 @@ namespace DaliControlDevice
                             deviceType.ClearSetReplayWithChangeLog(daliItem.absoluteTime, daliItem.time, daliItem, daliItem.ReplyType, daliItem.reply);
                             UpdateDeviceTypeInstance();
 
-                            this.controlDevice.controlDeviceContainer.deviceTitelContainer.UpdateControlDeviceInstance(this);
+                            if (this.controlDevice.controlDeviceContainer != null && this.controlDevice.controlDeviceContainer.deviceTitelContainer != null)
+                            {
+                                this.controlDevice.controlDeviceContainer.deviceTitelContainer.UpdateControlDeviceInstance(this);
+                            }
 
                             break;
 
