@@ -65,6 +65,7 @@ namespace DaliControlDevice.Controls
       DaliSequence daliCommandList = new DaliSequence(DaliSequenceResult);
       // DALI-Kommando 12: "RESET POWER CYCLE SEEN" zum L&#246;schen der Statusinformation "Power cycle seen"
       daliCommandList.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x01);
+      daliCommandList.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x01);
       selector.SendDaliSequence(daliPortContainer, daliCommandList);
     }
 		/// <summary>
