@@ -661,7 +661,6 @@ namespace DaliControlDevice.Controls
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
 
             sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x15); // unlock 
-            sequence.AddThreeByteCommand(selector.HighByteEins, 0xFE, 0x15); // unlock 
             // The write goes to location 2, set at the start of this test.
             sequence.AddThreeByteCommand(0xc1, 32, 0x09,DlgWriteMemoryBank); // write memory bank location 
 
