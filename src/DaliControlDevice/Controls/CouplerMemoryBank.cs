@@ -165,8 +165,8 @@ namespace DaliControlDevice.Controls
             byte addressCount;
             if (timeOut != null)
             {
-                timeOut.Dispose();
-                timeOut = null;
+                // Re-arm the one-shot so that every following block is covered as well.
+                timeOut.Change(10000, Timeout.Infinite);
             }
 
             // The start address is taken from the set-address step at index 1, and replies begin
