@@ -29,6 +29,9 @@ namespace DaliControlDevice
                         if (deviceTitel.deviceTitelClass == TypeDeviceTitelClass.ControlCoupler)
                         {
                             StringObject firmwareVersion = null;
+                            version = string.Empty;
+                            gtin = string.Empty;
+                            signalMode = string.Empty;
 
                             ControlDevice controlDevice = deviceTitel.UserGetElementByXmlName("ControlDevice") as ControlDevice;
                             if (controlDevice != null)
