@@ -532,7 +532,7 @@ namespace DaliControlGear
         if (string.IsNullOrEmpty(info))
           info = result.ToString();
         if (m_OnUpdateInfo != null)
-          m_OnUpdateInfo(this, false, info);
+          m_OnUpdateInfo(this, true, info);
       }
     }
 
