@@ -252,7 +252,7 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
-            sequence.AddTwoByteCommand(183, 0xBD);
+            sequence.AddTwoByteCommand(0xBD, 0x00);
             selector.SendDaliSequence(daliPortContainer, sequence);
         }
 
