@@ -2057,7 +2057,7 @@ namespace DaliControlGear
             daliPort = DaliPort;
             // An offline adapter makes the item impossible. Gear on another port, or gear not
             // allowed to talk, returns Ok so the scan moves on without an error.
-            if (daliPort.adapter == null || daliPort.adapter.isOnline.Wert == false)
+            if (daliPort == null || daliPort.adapter == null || daliPort.adapter.isOnline.Wert == false)
             {
                 return TypeQueryDataItemResult.NotPossible;
             }
