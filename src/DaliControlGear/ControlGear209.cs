@@ -1274,6 +1274,12 @@ namespace DaliControlGear
       // and 14 for the channels. A colour type without a case leaves the colour untouched.
       switch (colour.ColourMode)
       {
+        case 0:
+          colour.x.ClearSetReplayHigh(daliSequence.GetReplyType(2), daliSequence.GetReplyValue(2), parCheckRange: false);
+          colour.x.SetReplayLow(daliSequence.GetReplyType(3), daliSequence.GetReplyValue(3));
+          colour.y.ClearSetReplayHigh(daliSequence.GetReplyType(6), daliSequence.GetReplyValue(6), parCheckRange: false);
+          colour.y.SetReplayLow(daliSequence.GetReplyType(7), daliSequence.GetReplyValue(7));
+          break;
         case 1:
           colour.ClearSetReplay_MiredHigh(daliSequence.GetReplyType(2), daliSequence.GetReplyValue(2), parCheckRange: false);
           colour.SetReplay_MiredLow(daliSequence.GetReplyType(3), daliSequence.GetReplyValue(3), replyStatus: true);
