@@ -304,7 +304,7 @@ namespace DaliControlGear
             {
                 case "port":
                     return new Common.StringObject(Common.DaliHelper.PortToString(port.Wert), true);
-                case "address":
+                case "shortAddress":
                     // With the startWithOne option, addresses are shown one-based. For example,
                     // short address 4 is shown as 5.
                     if (shortAddress.Wert == 255)
