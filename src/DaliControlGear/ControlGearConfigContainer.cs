@@ -642,7 +642,13 @@ namespace DaliControlGear
                         row = new ReportSectionRow();
                         HelperTableAddText(row, configHead, "titel", ReportSectionRowEntry.TypeTableEntryAlignment.left);
                         HelperTableAddText(row, configHead, "port", ReportSectionRowEntry.TypeTableEntryAlignment.center);
-                        HelperTableAddText(row, configHead, "shortAddress", ReportSectionRowEntry.TypeTableEntryAlignment.center);
+                        string addressText = string.Empty;
+                        if (configHead.shortAddress.Valid)
+                        {
+                            if (Options.GetOptionBool("startWithOne")) addressText = (configHead.shortAddress.Wert + 1).ToString();
+                            else addressText = configHead.shortAddress.Wert.ToString();
+                        }
+                        row.AddText(addressText, false, ReportSectionRowEntry.TypeTableEntryAlignment.center);
                         HelperTableAddText(row, config, "p209_MaxMired", ReportSectionRowEntry.TypeTableEntryAlignment.center);
                         HelperTableAddText(row, config, "p209_MinMired", ReportSectionRowEntry.TypeTableEntryAlignment.center);
                         for (int s = 0; s < 16; s++)
