@@ -206,8 +206,8 @@ namespace DaliControlGear
 
         public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax, ElementFilter parElementFilter)
         {
-            // An empty container describes the gear class itself. The class list is added only on
-            // the call that initialises it.
+            // An empty container describes the gear class itself. The class list is initialised
+            // once and added on every call.
             if (Count == 0)
             { //Modell
                 if ((parElementFilter != null) && (parElementFilter.IsUsable(this)))
@@ -217,8 +217,8 @@ namespace DaliControlGear
                         if (ControlGear.dataItemListClass == null)
                         {
                             ControlGear.InitClass(true);
-                            list.AddList(ControlGear.dataItemListClass);
                         }
+                        list.AddList(ControlGear.dataItemListClass);
                     }
                 }
             }
@@ -1439,7 +1439,7 @@ namespace DaliControlGear
                         {
                             gear.GetDaliItem(daliItem, parIecInputDeviceMode);
                         }
-                        for (byte i = 0; i < 65; i++)
+                        for (byte i = 0; i < 64; i++)
                         {
                             gear = GetDevice(daliItem.port, i);
                             if (gear != null)
