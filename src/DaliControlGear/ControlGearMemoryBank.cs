@@ -152,7 +152,7 @@ namespace DaliControlGear
             if (timeOut != null)
             {
                 timeOut.Dispose();
-                timeOut = null;
+                timeOut = new Timer(new TimerCallback(DlgTimeOut), null, 10000, Timeout.Infinite);
             }
 
 
