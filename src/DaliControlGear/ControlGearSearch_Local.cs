@@ -47,6 +47,10 @@ namespace DaliControlGear
         /// Set during an update pass so the blink tick does not send commands at the same time.
         /// </summary>
         private bool flagUpdateBackgroundRunning = false;
+        /// <summary>
+        /// Guards the timer, the selection and the last-action list between the UI and the blink tick.
+        /// </summary>
+        private readonly object blinkLock = new object();
 
 
         class GearLastAction
@@ -114,7 +118,10 @@ namespace DaliControlGear
                 {
                     if (!configurationChangeManger.RevertPossible.Wert)
                     {
-                        selectedGearContainer.Clear();
+                        lock (blinkLock)
+                        {
+                            selectedGearContainer.Clear();
+                        }
                         modeSelect = false;
                     }
                 }
@@ -128,6 +135,7 @@ namespace DaliControlGear
         /// </summary>
         public override void StateReset()
         {
+            lock (blinkLock)
             if (gearLastActionList != null)
             {
                 gearLastActionList.Clear();
@@ -323,8 +331,11 @@ namespace DaliControlGear
                 // Blink-Status merken
                 blink = parBlink;
                 // The new list replaces the selection; it is not merged with it.
-                selectedGearContainer.Clear();
-                selectedGearContainer.Add(parGearList);
+                lock (blinkLock)
+                {
+                    selectedGearContainer.Clear();
+                    selectedGearContainer.Add(parGearList);
+                }
 
                 // With parGearOnly only the selected gear are set and the background is left as it
                 // is.
@@ -355,6 +366,8 @@ namespace DaliControlGear
 
                 if (blink)
                 {
+                    lock (blinkLock)
+                    {
                     // Disposes the earlier timer so only one tick chain runs.
                     if (blinkThreadTimer != null)
                     {
@@ -364,6 +377,7 @@ namespace DaliControlGear
                     // A one-shot timer (period Infinite). Each tick disposes itself and arms a new
                     // one, so disposing the current instance ends the whole chain.
                     blinkThreadTimer = new System.Threading.Timer(DlgBlinkTimerThread, null, blinkInterval, System.Threading.Timeout.Infinite);
+                    }
                     // When the select action is recalllevelMax, the first tick sends min. Blinking
                     // therefore starts by dropping from the level the selection already shows.
                     if (HelperActionGearSelect() == "recalllevelMax")
@@ -437,6 +451,7 @@ namespace DaliControlGear
                 {
                     // Without blinking no timer remains, and the selected gear keep whatever level
                     // the update pass set.
+                    lock (blinkLock)
                     if (blinkThreadTimer != null)
                     {
                         blinkThreadTimer.Dispose();
@@ -460,14 +475,17 @@ namespace DaliControlGear
         {
             // With parUpdate, every selected gear gets its select action again so none is left at
             // the blink level. Gear whose last action already matches are skipped.
-            if (blinkThreadTimer != null)
+            lock (blinkLock)
             {
-                blinkThreadTimer.Dispose();
-                blinkThreadTimer = null;
+                if (blinkThreadTimer != null)
+                {
+                    blinkThreadTimer.Dispose();
+                    blinkThreadTimer = null;
+                }
+                // With blink false, later update passes treat the selected gear as steady and set them
+                // directly.
+                blink = false;
             }
-            // With blink false, later update passes treat the selected gear as steady and set them
-            // directly.
-            blink = false;
             if ((parUpdate) && (daliUnit != null) && (daliUnit.IsDaliVoltageOk()) && (selectedGearContainer != null))
             {
                 for (int i = 0; i < selectedGearContainer.Count; i++)
@@ -671,23 +689,28 @@ namespace DaliControlGear
 
         /// <summary>
         /// Runs on a thread-pool thread. A tick is skipped while an update pass is sending, but the
-        /// timer is always re-armed, so blinking resumes after the pass ends.
+        /// timer is re-armed while blinking is on, so blinking resumes after the pass ends.
         /// </summary>
         private void DlgBlinkTimerThread(object state)
         {
-            if (blinkThreadTimer != null)
+            Element[] gears;
+            lock (blinkLock)
             {
-                blinkThreadTimer.Dispose();
-                blinkThreadTimer = null;
+                if (blinkThreadTimer != null)
+                {
+                    blinkThreadTimer.Dispose();
+                    blinkThreadTimer = null;
+                }
+                gears = selectedGearContainer.data.ToArray();
             }
-            if (!flagUpdateBackgroundRunning)
+            if ((blink) && (!flagUpdateBackgroundRunning))
             {
                 // Allows only one group command per port per tick, however many selected gear sit
                 // on that port.
                 bool[] gruppSendFlags = { false, false, false, false };
-                for (int i = 0; i < selectedGearContainer.Count; i++)
+                for (int i = 0; i < gears.Length; i++)
                 {
-                    ControlGear gear = selectedGearContainer[i] as ControlGear;
+                    ControlGear gear = gears[i] as ControlGear;
                     if ((gear != null) && (gear.port.Valid) && (gear.port.Wert < 4) && (gear.shortAddress.Valid) && (gear.shortAddress.Wert < 255))
                     {
                         if (!blinkPortGroupFlag[gear.port.Wert])
@@ -712,6 +735,8 @@ namespace DaliControlGear
                         }
                         else
                         {
+                            // The group command bypasses the last-action list, so the next select action must be sent.
+                            ClearLastAction(gear);
                             if (!gruppSendFlags[gear.port.Wert])
                             {
                                 DaliPort port = daliUnit.daliPortContainer.GetElement(gear.port.Wert) as DaliPort;
@@ -740,19 +765,32 @@ namespace DaliControlGear
                 // shift the on/off pattern.
                 modeBlinkToggle = !modeBlinkToggle;
             }
-            blinkThreadTimer = new System.Threading.Timer(DlgBlinkTimerThread, null, blinkInterval, System.Threading.Timeout.Infinite);
+            lock (blinkLock)
+            {
+                if (blink)
+                {
+                    if (blinkThreadTimer != null)
+                    {
+                        blinkThreadTimer.Dispose();
+                    }
+                    blinkThreadTimer = new System.Threading.Timer(DlgBlinkTimerThread, null, blinkInterval, System.Threading.Timeout.Infinite);
+                }
+            }
         }
 
         // Blinken ausschalten
         public override void CancelSelectGear()
         {
-            if (blinkThreadTimer != null)
+            lock (blinkLock)
             {
-                blinkThreadTimer.Dispose();
-                blinkThreadTimer = null;
+                if (blinkThreadTimer != null)
+                {
+                    blinkThreadTimer.Dispose();
+                    blinkThreadTimer = null;
+                }
+                blink = false;
+                selectedGearContainer.Clear();
             }
-            blink = false;
-            selectedGearContainer.Clear();
         }
 
         /// <summary>
@@ -849,6 +887,7 @@ namespace DaliControlGear
 
         public override void ClearSendCommandActionContainer()
         {
+            lock (blinkLock)
             if (gearLastActionList != null)
             {
                 gearLastActionList.Clear();
@@ -862,6 +901,8 @@ namespace DaliControlGear
         /// </summary>
         void SendCommandAction(ControlGear parGear, string parActionId)
         {
+            lock (blinkLock)
+            {
             bool found = false;
 
             // Prüfen ob schon vorhanden
@@ -884,7 +925,6 @@ namespace DaliControlGear
 
             if (configurationChangeManger != null)
             {
-                configurationChangeManger.DoChangeWithStateCapture(parGear, parActionId, 0, null, null);
                 // Hinzufügen in die liste
 
                 if (!found)
@@ -896,6 +936,12 @@ namespace DaliControlGear
                     gearLastActionList.Add(new GearLastAction(parGear, parActionId));
                 }
             }
+            }
+            // Sent outside the lock: the change can reach a window by Invoke.
+            if (configurationChangeManger != null)
+            {
+                configurationChangeManger.DoChangeWithStateCapture(parGear, parActionId, 0, null, null);
+            }
         }
 
         /// <summary>
@@ -904,6 +950,8 @@ namespace DaliControlGear
         /// </summary>
         void MakeCommandAction(ChangeItemContainer parChangeItemContainer, ControlGear parGear, string parActionId)
         {
+            lock (blinkLock)
+            {
             bool found = false;
 
             // Prüfen ob schon vorhanden
@@ -938,6 +986,7 @@ namespace DaliControlGear
                     gearLastActionList.Add(new GearLastAction(parGear, parActionId));
                 }
             }
+            }
         }
 
         /// <summary>
@@ -963,6 +1012,7 @@ namespace DaliControlGear
         /// </summary>
         void ClearLastAction(ControlGear parGear)
         {
+            lock (blinkLock)
             if ((gearLastActionList != null) && (parGear != null))
             {
                 for (int i = 0; i < gearLastActionList.Count; i++)
