@@ -375,7 +375,11 @@ namespace DaliControlGear
                     {
                         ControlGear gear = parGearList[i] as ControlGear;
                         if (gear == null)
-                            break;
+                        {
+                            if (++i >= parGearList.Count)
+                                break;
+                            continue;
+                        }
 
                         // One byte per gear, with the port in bits 6-7 and the short address in
                         // bits 0-5, e.g. port 1 and address 5 give 0x45. Ports above 3 are cut
