@@ -80,6 +80,8 @@ namespace DaliControlGear
             if (anySingleGearStateChanged == true)
             {
                 anySingleGearStateChanged = false;
+                if (!CheckDaliUnit())
+                    return;
                 JsonItem parameter = new JsonItem();
                 parameter.BuildAddProperty("noRestart", true);
 
