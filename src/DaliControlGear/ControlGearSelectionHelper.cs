@@ -1327,7 +1327,7 @@ namespace DaliControlGear
 
         case "selectControlGearGroup":
           ControlGearGroup actualControlGearGroup = this.selectElement as ControlGearGroup;
-          if (actualControlGearGroup != null)
+          if ((actualControlGearGroup != null) && (this.actualDaliUnit != null))
           {
             shortAddress = (byte)((actualControlGearGroup.group.Wert << 1) | 0x81);
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1351,7 +1351,7 @@ namespace DaliControlGear
 
         case "selectControlGear":
           ControlGear actualControlGear = this.selectElement as ControlGear;
-          if (actualControlGear != null)
+          if ((actualControlGear != null) && (this.actualDaliUnit != null))
           {
             shortAddress = actualControlGear.HighByteEins;
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1445,7 +1445,7 @@ namespace DaliControlGear
 
         case "selectControlGearGroup":
           ControlGearGroup actualControlGearGroup = this.selectElement as ControlGearGroup;
-          if (actualControlGearGroup != null)
+          if ((actualControlGearGroup != null) && (this.actualDaliUnit != null))
           {
             shortAddress = (byte)((actualControlGearGroup.group.Wert << 1) | 0x81);
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1474,7 +1474,7 @@ namespace DaliControlGear
 
         case "selectControlGear":
           ControlGear actualControlGear = this.selectElement as ControlGear;
-          if (actualControlGear != null)
+          if ((actualControlGear != null) && (this.actualDaliUnit != null))
           {
             shortAddress = actualControlGear.HighByteEins;
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1567,7 +1567,7 @@ namespace DaliControlGear
 
         case "selectControlGearGroup":
           ControlGearGroup actualControlGearGroup = this.selectElement as ControlGearGroup;
-          if (actualControlGearGroup != null)
+          if ((actualControlGearGroup != null) && (this.actualDaliUnit != null))
           {
             shortAddress = (byte)((actualControlGearGroup.group.Wert << 1) | 0x81);
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1593,7 +1593,7 @@ namespace DaliControlGear
 
         case "selectControlGear":
           ControlGear actualControlGear = this.selectElement as ControlGear;
-          if (actualControlGear != null)
+          if ((actualControlGear != null) && (this.actualDaliUnit != null))
           {
             shortAddress = actualControlGear.HighByteEins;
             DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High);
@@ -1752,9 +1752,9 @@ namespace DaliControlGear
           ControlGearGroupContainer actualControlGearGroupContainer = this.selectElement as ControlGearGroupContainer;
           if (actualControlGearGroupContainer != null)
           {
-            for (int i = 0; i < actualControlGearGroupContainer.Count; i++)
+            foreach (ControlGear controlGear in actualControlGearGroupContainer.ControlGearGroupAny)
             {
-              elementContainer.Add(actualControlGearGroupContainer.GetElement(i) as ControlGear);
+              elementContainer.Add(controlGear);
             }
           }
           break;
