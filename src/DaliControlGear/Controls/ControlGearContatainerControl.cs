@@ -269,7 +269,7 @@ namespace DaliControlGear.Controls
         {
             // This clears addresses on every selected port, so it asks first and does nothing on
             // No.
-            if (MessageBox.Show("Realy delete all short addresses", "Check", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if ((controlGearContainer != null) && (MessageBox.Show("Realy delete all short addresses", "Check", MessageBoxButtons.YesNo) == DialogResult.Yes))
             {
                 DaliSequence sequence = new DaliSequence();
 
