@@ -182,11 +182,11 @@ namespace DaliControlGear.Controls
                 // Walks backwards so a removal does not shift the indices still to be visited.
                 for (int i = comboBox_Titel.Items.Count - 1; i >= 0; i--)
                 {
-                    string titel = comboBox_Titel.Items[i] as string;
+                    string titel = comboBox_Titel.GetItemText(comboBox_Titel.Items[i]);
                     if (titel != null
                     && daliUnit.deviceTitelContainer.GetDevice(TypeDeviceTitelClass.ControlGear, titel, 0) == null)
                     {
-                        comboBox_Titel.Items.Remove(titel);
+                        comboBox_Titel.Items.RemoveAt(i);
                     }
                 }
             }
