@@ -178,8 +178,7 @@ namespace DaliControlGear
         }
         /// <summary>
         /// Must count exactly the items GetSendDiscriptorList adds for the same flagReset, so
-        /// change both together. With flagReset set, a check whose value equals the compared number
-        /// adds nothing.
+        /// change both together.
         /// </summary>
         public int GetStepSize(bool flagReset)
         {
@@ -187,25 +186,31 @@ namespace DaliControlGear
 
             if (p202_EmergencyLevel.Valid)
             {
-                if (!flagReset || (p202_EmergencyLevel.Wert != 1))
-                {
-                    stepSize += 1;
-                }
+                stepSize += 1;
             }
-            if (p202_EmergencyLevel.Valid)
+            if (p202_FunctionTestInterval.Valid)
             {
-                if (!flagReset || (p202_EmergencyLevel.Wert != 255))
-                {
-                    stepSize += 1;
-                }
+                stepSize += 1;
+            }
+            if (p202_DurationTestInterval.Valid)
+            {
+                stepSize += 1;
+            }
+            if (p202_TestExecutionTimeout.Valid)
+            {
+                stepSize += 1;
+            }
+            if (p202_ProlongTime.Valid)
+            {
+                stepSize += 1;
             }
 
             return stepSize;
         }
 
         /// <summary>
-        /// A null list is replaced by a new one, so callers must use the returned list. The two
-        /// checks mirror GetStepSize one for one.
+        /// A null list is replaced by a new one, so callers must use the returned list. The checks
+        /// mirror GetStepSize one for one.
         /// </summary>
         public override DataItemDiscriptorList GetSendDiscriptorList(DataItemDiscriptorList list, bool flagReset)
         {
@@ -216,17 +221,23 @@ namespace DaliControlGear
 
             if (p202_EmergencyLevel.Valid)
             {
-                if (!flagReset || (p202_EmergencyLevel.Wert != 1))
-                {
-                    list.AddItem(dataItemList.GetDataItemByName("p202_EmergencyLevel"));
-                }
+                list.AddItem(dataItemList.GetDataItemByName("p202_EmergencyLevel"));
             }
-            if (p202_EmergencyLevel.Valid)
+            if (p202_FunctionTestInterval.Valid)
             {
-                if (!flagReset || (p202_EmergencyLevel.Wert != 255))
-                {
-                    list.AddItem(dataItemList.GetDataItemByName("p202_EmergencyLevel"));
-                }
+                list.AddItem(dataItemList.GetDataItemByName("p202_FunctionTestInterval"));
+            }
+            if (p202_DurationTestInterval.Valid)
+            {
+                list.AddItem(dataItemList.GetDataItemByName("p202_DurationTestInterval"));
+            }
+            if (p202_TestExecutionTimeout.Valid)
+            {
+                list.AddItem(dataItemList.GetDataItemByName("p202_TestExecutionTimeout"));
+            }
+            if (p202_ProlongTime.Valid)
+            {
+                list.AddItem(dataItemList.GetDataItemByName("p202_ProlongTime"));
             }
             return list;
         }
@@ -357,6 +368,8 @@ namespace DaliControlGear
                 daliSequence.AddTwoByteCommand(0xC1, 0x01);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEB);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEB);
+
+                daliSequenceContainerPorts.AddSequence(daliSequence, port);
 
 
             }
