@@ -44,6 +44,7 @@ namespace DaliInputDevice.Controls
             radioButton_Pir.Text = Common.Resource.GetString("IDS_L_InputMovement");
             // Until this runs no button is checked, so DlgFilter hides every entry.
             this.radioButton_All.Checked = true;
+            baseListControl.UpdateList();
         }
 
         public void SetInputDeviceEventMonitor(InputDeviceEventMonitor inputDeviceEventMonitor)
@@ -131,7 +132,7 @@ namespace DaliInputDevice.Controls
 
         /// <summary>
         /// Wired to Click, so it runs after Checked has changed. Setting Checked in code does not
-        /// raise it, so Load does not refresh the list.
+        /// raise it, so Load refreshes the list itself.
         /// </summary>
         private void radioButton_CheckedChanged(object sender, EventArgs e)
         {
