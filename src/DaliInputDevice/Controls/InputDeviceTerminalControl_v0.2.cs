@@ -326,7 +326,7 @@ namespace DaliInputDevice.Controls
 		private void btn_ReadBank1_Click(object sender, EventArgs e) 
 		{
 			ClearBank1();
-			bank1.ReadBank(daliPortContainer, 1, selector.HighByteEins, Bank1_Update);
+			bank1.ReadBank(daliPortContainer, selector.PortMask, selector.HighByteEins, Bank1_Update);
 		}
 		
 		private void Bank1_Update(byte address)
