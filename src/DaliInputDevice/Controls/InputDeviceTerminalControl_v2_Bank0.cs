@@ -218,8 +218,8 @@ namespace DaliInputDevice.Controls
 			DaliSequence seq = null;
 			UInt32 tempValue = 0;
 			byte[] tempValue2 = new byte[4];
-			// The serial is written from bank 0 offset 1 onward, most significant byte first.
-			byte address = 1;
+			// The serial is written from bank 0 offset 11 onward, most significant byte first.
+			byte address = 11;
 
 			if (replyType == TypeReply.Value)
 			{
