@@ -47,6 +47,8 @@ namespace DaliInputDevice
                                 else 
                                 {
                                     type = TypeDeviceDataState.InvalidGtin; 
+                                    gtin = deviceTitel.xGtin.Text;
+                                    serial = String.Empty;
                                 }
                                 // parOnlyReal filters out titles whose Existing value is false.
                                 // This check applies only to titles that have an InputDevice.
