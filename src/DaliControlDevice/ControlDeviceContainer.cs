@@ -148,10 +148,11 @@ namespace DaliControlDevice
 			if (Count == 0)
 			{
 				// An empty container still lists the ControlDevice descriptors, but only within
-				// the depth range and only while the class list is not yet initialised.
-				if (deep - 1 <= deepMax && deep - 1 > 0 && ControlDevice.dataItemList == null)
+				// the depth range.
+				if (deep - 1 <= deepMax && deep - 1 > 0)
 				{
-					ControlDevice.InitClass();
+					if (ControlDevice.dataItemList == null)
+						ControlDevice.InitClass();
 					list.AddList(ControlDevice.dataItemList);
 				}
 			}

@@ -165,9 +165,12 @@ namespace DaliInputDevice
             // when 1 < deep ≤ deepMax + 1.
             if (Count == 0)
             {
-                if ((deep - 1 <= deepMax) && (deep - 1 > 0) && (InputDevice.dataItemList == null))
+                if ((deep - 1 <= deepMax) && (deep - 1 > 0))
                 {
-                    InputDevice.InitClass();
+                    if (InputDevice.dataItemList == null)
+                    {
+                        InputDevice.InitClass();
+                    }
 
                     list.AddList(InputDevice.dataItemList);
                 }
