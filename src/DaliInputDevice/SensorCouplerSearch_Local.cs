@@ -64,7 +64,7 @@ namespace DaliInputDevice
                 // the bus.
                 if (!this.configurationChangeManger.RevertPossible.Wert)
                 {
-                    this.modeSelect = false;
+                    this.CancelSelectCoupler();
                 }
             }
         }
@@ -138,12 +138,13 @@ namespace DaliInputDevice
         /// </summary>
         private void DlgRepeatIdentifyTimer(Object state)
         {
-            if (this.selectControlInstance != null)
+            ControlInstance controlInstance = this.selectControlInstance;
+            if (controlInstance != null)
             {
                 DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(TypePriority.PriorityHigh);
-                sequence.AddThreeByteCommand(this.selectControlInstance.controlDevice.HighByteEins, Convert.ToByte(0xC0 | 0xFE), Convert.ToByte(0));
-                sequence.AddThreeByteCommand(this.selectControlInstance.controlDevice.HighByteEins, Convert.ToByte(0xC0 | 0xFE), Convert.ToByte(0));
-                this.selectControlInstance.controlDevice.SendSequence(sequence);
+                sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, Convert.ToByte(0xC0 | 0xFE), Convert.ToByte(0));
+                sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, Convert.ToByte(0xC0 | 0xFE), Convert.ToByte(0));
+                controlInstance.controlDevice.SendSequence(sequence);
             }
         }
 
