@@ -399,7 +399,7 @@ namespace DaliProfessional_Common
                     result = "文件";
                     break;
                 case "IDS_Filter_FirmwareBin":
-                    result = "固件文件(*.bin)*.bin";
+                    result = "固件文件(*.bin)|*.bin";
                     break;
                 case "IDS_Filter_FirmwareUpdate":
                     // The filter follows the Windows Forms file dialog form "description|pattern".
