@@ -60,7 +60,7 @@ namespace DaliProfessional_v2
          }
          toolStripButton_PasswordSet.Enabled = online; 
          // The clock and the battery item need a connection and a unit that reports RTC support.
-         bool rtcActive = (online && application.daliUnit.RtcSupported);
+         bool rtcActive = (online && (application != null) && (application.daliUnit != null) && application.daliUnit.RtcSupported);
          toolStripButton_Clock.Enabled = rtcActive;
          // Without Service access the Enabled state is left unchanged; TooStripeVisible hides the
          // item in that case.
