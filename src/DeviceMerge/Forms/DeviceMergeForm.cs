@@ -245,6 +245,7 @@ namespace DeviceMerge.Forms
             // SelectedIndexChanged, and the guard makes that handler skip it, so filterValue is
             // set here and not by the handler.
             self = true;
+            filterValue = 0xff;
             BoxDataList comboBoxDataList = new BoxDataList();
 
             switch (parMergeItem.PropDeviceTitelClass)
