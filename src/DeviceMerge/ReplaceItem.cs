@@ -429,7 +429,7 @@ namespace DeviceMerge {
         // Gerät mit gleicher Nummer und gleichem Kanal im ungenutzen Koppler neu anlegen
         int id = 0;
         while (true) {
-          DeviceTitel deviceTitelIStream = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, parUnusedDeviceTitelCoupler, id);
+          DeviceTitel deviceTitelIStream = DeviceTitel.GetDeviceTitelUserByDeviceClass(parUnusedDeviceTitelCoupler.deviceTitelClass == TypeDeviceTitelClass.ControlCoupler ? TypeDeviceTitelClass.ControlInstance : TypeDeviceTitelClass.InputChannel, parUnusedDeviceTitelCoupler, id);
           if (deviceTitelIStream == null) {
             break;
           }
