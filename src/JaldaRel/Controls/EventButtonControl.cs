@@ -12,6 +12,8 @@ namespace JaldaRel.Controls
 
         private bool dimMode;
 
+        private readonly object dimLock = new object();
+
         private event ButtonEventHandler m_OnButtonEvent;
 
         private delegate void TypeDlgFeedBack(int parFeedback);
@@ -56,14 +58,19 @@ namespace JaldaRel.Controls
 
         private void btn_Button_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.dimTimer != null)
+            bool longPress;
+            lock (this.dimLock)
             {
-                // The timer is stopped before deciding. A release before 500 ms reports a short
-                // press (1), and a later release ends the long press (7).
-                this.dimTimer.Dispose();
-                this.dimTimer = null;
+                if (this.dimTimer != null)
+                {
+                    // The timer is stopped before deciding. A release before 500 ms reports a short
+                    // press (1), and a later release ends the long press (7).
+                    this.dimTimer.Dispose();
+                    this.dimTimer = null;
+                }
+                longPress = this.dimMode;
             }
-            if (!this.dimMode)
+            if (!longPress)
             {
                 if (this.m_OnButtonEvent != null)
                 {
@@ -81,13 +88,18 @@ namespace JaldaRel.Controls
         /// </summary>
         public void DimAction(object state)
         {
-            if (!this.dimMode)
+            bool start = false;
+            lock (this.dimLock)
             {
-                this.dimMode = true;
-                if (this.m_OnButtonEvent != null)
+                if (!this.dimMode && this.dimTimer != null)
                 {
-                    this.m_OnButtonEvent(this, conEventLongStart);
+                    this.dimMode = true;
+                    start = true;
                 }
+            }
+            if (start && this.m_OnButtonEvent != null)
+            {
+                this.m_OnButtonEvent(this, conEventLongStart);
             }
         }
 
