@@ -81,7 +81,11 @@ namespace KNX_BAOS.Forms {
         delayConnect.Dispose();
         delayConnect = null;
       }
-      this.CheckMakeConnection();
+      try {
+        this.BeginInvoke(new MethodInvoker(delegate { this.CheckMakeConnection(); }));
+      }
+      catch {
+      }
     }
 
     private void KnxBaosSearchForm_FormClosed(object sender, FormClosedEventArgs e) {
@@ -413,6 +417,7 @@ namespace KNX_BAOS.Forms {
           client = new ClientTcp();
           client.EventClientTcp += ProcessTcpClientEvent;
         }
+        client.Close();
         if (client.IsConnected() == false) {
           if (client.Open(knxBaosSearch.ipAddress.Text, port)) {
             timer.Enabled = true;
