@@ -95,7 +95,7 @@ namespace KNX_BAOS.Forms
             selectIndex = -1;
             // Matching is by DeviceInfo text. If two devices share the same text, the last one's
             // index wins.
-            for (int i = 0; i < searchDeviceList.Count; i++)
+            for (int i = 0; searchDeviceList != null && i < searchDeviceList.Count; i++)
             {
                 if (comboBox_Devices.Text == searchDeviceList[i].DeviceInfo)
                 {
