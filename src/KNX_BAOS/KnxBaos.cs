@@ -1116,9 +1116,9 @@ namespace KNX_BAOS
         }
 
         /// <summary>
-        /// Channels below 5 belong to no group and give 0. Otherwise the channel minus 4 is divided
-        /// by 6 and 1 is added. For example, channel 5 gives 1/6+1 = 1 and channel 11 gives 7/6+1 =
-        /// 2.
+        /// Channels below 5 belong to no group and give 0. Otherwise the channel minus 5 is divided
+        /// by 6 and 1 is added. For example, channel 5 gives 0/6+1 = 1, channel 10 gives 5/6+1 = 1
+        /// and channel 11 gives 6/6+1 = 2.
         /// </summary>
         public static byte GetFunctionGroupOfChannel(ushort parChannel)
         {
@@ -1126,7 +1126,7 @@ namespace KNX_BAOS
             {
                 return 0;
             }
-            parChannel -= 4;
+            parChannel -= 5;
             return (byte)(parChannel / 6 + 1);
         }
 
