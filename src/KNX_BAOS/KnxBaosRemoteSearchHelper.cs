@@ -93,6 +93,10 @@ namespace KNX_BAOS
                 daliUnit.adapter.KnxBaosSend(package, new DlgSetKnxBaosData(KnxBaosSearchStartResult), null);
                 // The poll timer starts whether or not the acknowledgement arrives. Its first tick
                 // is after one second.
+                if (searchStateTimer != null)
+                {
+                    searchStateTimer.Dispose();
+                }
                 searchStateTimer = new System.Threading.Timer(DlgSearchStateTimer, null, 1000, 1000);
                 return true;
             }
@@ -125,6 +129,10 @@ namespace KNX_BAOS
                 // The four address bytes follow directly after the command byte.
                 StringUtil.StringToIpAddress(parIpAddress, package, 1);
                 daliUnit.adapter.KnxBaosSend(package, new DlgSetKnxBaosData(KnxBaosSearchStartByIpAddressResult), null);
+                if (searchStateTimer != null)
+                {
+                    searchStateTimer.Dispose();
+                }
                 searchStateTimer = new System.Threading.Timer(DlgSearchStateTimer, null, 1000, 1000);
                 return true;
             }
