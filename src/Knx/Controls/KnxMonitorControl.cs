@@ -134,6 +134,11 @@ namespace Knx.Controls
     
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                KnxCommunication.OnKnxReceive -= DlgKnxReceive;
+                KnxCommunication.OnUdpReceive -= DlgUdpReceive;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
