@@ -241,7 +241,8 @@ namespace Knx
             string source = Common.KnxUtil.ToAddressString((ushort)(parData[10] << 8 | parData[11]));
             string target = Common.KnxUtil.ToString((ushort)(parData[12] << 8 | parData[13]));
 
-            if (parData[14] == 0x01)
+            // A group read request has the top two bits of byte 16 clear and carries no value.
+            if (parData[14] == 0x01 && (parData[16] & 0xC0) != 0)
             {
                 //Bool Dimm
                 byte dat = (byte)(parData[16] & 0x0F);
