@@ -167,7 +167,7 @@ namespace NewLib.Controls
             }
             set
             {
-                this.checkBox_DontChange.Visible = false;
+                this.checkBox_DontChange.Visible = value;
                 // Clearing the check also re-enables the inputs that Checked had locked.
                 if (!value)
                 {
@@ -409,10 +409,11 @@ namespace NewLib.Controls
                 {
                     parDataDouble = parValue;
 				}
-                // The factor is the stored value over the range, clamped to 0..1. With Minimum 0,
+                // The factor is the stored value's offset from Minimum over the range, clamped to
+                // 0..1. With Minimum 0,
                 // Maximum 100 and a value of 50 it is 0.5, so red becomes 0 + (int)(255 * 0.5) =
                 // 127.
-                parFac = parDataDouble / (this.Maximum - this.Minimum);
+                parFac = (parDataDouble - this.Minimum) / (this.Maximum - this.Minimum);
                 parFac = (parFac < (double)0 ? (double)0 : (parFac > (double)1 ? (double)1 : parFac));
 
                 // Assigning only on a difference keeps the box from raising ValueChanged when
@@ -453,6 +454,7 @@ namespace NewLib.Controls
 
                 this.SetValueColor((parValue), ref dataDoubleRed, ref redFak, value_Red, slider_Red,
                             setSlider, (parColType == colType.Red));
+                ignoreChange = false;
 
                 int redVal = (int)((slider_Red.BarEndColor.R - slider_Red.BarStartColor.R) * redFak);
                 int greenVal = (int)((slider_Green.BarEndColor.G - slider_Green.BarStartColor.G) * greenFak);
