@@ -163,7 +163,7 @@ namespace NewLib.Controls
         {
             get
             {
-                return this.checkBox_DontChange.Checked;
+                return this.checkBox_DontChange.Visible;
             }
             set
             {
@@ -439,10 +439,10 @@ namespace NewLib.Controls
 				double redFak = 0;
 				double greenFak = 0;
 				double blueFak = 0;
-				// A false callEvent raises ignoreChange so that the number-box ValueChanged raised
-				// while syncing below is dropped by DlgUpdateColorInfo instead of re-entering
-				// SetValue and firing the host event.
-				ignoreChange = !callEvent;
+				// ignoreChange is raised so that the number-box ValueChanged raised while syncing
+				// below is dropped by DlgUpdateColorInfo instead of re-entering SetValue; this call
+				// raises any host event itself.
+				ignoreChange = true;
                 
                 
                 //set value to every channel (eventually not change)

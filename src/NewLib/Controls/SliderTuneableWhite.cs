@@ -171,10 +171,10 @@ namespace NewLib.Controls
         [DefaultValue(typeof(bool), "true")]
         public bool ShowDontChange
         {
-            get => this.checkBox_DontChange.Checked;
+            get => this.checkBox_DontChange.Visible;
             set
             {
-                this.checkBox_DontChange.Visible = false;
+                this.checkBox_DontChange.Visible = value;
                 // Turning the option off also clears the check, which enables the value controls
                 // again.
                 if (!value)
@@ -364,9 +364,9 @@ namespace NewLib.Controls
                 diff = this.Maximum - this.Minimum;
                 sliderValue = val / diff;
                 this.dataDouble = val;
-                // This must be set before the numeric box is written. When no event is wanted, the
-                // box's change handler sees the flag and skips its own SetValue.
-                this.ignoreChange = !callEvent;
+                // This must be set before the numeric box is written. The box's change handler
+                // sees the flag and skips its own SetValue, since this call raises any event itself.
+                this.ignoreChange = true;
                 sliderValue = (sliderValue < 0 ? 0 : (sliderValue > 1 ? 1 : sliderValue));
                 // Controls are written only when the value really differs, which avoids extra
                 // change events and repaints.
@@ -377,6 +377,7 @@ namespace NewLib.Controls
                     // color and event steps.
                     this.numericValue.Value = (decimal)val;
                 }
+                this.ignoreChange = false;
                 if (setSlider)
                 {
                     if (this.slider.ValueNoEvent != val)
