@@ -425,7 +425,7 @@ namespace Professional
 			// high half the arc power, so 0x00C80320 gives sensor 800 and arc power 200. Zero
 			// leaves both settings as they were.
 			temp = reader.ReadAttrInt("RegulationParam1", temp);
-			if( temp != 0 )
+			if( ( temp != 0 ) && ( temp != -1 ) )
 			{
 				parActionMapping.RegulationSettings.RegulationSensorResult       = (ushort)(  temp        & 0x0000FFFF );
 				parActionMapping.RegulationSettings.RegulationArcPower255Prozent = (ushort)( ( temp >> 16 ) & 0x0000FFFF );
