@@ -199,6 +199,7 @@ namespace Professional
             // The groups are rebuilt from scratch. Add2List only splits what is already in the
             // list, so stale groups would otherwise stay.
             ClearBallastGroupsByPort();
+            usageSplittedData.lstAm.Clear();
             foreach (KeyValuePair<ActionMapping, BallastUsage> entry in usage)
             {
                 for (i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
