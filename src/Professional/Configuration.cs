@@ -559,7 +559,7 @@ namespace Professional
                         {
                             foreach (RoomUnit ru in room.Units)
                             {
-                                if (Object.ReferenceEquals(ru.unit, room.Units[i].unit))
+                                if (!Object.ReferenceEquals(ru, room.Units[i]) && Object.ReferenceEquals(ru.unit, room.Units[i].unit))
                                 {
                                     used = true;
                                     break;
@@ -3934,6 +3934,7 @@ namespace Professional
                 // On malformed XML the data is cleared again and the result is false. Other
                 // exceptions propagate to the caller.
                 Clear(parConfigType);
+                rslt = false;
             }
 
             return rslt;
@@ -4152,7 +4153,7 @@ namespace Professional
         #region XmlConfig_Professional_v1
         /// <summary>
         /// Writes Data, Units, Conditions (without a wrapper element), ActionsMapping, Rooms,
-        /// ScenesInRoom, RoomGroups, then Actions. Exceptions are discarded here.
+        /// ScenesInRoom, RoomGroups, then Actions. Exceptions propagate to the caller.
         /// </summary>
         public void WriteXmlFile_Professional_v1(Common.XmlWriter writer)
         {
@@ -4222,7 +4223,7 @@ namespace Professional
                 writer.Xml.WriteEndElement();  //Actions Tags
             }
             catch
-            { }
+            { throw; }
         }
 
         /// <summary>
