@@ -787,6 +787,21 @@ namespace Professional
             {
             }
 
+            string masterStr = string.Empty;
+            string offsetStr = string.Empty;
+            bool masterVal;
+            double offsetVal;
+            reader.ReadAttrString("Master", ref masterStr, masterStr);
+            if (bool.TryParse(masterStr, out masterVal))
+            {
+                master = masterVal;
+            }
+            reader.ReadAttrString("Offset", ref offsetStr, offsetStr);
+            if (double.TryParse(offsetStr, System.Globalization.NumberStyles.Float, new System.Globalization.CultureInfo("en-us"), out offsetVal))
+            {
+                offset = offsetVal;
+            }
+
             posX = reader.ReadAttrInt("X", posX);
             posY = reader.ReadAttrInt("Y", posY);
             done = reader.IsEmptyElement;
