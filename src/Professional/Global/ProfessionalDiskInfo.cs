@@ -128,7 +128,7 @@ namespace Professional.Global
                 if (parItemRead != null)
                 {
                     reader.Xml.ReadAttrString("Name", ref name, name);
-                    reader.Xml.ReadAttrString("Name", ref name, name);
+                    reader.Xml.ReadAttrString("Password", ref passWord, passWord);
                     reader.Xml.ReadAttrString("Date", ref timeUpload, timeUpload);
                     reader.Xml.ReadAttrString("Creator", ref creator, creator);
                     reader.Xml.ReadAttrString("User", ref user, user);
