@@ -23,7 +23,7 @@ namespace Professional
 
         public SyrovioProjectError(SyrovioProjectError error)
         {
-            Set(error.Error, error.ObjectId, error.Txt);
+            Set(error.Error, error.ObjectId, error.Txt, error.TxtAdditional);
         }
 
         public SyrovioProjectError(RenteLor.SolrodorProjectError error, string objectId, string txt)
@@ -54,6 +54,7 @@ namespace Professional
             this.error = RenteLor.SolrodorProjectError.NoError;
             this.objectId = string.Empty;
             this.txt = string.Empty;
+            this.txtAdditional = string.Empty;
         }
 
         public RenteLor.SolrodorProjectError Error
