@@ -694,6 +694,7 @@ namespace Professional
     {
       bool finished = false;
       int deviceTypeId = (int)DaliCommunication.Control_Gear.undefined; // default
+      bool deviceTypeFromInfo = false;
 
       // Set before anything is read, so this reader always produces a ballast.
       type = DataType.Ballast;
@@ -740,6 +741,7 @@ namespace Professional
           try
           {
             this.deviceType = int.Parse(deviceTypeInfo.Substring(0, pos));
+            deviceTypeFromInfo = true;
           }
           catch { }
         }
@@ -761,7 +763,7 @@ namespace Professional
               {
                 if (string.Compare(reader.Name, "DeviceTypeGeneric", true) == 0)
                 {
-                  deviceTypeId = (int)DaliCommunication.Control_Gear.no_response;
+                  deviceTypeId = deviceTypeFromInfo ? this.deviceType : (int)DaliCommunication.Control_Gear.no_response;
                 }
                 else if (reader.Name.Contains("DeviceType"))
                 {
@@ -907,7 +909,7 @@ namespace Professional
       writer.WriteAttributeString("DeviceTypeInfo", zbX);
       // Only undefined and exit_signal get a numbered DeviceType<n> element, and only exit_signal
       // carries threshold attributes. Every other type is written as DeviceTypeGeneric, which the
-      // reader maps to no_response.
+      // reader maps to the DeviceTypeInfo value, or to no_response without one.
       switch (this.deviceType)
       {
         case (int)DaliCommunication.Control_Gear.undefined:
