@@ -467,8 +467,8 @@ namespace Professional
 
         /// <summary>
         /// A group is written under the port of its first entry, with all its entries inside, even
-        /// those whose own Port differs. Returns true only if a group written in this pass contains
-        /// an entry with Port -1.
+        /// those whose own Port differs. Returns true if a group written in this pass contains
+        /// an entry with Port -1, or if any group's first entry has Port -1.
         /// </summary>
         private bool WriteXmlCoupler_Flexcon(Common.XmlTextWriterEx writer, Configuration.ConfigType parConfigType, int parPort, Dictionary<string, List<Unit>> parCouplers, DaliCommunication.DaliUnit_Base daliUnit)
         {
@@ -476,6 +476,11 @@ namespace Professional
 
             foreach (KeyValuePair<string, List<Unit>> kp in parCouplers)
             {
+                if (kp.Value.Count > 0 && kp.Value[0].Port == -1)
+                {
+                    result = true;
+                }
+
                 if (kp.Value.Count > 0 && kp.Value[0].Port == parPort)
                 {
                     // write coupler header
