@@ -93,10 +93,10 @@ namespace Professional
 						case System.Xml.XmlNodeType.EndElement:
 							if (reader.Name == "Action")
 							{
-								// This lookup uses the entry's own id. If that action exists, it
+								// This lookup uses the linked action's id. If that action exists, it
 								// is made to end with an item whose ItemAction is None; an action
 								// with no items gets one such item.
-								action act = parConfig.ActionGetById(id);
+								action act = parConfig.ActionGetById(usedActionId);
 								bool sw = false;
 								
 								if(act != null)
@@ -334,7 +334,7 @@ namespace Professional
 
             try
             {
-                reader.ReadAttrInt("Flag", ref tmpFlag, tmpFlag);
+                reader.ReadAttrInt("Flag", ref tmpFlag, (int)flag);
                 flag = (Modes)tmpFlag;
             }
             catch
