@@ -286,7 +286,7 @@ namespace Professional
                 // taken, and any relay action becomes invalid.
                 isFix = parCfg.CheckLampFailure && (parCfg.LampFailureReport == Configuration.LampFailureReportType.RelaysInternal);
             }
-            // An exception ends the loop and returns the state reached so far, with errorList
+            // An exception ends the loop and marks the action not valid, with errorList
             // holding only the entries added before it.
             try
             {
@@ -466,9 +466,12 @@ namespace Professional
                                                     }
                                                     else if (parUsedScenes != null)
                                                     {
-                                                        if (!parUsedScenes.Contains(items[i].SceneGoto))
+                                                        foreach (SceneInRoom sc in items[i].SceneList)
                                                         {
-                                                            parUsedScenes.Add(items[i].SceneGoto);
+                                                            if ((sc != null) && !parUsedScenes.Contains(sc))
+                                                            {
+                                                                parUsedScenes.Add(sc);
+                                                            }
                                                         }
                                                     }
                                                     break;
@@ -601,6 +604,7 @@ namespace Professional
             }
             catch
             {
+                actionState = ActionState.NotValid;
             }
             return actionState;
         }
