@@ -174,6 +174,9 @@ namespace PropertyGridEx
                 // Anything other than OK returns the incoming value unchanged.
                 if (form.DialogResult == DialogResult.OK)
                 {
+                    if (weekDayAttribute == null)
+                        weekDayAttribute = new WeekDayAttribute();
+
                     weekDayAttribute.Monday = form.Monday;
                     weekDayAttribute.Tuesday = form.Tuesday;
                     weekDayAttribute.Wednesday = form.Wednesday;
