@@ -93,7 +93,7 @@ namespace PropertyGridEx
                     if ((kvp.Value & (int)value) != 0)
                     {
                         if (s.Length > 0) s += ", ";
-                        s += Resource.GetString(kvp.Key);
+                        s += kvp.Key;
                     }
                 }
                 return s;
@@ -129,7 +129,7 @@ namespace PropertyGridEx
                 if ((kvp.Value & parValue) != 0)
                 {
                     if (s.Length > 0) s.Append(", ");
-                    s.Append(Resource.GetString(kvp.Key));
+                    s.Append(kvp.Key);
                 }
             }
 
@@ -146,7 +146,7 @@ namespace PropertyGridEx
             {
                 if ((kvp.Value & day) != 0)
                 {
-                    return Resource.GetString(kvp.Key);
+                    return kvp.Key;
                 }
             }
 
