@@ -384,7 +384,7 @@ namespace PropertyGridEx
                     seconds += (int)numericUpDown_Minutes.Value;
                     seconds *= 60;
                     seconds += (int)numericUpDown_Seconds.Value;
-                    if (seconds != maxValue)
+                    if (seconds != WaitValue)
                     {
                         if (seconds > maxValue)
                         {
