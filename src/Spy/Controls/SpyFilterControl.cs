@@ -208,7 +208,7 @@ namespace Spy.Controls
             UpdateFilter();
 
             // fill in string values into selected commands label
-            this.UpdateCmdList(this.gearArcPwrCtrl);
+            this.UpdateCmdList(this.commandList);
 
             // gearArcPwrCtrl is null until FilterInit has filled the category lists. Before that,
             // only the check boxes and fields set by UpdateFilter are refreshed.
