@@ -548,7 +548,7 @@ namespace Spy
               return false;
             }
 
-            return (CheckTimeInRange(daliItem.absoluteTime, FilterTimeBegin, FilterTimeEnd));
+            checkTime = CheckTimeInRange(daliItem.absoluteTime, FilterTimeBegin, FilterTimeEnd);
           }
           else {
             checkTime = true;
