@@ -69,6 +69,11 @@ namespace Spy
     private BackgroundWorker workerShow;
 
     /// <summary>
+    /// Serialises the analysis and page workers, which share the generators and the page data.
+    /// </summary>
+    private readonly object workerLock = new object();
+
+    /// <summary>
     /// Delegaet gesetztes Delegate beim aufruf der
     /// Methode<see cref="ReadPage"/>
     /// </summary>
@@ -385,7 +390,7 @@ namespace Spy
         this.workerAnalyse = new BackgroundWorker();
         if (workerAnalyse != null)
         {
-          this.workerAnalyse.DoWork += new DoWorkEventHandler(this.DlgFileAnalyse);
+          this.workerAnalyse.DoWork += new DoWorkEventHandler(this.DlgFileAnalyseLocked);
           this.workerAnalyse.WorkerSupportsCancellation = true;
           this.workerAnalyse.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DlgRunWorkerAnalyseCompleted);
         }
@@ -406,15 +411,45 @@ namespace Spy
     /// <summary>
     /// Hintergrunddrucktask wurde mit einer Datei fertig gestellt
     /// das ergebnis der analyse wird danach zurückgegeben
-    /// liefert mit dem dlgAnalysingFinishedEventHandler das parErgebnis weiter das ergebnis hier ist immer true.
+    /// liefert mit dem dlgAnalysingFinishedEventHandler das parErgebnis weiter, true nur bei vollständig abgeschlossener Analyse.
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
     private void DlgRunWorkerAnalyseCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      // A replaced worker does not report.
+      if (sender != this.workerAnalyse)
+      {
+        return;
+      }
+
       if (dlgAnalysingFinished != null)
       {
-        dlgAnalysingFinished(true);
+        dlgAnalysingFinished(e.Error == null && !e.Cancelled && e.Result is bool && (bool)e.Result);
+      }
+    }
+
+    /// <summary>
+    /// Runs the analysis so that it never overlaps with another worker.
+    /// </summary>
+    private void DlgFileAnalyseLocked(object sender, DoWorkEventArgs e)
+    {
+      lock (this.workerLock)
+      {
+        this.DaliItemGeneratorClear();
+        this.DlgFileAnalyse(sender, e);
+      }
+    }
+
+    /// <summary>
+    /// Loads a page so that it never overlaps with another worker.
+    /// </summary>
+    private void DlgShowPageLocked(object sender, DoWorkEventArgs e)
+    {
+      lock (this.workerLock)
+      {
+        this.DaliItemGeneratorClear();
+        this.DlgShowPage(sender, e);
       }
     }
 
@@ -476,7 +511,7 @@ namespace Spy
           // last item made, which need not have matched.
           if (sr.EndOfStream)
           {
-            if (pageSize > 0)
+            if (pageSize > 0 && tmpItemCount > 0)
             {
               pageData[pageSize - 1].itemCount = tmpItemCount;
               if (lastDaliItem != null)
@@ -570,8 +605,7 @@ namespace Spy
             }
           }
 
-          // A null item skips numbering, the callback, filtering and the advance of the file
-          // offset.
+          // A null item skips numbering, the callback and filtering.
           if (lastDaliItem != null)
           {
             if (lastDaliItem.IsShowAble)
@@ -618,8 +652,20 @@ namespace Spy
               }
             }
 
-            // Index der Startposition aktualisieren
-            tmpFileStartIndex += daliEventLength;
+          }
+
+          // Index der Startposition aktualisieren
+          tmpFileStartIndex += daliEventLength;
+        }
+
+        // A loop that ends early still closes the page it opened.
+        if (!finished && pageSize > 0 && tmpItemCount > 0)
+        {
+          pageData[pageSize - 1].itemCount = tmpItemCount;
+          if (lastDaliItem != null)
+          {
+            pageData[this.pageSize - 1].endNumber = lastDaliItem.number;
+            pageData[this.pageSize - 1].endTime = Common.EventTimeUtil.TimeToString(lastDaliItem.time);
           }
         }
         sr.Close();
@@ -808,7 +854,7 @@ namespace Spy
       // Überprüfung ob und gibt sonnst ein Leerstring zurück
       if (parPage < 0 || parPage >= this.pageSize || parPage >= this.pageData.Count) { return false; }
 
-      // Set before the worker starts, because DlgShowPage reads it.
+      // Kept as the current page; the worker receives the page as its start argument.
       this.showPage = parPage;
 
       this.dlgShowDaliItem = parDlgShowDaliItem;
@@ -831,12 +877,12 @@ namespace Spy
       // on its last item.
       if (this.workerShow != null)
       {
-        this.workerShow.DoWork += new DoWorkEventHandler(this.DlgShowPage);
+        this.workerShow.DoWork += new DoWorkEventHandler(this.DlgShowPageLocked);
         this.workerShow.WorkerSupportsCancellation = true;
       }
 
       // Hintergrundtask starten
-      this.workerShow.RunWorkerAsync();
+      this.workerShow.RunWorkerAsync(new object[] { parPage, parDlgShowDaliItem });
 
       return true;
     }
@@ -851,6 +897,11 @@ namespace Spy
     {
       // With no filter nothing is shown, and the callback is never called.
       if (this.daliSpyFilter == null) { return; }
+
+      // Page and callback come from the start arguments, so a later ReadPage does not change this run.
+      object[] tmpArgs = (object[])e.Argument;
+      int tmpShowPage = (int)tmpArgs[0];
+      DlgShowDaliItemEventHandler tmpDlgShowDaliItem = (DlgShowDaliItemEventHandler)tmpArgs[1];
 
       int itemCount = 0;
 
@@ -874,13 +925,13 @@ namespace Spy
       {
         // This seek is valid for the same reason as in the analysis: the reader has not been read
         // from yet.
-        long page = this.pageData[this.showPage].fileStartIndex;
+        long page = this.pageData[tmpShowPage].fileStartIndex;
 
         // Positionindex im File setzen entspricht der Startposition der Page
         sr.BaseStream.Seek(page, SeekOrigin.Begin);
 
         // für Datei reihenfolge nummern zurücksetzen
-        uint eventNumberOffset = this.pageData[this.showPage].startNumber;
+        uint eventNumberOffset = this.pageData[tmpShowPage].startNumber - 1;
 
         // Numbering continues from the page's stored start number.
         while (true)
@@ -935,17 +986,17 @@ namespace Spy
               bool moreItems = true;
               // Stops after the page's stored item count. The last item is sent with moreItems
               // false.
-              if (itemCount >= this.pageData[this.showPage].itemCount)
+              if (itemCount >= this.pageData[tmpShowPage].itemCount)
               {
                 moreItems = false;
               }
 
-              if (dlgShowDaliItem != null && !worker.CancellationPending)
+              if (tmpDlgShowDaliItem != null && !worker.CancellationPending)
               {
                 // Percentage of the page done, from 0 to 100, so it fits in a byte. For example,
                 // 500 of 2000 gives 25.
-                byte fortschritt = (byte)((itemCount * 100) / this.pageData[this.showPage].itemCount);
-                dlgShowDaliItem(daliItem, fortschritt, moreItems);
+                byte fortschritt = (byte)((itemCount * 100) / this.pageData[tmpShowPage].itemCount);
+                tmpDlgShowDaliItem(daliItem, fortschritt, moreItems);
               }
 
               if (!moreItems)
