@@ -86,9 +86,9 @@ namespace Spy.Forms
 				{
 					DateTime dt = new DateTime(DateTime.Now.Ticks);
 					this.FileName = dt.ToShortDateString() + "_" + dt.ToLongTimeString();
-					// Colons from the time string are not allowed in file names, so they become
-					// dots.
-					this.FileName = this.FileName.Replace(":",".");
+					// Colons from the time string and slashes from the date string are not allowed
+					// in file names, so they become dots.
+					this.FileName = this.FileName.Replace(":",".").Replace("/",".");
 				}
 				else
 				{
@@ -147,7 +147,7 @@ namespace Spy.Forms
 			// Adds a separator only for a non-empty name, e.g. "rec" becomes "rec_" plus the short
 			// date.
 			if (FileName.Length != 0) FileName += "_";
-			FileName += dt.ToShortDateString();
+			FileName += dt.ToShortDateString().Replace("/",".");
 			UpdateDisplay();
 			// Must follow UpdateDisplay, because setting the text box raises TextChanged, which
 			// would re-enable the button at once.
