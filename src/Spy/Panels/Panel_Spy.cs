@@ -802,6 +802,7 @@ namespace Spy.Panels
                 }
                 // Subscribed even when the file could not be opened. DlgReceiveDaliEvent writes
                 // only while OnlineSpyFile.Open is true.
+                this.daliUnit.daliPortContainer.OnReceiveDaliEvent -= this.VariableReceiveDaliEvent;
                 this.daliUnit.daliPortContainer.OnReceiveDaliEvent += this.VariableReceiveDaliEvent;
 
                 // Record and options stay disabled until SpyStopRecord, so the file name cannot
