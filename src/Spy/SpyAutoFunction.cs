@@ -18,7 +18,7 @@ namespace Spy
             // first one that appears.
             if (DaliUnitCenter.daliUnitContainer.Count > 0)
             {
-                daliUnit = DaliUnitCenter.daliUnitContainer.GetElement(0) as DaliUnit_BaseExtended;
+                ConnectToDaliUnit(DaliUnitCenter.daliUnitContainer.GetElement(0) as DaliUnit_BaseExtended);
             }
             DaliUnitCenter.daliUnitContainer.AddDirectMessageListener(new ChangeMessageEventHandler(DlgDirectChangeMessageDaliUnitContainer), TypeMessageFilter.OnlyAddRemove, null);
             // The listener is registered before devices are read, so units found by this read
