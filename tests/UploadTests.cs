@@ -168,6 +168,29 @@ namespace DaliProfessional.Tests
             Assert.False(unit.IsOnline());
         }
 
+        // A gear's short address changed while the unit is offline: nothing goes to the bus, the project takes the
+        // new address and the dialog closes with Yes (else it waits for a bus answer that never comes).
+        [Fact]
+        public void ShortAddressChangedOfflineTakesTheNewAddress()
+        {
+            NewProjectConnected("0:g@0,g@1");
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            AsUser(() => c.HandlingSearch(),
+                ("DeviceSearchForm2", f => Find<Button>(f, "btn_Ok").Visible && Find<Button>(f, "btn_Ok").Enabled, f => Click(f, "btn_Ok")),
+                ("NamingGearForm", f => true, f => f.Close()));
+            Assert.True(c.HandlingDisconnect());
+            DaliControlGear.ControlGear gear = unit.controlGearContainer.GetDevice(0, 1);
+            Assert.NotNull(gear);
+            DialogResult result = DialogResult.None;
+            using (DaliApplication.Forms.NamingGearAddressingChangeForm form = new DaliApplication.Forms.NamingGearAddressingChangeForm())
+            {
+                form.SetData(unit, 0, 1, 5);
+                AsUser(() => result = form.ShowDialog());
+            }
+            Assert.Equal(DialogResult.Yes, result);
+            Assert.Equal(5, gear.shortAddress.Wert);
+        }
+
         [Fact]
         public void PasswordClockAndPlugPlayAsTheMainWindowCallsThem()
         {
