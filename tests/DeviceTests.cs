@@ -181,6 +181,31 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // Replace device: the found gear moves to the planned short address; a gear already there is first moved to
+        // a free address (it stayed, and both answered on the planned address).
+        [Fact]
+        public void ReplaceMovesTheGearOnThePlannedAddressAway()
+        {
+            Start("0:g@0,g@1");
+            using (DaliApplication.Forms.ReplaceDeviceConfigForm form = new DaliApplication.Forms.ReplaceDeviceConfigForm())
+            {
+                form.SetData(new DaliApplication.AppApplication(), unit);
+                form.Show();        // Load empties the gear list; the search fills it again
+                bool? gearOk = null;
+                Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
+                Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
+                List<BusDevice> bus = standIn.Bus(0).Devices;
+                Assert.Equal(new[] { 0, 1 }, bus.Select(d => d.Address));
+                // Replace with planned address 0 and the found gear at 1, as btn_Replace_Click takes them
+                foreach (var f in new (string, object)[] { ("target_ControlGear", unit.controlGearContainer.GetDevice(0, 1)), ("sourcePort", (byte)0),
+                    ("sourceShortAddress", (byte)0), ("targetPort", (byte)0), ("targetShortAddress", (byte)1) })
+                    form.GetType().GetField(f.Item1, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, f.Item2);
+                form.ChangeShortAddress_ControlGear();
+                Assert.True(Pump(() => bus[1].Address == 0, 10), "found gear moved to 0");
+                Assert.InRange(bus[0].Address, 2, 63);
+            }
+        }
+
         static IEnumerable<int> DistinctAddresses(List<BusDevice> bus) { return bus.OfType<DaliControllerStandIn.ControlGear>().Select(d => d.Address).OrderBy(a => a); }
 
         // Rules the gear search rests on: double short addresses are split, a random address that two gear share
