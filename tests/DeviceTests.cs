@@ -246,6 +246,21 @@ namespace DaliProfessional.Tests
                 Assert.Equal("100%", bar.Text);
             }
         }
+        // A gear setting changed on a 2-port controller that cannot stop its configuration (here: not connected) is
+        // reported as an error, and the next change is still handled, instead of both waiting for good.
+        [Fact]
+        public void ChangeWhoseStopFailsReportsAndLetsTheNextRun()
+        {
+            DaliUnit_BaseExtended offline = new CytaVik.Professional.DaliUnit_Professional_2P();
+            ChangeManager changes = new ConfigurationChangeManger(offline).GetChangeManager(0);
+            DaliControlGear.ControlGear gear = new DaliControlGear.ControlGear(offline.controlGearContainer);
+            List<TypeResult> results = new List<TypeResult>();
+            changes.DoChangeWithStateCapture(gear, "levelMax", 200, null, (r, d, p, t) => results.Add(r));
+            changes.DoChangeWithStateCapture(gear, "levelMin", 10, null, (r, d, p, t) => results.Add(r));
+            Assert.True(Pump(() => results.Count == 2, 5), "both changes report, got " + results.Count);
+            Assert.All(results, r => Assert.Equal(TypeResult.Error, r));
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]
