@@ -409,6 +409,21 @@ namespace DaliProfessional.Tests
             finally { again.Close(); again.Destroy(); }
         }
 
+        // A block on the controller's disk with fewer data bytes than its header reads back with its data, not as zeros.
+        [Fact]
+        public void ShortDiskBlockReadsBackItsData()
+        {
+            NewProjectConnected("");
+            byte[] data = { 1, 2, 3, 4, 5 };
+            Array.Copy(data, 0, standIn.Disk, 0x8000 + Disk.locConDiskHeaderSize, data.Length);
+            Disk disk = new Disk(0x8000, 1, 9, (uint)data.Length);
+            bool? ok = null;
+            Assert.True(disk.Read(unit.adapter, null, 0, (d, o, e) => ok = o));
+            Assert.True(Pump(() => ok != null, 10), "read ends");
+            Assert.True(ok);
+            Assert.Equal(data, disk.data);
+        }
+
         // LAN Interconnect ▸ Import from other devices per LAN: a unit serves the description of its uploaded project's LAN
         // inputs and outputs (GetCml), and the import takes that unit with them into the project, which keeps them in its file.
         [Fact]
