@@ -128,6 +128,29 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // Control device terminal: a command sent to device group 20 (of the 32 device groups) reaches the device in that group.
+        [Fact]
+        public void DeviceTerminalCommandReachesDeviceGroupAbove15()
+        {
+            Start("0:i2@1");
+            DaliControllerStandIn.InputDevice device = (DaliControllerStandIn.InputDevice)standIn.Bus(0).Devices[0];
+            device.DeviceGroups = 1u << 20;
+            using (Form form = new Form())
+            {
+                DaliControlDevice.Controls.ControlDeviceTerminalControl terminal = new DaliControlDevice.Controls.ControlDeviceTerminalControl { DaliPortContainer = unit.daliPortContainer };
+                form.Controls.Add(terminal);
+                form.Show();
+                ((RadioButton)terminal.Controls.Find("radio_Group", true)[0]).Checked = true;
+                terminal.Controls.Find("combo_Group", true)[0].Text = "20";
+                Button reset = (Button)terminal.Controls.Find("btn_ResetPowerCycleSeen", true)[0];   // RESET POWER CYCLE SEEN
+                TabPage page = (TabPage)reset.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                reset.PerformClick();
+                Assert.True(Pump(() => !device.PowerCycleSeen, 10), "device in group 20 reset");
+            }
+        }
+
         // Control gear Ed2 terminal, LED page (207): the linear curve stored with Store Dimming Curve (SELECT DIMMING
         // CURVE, sent after ENABLE DEVICE TYPE 6) comes back on Dimming Curve? (QUERY DIMMING CURVE, 238).
         [Fact]
