@@ -130,6 +130,22 @@ namespace DaliProfessional.Tests
             Assert.Equal("Reply = 100 (0x64)", Text(thresholdReply, "description"));
         }
 
+        // A broadcast frame read by the spy reaches the gear without a short address once: STEP UP (0xFF 0x03) raises
+        // its level by one step, not two.
+        [Fact]
+        public void BroadcastStepUpRaisesUnaddressedGearOnce()
+        {
+            DaliItemDescriptionCenter.InitClass();
+            DaliControlGear.ControlGearContainer gears = new DaliControlGear.ControlGearContainer(new DaliPortContainer(1)) { OfflineDataAnalyse = true };
+            DaliControlGear.ControlGear gear = gears.GetNewDevice(0, 255);
+            gear.levelMax.ValidWert = 254;
+            gear.level.ValidWert = 100;
+            DaliItem stepUp = new DaliItemGenerator().MakeDaliItem(new DaliEvent(100, 50, TypeDaliEventType.TwoByte, 0xFF, 0x03));
+            Assert.Equal(TypCmdAdress.Broadcast, stepUp.cmdAdressTyp);
+            gears.GetDaliItem(stepUp, false);
+            Assert.Equal(101, gear.level.Wert);
+        }
+
         [Fact]
         public void IotGroupStateIsSetOverRest()
         {
