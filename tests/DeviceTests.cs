@@ -284,6 +284,29 @@ namespace DaliProfessional.Tests
             Assert.All(results, r => Assert.Equal(TypeResult.Error, r));
         }
 
+        // Device test > blinking stopped: a blink tick already running when the blinking is stopped must end without
+        // arming the next one, else the gear keeps blinking over the level the stop set.
+        [Fact]
+        public void StoppedBlinkingStaysStoppedAfterARunningTick()
+        {
+            Start("0:g@0");
+            DaliControlGear.ControlGear gear = unit.controlGearContainer.GetNewDevice(0, 0);
+            Assert.True(Pump(() => unit.IsDaliVoltageOk(), 10), "bus voltage");
+            DaliControlGear.ControlGearSearch_Local search = new DaliControlGear.ControlGearSearch_Local { blinkInterval = 300 };
+            search.SetDaliUnit(unit);
+            Common.ElementContainer list = new Common.ElementContainer();
+            list.Add(gear);
+            search.SelectGearList(list, true, null, true);
+            DaliControllerStandIn.ControlGear bus = (DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0];
+            Assert.True(Pump(() => bus.Actual == bus.Min, 10), "gear blinks");
+            search.StopBlinking(true);
+            typeof(DaliControlGear.ControlGearSearch_Local).GetMethod("DlgBlinkTimerThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(search, new object[] { null });     // the tick that was running at the stop
+            Assert.True(Pump(() => bus.Actual == bus.Max, 10), "gear back at max, is " + bus.Actual);
+            Assert.False(Pump(() => bus.Actual != bus.Max, 2), "gear blinks on after the stop");
+            search.CancelSelectGear();
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]
