@@ -307,6 +307,25 @@ namespace DaliProfessional.Tests
             search.CancelSelectGear();
         }
 
+        // Device test with three gear on a port: they blink by one group command; stopping the blinking at its dark
+        // phase brings every one of them back to max (the group command had left their last action at max).
+        [Fact]
+        public void StoppedGroupBlinkingBringsTheGearBackToMax()
+        {
+            Start("0:g@0,g@1,g@2");
+            Common.ElementContainer list = new Common.ElementContainer();
+            for (byte a = 0; a < 3; a++) list.Add(unit.controlGearContainer.GetNewDevice(0, a));
+            Assert.True(Pump(() => unit.IsDaliVoltageOk(), 10), "bus voltage");
+            DaliControlGear.ControlGearSearch_Local search = new DaliControlGear.ControlGearSearch_Local { blinkInterval = 1000 };
+            search.SetDaliUnit(unit);
+            search.SelectGearList(list, true, null, true);
+            List<DaliControllerStandIn.ControlGear> bus = standIn.Bus(0).Devices.OfType<DaliControllerStandIn.ControlGear>().ToList();
+            Assert.True(Pump(() => bus.All(g => g.Actual == g.Min), 15), "gear blink dark");
+            search.StopBlinking(true);
+            Assert.True(Pump(() => bus.All(g => g.Actual == g.Max), 10), "gear back at max, are " + string.Join(",", bus.Select(g => g.Actual)));
+            search.CancelSelectGear();
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]
