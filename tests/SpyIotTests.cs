@@ -91,6 +91,28 @@ namespace DaliProfessional.Tests
             Assert.All(filtered, i => Assert.Equal(TypeCmdNr.Cmd_160, i.cmdNr));
         }
 
+        // The spy file is cut inside its last record (as when the program stops while recording): the page
+        // still shows the whole records, numbered from 1 as the analysis numbered them.
+        [Fact]
+        public void SpyFileCutInsideARecordStillShowsItsPageNumberedFromOne()
+        {
+            SpyFileManager file = new SpyFileManager();
+            file.MakeApplicationFilePath();
+            file.Open = true;
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 50));
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0x00, 0x80, 16, 100));
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 200));
+            file.Open = false;
+            string spy = Directory.GetFiles(LogUtil.GetLogFileFolder("Spy"), "*.spy").Single();
+            File.AppendAllText(spy, "<12");
+
+            DaliItemGenerator[] generators = Enumerable.Range(0, 16).Select(i => new DaliItemGenerator()).ToArray();
+            DaliSpyReader reader = new DaliSpyReader(generators, new DaliSpyFilter());
+            List<DaliItem> items = Read(reader, done => reader.SetFilenameAndAnalyseFile(spy, done, null));
+            Assert.NotEmpty(items);
+            Assert.Equal(Enumerable.Range(1, items.Count).Select(i => (uint)i), items.Select(i => i.number));
+        }
+
         static string Text(DaliItem item, string column) { return item.GetDataItemStringObject(new DataItemDiscriptor(column))?.Text; }
 
         // The spy names each frame from the command table, pairs a query's answer with the query, knows a
