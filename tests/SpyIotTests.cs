@@ -113,6 +113,28 @@ namespace DaliProfessional.Tests
             Assert.Equal(Enumerable.Range(1, items.Count).Select(i => (uint)i), items.Select(i => i.number));
         }
 
+        // With the time filter on (begin = end: any time), the address filter still applies.
+        [Fact]
+        public void SpyTimeFilterKeepsTheAddressFilter()
+        {
+            SpyFileManager file = new SpyFileManager();
+            file.MakeApplicationFilePath();
+            file.Open = true;
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 50));
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0x00, 0x80, 16, 100));      // DAPC address 0
+            file.SetDaliEvent(Event(TypeDaliEventType.TwoByte, 0xFE, 0x00, 16, 200));      // broadcast DAPC off
+            file.Open = false;
+            string spy = Directory.GetFiles(LogUtil.GetLogFileFolder("Spy"), "*.spy").Single();
+
+            DaliItemGenerator[] generators = Enumerable.Range(0, 16).Select(i => new DaliItemGenerator()).ToArray();
+            DaliSpyFilter filter = new DaliSpyFilter { FilterAddressByte = true, FilterTime = true };
+            filter.Address[0] = true;
+            DaliSpyReader reader = new DaliSpyReader(generators, filter);
+            List<DaliItem> items = Read(reader, done => reader.SetFilenameAndAnalyseFile(spy, done, null));
+            Assert.Single(items);
+            Assert.Equal(TypCmdAdress.Address, items[0].cmdAdressTyp);
+        }
+
         static string Text(DaliItem item, string column) { return item.GetDataItemStringObject(new DataItemDiscriptor(column))?.Text; }
 
         // The spy names each frame from the command table, pairs a query's answer with the query, knows a
