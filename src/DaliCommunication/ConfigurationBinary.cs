@@ -1299,6 +1299,8 @@ namespace DaliCommunication
       this.adapter = adapter;
       this.dlgPasswordStateResult = dlgPasswordStateResult;
       byte[] locSend = new byte[adapter.UserPackageSize];
+      // Password query 0x0d, check 0x0e and set 0x0f all answer with 0x0c. Byte 1 is 0 for no
+      // password, 1 for password, 2 for wrong password, and 3 (only after a set) for changed.
       locSend[0] = 0x0d;
       return adapter.ConfigurationSendBuffered(locSend, new Adapter.AdapterResultEventHandler(QueryPasswordStateResult), null);
     }
@@ -1309,18 +1311,7 @@ namespace DaliCommunication
     /// <param name="dlgPasswordStateResult">Result callback event handler</param>
     public bool QueryPasswordState(PasswordStateResultEventHandler dlgPasswordStateResult)
     {
-      if (mode != TypeMode.Nothing || daliUnit == null || daliUnit.adapter == null || !daliUnit.adapter.isOnline.Wert) return false;
-      // Supported only by directconnection
-      if (daliUnit.adapter.daliUnit != null && daliUnit.adapter.daliUnit.OnlyRest) return false;
-      //
-      mode = TypeMode.PasswordState;
-      this.dlgPasswordStateResult = dlgPasswordStateResult;
-
-      byte[] locSend = new byte[daliUnit.adapter.UserPackageSize];
-      // Password query 0x0d, check 0x0e and set 0x0f all answer with 0x0c. Byte 1 is 0 for no
-      // password, 1 for password, 2 for wrong password, and 3 (only after a set) for changed.
-      locSend[0] = 0x0d;
-      return daliUnit.adapter.ConfigurationSendBuffered(locSend, new Adapter.AdapterResultEventHandler(QueryPasswordStateResult), null);
+      return daliUnit != null && QueryPasswordState(daliUnit.adapter, dlgPasswordStateResult);
     }
 
     /// <summary>
