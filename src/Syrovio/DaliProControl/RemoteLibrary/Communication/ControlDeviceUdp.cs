@@ -112,7 +112,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
             bool useMulticast = false;
             string messageCommand = BinaryUtils.BinaryToString(parData, 0);
             // A channel still in Unknown switches to multicast on the first message containing
-            // "Exist". SendSearchByChannel resets every channel to No before each search.
+            // "Exist". SendSearchByChannel resets every channel to Unknown before each search.
             if (parSourceUdpChannel.SupportMulticast == TypeSupportMulicast.Unknown && messageCommand.Contains("Exist"))
             {
                 parSourceUdpChannel.SupportMulticast = TypeSupportMulicast.Yes;
@@ -276,7 +276,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
                         {
                             // Reset before every search so multicast support is detected again
                             // from "Exist" replies.
-                            udpChannel.SupportMulticast = TypeSupportMulicast.No;
+                            udpChannel.SupportMulticast = TypeSupportMulicast.Unknown;
                             var commandStr = "Show 0 0";
                             var commandStrSecondPort = "Show 0 0";
                             string localBroadcastIpV4Address = udpChannel.LocalBroadcastIpAddress;
