@@ -168,7 +168,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
             catch { }
         }
 
-        async void ThreadSnd(object sender)
+        void ThreadSnd(object sender)
         {
             try
             {
@@ -192,7 +192,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
                     {
                         // The worker sends directly; queuing again would put back the data it just
                         // took out.
-                        await Send(data, true);
+                        Send(data, true).GetAwaiter().GetResult();
                     }
                 }
             }
@@ -352,7 +352,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Communication
                     }
                     else
                     {
-                        await SendDirect(parData);
+                        retVal = await SendDirect(parData);
                     }
                 }
             }
