@@ -262,7 +262,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 		}
 
 		/// <summary>
-		/// An empty stored password accepts any input. Here the password match ignores case.
+		/// An empty stored password accepts any input. Here the password match is exact.
 		/// Returns -1 for an unknown user or a mismatch.
 		/// </summary>
 		public int GetaAcessIndex(string parUser, string parPassword)
@@ -275,7 +275,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 				{
 					if (!String.IsNullOrEmpty(ad.Password))
 					{
-						if (String.Compare(ad.Password, parPassword, StringComparison.OrdinalIgnoreCase) == 0)
+						if (String.Compare(ad.Password, parPassword, StringComparison.Ordinal) == 0)
 						{
 							return ad.AccessIndex;
 						}
