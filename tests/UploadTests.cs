@@ -445,7 +445,7 @@ namespace DaliProfessional.Tests
                 AsUser(() => { DaliApplication.Forms.LanSelectConnectionForm f = new DaliApplication.Forms.LanSelectConnectionForm(); f.SetData(a); f.ShowDialog(); },
                     ("LanSelectConnectionForm", f => Find<ListView>(f, "listView_Devices").Items.Count == 2, f =>
                     {
-                        System.Threading.Thread.Sleep(1000);   // as a user looks: the search's repeats read each description again meanwhile
+                        System.Threading.Thread.Sleep(1000);   // as a user looks: the search repeats meanwhile
                         Click(f, "button_OK");
                     }));
                 a.fileName.ValidText = Path.Combine(home, "a.osrdpc2");

@@ -394,9 +394,9 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                                 break;
 
                             case XmlNodeType.EndElement:
-                                // Reading ends at the end of input or at a CDD end element seen at
-                                // this level.
-                                if (parXml.Name == "CDD")
+                                // Reading ends at the end of input or at the CDDL end element seen
+                                // at this level.
+                                if (parXml.Name == "CDDL")
                                 {
                                     isEnded = true;
                                 }
@@ -754,6 +754,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 if (controlDeviceData.SetDecriptonBinary(intStart, intLength, parMessage.BinaryData, ref flagContenuous))
                 {
                     controlDeviceData.InWork = false;
+                    controlDeviceData.ReadOk = true;
                     parMessage.DataChanged = true;
                     controlDeviceData.SetConnectionLostEventHandler(DlgConnectionLost);
                     if (_onInfoTextEventHandler != null)
@@ -858,12 +859,18 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 // wrong parameter
                 return;
             }
-            // Start 0 with length 0 marks the end of the unit data. The AddIp answer is built
-            // without looking up the device, and it is the AddIp form even when the message uses
+            // Start 0 with length 0 marks the end of the unit data. The AddIp answer does not
+            // depend on the device lookup, and it is the AddIp form even when the message uses
             // multicast.
             if (intStart == 0 && intLength == 0)
             {
                 // read OK , close Process;
+                ControlDeviceData finishedDeviceData = GetControlDeviceData(parMessage.SourceDeviceName);
+                if (finishedDeviceData != null)
+                {
+                    finishedDeviceData.StopTimeOutHandling();
+                    finishedDeviceData.InWork = false;
+                }
                 if (_onInfoTextEventHandler != null)
                 {
                     _onInfoTextEventHandler("Ok");
