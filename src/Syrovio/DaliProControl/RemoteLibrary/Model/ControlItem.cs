@@ -161,6 +161,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
     {
       switch (_type)
       {
+        case ItemDataType.OutButton:
         case ItemDataType.OutLevel:
         case ItemDataType.OutPresence:
         case ItemDataType.OutState:
