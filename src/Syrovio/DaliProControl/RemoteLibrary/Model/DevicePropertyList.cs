@@ -66,8 +66,8 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
         }
 
         /// <summary>
-        /// Writes only those properties whose PropertyId is in the HelperCloudGatewayProperties
-        /// list and skips the rest.
+        /// When parFlagLimitedProperties is set, writes only those properties whose PropertyId is
+        /// in the HelperCloudGatewayProperties list and skips the rest; otherwise writes all.
         /// </summary>
         public void WriteToXml(XmlWriter parXml, bool parFlagLimitedProperties)
         {
@@ -75,7 +75,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 
             foreach (var prop in _list)
             {
-                if (!HelperCloudGatewayProperties.Singelton.CheckProperty(prop.PropertyId))
+                if (parFlagLimitedProperties && !HelperCloudGatewayProperties.Singelton.CheckProperty(prop.PropertyId))
                 {
                     continue;
                 }

@@ -621,11 +621,11 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 parXml.WriteEndElement();
             }
 
-            // Only property ids accepted by HelperCloudGatewayProperties are written. Any others
-            // are lost after a save and load through XML.
+            // With parFlagLimitedProperties only property ids accepted by
+            // HelperCloudGatewayProperties are written; otherwise all are.
             foreach (string item in _propertyIdList)
             {
-                if (HelperCloudGatewayProperties.Singelton.CheckProperty(item) == true)
+                if (!parFlagLimitedProperties || HelperCloudGatewayProperties.Singelton.CheckProperty(item) == true)
                 {
                     parXml.WriteStartElement("Py");
                     parXml.WriteAttributeString("PyI", item);
