@@ -7,7 +7,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 {
     /// <summary>
     /// Sends property queries one at a time. Only _actualItem is outstanding, and the next item
-    /// leaves the queue only after a qresult or qerror answer for the current one.
+    /// leaves the queue only after a qresult or qerror answer or a timeout for the current one.
     /// </summary>
     public class DevicePropertyQueryHelper
     {
@@ -122,7 +122,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                     timeOutTimer = null;
                 }
                 // One-shot timer of 10 seconds, restarted on every send. When it fires, DlgTimeOut
-                // only disposes the timer and _actualItem stays set.
+                // drops the current item and starts the next one.
                 timeOutTimer = new System.Threading.Timer(DlgTimeOut, null, 10000, Timeout.Infinite);
             }
         }
@@ -134,6 +134,9 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 timeOutTimer.Dispose();
             }
             timeOutTimer = null;
+
+            _actualItem = null;
+            StartNextItem();
         }
 
         private System.Threading.Timer repeatTimer;
