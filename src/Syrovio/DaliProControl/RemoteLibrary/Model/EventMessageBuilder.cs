@@ -49,6 +49,13 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                     }
                 }
 
+                if (sb != null)
+                {
+                    // One text for all multicast receivers, to the multicast group (no address).
+                    string mcText = sb.ToString();
+                    parUdpServer.SendTextWithOwnName(0, ref mcText, null, parUdpServer.Port);
+                }
+
                 // Each non-multicast receiver gets its own text, "message receiver", at its own
                 // address. With RepeatMessage it is sent twice more, with the extra arguments 1
                 // and 2.
