@@ -43,7 +43,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
             list.Add("GMB_MpcDriverOperationTime");
             list.Add("GMB_PmdDriverOperationTime");
             list.Add("GMB_MpcDriverTemperature");
-            list.Add("GMB_MpcDriverTemperature");
+            list.Add("GMB_PmdDriverTemperature");
             list.Add("GMB_MpcErrorLamp");
             list.Add("GMB_PmdErrorLamp");
             list.Add("GMB_MpcErrorOverall");
