@@ -33,6 +33,10 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
         {
             // Fires once after 200 ms (period -1); clearing the timer lets Check accept the next
             // copy.
+            if (this.timeOutTimer != null)
+            {
+                this.timeOutTimer.Dispose();
+            }
             this.timeOutTimer = new Timer(this.DlgTimeOut, null, 200, -1);
         }
         private void DlgTimeOut(object state)
