@@ -668,6 +668,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
             XmlRead.ReadAttrString(parXml, "Part", ref _part);
             XmlRead.ReadAttrInt(parXml, "Port", ref _port, -1);
             XmlRead.ReadAttrInt(parXml, "SA", ref _shortAddress, -1);
+            XmlRead.ReadAttrString(parXml, "N", ref _name);
 
             // A self-closing <UI/> has no end element to wait for, so the loop is skipped
             // entirely. Without this check it would read on into the siblings.
