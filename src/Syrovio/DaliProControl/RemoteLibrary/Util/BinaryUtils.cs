@@ -494,7 +494,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
         /// <param name="s">A string representing byte values in hex separated by dash</param>
         /// <param name="dataArray">Reference to place the data array sent</param>
         /// <returns>true on successful conversion and false when invalid values cause an exception</returns>
-        public static bool StringDumpToBinaryArray(string s, byte[] dataArray)
+        public static bool StringDumpToBinaryArray(string s, ref byte[] dataArray)
         {
             // Null or empty input returns false.
             int index = 0;
