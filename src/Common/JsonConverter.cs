@@ -397,10 +397,11 @@ namespace Common
                         case '[':
                             if(this.mode == ModeType.ValueStartString)
                             {
-                                if(this.text != null)
+                                if(this.text == null)
                                 {
-                                    this.text.Append(ch[n]);
+                                    this.text = new StringBuilder();
                                 }
+                                this.text.Append(ch[n]);
                             }
                             else
                             {
@@ -437,10 +438,11 @@ namespace Common
                         case ']':
                             if(this.mode == ModeType.ValueStartString)
                             {
-                                if(this.text != null)
+                                if(this.text == null)
                                 {
-                                    this.text.Append(ch[n]);
+                                    this.text = new StringBuilder();
                                 }
+                                this.text.Append(ch[n]);
                             }
                             else
                             {

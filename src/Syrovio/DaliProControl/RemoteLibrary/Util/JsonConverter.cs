@@ -51,17 +51,12 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                         case '{':
                             if (mode == ModeType.ValueStartString)
                             {
-                                if ((i > 0 && chars[i - 1] == '{') || (i < chars.Length - 1 && chars[i + 1] == '{'))
+                                if (text == null)
                                 {
-                                    if (text == null)
-                                    {
-                                        text = new StringBuilder();
-                                    }
-                                    text.Append(chars[i]);
-                                    continue;
+                                    text = new StringBuilder();
                                 }
-                                FinishActualPropertyItem(actualItem, text);
-                                text = null;
+                                text.Append(chars[i]);
+                                continue;
                             }
 
                             if (jsonItem == null)
@@ -90,15 +85,18 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                         case '}':
                             if (mode == ModeType.ValueStartString)
                             {
-                                if ((i > 0 && chars[i - 1] == '}') || (i < chars.Length - 1 && chars[i + 1] == '}'))
+                                if (text == null)
                                 {
-                                    if (text == null)
-                                    {
-                                        text = new StringBuilder();
-                                    }
-                                    text.Append(chars[i]);
-                                    continue;
+                                    text = new StringBuilder();
                                 }
+                                text.Append(chars[i]);
+                                continue;
+                            }
+                            if (mode == ModeType.ValueStart && text != null && actualItem != null)
+                            {
+                                FinishActualPropertyItem(actualItem, text);
+                                text = null;
+                                mode = ModeType.Nothing;
                             }
                             if (nodeItem == null)
                             {
@@ -157,6 +155,16 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                                     mode = ModeType.ValueStartString;
                                     break;
                                 case ModeType.ValueStartString:
+                                    int backslashCount = 0;
+                                    while (text != null && backslashCount < text.Length && text[text.Length - 1 - backslashCount] == '\\')
+                                    {
+                                        backslashCount++;
+                                    }
+                                    if (backslashCount % 2 == 1)
+                                    {
+                                        text.Append(chars[i]);
+                                        break;
+                                    }
                                     mode = ModeType.Nothing;
                                     if (text == null)
                                     {
@@ -211,6 +219,15 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                             mode = ModeType.Nothing;
                             break;
                         case '[':
+                            if (mode == ModeType.ValueStartString)
+                            {
+                                if (text == null)
+                                {
+                                    text = new StringBuilder();
+                                }
+                                text.Append(chars[i]);
+                                continue;
+                            }
                             mode = ModeType.ArrayStart;
                             if (actualItem != null)
                             {
@@ -220,6 +237,21 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                             }
                             break;
                         case ']':
+                            if (mode == ModeType.ValueStartString)
+                            {
+                                if (text == null)
+                                {
+                                    text = new StringBuilder();
+                                }
+                                text.Append(chars[i]);
+                                continue;
+                            }
+                            if (mode == ModeType.ValueStart && text != null && actualItem != null)
+                            {
+                                FinishActualPropertyItem(actualItem, text);
+                                text = null;
+                                mode = ModeType.Nothing;
+                            }
                             if (nodeItem.jsonItemType != JsonItem.JsonItemType.Array)
                             {
                                 break;
