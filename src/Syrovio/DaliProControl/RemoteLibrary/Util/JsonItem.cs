@@ -218,7 +218,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                     {   // already an array item
                         if (list[i].jsonItemType == JsonItemType.Array)
                         {
-                            if (list[i].list.Count > 0)
+                            if (list[i].GetArrayCount() > 0)
                             {
                                 if (list[i].list[0].propertyType != PropertyType.String)
                                     return false;
@@ -464,7 +464,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
         /// </summary>
         public int GetArrayCount()
         {
-            if (jsonItemType == JsonItemType.Array)
+            if (jsonItemType == JsonItemType.Array && list != null)
                 return list.Count;
             return 0;
         }
