@@ -211,9 +211,16 @@ namespace Syrovio.Port.NamedPipe
                     try
                     {
 
-                        pipeStream.EndRead(readResult);
-                        data =bufferBytes;
-                        dataSize =bufferBytes.Length;
+                        int bytesRead = pipeStream.EndRead(readResult);
+                        if (bytesRead == 0)
+                        {
+                            parReturn = IOResult.Error;
+                        }
+                        else
+                        {
+                            data =bufferBytes;
+                            dataSize =bytesRead;
+                        }
                     }
                     catch (OperationCanceledException)
                     {
