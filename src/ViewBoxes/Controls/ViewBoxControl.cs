@@ -124,12 +124,14 @@ namespace ViewBoxes.Controls
     public void ExpanderChangeTitel(Element parDataElement, bool parFlagTitelFull, bool parFlagGetTextInfo, GetTitelHandler parDlgGetTitel)
       {
       Element categoryElement = null;
+      bool redrawLocked = false;
 
       try
         {
         if(parDataElement != null)
           {
           BoxControlPanel.RedrawLock();
+          redrawLocked = true;
           foreach(BoxControlCategory category in CategoryList)
             {
             // Set for every category, matched or not, so the item delegate below receives the
@@ -179,10 +181,14 @@ namespace ViewBoxes.Controls
                 }
               }
             }
-          BoxControlPanel.RedrawUnLock();
           }
         }
       catch{}
+      finally
+        {
+        if(redrawLocked)
+          BoxControlPanel.RedrawUnLock();
+        }
       }
 
 
