@@ -150,7 +150,7 @@ public class ViewBox : ElementDataItems {
 			// Percentage of the region's maximum position, for example x = 50 with max = 200 gives
 			// 25. A max of 0 gives 0 to avoid dividing by zero; no region or a negative max leaves
 			// -1.
-			if (max > 0) ret = Math.Round((double)(x.Wert * 100 / max), 2);
+			if (max > 0) ret = Math.Round((double)x.Wert * 100 / max, 2);
 			else if (max == 0) ret = 0;
 		}
 		return ret;
@@ -165,7 +165,7 @@ public class ViewBox : ElementDataItems {
 		{
 			int max = r.GetMaxRelativPositionY();
 			// Same rule as GetRelativX, applied to y and the region's maximum Y position.
-			if (max > 0) ret = Math.Round((double)(y.Wert * 100 / max), 2);
+			if (max > 0) ret = Math.Round((double)y.Wert * 100 / max, 2);
 			else if (max == 0) ret = 0;
 		}
 		return ret;
