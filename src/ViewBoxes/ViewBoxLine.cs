@@ -59,6 +59,7 @@ namespace ViewBoxes
         /// </summary>
         public ViewBoxLine(ViewBox startBox, ViewBox endBox)
         {
+            Init();
             if (startBox != null && endBox != null)
             {
                 this.startBox = startBox;
