@@ -198,8 +198,7 @@ namespace DaliCommunication.Forms
         {
             try
             {
-                // An address that cannot be parsed leaves IpAdr unchanged. The OK button's
-                // DialogResult still closes the dialog.
+                // An address that cannot be parsed leaves IpAdr unchanged and the dialog open.
                 ipAdr = IPAddress.Parse(this.comboBox_IpAddress.Text);
                 string s = this.ipAdr.ToString();
                 // The combo box gets a new top entry only when the recent list reports that it
@@ -211,6 +210,8 @@ namespace DaliCommunication.Forms
             }
             catch
             {
+                this.DialogResult = DialogResult.None;
+                return;
             }
 
             try

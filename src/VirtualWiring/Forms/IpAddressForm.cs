@@ -91,8 +91,8 @@ namespace VirtualWiring.Forms
         {
             try
             {
-                // If the text does not parse, the error is swallowed and IpAdr keeps its previous
-                // value. The dialog still closes with OK.
+                // If the text does not parse, IpAdr keeps its previous value and the dialog
+                // stays open.
                 ipAdr = IPAddress.Parse(comboBox_IpAddress.Text);
 
                 // The parsed form is stored, not the typed text. It goes to the top of the list
@@ -106,6 +106,8 @@ namespace VirtualWiring.Forms
 
             catch
             {
+                DialogResult = DialogResult.None;
+                return;
             }
 
             try 
