@@ -23,6 +23,14 @@ namespace VirtualWiring.Forms
         public JsonTestForm()
         {
             InitializeComponent();
+            FormClosed += (s, e) =>
+            {
+                if (selectDevice != null)
+                {
+                    selectDevice.SetReceiveHandler(null);
+                    selectDevice = null;
+                }
+            };
         }
         #endregion
         #region Private Methods
