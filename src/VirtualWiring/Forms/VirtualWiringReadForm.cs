@@ -58,6 +58,7 @@ namespace VirtualWiring.Forms
         }
         public void ReadData()
         {
+            this.TriggerTimeOutTimer();
             if (this.virtualWiringDeviceContainer != null)
             {
                 for (Int32 i = 0; i < this.virtualWiringDeviceContainer.Count; i++)
@@ -66,8 +67,8 @@ namespace VirtualWiring.Forms
                     if (virtualWiringDevice != null && virtualWiringDevice.IsUsable)
                     {
                         // Started before sending, so a device that never calls back still lets the
-                        // form close after two seconds. If no device is usable, no timer starts
-                        // and nothing here closes the form.
+                        // form close after two seconds. If no device is usable, the timer started
+                        // above closes the form.
                         this.TriggerTimeOutTimer();
                         virtualWiringDevice.SendQueryVirtualWiringInterfaces(new VirtualWiringDevice.TriggerSearchTimeOutEventHandler(this.TriggerTimeOutTimer));
                         virtualWiringDevice.SendQueryVirtualWiringConnections(new VirtualWiringDevice.TriggerSearchTimeOutEventHandler(this.TriggerTimeOutTimer));
