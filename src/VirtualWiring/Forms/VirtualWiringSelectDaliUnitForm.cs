@@ -76,6 +76,20 @@ namespace VirtualWiring.Forms
       // Removing the listener keeps the unit container from calling into this form after it has
       // closed.
       this.FinishScanFunction();
+
+      if (this.searchUpdateTimer != null)
+      {
+        this.searchUpdateTimer.Dispose();
+        this.searchUpdateTimer = null;
+      }
+
+      if (this.reconnectTimer != null)
+      {
+        this.reconnectTimer.Dispose();
+        this.reconnectTimer = null;
+      }
+
+      this.DlgProgressDelayDialogClose();
     }
 
     public void SetData(VirtualWiringDeviceContainer parVirtualWiringDeviceContainer)
