@@ -101,7 +101,7 @@ namespace VirtualWiring
             // device, with no separator or enclosing array between them. Delete-all must come
             // first so the device drops every old link before the new ones are added. Reversing
             // the order would leave the device with no links at all.
-            stringBuilder.Append("{" + Environment.NewLine + "  \"" + ConstJson.PropertyItem.Action + "\" : \"virtualWiringDeleteConnectionAll\"," + Environment.NewLine + "}");
+            stringBuilder.Append("{" + Environment.NewLine + "  \"" + ConstJson.PropertyItem.Action + "\" : \"virtualWiringDeleteConnectionAll\"" + Environment.NewLine + "}");
 
             for (int i = 0; i < Count; i++)
             {
