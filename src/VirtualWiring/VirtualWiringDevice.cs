@@ -421,6 +421,8 @@ namespace VirtualWiring
          // The container is cleared even when parJsonItem is null, which leaves the device without
          // items.
          ClearContainer();
+         readConnectionData = null;
+         setConnectionData = null;
          if (parJsonItem != null)
             {
             JsonItem jsonItemList = null;
@@ -451,6 +453,8 @@ namespace VirtualWiring
          // Replaces all items with the interface list. A missing controlNoEncryption property
          // resets that flag to false.
          ClearContainer();
+         readConnectionData = null;
+         setConnectionData = null;
          if (parJsonItem != null)
             {
             JsonItem jsonItemList = null;
@@ -942,27 +946,33 @@ namespace VirtualWiring
          if(!flagUpdateInfoByRest)
             {
             flagUpdateInfoByRest = true;
-            HttpClient httpClient = DaliCommunication.Adapter.Lan.Adapter_LAN_Http.GetHttpClient();
-
-            string uri = @"https://" + ipAddress.Text + "/api/bmsapi/application-controller/info";
-
-            Task<HttpResponseMessage> taskResult = httpClient.GetAsync(uri);
-            // Waits at most 1500 ms. A slower reply is not used, and the request keeps running in
-            // the background.
-            taskResult.Wait(1500);
-
-            if (taskResult.Status == TaskStatus.RanToCompletion)
+            try
                {
-               HttpResponseMessage response = taskResult.Result;
-               // The reason phrase is compared as text, not as a status code.
-               if (response.ReasonPhrase == "OK" && response.Content.Headers.ContentType.MediaType == "application/json")
-                  {
-                  string jsonString = response.Content.ReadAsStringAsync().Result;
-                  JsonItem json = receiveJsonConverter.Parse(ref jsonString);
+               HttpClient httpClient = DaliCommunication.Adapter.Lan.Adapter_LAN_Http.GetHttpClient();
 
-                  // If the property is missing, controlNoEncryption is reset to false.
-                  controlNoEncryption.ValidWert = json.GetPropertyBool("controlNoEncryption", false);
+               string uri = @"https://" + ipAddress.Text + "/api/bmsapi/application-controller/info";
+
+               Task<HttpResponseMessage> taskResult = httpClient.GetAsync(uri);
+               // Waits at most 1500 ms. A slower reply is not used, and the request keeps running in
+               // the background.
+               taskResult.Wait(1500);
+
+               if (taskResult.Status == TaskStatus.RanToCompletion)
+                  {
+                  HttpResponseMessage response = taskResult.Result;
+                  // The reason phrase is compared as text, not as a status code.
+                  if (response.ReasonPhrase == "OK" && response.Content.Headers.ContentType != null && response.Content.Headers.ContentType.MediaType == "application/json")
+                     {
+                     string jsonString = response.Content.ReadAsStringAsync().Result;
+                     JsonItem json = receiveJsonConverter.Parse(ref jsonString);
+
+                     // If the property is missing, controlNoEncryption is reset to false.
+                     controlNoEncryption.ValidWert = json.GetPropertyBool("controlNoEncryption", false);
+                     }
                   }
+               }
+            catch (Exception)
+               {
                }
             }
          }
