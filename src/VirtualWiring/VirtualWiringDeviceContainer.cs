@@ -322,8 +322,7 @@ namespace VirtualWiring
             // Without a stored file name, Save falls back to Save As.
             if (String.IsNullOrEmpty(filename))
                 return XmlActionSaveAs();
-            WriteXmlFile();
-            return false;
+            return WriteXmlFile();
         }
 
         public bool XmlActionSaveAs()
