@@ -67,11 +67,14 @@ namespace WebUi
         /// </summary>
         private void DlgDeviceManagerResult(bool parOk, bool parFlagExistErrorData, byte parErrorId)
         {
-            UpdateAllDeviceActivatedToMissing();
-            // Only a project that already has a file name is saved.
-            if (application != null && !string.IsNullOrEmpty(application.fileName.Text))
+            if (parOk)
             {
-                application.WriteXmlFile(application.fileName.Text);
+                UpdateAllDeviceActivatedToMissing();
+                // Only a project that already has a file name is saved.
+                if (application != null && !string.IsNullOrEmpty(application.fileName.Text))
+                {
+                    application.WriteXmlFile(application.fileName.Text);
+                }
             }
 
             if (dlgDeviceSearchResult != null)
