@@ -139,13 +139,13 @@ namespace WebUi
         /// <summary>
         /// Unused gear is set to go to level 100 at power on. Used gear returns to its last level.
         /// </summary>
-        private void UpdateGearPowerOn()
+        private void UpdateGearPowerOn(AppApplication parApplication)
         {
-            if (application != null)
+            if (parApplication != null)
             {
-                for (int i = 0; i < application.outputContainer.Count; i++)
+                for (int i = 0; i < parApplication.outputContainer.Count; i++)
                 {
-                    AppOutput_BLGear gear = application.outputContainer.GetElement(i) as AppOutput_BLGear;
+                    AppOutput_BLGear gear = parApplication.outputContainer.GetElement(i) as AppOutput_BLGear;
                     if (gear != null)
                     {
                         if (!gear.IsUsed)
@@ -207,7 +207,7 @@ namespace WebUi
                 WorkaroundFixMissingCalibrationValues(parApplication);
 
                 // Power ON value are calculatet from existing or not existing sensors, so update it before upload check
-                UpdateGearPowerOn();
+                UpdateGearPowerOn(parApplication);
 
                 if (bralatixDataUploadRemote == null)
                 {
@@ -238,11 +238,13 @@ namespace WebUi
                     {
                         // True only means the transfer was started; the outcome arrives later
                         // through DlgFileTransferResult.
+                        uploadRunning = true;
                         if (bralatixDataUploadRemote.TransferProjetFiles(application, "Upload", dataFolder, new FileTransfer.FileTransferResultEventHandler(DlgFileTransferResult), null, 0))
                         {
                             // This function is running in curent thread, do not wait
                             return true;
                         }
+                        uploadRunning = false;
                     }
                 }
             }
@@ -259,9 +261,17 @@ namespace WebUi
             {
                 if (bralatixDataUploadRemote == null)
                 {
+                    uploadRunning = false;
                     return;
                 }
-                bralatixDataUploadRemote.StartRemoteUpload(application, null, 0, new DeviceManager.DeviceManagerResultHandler(DlgRemoteUploadResult));
+                if (!bralatixDataUploadRemote.StartRemoteUpload(application, null, 0, new DeviceManager.DeviceManagerResultHandler(DlgRemoteUploadResult)))
+                {
+                    uploadRunning = false;
+                }
+            }
+            else
+            {
+                uploadRunning = false;
             }
         }
 
