@@ -109,6 +109,23 @@ namespace DaliProfessional.Tests
             Assert.Equal(new[] { reading, daylight, light }, System.Text.RegularExpressions.Regex.Split(row, @"\s{2,}"));
         }
 
+        // Virtual wiring, add by IP address: an address that does not parse keeps the dialog open, not OK with 0.0.0.0.
+        [Fact]
+        public void UnparsableAddressKeepsTheAddressDialogOpen()
+        {
+            VirtualWiring.Forms.IpAddressForm form = new VirtualWiring.Forms.IpAddressForm();
+            DialogResult afterOk = DialogResult.OK;
+            AsUser<VirtualWiring.Forms.IpAddressForm>(() => form.ShowDialog(), f =>
+            {
+                Set(f, "comboBox_IpAddress", "");
+                Click(f, "button_OK");
+                afterOk = f.DialogResult;
+                Click(f, "button_Cancel");
+            });
+            form.Dispose();
+            Assert.Equal(DialogResult.None, afterOk);
+        }
+
         // Download configuration: the unit the search found is handed over only once it is open, and with the
         // user's "save download as file" tick (read after the dialog has closed).
         [Fact]
