@@ -151,5 +151,23 @@ namespace DaliProfessional.Tests
             Assert.Equal(0xD59, d.IpPortUdp);
             Assert.Equal("3.12.0", d.FirmwareVersion);
         }
+
+        [Fact]
+        public void AUnitWhoseDescriptionWasReadIsNotReadAgainWhenItAnnouncesItselfAgain()
+        {
+            ControlDeviceDataContainer devices = new ControlDeviceDataContainer();
+            Func<string, string> answer = line =>
+            {
+                MessageData m = new MessageData(line, "PC", 0x7F000001, 3416, false, 0, Encoding.ASCII.GetBytes(line));
+                devices.SetMessage(m);
+                return m.Answer;
+            };
+            string exist = "StandIn Exist " + 4008321710871UL.ToString("X") + " 0000A10000000042 7F000001 6A2D D59 0 030C0000";
+            string cdd = "<CDD N=\"\"/>";
+            Assert.Contains(" GetCml 0 ", answer(exist));
+            answer("StandIn cml 0 " + cdd.Length.ToString("X") + " " + cdd);
+            Assert.Contains(" AddIp ", answer("StandIn cml " + cdd.Length.ToString("X") + " 0"));   // read complete
+            Assert.Null(answer(exist));
+        }
     }
 }
