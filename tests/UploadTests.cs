@@ -461,5 +461,17 @@ namespace DaliProfessional.Tests
             }
             finally { other.Stop(); }
         }
+
+        // A new import of a unit that is already in the project merges its outputs: a button output stays one.
+        [Fact]
+        public void AMergeOfAUnitsOutputsKeepsItsButtonOutput()
+        {
+            var d = new Syrovio.DaliProControl.RemoteLibrary.Model.ControlDeviceData("UnitB");
+            d.AddControlItem(new Syrovio.DaliProControl.RemoteLibrary.Model.ControlItem(Syrovio.DaliProControl.RemoteLibrary.Model.ItemDataType.OutButton, "o00", "Bell", "Bell", "", 1));
+            AppLanOutputContainer outputs = new AppLanOutputContainer();
+            outputs.Merge(d);
+            Assert.Equal(1, outputs.Count);
+            Assert.Equal("Bell", outputs.GetElement(0).Titel.Text);
+        }
     }
 }
