@@ -169,5 +169,16 @@ namespace DaliProfessional.Tests
             Assert.Contains(" AddIp ", answer("StandIn cml " + cdd.Length.ToString("X") + " 0"));   // read complete
             Assert.Null(answer(exist));
         }
+
+        [Fact]
+        public void UnitNameOfTheControllerDescriptionIsReadBack()
+        {
+            StringBuilder xml = new StringBuilder();
+            using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(xml)) new UnitItem { Name = "Hall" }.WriteToXml(w, true);
+            UnitItem read = new UnitItem();
+            using (System.Xml.XmlReader r = System.Xml.XmlReader.Create(new StringReader(xml.ToString()))) { r.MoveToContent(); read.ReadXml(r); }
+
+            Assert.Equal("Hall", read.Name);
+        }
     }
 }
