@@ -58,5 +58,15 @@ namespace DaliProfessional.Tests
             Assert.Equal(2, parsed.GetPropertyArray("rows").GetArrayCount());
             Assert.Equal(27016, parsed.GetPropertyInt("port", -1));
         }
+
+        [Fact]
+        public void EmptyArrayOfAControllerDescriptionCountsNoElements()
+        {
+            string text = "{\"unitItems\":[]}";
+            var parsed = new Syrovio.DaliProControl.RemoteLibrary.Util.JsonConverter().Parse(ref text);
+
+            Assert.NotNull(parsed);
+            Assert.Equal(0, parsed.GetPropertyArray("unitItems").GetArrayCount());
+        }
     }
 }
