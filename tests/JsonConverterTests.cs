@@ -68,5 +68,16 @@ namespace DaliProfessional.Tests
             Assert.NotNull(parsed);
             Assert.Equal(0, parsed.GetPropertyArray("unitItems").GetArrayCount());
         }
+
+        [Fact]
+        public void CompactReplyKeepsBracketsInAStringAndItsLastValue()
+        {
+            // The control device connection reads its replies through the RemoteLibrary converter.
+            string text = "{\"name\":\"Lamp [1] {2}\",\"ok\":true}";
+            var parsed = new Syrovio.DaliProControl.RemoteLibrary.Util.JsonConverter().Parse(ref text);
+
+            Assert.Equal("Lamp [1] {2}", parsed.GetPropertyString("name"));
+            Assert.True(parsed.GetPropertyBool("ok", false));
+        }
     }
 }
