@@ -131,6 +131,25 @@ namespace DaliProfessional.Tests
             Assert.Equal(2, wire.virtualWiringItem_Input.id.Wert);
             Assert.False(wire.virtualWiringDevice_Input.flagVirtual);     // found among the file's units
         }
+
+        [Fact]
+        public void ConnectionsReadAfterAnotherInterfaceReplyAreSaved()
+        {
+            VirtualWiringDeviceContainer devices = new VirtualWiringDeviceContainer();
+            VirtualWiringDevice hall = new VirtualWiringDevice("Hall", "127.0.0.1", "4008321710871", "00C5000000000168");
+            devices.Add(hall);
+            for (int read = 0; read < 2; read++)     // read twice, as the read dialog asks: interfaces, then connections
+            {
+                string interfaces = "{\"interfaceList\":[{\"direction\":\"out\",\"type\":\"button\",\"id\":1}]}";
+                string connections = "{\"connectedDeviceList\":[{\"title\":\"Stair\",\"connectionList\":[{\"outId\":1,\"inId\":2}]}]}";
+                hall.ReadJson_Interfaces(new Common.JsonConverter().Parse(ref interfaces));
+                hall.ReadConnectionData.ReadJson(new Common.JsonConverter().Parse(ref connections));
+            }
+            Assert.True(devices.WriteXmlFile(file, "secret1"));
+            VirtualWiringDeviceContainer saved = new VirtualWiringDeviceContainer();
+            Assert.True(saved.ReadXmlFile(file, "secret1"));
+            Assert.Equal(1, ((VirtualWiringDevice)saved.GetElement(0)).ReadConnectionData.Count);
+        }
     }
 
     static class ByteArrayHead
