@@ -150,6 +150,14 @@ namespace DaliProfessional.Tests
             Assert.True(saved.ReadXmlFile(file, "secret1"));
             Assert.Equal(1, ((VirtualWiringDevice)saved.GetElement(0)).ReadConnectionData.Count);
         }
+
+        [Fact]
+        public void RestInfoQueryToAnUnreachableUnitDoesNotThrow()
+        {
+            VirtualWiringDevice hall = new VirtualWiringDevice("Hall", "127.0.0.1", "4008321710871", "00C5000000000168");
+            hall.CheckDeviceInfoByRestSync();     // nothing listens on the https port here
+            Assert.False(hall.controlNoEncryption.Wert);
+        }
     }
 
     static class ByteArrayHead
