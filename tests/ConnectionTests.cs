@@ -180,5 +180,20 @@ namespace DaliProfessional.Tests
 
             Assert.Equal("Hall", read.Name);
         }
+
+        [Fact]
+        public void AnExistReplyToASearchMarksTheUnitAsReachedByMulticast()
+        {
+            UdpServer server = new UdpServer(0);
+            ControlDeviceDataContainer devices = new ControlDeviceDataContainer();
+            ControlDeviceUdp search = new ControlDeviceUdp(devices, server, true, true);
+            search.StartSearch(0);
+            UdpChannel loopback = server.UdpChannelList.First(c => c.OwnIpAddressString == "127.0.0.1");
+            byte[] data = Encoding.ASCII.GetBytes("StandIn Exist " + 4008321710871UL.ToString("X") + " 0000A10000000042 7F000001 6A2D D59 0 030C0000");
+            search.DlgUdpReceive(loopback, "127.0.0.1", 3417, data);
+            search.Destructor();
+
+            Assert.True(devices.GetControlDeviceData(0).UseMulticast);
+        }
     }
 }
