@@ -8,7 +8,7 @@ using Xunit;
 namespace DaliProfessional.Tests
 {
     /// <summary>
-    /// The Common rules the jobs rest on: DALI replies into value holders and the device change log,
+    /// The Common rules the program rests on: DALI replies into value holders and the device change log,
     /// the value range of a multi-selection, the encrypted settings file, worker threads and the
     /// DALI dimming curve. On the bus (and from the controller stand-in) a missing answer comes as
     /// Timeout and a collision as Invalid.

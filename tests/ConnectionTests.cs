@@ -15,7 +15,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>J8: search, connect, keep-alive and disconnect of a LAN controller and its LAN login, through the
+    /// <summary>Search, connect, keep-alive and disconnect of a LAN controller and its LAN login, through the
     /// program's own classes against the controller stand-in started in-process.</summary>
     public class ConnectionTests : IDisposable
     {

@@ -10,7 +10,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>DALI device search and addressing (J9) through the unit's containers, as the search form calls them,
+    /// <summary>DALI device search and addressing through the unit's containers, as the search form calls them,
     /// against the controller stand-in started in-process.</summary>
     public class DeviceTests : IDisposable
     {

@@ -10,7 +10,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>The rules of the dialogs of issue 9, each dialog shown modally as its caller shows it and
+    /// <summary>The rules of several dialogs, each dialog shown modally as its caller shows it and
     /// worked through its own buttons.</summary>
     public class DialogTests : IDisposable
     {

@@ -12,7 +12,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>J9 on an IoT unit below the REST-only firmware: the DALI device search runs on the unit over its
+    /// <summary>DALI device search on an IoT unit below the REST-only firmware: the search runs on the unit over its
     /// socket (device manager channel), the result file comes back over file transfer and fills the project.</summary>
     public class IotTcpTests : IDisposable
     {

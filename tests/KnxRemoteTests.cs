@@ -12,7 +12,7 @@ using static DaliProfessional.Tests.UploadTests;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>J16 through the controller: the remote BAOS search form's helper (KnxBaosRemoteSearchHelper) on a
+    /// <summary>KNX BAOS search through the controller: the remote BAOS search form's helper (KnxBaosRemoteSearchHelper) on a
     /// connected unit, against the controller stand-in that reaches the BAOS stand-in.</summary>
     public class KnxRemoteTests : IDisposable
     {

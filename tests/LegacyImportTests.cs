@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>Import of a legacy (v1) project file (J4) as opening an .osrdpc file imports it: the legacy
+    /// <summary>Import of a legacy (v1) project file as opening an .osrdpc file imports it: the legacy
     /// configuration (Professional.Configuration) captured into a new project.</summary>
     public class LegacyImportTests : IDisposable
     {

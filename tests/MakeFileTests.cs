@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>Make to file (J10) as the make-to-file dialog joins it (check, project files, .osrud zip) on a unit
+    /// <summary>Make to file as the make-to-file dialog joins it (check, project files, .osrud zip) on a unit
     /// connected to the controller stand-in, and the file read back as opening it for a re-upload reads it.</summary>
     public class MakeFileTests : IDisposable
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DaliProfessional.Tests
 {
-    /// <summary>Upload (J10) as the upload forms join it: a new project on a unit connected to the controller
+    /// <summary>Upload as the upload forms join it: a new project on a unit connected to the controller
     /// stand-in in-process, Generate, Compile, ToBinary, Send; the stand-in keeps the binary and reading it
     /// back gives the same bytes.</summary>
     public class UploadTests : IDisposable
