@@ -1,5 +1,5 @@
 // Stands in for: a LAN DALI controller (one unit with its DALI buses) on 127.0.0.1, for running
-// the program's controller jobs without the device. Start: mono DaliControllerStandIn.exe [options]
+// what the program does with a controller without the device. Start: mono DaliControllerStandIn.exe [options]
 //   --ip A           loopback address to listen on (default 127.0.0.1; 127.0.0.2 for a second unit)
 //   --tcp-port N     adapter packets (default 27005; units found by HTTP are reached on 27015)
 //   --udp-port N     text discovery "Show"/"Exist" (default 3416; -1 = off)
