@@ -53,7 +53,7 @@ namespace DaliProfessional.Tests
             Assert.True(Pump(() => (unit = DaliUnitCenter.daliUnitContainer.GetDaliUnitBySerialNumber(standIn.SerialText)) != null, 5), "search finds the stand-in");
             Adapter_LAN lan = Assert.IsType<Adapter_LAN>(unit.adapter);
             Assert.Equal("127.0.0.1", lan.IpAddress);
-            Assert.Equal(standIn.TcpPort, (int)lan.Port);
+            Assert.Equal(standIn.TcpPort, lan.Port);
 
             Assert.True(unit.Open());
             Assert.True(Pump(() => unit.IsOnline() && unit.daliUnitProperties.ipAddress.Valid, 10), "online, IP option read");

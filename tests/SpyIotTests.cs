@@ -81,7 +81,7 @@ namespace DaliProfessional.Tests
             List<DaliItem> filtered = Read(reader, done => reader.SetFilterAndAnalyseFile(onlyAddress0, done, null));
             Assert.Single(filtered);
             Assert.Equal(TypCmdAdress.Address, filtered[0].cmdAdressTyp);
-            Assert.Equal(0, (int)filtered[0].cmdAdressValue);
+            Assert.Equal(0, filtered[0].cmdAdressValue);
 
             // a filter on one command keeps that query and its answer
             DaliSpyFilter onlyActualLevel = new DaliSpyFilter { FilterCommand = true };
