@@ -332,7 +332,7 @@ namespace DaliControllerStandIn
             if (method == "DELETE") { stored.Remove(p); return Ok(Obj()); }
             object old = Stored(p, Obj());
             if (b != null && old is Dictionary<string, object>) foreach (var kv in b) ((Dictionary<string, object>)old)[kv.Key] = kv.Value;
-            else if (body.Length > 0) stored[p] = body[0] == '[' ? json.DeserializeObject(Encoding.UTF8.GetString(body)) : (object)b;
+            else if (body.Length > 0) stored[p] = body[0] == '[' ? json.DeserializeObject(Encoding.UTF8.GetString(body)) : b;
             return Ok(stored[p]);
         }
 
@@ -458,7 +458,7 @@ namespace DaliControllerStandIn
         {
             DaliBus bus = Bus(Int(b, "port", 0));
             List<object> result = new List<object>();
-            object[] commands = b != null && b.ContainsKey("commands") ? (object[])((System.Collections.ArrayList)b["commands"]).ToArray() : new object[0];
+            object[] commands = b != null && b.ContainsKey("commands") ? ((System.Collections.ArrayList)b["commands"]).ToArray() : new object[0];
             int r = -1;
             foreach (Dictionary<string, object> c in commands)
             {

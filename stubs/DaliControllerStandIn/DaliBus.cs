@@ -244,7 +244,7 @@ namespace DaliControllerStandIn
                     case 35: OperatingMode = Dtr0; break;
                     case 36: ResetMemoryBank(Dtr0); break;
                     case 42: Max = (byte)Math.Max(Min, Math.Min((int)Dtr0, 254)); if (Actual > Max) Actual = Max; break;
-                    case 43: Min = (byte)Math.Max(PhysMin, Math.Min(Dtr0, Max)); if (Actual > 0 && Actual < Min) Actual = Min; break;
+                    case 43: Min = Math.Max(PhysMin, Math.Min(Dtr0, Max)); if (Actual > 0 && Actual < Min) Actual = Min; break;
                     case 44: SystemFailure = Dtr0; break;
                     case 45: PowerOn = Dtr0; break;
                     case 46: FadeTime = (byte)Math.Min((int)Dtr0, 15); break;
@@ -375,7 +375,7 @@ namespace DaliControllerStandIn
                     case 230: EmergencyStatus &= 0xFD; break;
                     case 231: EmergencyStatus &= 0xFB; break;
                     case 232: LampEmergencyTime = 0; LampOperationTime = 0; break;                  // RESET LAMP TIME
-                    case 233: EmergencyLevel = (byte)Math.Max(EmergencyMin, Math.Min(EmergencyMax, Dtr0)); break;
+                    case 233: EmergencyLevel = Math.Max(EmergencyMin, Math.Min(EmergencyMax, Dtr0)); break;
                     case 234: TestTiming[0] = TestTiming[2] = Dtr0; break;                          // STORE TEST DELAY TIME HIGH/LOW BYTE
                     case 235: TestTiming[1] = TestTiming[3] = Dtr0; break;
                     case 236: TestTiming[4] = Dtr0; break;
