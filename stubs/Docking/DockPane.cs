@@ -131,7 +131,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             if (skin == null || e.Index < 0 || e.Index >= this.tabControl.TabCount)
                 return;
 
-            DockPaneStripGradient gradient = (this.DockState == DockState.Document) ? skin.DocumentGradient : (DockPaneStripGradient)skin.ToolWindowGradient;
+            DockPaneStripGradient gradient = (this.DockState == DockState.Document) ? skin.DocumentGradient : skin.ToolWindowGradient;
             TabGradient tab = (e.Index == this.tabControl.SelectedIndex) ? gradient.ActiveTabGradient : gradient.InactiveTabGradient;
             Rectangle bounds = e.Bounds;
 
