@@ -44,15 +44,15 @@ namespace DaliProfessional.Tests
         {
             Start("0:g@0,g,c,i2,i3@1,v4");
             bool? gearOk = null;
-            Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
+            Assert.True(unit.controlGearContainer.AddressingStart(1, true, TypeAddressingProtocol.All, false, false, (ok, tag, e) => gearOk = ok));
             Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
             Assert.True(gearOk);
             bool? couplerOk = null;     // older (v0) input couplers, as the search form addresses them after the gear
-            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => couplerOk = ok));
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, TypeAddressingProtocol.All, false, false, (ok, tag, e) => couplerOk = ok));
             Assert.True(Pump(() => couplerOk != null, 30), "coupler addressing ends");
             Assert.True(couplerOk);
             bool? devOk = null;
-            Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => devOk = ok));
+            Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, TypeAddressingProtocol.All, false, false, (ok, tag, e) => devOk = ok));
             Assert.True(Pump(() => devOk != null, 30), "device addressing ends");
             Assert.True(devOk);
 
@@ -215,7 +215,7 @@ namespace DaliProfessional.Tests
                 form.SetData(new DaliApplication.AppApplication(), unit);
                 form.Show();        // Load empties the gear list; the search fills it again
                 bool? gearOk = null;
-                Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (ok, tag, e) => gearOk = ok));
+                Assert.True(unit.controlGearContainer.AddressingStart(1, true, TypeAddressingProtocol.All, false, false, (ok, tag, e) => gearOk = ok));
                 Assert.True(Pump(() => gearOk != null, 30), "gear addressing ends");
                 List<BusDevice> bus = standIn.Bus(0).Devices;
                 Assert.Equal(new[] { 0, 1 }, bus.Select(d => d.Address));
@@ -243,7 +243,7 @@ namespace DaliProfessional.Tests
             List<BusDevice> bus = standIn.Bus(0).Devices;
             if (sameRandom) foreach (BusDevice d in bus) d.RandomAddress = 0x123456;
             bool? gearOk = null;
-            Assert.True(unit.controlGearContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, noRandomise, false, (ok, tag, e) => gearOk = ok));
+            Assert.True(unit.controlGearContainer.AddressingStart(1, true, TypeAddressingProtocol.All, noRandomise, false, (ok, tag, e) => gearOk = ok));
             Assert.True(Pump(() => gearOk != null, 60), "gear addressing ends");
             Assert.All(bus, d => Assert.InRange(d.Address, 0, 63));
             Assert.Equal(bus.Count, bus.Select(d => d.Address).Distinct().Count());
@@ -333,7 +333,7 @@ namespace DaliProfessional.Tests
         {
             Start("0:v4");
             bool? ok = null;
-            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, (TypeAddressingProtocol)31, false, false, (o, tag, e) => ok = o));
+            Assert.True(unit.inputDeviceContainer.AddressingStart(1, true, TypeAddressingProtocol.All, false, false, (o, tag, e) => ok = o));
             Assert.True(Pump(() => ok != null, 30), "coupler addressing ends");
             DaliInputDevice.InputDevice coupler = (DaliInputDevice.InputDevice)unit.inputDeviceContainer.GetElement(0);
             unit.daliPortContainer.Spy3ByteAnalyseMode = DaliPortContainer.TypeSpy3ByteAnalyseMode.Syrovio;
