@@ -30,7 +30,7 @@ namespace DaliProfessional.Tests
         public void BuiltRequestFrameHasHeaderLengthAndIndices()
         {
             byte[] f = BaosFrameHelper.MakeFrame(6, 0x0102, 3, 5);
-            Assert.Equal(new byte[] { 0x06, 0x20, 0xF0, 0x80, 0x00, 21, 0x04, 0, 0, 0, 0xF0, 6, 0x01, 0x02, 0x00, 0x03 }, f.AsSpanHead(16));
+            Assert.Equal(new byte[] { 0x06, 0x20, 0xF0, 0x80, 0x00, 21, 0x04, 0, 0, 0, 0xF0, 6, 0x01, 0x02, 0x00, 0x03 }, f.Head(16));
             Assert.Equal(21, f.Length);
         }
 
@@ -162,6 +162,6 @@ namespace DaliProfessional.Tests
 
     static class ByteArrayHead
     {
-        public static byte[] AsSpanHead(this byte[] a, int n) { byte[] r = new byte[n]; Array.Copy(a, r, n); return r; }
+        public static byte[] Head(this byte[] a, int n) { byte[] r = new byte[n]; Array.Copy(a, r, n); return r; }
     }
 }
