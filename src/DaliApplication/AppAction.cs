@@ -1703,7 +1703,7 @@ namespace DaliApplication
 				for (byte b2 = 0; b2 < b; b2 += 1)
 				{
 					tab -= 2;
-					bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+					bralatixData.AddBralatixSourceLine(tab, "EndIf");
 				}
 				return true;
 			}
@@ -2018,7 +2018,7 @@ namespace DaliApplication
 						string a = effectEnable.Text;
 						if (a == "enable")
 						{
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListEffectStart( ",
 								text,
@@ -2033,13 +2033,13 @@ namespace DaliApplication
 						{
 							if (a == "disable")
 							{
-								bralatixData.AddBralatixSourceLine((int)tab, "LightControlListEffectStop( " + text + "[] )");
+								bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + text + "[] )");
 							}
 						}
 						break;
 					}
 					case "StartEffect":
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListEffectStart( ",
 							text,
@@ -2051,7 +2051,7 @@ namespace DaliApplication
 						}));
 						break;
 					case "StopEffect":
-						bralatixData.AddBralatixSourceLine((int)tab, "LightControlListEffectStop( " + text + "[] )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + text + "[] )");
 						break;
 					case "off":
 					{
@@ -2061,7 +2061,7 @@ namespace DaliApplication
 						if (swarmViewBoxRegion != null)
 						{
 							byte b7 = DaliUtil.InverseDimmkurvePercentToDali(swarmViewBoxRegion.swarmLevel.Wert);
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
 								text,
@@ -2099,7 +2099,7 @@ namespace DaliApplication
 							{
 								b8 = 0;
 							}
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOff( ",
 								text,
@@ -2127,7 +2127,7 @@ namespace DaliApplication
 						{
 							error.AddWarning("Missing light level", this);
 						}
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
 							text,
@@ -2144,7 +2144,7 @@ namespace DaliApplication
 					case "goToColourTemperature":
 					{
 						ushort num = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetMired( ",
 							text,
@@ -2168,7 +2168,7 @@ namespace DaliApplication
 							error.AddWarning("Missing light level", this);
 						}
 						ushort num = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLevelMired( ",
 							text,
@@ -2194,11 +2194,11 @@ namespace DaliApplication
 						{
 							ColorUtil.LongColorNumberToRgbw(rgb.Wert, ref red, ref green, ref blue, ref white);
 							ColorUtil.CorrectRgbwForWhite(ref red, ref green, ref blue, ref white);
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[0] = " + red.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[1] = " + green.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[2] = " + blue.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[3] = " + white.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, str + "[0] = " + red.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[1] = " + green.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[2] = " + blue.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[3] = " + white.ToString());
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgbw( ",
 								text,
@@ -2212,10 +2212,10 @@ namespace DaliApplication
 						else
 						{
 							ColorUtil.LongColorNumberToRgb(rgb.Wert, ref red, ref green, ref blue);
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[0] = " + red.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[1] = " + green.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[2] = " + blue.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, str + "[0] = " + red.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[1] = " + green.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[2] = " + blue.ToString());
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgb( ",
 								text,
@@ -2235,13 +2235,13 @@ namespace DaliApplication
 						{
 							ColorUtil.LongColorNumberToRgbw(rgb.Wert, ref red, ref green, ref blue, ref white);
 							ColorUtil.CorrectRgbwForWhite(ref red, ref green, ref blue, ref white);
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[0] = " + red.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[1] = " + green.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[2] = " + blue.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[3] = " + white.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[0] = " + red.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[1] = " + green.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[2] = " + blue.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[3] = " + white.ToString());
 							// The last argument is 1 here and 0 in "goToColour", and this case
 							// then issues its own LightOn with the level.
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgbw( ",
 								text,
@@ -2255,10 +2255,10 @@ namespace DaliApplication
 						else
 						{
 							ColorUtil.LongColorNumberToRgb(rgb.Wert, ref red, ref green, ref blue);
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[0] = " + red.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[1] = " + green.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, str + "[2] = " + blue.ToString());
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, str + "[0] = " + red.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[1] = " + green.ToString());
+							bralatixData.AddBralatixSourceLine(tab, str + "[2] = " + blue.ToString());
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgb( ",
 								text,
@@ -2280,7 +2280,7 @@ namespace DaliApplication
 						}
 						// In this LightOn the effect slot is always 2, whatever effectEnable
 						// holds. Only b5 and b6 are taken from the parameters.
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
 							text,
@@ -2299,7 +2299,7 @@ namespace DaliApplication
 					case "goToLastLevel":
 						// Level 255 together with mode 1 asks for the last level rather than a
 						// fixed one. "goToMasterLevel" uses the same 255 with mode 5.
-						bralatixData.AddBralatixSourceLine((int)tab, "LightControlListLightOn( " + text + "[], 1, " + b.ToString() + ", 255, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 1, " + b.ToString() + ", 255, " + text3 + " )");
 						break;
 					case "goToScene":
 					case "gotoLastScene":
@@ -2318,7 +2318,7 @@ namespace DaliApplication
 						// is used for the last scene and mode 4 for a fixed scene.
 						if (action.Text == "gotoLastScene")
 						{
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
 								text,
@@ -2333,7 +2333,7 @@ namespace DaliApplication
 						}
 						else
 						{
-							bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
 								text,
@@ -2349,16 +2349,16 @@ namespace DaliApplication
 						break;
 					}
 					case "goToMasterLevel":
-						bralatixData.AddBralatixSourceLine((int)tab, "LightControlListLightOn( " + text + "[], 5, " + b.ToString() + ", 255, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 5, " + b.ToString() + ", 255, " + text3 + " )");
 						break;
 					case "goToMasterLevelRegulation":
 					case "startRegulation":
 						// Regulation start passes 0 as the level. "startRegulationScaled" passes
 						// the rounded scale in that slot instead.
-						bralatixData.AddBralatixSourceLine((int)tab, "LightControlListLightOn( " + text + "[], 2, " + b.ToString() + ", 0, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 2, " + b.ToString() + ", 0, " + text3 + " )");
 						break;
 					case "startRegulationScaled":
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
 							text,
@@ -2372,7 +2372,7 @@ namespace DaliApplication
 						}));
 						break;
 					case "scale":
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
 							text,
@@ -2401,11 +2401,11 @@ namespace DaliApplication
 								{
 									string variableName = appAction_Regulation_LightList.GenerateGetVariableName("SetpointArray");
 									byte value = (byte)Math.Round(regulationValue.Wert, 0);
-									bralatixData.AddBralatixSourceLine((int)tab, variableName + "[1] = " + value.ToString());
+									bralatixData.AddBralatixSourceLine(tab, variableName + "[1] = " + value.ToString());
 									AppInput_UdpRegulationParameter appInput_UdpRegulationParameter = appAction_Regulation_LightList.UserGetElementByXmlName("AppInput_RegulationParameter") as AppInput_UdpRegulationParameter;
 									if (appInput_UdpRegulationParameter != null)
 									{
-										bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+										bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 										{
 											"UdpSendFeedbackLightControlList( ",
 											text,
@@ -2421,7 +2421,7 @@ namespace DaliApplication
 						break;
 					}
 					case "StartSunFollow":
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSunFollowStart( ",
 							text,
@@ -2431,14 +2431,14 @@ namespace DaliApplication
 						}));
 						break;
 					case "StopSunFollow":
-						bralatixData.AddBralatixSourceLine((int)tab, "LightControlListSunFollowStop( " + text + "[] )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListSunFollowStop( " + text + "[] )");
 						break;
 					case "SetLastLevel":
 					{
 						// SetLastLevel and the two store actions read level.Wert without checking
 						// Valid and without the 254 fallback used by goToLevel.
 						byte value = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLastLevel( ",
 							text,
@@ -2452,7 +2452,7 @@ namespace DaliApplication
 					}
 					case "goToLevelVariable":
 						// Level 0 with 6 in the effect slot. b5 and b6 follow as usual.
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
 							text,
@@ -2468,7 +2468,7 @@ namespace DaliApplication
 					case "StoreLightLevel":
 					{
 						byte value = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLightVariable( ",
 							text,
@@ -2481,7 +2481,7 @@ namespace DaliApplication
 					case "StoreLightLevelAndUpdate":
 					{
 						byte value = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
-						bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLightVariableAndUpdate( ",
 							text,
@@ -2827,7 +2827,7 @@ namespace DaliApplication
 				if (flag && this.timeAction != null)
 				{
 					// The uint cast drops the fraction, so 12.7 + 1 becomes 13.
-					this.timeAction.ValidWert = (uint)(num2 + (double)num);
+					this.timeAction.ValidWert = (uint)(num2 + num);
 				}
 			}
 
@@ -3339,7 +3339,7 @@ namespace DaliApplication
 						propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref b, error);
 					}
 					string text = this.lightControlList.GenerateGetArrayName();
-					bralatixData.AddBralatixSourceLine((int)tab, string.Concat(new string[]
+					bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 					{
 						"CheckLightListOn( ",
 						parVariableName,
@@ -3350,7 +3350,7 @@ namespace DaliApplication
 					for (byte b2 = 0; b2 < b; b2 += 1)
 					{
 						tab -= 2;
-						bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+						bralatixData.AddBralatixSourceLine(tab, "EndIf");
 					}
 				}
 				return true;

@@ -19,7 +19,7 @@ namespace DaliApplication
                 AppActionMapping parActionMapping = PropActionMapping;
                 if (parActionMapping != null)
                 {
-                    return parActionMapping.PropApplication as AppApplication;
+                    return parActionMapping.PropApplication;
                 }
 
                 AppApplication appApplication = null;

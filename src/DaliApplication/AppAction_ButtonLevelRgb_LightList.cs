@@ -859,7 +859,7 @@ namespace DaliApplication
 
 				// level
 			inverseLevel = Common.DaliUtil.InverseDimmkurvePercentToDali(this.level.Wert);
-			fadeTime = (Int16)GetDaliFadeTime(this.fadeTime);
+			fadeTime = GetDaliFadeTime(this.fadeTime);
 
 			// red
 			red = 0;
@@ -1085,7 +1085,7 @@ namespace DaliApplication
 			byte										selfControl = 1;		// selfControl
 			byte										activeFadingAllowed = 1;	// activeFadingAllowed
 				
-			fadeTime = (Int16)GetDaliFadeTime(this.fadeTime);
+			fadeTime = GetDaliFadeTime(this.fadeTime);
 
 			bralatixData.AddBralatixSourceLine(0, "");
 			bralatixData.AddBralatixSourceLine(0, "//Level: " + this.titel.Text);

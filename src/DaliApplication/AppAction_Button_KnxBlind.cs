@@ -416,7 +416,7 @@ namespace DaliApplication
 			bralatixData.AddBralatixSourceLine(0, "//KNX Button Blinds: " + titel.Text);
 			bralatixData.AddBralatixSourceLine(0, "EventList " + GenerateGetSignalEventListName());
 
-			byte tab = (byte)2;
+			byte tab = 2;
 			if (GenerateHelper_CheckCase(bralatixData, ref tab, error) == false) return false;
 
 			// Loads the current event value into the global event variable; every If below tests

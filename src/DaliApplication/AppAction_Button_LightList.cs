@@ -3547,7 +3547,7 @@ namespace DaliApplication
                         // The address byte is the short address shifted left by one with bit 0
                         // set. For example, short address 5 gives (5 << 1) | 1 = 11.
                         byte shortAdrID = (byte)((device.shortAddress.Wert << 1) | 1);
-                        byte actionButtonChannel = (byte)(device.channel.Wert);
+                        byte actionButtonChannel = device.channel.Wert;
                         bralatixData.AddBralatixSourceLine(tab, "PrepareGroupSend( " + strPort + ", 2 )");
                         bralatixData.AddBralatixSourceLine(tab, "Send3Byte( " + strPort + ", 0xA3, 0xFF, " + displayValue.ToString() + ", 2 )");       // Feedbackvalue setzen, 2 . Wiederholung
                         bralatixData.AddBralatixSourceLine(tab, "Send3Byte( " + strPort + ", " + shortAdrID.ToString() + ", 0xC3, " + actionButtonChannel.ToString() + ", 1 )");   // Anzeige setzen

@@ -465,8 +465,8 @@ namespace DaliApplication {
 			string par = "$global_" + StringUtil.Cleanup(titel.Text);
 			bool flag = false;
 			bool flag2 = false;
-			bralatixData.AddBralatixSourceLine((int)tab, "ReadSignalEvent( " + par + " )");
-			bralatixData.AddBralatixSourceLine((int)tab, "ButtonValueTranslation( $global_ControlDeviceEventTable[], " + par + " )");
+			bralatixData.AddBralatixSourceLine(tab, "ReadSignalEvent( " + par + " )");
+			bralatixData.AddBralatixSourceLine(tab, "ButtonValueTranslation( $global_ControlDeviceEventTable[], " + par + " )");
 			// A short-press block is still needed when the short action is "nothing" but twilight
 			// is set. This is because the twilight enable is emitted inside the action helper.
 			if (shortAction.Text != "nothing" || twilightConnection.Text != "noChange") {
@@ -484,7 +484,7 @@ namespace DaliApplication {
 			if (onlyInCondition.Wert) {
 				string text = GenerateGetVariableName("Condition");
 				int num2 = 0;
-				bralatixData.AddBralatixSourceLine((int)tab, text + " = 0");
+				bralatixData.AddBralatixSourceLine(tab, text + " = 0");
 				int num3 = 0;
 				while (true) {
 					AppAction appAction = GenerateHelper_GetNextConnectedActionSwitchCondition(num3);
@@ -496,12 +496,12 @@ namespace DaliApplication {
 					}
 					num3++;
 				}
-				bralatixData.AddBralatixSourceLine((int)tab, "If( " + text + " == " + num2.ToString() + " )");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + text + " == " + num2.ToString() + " )");
 				tab += 2;
 				flag2 = true;
 			}
 			if (flag) {
-				bralatixData.AddBralatixSourceLine((int)tab, "If( " + par + " == 1 )     //only short press");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + par + " == 1 )     //only short press");
 				tab += 2;
 				if (!HelperGenerationAddBralatixAction(bralatixData, tab, shortAction.Text, error)) {
 					return false;
@@ -510,7 +510,7 @@ namespace DaliApplication {
 					// The stored step value is multiplied by 1000 before it goes into Delay. For
 					// example, the default 300 gives "Delay( 300000 )".
 					num = (int)timeDelayStep1.Wert * 1000;
-					bralatixData.AddBralatixSourceLine((int)tab, "Delay( " + num.ToString() + " )");
+					bralatixData.AddBralatixSourceLine(tab, "Delay( " + num.ToString() + " )");
 					if (!HelperGenerationAddBralatixAction(bralatixData, tab, actionStep1.Text, error)) {
 						return false;
 					}
@@ -519,35 +519,35 @@ namespace DaliApplication {
 				// step 1 delay instead of starting from the press.
 				if (delayedAction.Text == "count_2") {
 					num = (int)timeDelayStep2.Wert * 1000;
-					bralatixData.AddBralatixSourceLine((int)tab, "Delay( " + num.ToString() + " )");
+					bralatixData.AddBralatixSourceLine(tab, "Delay( " + num.ToString() + " )");
 					if (!HelperGenerationAddBralatixAction(bralatixData, tab, actionStep2.Text, error)) {
 						return false;
 					}
 				}
 				tab -= 2;
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			if (longAction.Text != "nothing") {
-				bralatixData.AddBralatixSourceLine((int)tab, "If( " + par + " == 4 )     //only long press");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + par + " == 4 )     //only long press");
 				// Long and double blocks indent by passing tab + 2 and leave tab itself unchanged,
 				// so no matching decrement is needed.
 				if (!HelperGenerationAddBralatixAction(bralatixData, (byte)(tab + 2), longAction.Text, error)) {
 					return false;
 				}
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			if (doubleAction.Text != "nothing") {
-				bralatixData.AddBralatixSourceLine((int)tab, "If( " + par + " == 8 )     //only double press");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + par + " == 8 )     //only double press");
 				if (!HelperGenerationAddBralatixAction(bralatixData, (byte)(tab + 2), doubleAction.Text, error)) {
 					return false;
 				}
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			// Closes the condition If that was opened above. It must come after the long and
 			// double blocks so that they are also gated by the condition.
 			if (flag2) {
 				tab -= 2;
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			return true;
 		}
@@ -581,9 +581,9 @@ namespace DaliApplication {
 					num++;
 				}
 				if (string.IsNullOrEmpty(text)) {
-					bralatixData.AddBralatixSourceLine((int)tab, "RelayToggleMask( " + b.ToString() + " )");
+					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + b.ToString() + " )");
 				} else {
-					bralatixData.AddBralatixSourceLine((int)tab, "RelayToggleMask( " + b.ToString() + ", " + text + " )");
+					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + b.ToString() + ", " + text + " )");
 				}
 			}
 			foreach (Element item in container) {
@@ -591,10 +591,10 @@ namespace DaliApplication {
 				if (appOutput_Relay != null) {
 					switch (parAction) {
 					case "relayOn":
-						bralatixData.AddBralatixSourceLine((int)tab, "RelayOn( " + appOutput_Relay.relayIndex.Wert.ToString() + " )");
+						bralatixData.AddBralatixSourceLine(tab, "RelayOn( " + appOutput_Relay.relayIndex.Wert.ToString() + " )");
 						break;
 					case "relayOff":
-						bralatixData.AddBralatixSourceLine((int)tab, "RelayOff( " + appOutput_Relay.relayIndex.Wert.ToString() + " )");
+						bralatixData.AddBralatixSourceLine(tab, "RelayOff( " + appOutput_Relay.relayIndex.Wert.ToString() + " )");
 						break;
 					}
 					// Collects the array name of the PIR action that handles each relay, so that a
@@ -628,7 +628,7 @@ namespace DaliApplication {
 					if (!pirTimerEnabled.Wert) {
 						b3 = 1;
 					}
-					bralatixData.AddBralatixSourceLine((int)tab, "PirRelayHandleAfterButton( " + arg + "[], " + b2.ToString() + ", " + b3.ToString() + " )");
+					bralatixData.AddBralatixSourceLine(tab, "PirRelayHandleAfterButton( " + arg + "[], " + b2.ToString() + ", " + b3.ToString() + " )");
 				}
 			}
 			HelperAddRelayFeedbackBralatix(tab, bralatixData, error);
@@ -648,10 +648,10 @@ namespace DaliApplication {
 						return;
 					}
 				} else {
-					bralatixData.AddBralatixSourceLine((int)tab, "TwilightRelayEnable( " + arg + "[], 0 )");
+					bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + arg + "[], 0 )");
 					return;
 				}
-				bralatixData.AddBralatixSourceLine((int)tab, "TwilightRelayEnable( " + arg + "[], 1 )");
+				bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + arg + "[], 1 )");
 			}
 		}
 		/// <summary>
@@ -664,7 +664,7 @@ namespace DaliApplication {
 			if (onlyInCondition.Wert) {
 				string text = GenerateGetVariableName("Condition");
 				int num = 0;
-				bralatixData.AddBralatixSourceLine((int)tab, text + " = 0");
+				bralatixData.AddBralatixSourceLine(tab, text + " = 0");
 				int num2 = 0;
 				AppAction appAction;
 				while (true) {
@@ -677,7 +677,7 @@ namespace DaliApplication {
 					}
 					num2++;
 				}
-				bralatixData.AddBralatixSourceLine((int)tab, "If( " + text + " == " + num.ToString() + " )");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + text + " == " + num.ToString() + " )");
 				tab += 2;
 				result = true;
 			}
@@ -687,14 +687,14 @@ namespace DaliApplication {
 				propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref b, error);
 			}
 			byte b2 = HelperGetRelayMask();
-			bralatixData.AddBralatixSourceLine((int)tab, "CheckIfRelayMaskOn( " + parVariableName + ", " + b2.ToString() + " )");
-			for (int i = 0; i < (int)b; i++) {
+			bralatixData.AddBralatixSourceLine(tab, "CheckIfRelayMaskOn( " + parVariableName + ", " + b2.ToString() + " )");
+			for (int i = 0; i < b; i++) {
 				tab -= 2;
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			if (result) {
 				tab -= 2;
-				bralatixData.AddBralatixSourceLine((int)tab, "EndIf");
+				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
 			return true;
 		}

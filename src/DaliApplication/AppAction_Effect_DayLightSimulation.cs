@@ -1291,11 +1291,11 @@ namespace DaliApplication
       if (ifChangeByApi)
       {
         string variableName = GenerateGetVariableName("EffectParamArray");
-        bralatixData.AddBralatixSourceLine((int)a, "LightControlListEffectChangeMiredDay( " + lightControlIdChain + "[], " + variableName + "[] )");
+        bralatixData.AddBralatixSourceLine(a, "LightControlListEffectChangeMiredDay( " + lightControlIdChain + "[], " + variableName + "[] )");
       }
       else
       {
-        bralatixData.AddBralatixSourceLine((int)a, "LightControlListEffectChangeMiredDay( " + lightControlIdChain + "[], " + tempConstDataStartIndex.ToString() + " )");
+        bralatixData.AddBralatixSourceLine(a, "LightControlListEffectChangeMiredDay( " + lightControlIdChain + "[], " + tempConstDataStartIndex.ToString() + " )");
       }
 
       bralatixData.AddBralatixSourceLine(0, "EndList");

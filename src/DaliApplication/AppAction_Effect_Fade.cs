@@ -498,7 +498,7 @@ namespace DaliApplication
         }
 
         // The dialog opens on the profile selected for mood A.
-        app.defaultParameter.effectFadeContainer.OpenForm(minColourTemp, maxColourTemp, flagCorrectedOutput, flagSimpleSimulation, (int)(this.profileMoodA.Wert), app, outputOfColourTempEditor, this);
+        app.defaultParameter.effectFadeContainer.OpenForm(minColourTemp, maxColourTemp, flagCorrectedOutput, flagSimpleSimulation, this.profileMoodA.Wert, app, outputOfColourTempEditor, this);
       }
     }
     // O V E R W R I T E   T H E   M E T H O D   /////////////////////////////////////////////////////////
@@ -862,26 +862,26 @@ namespace DaliApplication
     }
     public override void ReportFillExtendedParameter(ReportSection parSection)
     {
-      this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodA.Wert, 0);
+      this.ReportAddDayligthSimulationTable(parSection, profileMoodA.Wert, 0);
       if (this.moodSize.Wert >= 2)
       {
-        this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodB.Wert, 1);
+        this.ReportAddDayligthSimulationTable(parSection, profileMoodB.Wert, 1);
       }
       if (this.moodSize.Wert >= 3)
       {
-        this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodC.Wert, 2);
+        this.ReportAddDayligthSimulationTable(parSection, profileMoodC.Wert, 2);
       }
       if (this.moodSize.Wert >= 4)
       {
-        this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodD.Wert, 3);
+        this.ReportAddDayligthSimulationTable(parSection, profileMoodD.Wert, 3);
       }
       if (this.moodSize.Wert >= 5)
       {
-        this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodE.Wert, 4);
+        this.ReportAddDayligthSimulationTable(parSection, profileMoodE.Wert, 4);
       }
       if (this.moodSize.Wert >= 6)
       {
-        this.ReportAddDayligthSimulationTable(parSection, (int)profileMoodF.Wert, 5);
+        this.ReportAddDayligthSimulationTable(parSection, profileMoodF.Wert, 5);
       }
 
     }

@@ -689,7 +689,7 @@ namespace DaliApplication
 
 
 				// Mood A's index is passed to the editor as the sequence to open.
-				application.defaultParameter.colorSequenceContainer.OpenForm(this.changeLevel.Wert, fagDeviceIsRgbw, (int)this.colourSequenceMoodA.Wert, application, containerCurrentOutput, this);
+				application.defaultParameter.colorSequenceContainer.OpenForm(this.changeLevel.Wert, fagDeviceIsRgbw, this.colourSequenceMoodA.Wert, application, containerCurrentOutput, this);
 			}
         }
 
@@ -1087,7 +1087,7 @@ namespace DaliApplication
 						helpLevel = 254;
 
 					// level and modi
-					ushortValue = (ushort)helpItem.BlueToHighByte;
+					ushortValue = helpItem.BlueToHighByte;
 					ushortValue = (ushort)(ushortValue | helpLevel);
 					valueCount = parArrayStartIndex + 1 + (index * 4) + 1;
 					bralatixData.AddBralatixSourceLine(tab, parArrayName + "[" + valueCount.ToString() + "] = " + ushortValue.ToString());

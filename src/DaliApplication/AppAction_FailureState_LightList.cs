@@ -233,19 +233,19 @@ namespace DaliApplication
 			byte ports = 0;
 			if (port_A.Wert)
 			{
-				ports |= (byte)1;
+				ports |= 1;
 			}
 			if (port_B.Wert)
 			{
-				ports |= (byte)2;
+				ports |= 2;
 			}
 			if (port_C.Wert)
 			{
-				ports |= (byte)4;
+				ports |= 4;
 			}
 			if (port_D.Wert)
 			{
-				ports |= (byte)8;
+				ports |= 8;
 			}
 			string varState = GenerateGetVariableName("State");
 			bralatixData.AddBralatixSourceLine(2, "CheckForLampFailureOnPort( " + ports.ToString() + ", " + errorType + ", " + varState + " )");

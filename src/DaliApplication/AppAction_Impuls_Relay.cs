@@ -121,7 +121,7 @@ namespace DaliApplication
 			this.pirConnection.ValidText = "pir_Enabled_30s";
 			this.dataItems.Add(this.pirConnection);
 			this.pirTimerEnabled = new Common.ValidBool(dataItemList.GetDataItemByName("pirTimerEnabled"), this);
-			this.pirTimerEnabled.ValidWert = (bool)true;
+			this.pirTimerEnabled.ValidWert = true;
 			this.dataItems.Add(this.pirTimerEnabled);
 
 			this.twilightConnection = new Common.ValidString(dataItemList.GetDataItemByName("twilightConnection"), this);
@@ -129,7 +129,7 @@ namespace DaliApplication
 			this.dataItems.Add(this.twilightConnection);
 
 			this.onlyInCondition = new Common.ValidBool(dataItemList.GetDataItemByName("onlyInCondition"), this);
-			this.onlyInCondition.ValidWert = (bool)false;
+			this.onlyInCondition.ValidWert = false;
 			this.dataItems.Add(this.onlyInCondition);
 			}
 
@@ -541,7 +541,7 @@ namespace DaliApplication
 		/// <summary />
 		public override bool GenerateExistInlineEventBralatix()
 			{
-			return (bool)true;
+			return true;
 			}
 
 		/// <summary />

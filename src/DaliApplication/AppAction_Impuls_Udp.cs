@@ -400,7 +400,7 @@ namespace DaliApplication
                 {
                     // Each attached UDP sender gets one script line, e.g. two senders with event 1
                     // give two lines of the form UdpSendEvent( <idName>, 1, <index> ).
-                    bralatixData.AddBralatixSourceLine((int)tab, "UdpSendEvent( " + output.idName.ToString() + ", " + eventMessage.Wert.ToString() + ", " + output.generationSendListIndex.ToString() + " )");
+                    bralatixData.AddBralatixSourceLine(tab, "UdpSendEvent( " + output.idName.ToString() + ", " + eventMessage.Wert.ToString() + ", " + output.generationSendListIndex.ToString() + " )");
                 }
             }
 

@@ -339,7 +339,7 @@ namespace DaliApplication
 
             strName = "rgb_" + parIndex.ToString();
             ValidUInt32 vRgb = new ValidUInt32(this.dataItemList.GetDataItemByName(strName), this);
-            vRgb.ValidWert = (UInt32)0x00FF0000;
+            vRgb.ValidWert = 0x00FF0000;
             this.dataItems.Add(vRgb);
         }
 

@@ -587,7 +587,7 @@ namespace DaliApplication
 
                             // Recall of the last scene is offered only when the unit reports the
                             // feature. Without an application or unit it stays disabled.
-                            AppApplication app = this.Application as AppApplication;
+                            AppApplication app = this.Application;
                             bool recallActivated = false;
                             if (app != null)
                             {
@@ -636,7 +636,7 @@ namespace DaliApplication
                         // supports it, but its value is written by the declaration in every case.
                         if (action.Text == "startRegulation")
                         {
-                            AppApplication app = this.Application as AppApplication;
+                            AppApplication app = this.Application;
                             if (app != null)
                             {
                                 if (app.daliUnit != null)
@@ -1209,7 +1209,7 @@ namespace DaliApplication
             if( GetPirModeLightOn() )
             {
                 bralatixData.AddBralatixSourceLine( tab, "If( StartBySignal )" );
-                tab += (byte)2;
+                tab += 2;
 
                 // Each phase has its own fade time, so lightFadeTime is reloaded before every
                 // switch.
@@ -1285,7 +1285,7 @@ namespace DaliApplication
 
                 // tab must be restored before EndIf so that the step lines that follow sit at the
                 // level of the If.
-                tab -= (byte)2;
+                tab -= 2;
                 bralatixData.AddBralatixSourceLine( tab, "EndIf" );
             }
 
@@ -1331,7 +1331,7 @@ namespace DaliApplication
                     // The If passes only when the captured bits equal the full mask of all
                     // conditions.
                     bralatixData.AddBralatixSourceLine( tab, "If( " + conditionVariableName + " == " + conditionVariableMask.ToString() + " )" );
-                    tab += (byte)2;
+                    tab += 2;
                     // addElse makes the code below close this If with an Else branch and an EndIf.
                     addElse = true;
                 }
@@ -1364,7 +1364,7 @@ namespace DaliApplication
                     case "goToScene":
                         // The short scene number is cast to a byte before the range check. Numbers
                         // 0 to 15 pass unchanged.
-                        scene = (byte)lightControlList.GetSceneNumber(this.sceneStep1.TitelText);
+                        scene = lightControlList.GetSceneNumber(this.sceneStep1.TitelText);
                         if (scene > conMinDelayTime)
                         {
                             String errorText = Resource.GetString("IDS_E_NoSceneDefined");
@@ -1429,7 +1429,7 @@ namespace DaliApplication
                         bralatixData.AddBralatixSourceLine(tab, "LightControlListPirLightStep( " + lightControlListArrayList + "[], 6, " + lightFadeTime.ToString() + ", 0, 0 )");
                         break;
                     case "goToScene":
-                        scene = (byte)lightControlList.GetSceneNumber(this.sceneStep2.TitelText);
+                        scene = lightControlList.GetSceneNumber(this.sceneStep2.TitelText);
                         if (scene > conMinDelayTime)
                         {
                             String errorText = Resource.GetString("IDS_E_NoSceneDefined");
@@ -1496,7 +1496,7 @@ namespace DaliApplication
             // line up with it.
             if( addElse == true )
             {
-                tab -= (byte)2;
+                tab -= 2;
                 bralatixData.AddBralatixSourceLine( tab, "Else" );
 
                 // The Else branch is a separate path through the list, so its timeline restarts at
@@ -1659,7 +1659,7 @@ namespace DaliApplication
         {
             string retStr = String.Empty;
             string varName = GenerateGetArrayName();
-            int actionStatus = (int)parBralatixStateHelper.GetValue(varName, 0);
+            int actionStatus = parBralatixStateHelper.GetValue(varName, 0);
             switch (actionStatus)
             {
                 case (int)TypeActionStatus.Disable:

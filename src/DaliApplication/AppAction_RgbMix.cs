@@ -38,9 +38,9 @@ namespace DaliApplication
             }
             xmlName = "AppAction_RgbMix";
             name = "Mix RGB";
-            guid = new ValidString((DataItemDiscriptor)dataItemList.GetDataItemByName("guid"), this);
+            guid = new ValidString(dataItemList.GetDataItemByName("guid"), this);
             dataItems.Add(guid);
-            titel = new ValidString((DataItemDiscriptor)dataItemList.GetDataItemByName("titel"), this);
+            titel = new ValidString(dataItemList.GetDataItemByName("titel"), this);
             dataItems.Add(titel);
         }
         public override string TitelBase

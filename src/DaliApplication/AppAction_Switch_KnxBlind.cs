@@ -248,7 +248,7 @@ namespace DaliApplication
 			bralatixData.AddBralatixSourceLine(0, "//KNX Blinds: " + titel.Text);
 			bralatixData.AddBralatixSourceLine(0, "EventList " + GenerateGetSignalEventListName());
 
-			byte tab = (byte)2;
+			byte tab = 2;
 			if (GenerateHelper_CheckCase(bralatixData, ref tab, error) == false) return false;
 
 			// The wait is the longest run time of any used output, but never below 10 s. For

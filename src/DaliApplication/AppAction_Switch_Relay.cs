@@ -90,11 +90,11 @@ namespace DaliApplication
 
 			//invert
 			this.invert = new Common.ValidBool(dataItemList.GetDataItemByName("invert"), this);
-			this.invert.ValidWert = (bool)false;
+			this.invert.ValidWert = false;
 			this.dataItems.Add(this.invert);
 
 			this.onlyInCondition = new Common.ValidBool(dataItemList.GetDataItemByName("onlyInCondition"), this);
-			this.onlyInCondition.ValidWert = (bool)false;
+			this.onlyInCondition.ValidWert = false;
 			this.dataItems.Add(this.onlyInCondition);
 			}
 
@@ -213,7 +213,7 @@ namespace DaliApplication
 					}
 				}
 
-			return (bool)true;
+			return true;
 			}
 
 		/// <summary />

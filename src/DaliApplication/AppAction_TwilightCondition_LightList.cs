@@ -649,7 +649,7 @@ namespace DaliApplication
 
 			// Fade time code goes in the high byte and the dimming value in the low byte. A fade
 			// code of 3 with 0xF6 gives 0x3F6.
-			UInt16 valueLevelFadetime = (UInt16)(((Byte)GetDaliFadeTime(fadeTime) << 8) | (Byte)dimmingValueForLevel);
+			UInt16 valueLevelFadetime = (UInt16)((GetDaliFadeTime(fadeTime) << 8) | dimmingValueForLevel);
 			bralatixData.AddBralatixSourceLine(tab, arrayName + "[3] = 0x" + valueLevelFadetime.ToString("X") + "   //level, fadeTime");
 
 			bralatixData.AddBralatixSourceLine(tab, arrayName + "[5] = 1   //default enable");
@@ -831,7 +831,7 @@ namespace DaliApplication
 					String portSentence = AppUtil.PortToBralatixConst(appData.port);
 					// The address is shifted left with the lowest bit set, so address 5 becomes
 					// 0x0B.
-					Byte sendAdress = (byte)(((byte)appData.address << 1) | 1);
+					Byte sendAdress = (byte)((appData.address << 1) | 1);
 
 					bralatixData.AddBralatixSourceLine(tab, "PrepareGroupSend( " + portSentence + ", 2 )");
 					bralatixData.AddBralatixSourceLine(tab, "Query( " + portSentence + ", " + parSensorVariable + "[" + (j * 2) + "] )");
@@ -908,7 +908,7 @@ namespace DaliApplication
 			{
 				for(int i = 0; i < Count; i++)
 				{
-					AppOutput_BLGroup groupDali = (((Element)GetElement(i)) as AppOutput) as AppOutput_BLGroup;
+					AppOutput_BLGroup groupDali = (GetElement(i) as AppOutput) as AppOutput_BLGroup;
 					if(groupDali != null)
 					{
 						for(int j = 0; j < groupDali.Count; j++)

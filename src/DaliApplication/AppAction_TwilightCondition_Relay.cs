@@ -325,7 +325,7 @@ namespace DaliApplication
                 AppActionContainer orgActionContainer = null;
                 // The target application's action container is preferred. The source container is
                 // used when cloning within the same application.
-                AppApplication application = (AppApplication)(parSystem as AppApplication);
+                AppApplication application = parSystem as AppApplication;
                 if (application != null)
                     orgActionContainer = application.actionContainer;
                 else
@@ -500,14 +500,14 @@ namespace DaliApplication
             // setpoint persistent
             // --------------------------------------------------
             string variableArray = this.GenerateGetVariableName("SetpointArray");
-            bralatixData.AddBralatixSourceLine((byte)tab, "");
-            bralatixData.AddBralatixSourceLine((byte)tab, "//Twilight persistent: " + this.titel?.ToString());
+            bralatixData.AddBralatixSourceLine(tab, "");
+            bralatixData.AddBralatixSourceLine(tab, "//Twilight persistent: " + this.titel?.ToString());
 
             // erst nach dem sonnenaufgang oder -untergang, ist der wert stabil
-            bralatixData.AddBralatixSourceLine((byte)tab, "$global_Init = " + variableArray + "[0]");
+            bralatixData.AddBralatixSourceLine(tab, "$global_Init = " + variableArray + "[0]");
 
-            bralatixData.AddBralatixSourceLine((byte)tab, "$global_Init = " + variableArray + "[1]");
-            bralatixData.AddBralatixSourceLine((byte)tab, "$global_Init = " + variableArray + "[2]");
+            bralatixData.AddBralatixSourceLine(tab, "$global_Init = " + variableArray + "[1]");
+            bralatixData.AddBralatixSourceLine(tab, "$global_Init = " + variableArray + "[2]");
 
             short calibValue = 0;
 
@@ -547,10 +547,10 @@ namespace DaliApplication
             // Twilight-Relay Argumente
             // --------------------------------------------------
             string twilightArgVariableName  = this.GenerateGetArrayName();
-            bralatixData.AddBralatixSourceLine((byte)tab, "");
-            bralatixData.AddBralatixSourceLine((byte)tab, "//Twilight-Relay-Liste: " + this.titel?.ToString());
+            bralatixData.AddBralatixSourceLine(tab, "");
+            bralatixData.AddBralatixSourceLine(tab, "//Twilight-Relay-Liste: " + this.titel?.ToString());
 
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[0] = 0   //Default");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[0] = 0   //Default");
             // This check runs in both reference modes. Both bounds are exclusive. When it fails,
             // the persistent values and the first argument line have already been emitted.
             if ((!this.referenceLightValue.Valid) || this.referenceLightValue.Wert <= 0 || this.referenceLightValue.Wert >= 100)
@@ -559,24 +559,24 @@ namespace DaliApplication
                 return false;
             }
             // Slot [2] receives the address of persistent slot 0, not its value.
-            bralatixData.AddBralatixSourceLine((byte)tab, "SetVariableAddress( " + twilightArgVariableName + "[2], " + variableArray + "[0] )");
+            bralatixData.AddBralatixSourceLine(tab, "SetVariableAddress( " + twilightArgVariableName + "[2], " + variableArray + "[0] )");
 
             AppAction_Pir_Relay pirRelay = GetPirRelay();
             if (pirRelay != null)
             {
                 string pirVar = pirRelay.GenerateGetArrayName();
                 // Slot [4] points at the first PIR relay list found. Without one it is -1.
-                bralatixData.AddBralatixSourceLine((byte)tab, "SetVariableAddress( " + twilightArgVariableName + "[4], " + pirVar + "[0] )   //pir list");
+                bralatixData.AddBralatixSourceLine(tab, "SetVariableAddress( " + twilightArgVariableName + "[4], " + pirVar + "[0] )   //pir list");
             }
             else
             {
-                bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[4] = -1   //no pir list");
+                bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[4] = -1   //no pir list");
             }
 
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[5] = 1   //default enable");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[5] = 1   //default enable");
 
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[6] = 0   //on timer");
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[7] = 0   //off timer");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[6] = 0   //on timer");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[7] = 0   //off timer");
 
             // An option value outside 1..20 seconds is reset to 1, not clamped to the nearest
             // bound. This clamp must stay identical to the one before the Delay in
@@ -587,10 +587,10 @@ namespace DaliApplication
             // switchOffDelay 300 s at a 5 s interval gives 60 ticks; a 7 s delay at 5 s truncates
             // to 1.
             uint limitTime = (this.switchOnDelay.Wert / sensorIntervallTime);
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[8] = " + limitTime.ToString() + "  //on limit");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[8] = " + limitTime.ToString() + "  //on limit");
 
             limitTime = (this.switchOffDelay.Wert / sensorIntervallTime);
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[9] = " + limitTime.ToString() + "  //off limit");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[9] = " + limitTime.ToString() + "  //off limit");
 
 
             // Flags are ORed onto the base value and written as four hex digits. Example: off
@@ -611,7 +611,7 @@ namespace DaliApplication
                 para |= 0x2000;
             }
 
-            bralatixData.AddBralatixSourceLine((byte)tab, twilightArgVariableName + "[10] = 0x" + para.ToString("X4") + "  //param");
+            bralatixData.AddBralatixSourceLine(tab, twilightArgVariableName + "[10] = 0x" + para.ToString("X4") + "  //param");
 
 
 
@@ -625,7 +625,7 @@ namespace DaliApplication
             if (!this.generateSubAction)
                 {
                 string signalEventListName = this.GenerateGetSignalEventListName();
-                bralatixData.AddBralatixSourceLine((byte)tab, "ReStart( " + signalEventListName + " )");
+                bralatixData.AddBralatixSourceLine(tab, "ReStart( " + signalEventListName + " )");
                 }
 
             return true;
