@@ -756,7 +756,7 @@ namespace DaliApplication
                 count++;
                 if (!parAutoGeneration) continue;
                 Element element = xmlName.StartsWith("AppInput")
-                    ? (Element)inputContainer.GetContainerElement(xmlName, true, true)
+                    ? inputContainer.GetContainerElement(xmlName, true, true)
                     : outputContainer.GetContainerElement(xmlName, true, true);
                 ValidByte mode = element?.GetParameterByName("mode") as ValidByte;
                 ValidByte functionGroup = element?.GetParameterByName("FunctionGroup") as ValidByte;

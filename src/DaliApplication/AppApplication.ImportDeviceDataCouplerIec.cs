@@ -356,7 +356,7 @@ namespace DaliApplication
             {
                 for (byte i = 0; i < tmpControlDevice.instanceSize.Wert; i++)
                 {
-                    tmpControlInstance = tmpControlDevice.GetControlInstance((byte)i, false);
+                    tmpControlInstance = tmpControlDevice.GetControlInstance(i, false);
                     if (tmpControlInstance != null)
                     {
                         if (tmpControlInstance.deviceType.Wert != 3 && tmpControlInstance.deviceType.Wert != 4)

@@ -678,7 +678,7 @@ namespace DaliApplication
             wSyrovioAction.geometryFactor.ValidWert = Math.Round((double)parWActionMapping.RegulationSettings.RegulationGeometryFactor / 16, 1);
             // The raw tolerance is on a 0–255 scale and is turned into a whole percent. For
             // example, 51 gives 20.
-            wSyrovioAction.tolerance.ValidWert = Math.Round((double)parWActionMapping.RegulationSettings.RegulationTolerance / 2.55, 0);
+            wSyrovioAction.tolerance.ValidWert = Math.Round(parWActionMapping.RegulationSettings.RegulationTolerance / 2.55, 0);
             // Both values must be positive. The arc power is a divisor, and a zero setpoint gives
             // no usable calibration. Otherwise both fields keep their defaults.
             if (parWActionMapping.RegulationSettings.RegulationSetPoint > 0 && parWActionMapping.RegulationSettings.RegulationArcPower255Prozent > 0)

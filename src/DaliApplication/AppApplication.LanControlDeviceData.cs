@@ -277,7 +277,7 @@ namespace DaliApplication
                                         }
                                     }
                                 }
-                                UnitItem newUnitItem = new UnitItem(UnitItem.TypeDevice.Gear, blGearOutput.Titel.Text, blGearOutput.guid.Text, specificGtin, specificSerialNummer, deviceIndex, deviceType, (int)blGearOutput.Port, (int)blGearOutput.ShortAddress);
+                                UnitItem newUnitItem = new UnitItem(UnitItem.TypeDevice.Gear, blGearOutput.Titel.Text, blGearOutput.guid.Text, specificGtin, specificSerialNummer, deviceIndex, deviceType, blGearOutput.Port, blGearOutput.ShortAddress);
                                 if (blGearOutput.luminaireTitle.Valid)
                                 {
                                     newUnitItem.LuminaireTitle = blGearOutput.luminaireTitle.Text;
@@ -529,7 +529,7 @@ namespace DaliApplication
                                             }
                                         }
                                     }
-                                    UnitItem newUnitItem = new UnitItem(UnitItem.TypeDevice.Sensor, AppInputElement.TitelFull.Text, AppInputElement.guid.Text, specificGtin, specificSerialNummer, deviceIndex, deviceType, (int)AppInputElement.Port, (int)AppInputElement.ShortAddress);
+                                    UnitItem newUnitItem = new UnitItem(UnitItem.TypeDevice.Sensor, AppInputElement.TitelFull.Text, AppInputElement.guid.Text, specificGtin, specificSerialNummer, deviceIndex, deviceType, AppInputElement.Port, AppInputElement.ShortAddress);
                                     StringContainer connectRegionList = AppInputElement.GetConnectedRegions(true);
                                     for (int regionIndex = 0; regionIndex < connectRegionList.Count; regionIndex++)
                                     {

@@ -1144,7 +1144,7 @@ namespace DaliApplication
                         color = "Button " + DaliHelper.PortToString(port) + " " + text[j];
 
                         // At most 3 * 5 + 0 = 15, which fits in a byte.
-                        byte address = (byte)((byte)j * 5 + (byte)i);
+                        byte address = (byte)(j * 5 + i);
 
                         this.GetMakeInput_Coupler("AppInput_CouplerButton", port, address, 1, color).plugPlayEditorModeCount = 5;
                     }
@@ -1176,10 +1176,10 @@ namespace DaliApplication
             }
 
             // 255 is used as the address of one broadcast output per port, 0 to 3.
-            this.GetMakeOutput_Gear((byte)0, (byte)255, "Broadcast A");
-            this.GetMakeOutput_Gear((byte)1, (byte)255, "Broadcast B");
-            this.GetMakeOutput_Gear((byte)2, (byte)255, "Broadcast C");
-            this.GetMakeOutput_Gear((byte)3, (byte)255, "Broadcast D");
+            this.GetMakeOutput_Gear(0, 255, "Broadcast A");
+            this.GetMakeOutput_Gear(1, 255, "Broadcast B");
+            this.GetMakeOutput_Gear(2, 255, "Broadcast C");
+            this.GetMakeOutput_Gear(3, 255, "Broadcast D");
         }
     }
 }

@@ -166,7 +166,7 @@ namespace DaliApplication
                 // replaced.
                 if (x < 0 || y < 0)
                 {
-                    if (viewbox.regionIndex.Wert == (byte)ViewBoxes.ViewBox.TypeRegionIndex.Output)
+                    if (viewbox.regionIndex.Wert == ViewBoxes.ViewBox.TypeRegionIndex.Output)
                     {
                         RegionGetNextFreePosition(viewBoxRegion, ref x, ref y);
                     }
@@ -240,7 +240,7 @@ namespace DaliApplication
                         // lies inside it; input boxes never block. For example, a box at (160, 20)
                         // occupies column 1 of row 0. With all of row 0 taken, the result is (0,
                         // 50).
-                        if ((vb != null) && (((ViewBoxes.ViewBox)vb).regionIndex.Wert == ((int)ViewBoxes.ViewBox.TypeRegionIndex.Output))
+                        if ((vb != null) && (vb.regionIndex.Wert == ViewBoxes.ViewBox.TypeRegionIndex.Output)
                             && (vb.x.Wert >= xPos * xStep) && (vb.x.Wert < (xPos + 1) * xStep) && (vb.y.Wert >= y * yStep) && (vb.y.Wert < (y + 1) * yStep))
                         {
                             positionOccupied = true;
@@ -249,8 +249,8 @@ namespace DaliApplication
                     }
                     if (!positionOccupied)
                     {
-                        parX = (int)xPos * xStep;
-                        parY = (int)y * yStep;
+                        parX = xPos * xStep;
+                        parY = y * yStep;
                         return;
                     }
                 }
