@@ -245,7 +245,7 @@ namespace DaliApplication
                 {
                     list.AddItem(dataItemList.GetDataItemByName("titel"));
 
-                    AppApplication app = (AppApplication)Application;
+                    AppApplication app = Application;
                     if ((app != null) && app.onlyTemplate.Wert)
                         list.AddItem(dataItemList.GetDataItemByName("titleTemplate"));
 

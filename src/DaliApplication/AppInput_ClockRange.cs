@@ -515,7 +515,7 @@ namespace DaliApplication
                     t |= (ushort)(switchPointList[i].minutes);
                     if (switchPointList[i].state == true)
                     {
-                        t |= (ushort)0x4000;
+                        t |= 0x4000;
                     }
 
                     bralatixData.AddBralatixSourceLine(tab, arrayName + "[" + (i + 2) + "] = 0x" + t.ToString("X")); // 00.23.01
@@ -583,7 +583,7 @@ namespace DaliApplication
             }
             // Next(1, 100) yields 1 to 99, so the delay is 10 to 990 in steps of 10. It is drawn
             // at generation time, so regenerating the script changes this value.
-            int mili = (int)(rnd.Next(1, 100) * 10);
+            int mili = rnd.Next(1, 100) * 10;
             bralatixData.AddBralatixSourceLine(tab, "Delay( " + mili + " )");
             
             if (!onlyMinutes.Wert)

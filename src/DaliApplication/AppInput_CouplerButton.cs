@@ -1313,12 +1313,12 @@ namespace DaliApplication
                     if (lightListButton != null && lightListButton.UseParameterScene() == true)
                     {
                         byte scene = lightListButton.lightControlList.GetSceneNumber(lightListButton.scene.TitelText);
-                        bralatixData.AddBralatixSourceLine((int)parTab, "DaliSendFeedbackLightControlList( " + arrayName + "[], " +
+                        bralatixData.AddBralatixSourceLine(parTab, "DaliSendFeedbackLightControlList( " + arrayName + "[], " +
                             port.ToString() + ", " + shortAddress.ToString() + ", " + address.ToString() + ", 6," + scene.ToString() + " )");
                     }
                     else
                     {
-                        bralatixData.AddBralatixSourceLine((int)parTab, "DaliSendFeedbackLightControlList( " + arrayName + "[], " +
+                        bralatixData.AddBralatixSourceLine(parTab, "DaliSendFeedbackLightControlList( " + arrayName + "[], " +
                             port.ToString() + ", " + shortAddress.ToString() + ", " + address.ToString() + ", 1, 0 )");
                     }
                 }

@@ -68,7 +68,7 @@ namespace DaliApplication
             guid = new ValidString(dataItemList.GetDataItemByName("guid"), this);
             dataItems.Add(guid);
 
-            titel = new ValidString(dataItemList.GetDataItemByName("titel"), (Element)this);
+            titel = new ValidString(dataItemList.GetDataItemByName("titel"), this);
             dataItems.Add(titel);
 
             activated = new ValidBool(dataItemList.GetDataItemByName("activated"), this);

@@ -396,7 +396,7 @@ namespace DaliApplication
                 foreach (AppOutput elem in container)
                 {
                     if (elem.IsUsed)
-                        if (((AppOutput)elem).GenerateAddEventList(bralatixData, error) == false)
+                        if (elem.GenerateAddEventList(bralatixData, error) == false)
                             return false;
                 }
             }

@@ -405,44 +405,44 @@ namespace DaliApplication
          this.SendChangeMessageUpdateWithAdd = true;
 
 
-         this.guid = new ValidString(dataItemList.GetDataItemByName("guid"), (Element)this);
+         this.guid = new ValidString(dataItemList.GetDataItemByName("guid"), this);
          dataItems.Add(this.guid);
 
-         this.titel = new ValidString(dataItemList.GetDataItemByName("titel"), (Element)this);
+         this.titel = new ValidString(dataItemList.GetDataItemByName("titel"), this);
          dataItems.Add(this.titel);
 
-         this.titleTemplate = new ValidString(dataItemList.GetDataItemByName("titleTemplate"), (Element)this);
+         this.titleTemplate = new ValidString(dataItemList.GetDataItemByName("titleTemplate"), this);
          dataItems.Add(this.titleTemplate);
 
-         this.comment = new ValidString(dataItemList.GetDataItemByName("comment"), (Element)this);
+         this.comment = new ValidString(dataItemList.GetDataItemByName("comment"), this);
          dataItems.Add(this.comment);
 
-         this.slaveLight = new ValidBool(dataItemList.GetDataItemByName("slaveLight"), (Element)this);
+         this.slaveLight = new ValidBool(dataItemList.GetDataItemByName("slaveLight"), this);
          dataItems.Add(this.slaveLight);
 
-			this.offsetGroup = new ValidBool(dataItemList.GetDataItemByName("offsetGroup"), (Element)this);
+			this.offsetGroup = new ValidBool(dataItemList.GetDataItemByName("offsetGroup"), this);
 			this.offsetGroup.ValidWert = false;
 			dataItems.Add(this.offsetGroup);
 
-			this.offsetValue = new ValidDouble(dataItemList.GetDataItemByName("offsetValue"), (Element)this);
+			this.offsetValue = new ValidDouble(dataItemList.GetDataItemByName("offsetValue"), this);
 			// The default offset lies within the editor's range of conOffsetLimitMin to
 			// conOffsetLimitMax.
 			this.offsetValue.ValidWert = -20;
 			dataItems.Add(this.offsetValue);
 
-			this.offsetDynamic = new ValidBool(dataItemList.GetDataItemByName("offsetDynamic"), (Element)this);
+			this.offsetDynamic = new ValidBool(dataItemList.GetDataItemByName("offsetDynamic"), this);
 			this.offsetDynamic.ValidWert = false;
 			dataItems.Add(this.offsetDynamic);
 
-         this.reservePortA = new ValidBool(dataItemList.GetDataItemByName("reservePortA"), (Element)this);
+         this.reservePortA = new ValidBool(dataItemList.GetDataItemByName("reservePortA"), this);
          this.reservePortA.ValidWert = false;
          dataItems.Add(this.reservePortA);
 
-         this.reservePortB = new ValidBool(dataItemList.GetDataItemByName("reservePortB"), (Element)this);
+         this.reservePortB = new ValidBool(dataItemList.GetDataItemByName("reservePortB"), this);
          this.reservePortB.ValidWert = false;
          dataItems.Add(this.reservePortB);
 
-         this.emergencyLightProfile = new ValidByte(dataItemList.GetDataItemByName("emergencyLightProfile"), (Element)this);
+         this.emergencyLightProfile = new ValidByte(dataItemList.GetDataItemByName("emergencyLightProfile"), this);
          dataItems.Add(this.emergencyLightProfile);
       }
       

@@ -98,9 +98,9 @@ namespace DaliApplication
 
                 if (dataItems != null)
                 {
-                    colourTemperature = new ValidDouble((DataItemDiscriptor)dataItemList.GetDataItemByName("colourTemperature"), this);
+                    colourTemperature = new ValidDouble(dataItemList.GetDataItemByName("colourTemperature"), this);
                     dataItems.Add(colourTemperature);
-                    intensity = new ValidDouble((DataItemDiscriptor)dataItemList.GetDataItemByName("intensity"), this);
+                    intensity = new ValidDouble(dataItemList.GetDataItemByName("intensity"), this);
                     // Intensity starts at 1000 lumen. Colour temperature gets no default and stays
                     // invalid until it is set.
                     intensity.ValidWert = 1000;

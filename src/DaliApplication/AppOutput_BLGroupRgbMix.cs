@@ -90,9 +90,9 @@ namespace DaliApplication
 
                 if (dataItems != null)
                 {
-                    colourRgbId = new ValidByte((DataItemDiscriptor)AppOutput_BLGroup.dataItemListClass.GetDataItemByName("colourRgbId"), this);
+                    colourRgbId = new ValidByte(AppOutput_BLGroup.dataItemListClass.GetDataItemByName("colourRgbId"), this);
                     dataItems.Add(colourRgbId);
-                    intensity = new ValidDouble((DataItemDiscriptor)AppOutput_BLGroup.dataItemListClass.GetDataItemByName("intensity"), this);
+                    intensity = new ValidDouble(AppOutput_BLGroup.dataItemListClass.GetDataItemByName("intensity"), this);
                     // Intensity starts at 100 with the editor limited to 10 to 100000.
                     intensity.ValidWert = 100;
                     dataItems.Add(intensity);

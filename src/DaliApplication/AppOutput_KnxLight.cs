@@ -373,9 +373,9 @@ namespace DaliApplication
                         // level sends 1. E.g. level 128 sends 1 there and 128 on the level
                         // channel.
                         if (parLevel == 0)
-                            knxBaos.SendValue (knxChannel1Bit, (Byte)0);
+                            knxBaos.SendValue (knxChannel1Bit, 0);
                         else
-                            knxBaos.SendValue (knxChannel1Bit, (Byte)1);
+                            knxBaos.SendValue (knxChannel1Bit, 1);
                         }
                     if (knxChannel1Byte > 0)
                         {

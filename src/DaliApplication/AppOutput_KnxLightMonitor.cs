@@ -101,8 +101,8 @@ namespace DaliApplication
 
 				itemDiscriptor = new DataItemDiscriptor( "mode", "IDS_P_Mode", "IDS_C_Default", TypeTranslation.ByList );
 				DataItemEditor_ListToByte dataItemEditorMode = new DataItemEditor_ListToByte();
-				dataItemEditorMode.AddItem( (byte)0, Resource.GetString( "IDS_V_Individual" ) );
-				dataItemEditorMode.AddItem( (byte)1, Resource.GetString( "IDS_V_FunctionGroup" ) );
+				dataItemEditorMode.AddItem( 0, Resource.GetString( "IDS_V_Individual" ) );
+				dataItemEditorMode.AddItem( 1, Resource.GetString( "IDS_V_FunctionGroup" ) );
 				itemDiscriptor.DataItemEditor = dataItemEditorMode;
 				dataItemList.AddItem( itemDiscriptor );
 

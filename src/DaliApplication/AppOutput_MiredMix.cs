@@ -797,7 +797,7 @@ namespace DaliApplication
 				// are written; all others are skipped.
 				if ((s != null) && (s.used.Wert) && (s.sceneNumber.Valid) && (s.sceneNumber.Wert < 16) && (s.level.Valid) && (s.colorTemperature.Valid))
 				{
-					MakeScene(bralatixData, s.level.Wert, s.colorTemperature.Wert, (byte)(s.sceneNumber.Wert), false);
+					MakeScene(bralatixData, s.level.Wert, s.colorTemperature.Wert, s.sceneNumber.Wert, false);
 				}
 			}
 			return true;

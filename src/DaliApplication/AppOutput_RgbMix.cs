@@ -186,23 +186,23 @@ namespace DaliApplication
             name = Resource.GetString("IDS_RGB");
             propertyGridColorStyleId = 1;
             InitDefault(dataItemList);
-            luminaireTitle = new ValidString((DataItemDiscriptor)dataItemList.GetDataItemByName("luminaireTitle"), this);
+            luminaireTitle = new ValidString(dataItemList.GetDataItemByName("luminaireTitle"), this);
             dataItems.Add(luminaireTitle);
-            levelSysFailure = new ValidDouble((DataItemDiscriptor)dataItemList.GetDataItemByName("levelSysFailure"), this);
+            levelSysFailure = new ValidDouble(dataItemList.GetDataItemByName("levelSysFailure"), this);
             levelSysFailure.ValidWert = 100;
             dataItems.Add(levelSysFailure);
-            powerOnBehaviour = new ValidString((DataItemDiscriptor)dataItemList.GetDataItemByName("powerOnBehaviour"), this);
+            powerOnBehaviour = new ValidString(dataItemList.GetDataItemByName("powerOnBehaviour"), this);
             powerOnBehaviour.ValidText = "goToLastLevel";
             dataItems.Add(powerOnBehaviour);
-            levelPowerOn = new ValidDouble((DataItemDiscriptor)dataItemList.GetDataItemByName("levelPowerOn"), this);
+            levelPowerOn = new ValidDouble(dataItemList.GetDataItemByName("levelPowerOn"), this);
             levelPowerOn.ValidWert = 100;
             dataItems.Add(levelPowerOn);
-            rgbPowerOn = new ValidUInt32((DataItemDiscriptor)dataItemList.GetDataItemByName("rgbPowerOn"), this);
+            rgbPowerOn = new ValidUInt32(dataItemList.GetDataItemByName("rgbPowerOn"), this);
             // Colours are packed as 0x00RRGGBB, so this default is full red.
             // GenerateConfigurateDevice unpacks the value with the same layout.
             rgbPowerOn.ValidWert = 0x00FF0000; //Rot
             dataItems.Add(rgbPowerOn);
-            linearDimmingCurve = new ValidBool((DataItemDiscriptor)dataItemList.GetDataItemByName("linearDimmingCurve"), this);
+            linearDimmingCurve = new ValidBool(dataItemList.GetDataItemByName("linearDimmingCurve"), this);
             linearDimmingCurve.ValidWert = true;
             dataItems.Add(linearDimmingCurve);
         }
