@@ -215,7 +215,7 @@ namespace DaliApplication
                 {
                     row = new ReportSectionRow();
                     row.AddText("Offset", true);
-                    string text = StringUtil.DoubleToProzentString(((AppSlaveManager)slaveManager).offsetValue, 1);
+                    string text = StringUtil.DoubleToProzentString(slaveManager.offsetValue, 1);
                     row.AddText(text, false);
                     section.AddRow(row);
 

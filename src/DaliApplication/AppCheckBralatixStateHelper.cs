@@ -78,7 +78,7 @@ namespace DaliApplication
                 dlgFinish = parDlgFinish;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    list[i].address = (int)parApplication.bralatixData.compileVariableContainer.GetAddressByName(list[i].variableName);
+                    list[i].address = parApplication.bralatixData.compileVariableContainer.GetAddressByName(list[i].variableName);
 					// A negative address means the name was not found; that item is never queried,
 					// so its valueValid stays false.
 					if (list[i].address >= 0)
@@ -93,8 +93,8 @@ namespace DaliApplication
 							// For example, address 0x0123 gives data[2]=0x23 and data[3]=0x01. The
 							// remaining bytes stay zero.
 							byte[] data = new byte[13];
-							data[0] = (byte)0x0A;
-							data[1] = (byte)0x00;
+							data[0] = 0x0A;
+							data[1] = 0x00;
 							data[2] = (byte)(list[i].address & 0x00FF);
 							data[3] = (byte)(((list[i].address & 0xFF00) >> 8) & 0x00FF);
 
@@ -120,12 +120,12 @@ namespace DaliApplication
        		// Address bytes 2-3 and value bytes 5-6 are low byte first, and the value is signed:
        		// 0xFF,0xFF gives -1.
        		if (parData.Length >= 5 &&
-				parData[0] == (byte)0x0C &&
+				parData[0] == 0x0C &&
 				parData.Length >= 7 &&
 				parData[4] == 0x01)
 			{
-				int adr = (int)((((uint)parData[3]) << 8) + (uint)parData[2]);
-				short val = (short)((((ushort)parData[6]) << 8) + (ushort)parData[5]);
+				int adr = (int)((((uint)parData[3]) << 8) + parData[2]);
+				short val = (short)((parData[6] << 8) + parData[5]);
 
                 for(int i=0; i<list.Count; i++)
                 {

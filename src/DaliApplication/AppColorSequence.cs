@@ -39,7 +39,7 @@ namespace DaliApplication
 			get
 			{
 				// Moves the low byte of rgb into the high byte: 0x123456 gives 0x5600.
-				return (ushort)((rgb &(uint)0x0000FF)  << 8);
+				return (ushort)((rgb & 0x0000FF)  << 8);
 			}
 		}
 

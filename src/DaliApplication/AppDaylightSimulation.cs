@@ -838,7 +838,7 @@ namespace DaliApplication
                                 if (reader.Xml.ReadAttrDoubleX(str, ref levelValue))
                                 {
                                     AppDaylightSimulationItem item;
-                                    item = new AppDaylightSimulationItem(modeValue, limitValue, (uint)timeValue, (int)offsetTimeValue,
+                                    item = new AppDaylightSimulationItem(modeValue, limitValue, (uint)timeValue, offsetTimeValue,
                                                                          typeValue, colourTempValue, levelValue, 
                                                                          null, sceneGuidValue);
                                     this.list.Add(item);
@@ -846,7 +846,7 @@ namespace DaliApplication
                                 else
                                 {
                                     AppDaylightSimulationItem item;
-                                    item = new AppDaylightSimulationItem(modeValue, limitValue, (uint)timeValue, (int)offsetTimeValue,
+                                    item = new AppDaylightSimulationItem(modeValue, limitValue, (uint)timeValue, offsetTimeValue,
                                                                          typeValue, colourTempValue, 100,
                                                                          null, sceneGuidValue);
                                     this.list.Add(item);

@@ -486,7 +486,7 @@ namespace DaliApplication
                 parJsonItem.BuildAddProperty("guid", this.guid);
                 parJsonItem.BuildAddProperty("title", this.title);
                 parJsonItem.BuildAddProperty("functionTest", this.functionTest);
-                parJsonItem.BuildAddProperty("functionTestInterval", (double)functionTestInterval);
+                parJsonItem.BuildAddProperty("functionTestInterval", functionTestInterval);
                 // The JSON names for the start flags drop "Time" from the field names, so they
                 // must match the names in ReadJsonItem, not the fields.
                 parJsonItem.BuildAddProperty("functionTestStartEnabled", this.functionTestStartTimeEnabled);
@@ -494,9 +494,9 @@ namespace DaliApplication
                 parJsonItem.BuildAddProperty("functionTestStartDate", this.functionTestStartDate);
                 parJsonItem.BuildAddProperty("functionTestStartTime", this.functionTestStartTime);
                 parJsonItem.BuildAddProperty("durationTest", this.durationTest);
-                parJsonItem.BuildAddProperty("durationTestIntervalMonth", (double)this.durationTestIntervalMonth);
-                parJsonItem.BuildAddProperty("testWindowStartHour", (double)this.testWindowStartHour);
-                parJsonItem.BuildAddProperty("testWindowStartMinute", (double)this.testWindowStartMinute);
+                parJsonItem.BuildAddProperty("durationTestIntervalMonth", this.durationTestIntervalMonth);
+                parJsonItem.BuildAddProperty("testWindowStartHour", this.testWindowStartHour);
+                parJsonItem.BuildAddProperty("testWindowStartMinute", this.testWindowStartMinute);
                 parJsonItem.BuildAddProperty("durationTestStartEnabled", this.durationTestStartTimeEnabled);
                 parJsonItem.BuildAddProperty("durationTestStartFirstAuto", this.durationTestStartFirstAuto);
                 parJsonItem.BuildAddProperty("durationTestStartDate", this.durationTestStartDate);

@@ -135,13 +135,13 @@ namespace DaliApplication
             dataItems.Add(xmlGuid);
 
             accessDataContainer = new AppLanAccessDataContainer();
-            Add((Element)accessDataContainer);
+            Add(accessDataContainer);
 
             inputContainer = new AppLanInputContainer();
-            Add((Element)inputContainer);
+            Add(inputContainer);
 
             outputContainer = new AppLanOutputContainer();
-            Add((Element)outputContainer);
+            Add(outputContainer);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace DaliApplication
                 
                 useMulticast = parControlDeviceData.UseMulticast;
 
-                AppLanAccessDataContainer accessDataContainer = (AppLanAccessDataContainer)AccessDataContainer;
+                AppLanAccessDataContainer accessDataContainer = AccessDataContainer;
                 // Reads access entries by index until GetAccessData returns null. The int.MaxValue
                 // bound only caps the loop.
                 for (int indx = 0; indx<int.MaxValue; indx++)
@@ -198,8 +198,8 @@ namespace DaliApplication
                     }
                 }
 
-                AppLanInputContainer inputContainer = (AppLanInputContainer)InputContainer;
-                AppLanOutputContainer outputContainer = (AppLanOutputContainer)OutputContainer;
+                AppLanInputContainer inputContainer = InputContainer;
+                AppLanOutputContainer outputContainer = OutputContainer;
                 // Items are read until GetControlItem returns null. Each is sorted into inputs or
                 // outputs by its type. Types not listed in either group are dropped without
                 // notice.

@@ -504,7 +504,7 @@ namespace DaliApplication
                                             return new Common.StringObject("Sequence running");
                                         case 5:
                                             // Level percent
-                                            temp = Math.Round(((double)feedback.Wert * 100.0) / 255.0, 0);
+                                            temp = Math.Round((feedback.Wert * 100.0) / 255.0, 0);
                                             return new Common.StringObject(temp.ToString() + " %");
                                         default:
                                             break;
@@ -512,7 +512,7 @@ namespace DaliApplication
                                 }
                                 break;
                             case "SliderLevel":
-                                temp = Math.Round(((double)feedback.Wert * 100.0) / 255.0, 0);
+                                temp = Math.Round((feedback.Wert * 100.0) / 255.0, 0);
                                 return new Common.StringObject(temp.ToString() + " %");
                             case "SliderMired":
                                 // Converts mired to Kelvin rounded to the nearest 10 K. For
@@ -560,7 +560,7 @@ namespace DaliApplication
                         // above 100 or below 0.
                         if (feedback_1.Valid && feedback_1.Wert >= 0 && feedback_1.Wert <= 255)
                         {
-                            temp = Math.Round(((double)feedback_1.Wert * 100.0) / 255.0, 0);
+                            temp = Math.Round((feedback_1.Wert * 100.0) / 255.0, 0);
                             return new Common.StringObject(temp.ToString() + " %");
                         }
                         else

@@ -46,7 +46,7 @@ namespace DaliApplication
 		{
 			if (fadeTime == null || fadeTime.Valid == false)
 			{
-				return (byte)255;
+				return 255;
 			}
 			
 			switch (fadeTime.Text)
@@ -84,7 +84,7 @@ namespace DaliApplication
 				case "fadeTime_15":
 					return 15;
 			}
-			return (byte)255;
+			return 255;
 		}
 		
 		/// <summary>

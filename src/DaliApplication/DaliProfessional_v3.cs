@@ -71,7 +71,7 @@ namespace DaliApplication
 			// This type's own descriptors are added only when 0 < deep <= deepMax; for example,
 			// deep 0, or deep 3 with deepMax 2, adds none of them. The base call runs at every
 			// depth.
-			if ((int)deep <= (int)deepMax && (int)deep > 0)
+			if (deep <= deepMax && deep > 0)
 			{
 				if (onlyDefault)
 				{
@@ -200,7 +200,7 @@ namespace DaliApplication
 
 		public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
 		{
-			if ((int)deep <= (int)deepMax && (int)deep > 0)
+			if (deep <= deepMax && deep > 0)
 			{
 				if (onlyDefault)
 				{
@@ -311,7 +311,7 @@ namespace DaliApplication
 
 		public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
 		{
-			if ((int)deep <= (int)deepMax && (int)deep > 0)
+			if (deep <= deepMax && deep > 0)
 			{
 				if (onlyDefault)
 				{
@@ -524,7 +524,7 @@ namespace DaliApplication
 		public override string TitelBase { get { return Resource.GetString("IDS_T_AppDimmer"); } }
 		public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
 		{
-			if ((int)deep <= (int)deepMax && (int)deep > 0)
+			if (deep <= deepMax && deep > 0)
 			{
 				if (onlyDefault)
 				{
@@ -842,7 +842,7 @@ namespace DaliApplication
 		public override string TitelBase { get { return Resource.GetString("IDS_T_AppRgb") ; } }
 		public override void FillDataItemDiscriptorList(DataItemDiscriptorList list, bool onlyDefault, int deep, int deepMax)
 		{
-			if ((int)deep <= (int)deepMax && (int)deep > 0)
+			if (deep <= deepMax && deep > 0)
 			{
 				if (onlyDefault)
 				{

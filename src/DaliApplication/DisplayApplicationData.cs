@@ -377,7 +377,7 @@ namespace DaliApplication
                         wert |= 0x4000;
                     }
 
-                    bralatixData.AddBralatixSourceLine(tab, arrayName + "[" + ((int)(i + 2)).ToString() + "] = 0x" + wert.ToString("X"));
+                    bralatixData.AddBralatixSourceLine(tab, arrayName + "[" + (i + 2).ToString() + "] = 0x" + wert.ToString("X"));
                 }
             }
             else
@@ -848,14 +848,14 @@ namespace DaliApplication
                 // check all range. Last with first.
                 for(int i = 0; i < switchPointList.Count; i++)
                 {
-                    firstSwitchPoint = (AppInput_ClockRange.TypeSwitchPoint)switchPointList[i];
+                    firstSwitchPoint = switchPointList[i];
                     if ((i + 1) < switchPointList.Count)
                     {
-                        secondSwitchPoint = (AppInput_ClockRange.TypeSwitchPoint)switchPointList[i + 1];
+                        secondSwitchPoint = switchPointList[i + 1];
                     }
                     else
                     {
-                        secondSwitchPoint = (AppInput_ClockRange.TypeSwitchPoint)switchPointList[0];
+                        secondSwitchPoint = switchPointList[0];
                     }
 
                     // Check range
