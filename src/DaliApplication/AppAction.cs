@@ -392,35 +392,35 @@ namespace DaliApplication
 			{
 				get
 				{
-					bool flag = false;
-					bool flag2 = false;
-					bool flag3 = false;
+					bool hasRealInput = false;
+					bool hasCrownDummy = false;
+					bool hasOtherDummy = false;
 					for (int i = 0; i < this.UserCount; i++)
 					{
 						AppInput appInput = this.UserGetElement(i) as AppInput;
 						if (appInput != null)
 						{
-							bool flag4 = appInput.dummyDevice != null && appInput.dummyDevice.Wert;
-							if (flag4)
+							bool isDummy = appInput.dummyDevice != null && appInput.dummyDevice.Wert;
+							if (isDummy)
 							{
 								if (appInput.IsCrownFunction)
 								{
-									flag2 = true;
+									hasCrownDummy = true;
 								}
 								else
 								{
-									flag3 = true;
+									hasOtherDummy = true;
 								}
 							}
 							else
 							{
-								flag = true;
+								hasRealInput = true;
 							}
 						}
 					}
-					if (flag)
+					if (hasRealInput)
 					{
-						if (flag2 && !flag3)
+						if (hasCrownDummy && !hasOtherDummy)
 						{
 							return true;
 						}
@@ -953,7 +953,7 @@ namespace DaliApplication
 				}
 				else
 				{
-					string text;
+					string debugName;
 					if (!(discriptor.Name == "debugEventListName"))
 					{
 						if (!(discriptor.Name == "debugVariableArray"))
@@ -963,10 +963,10 @@ namespace DaliApplication
 								DataItemEditor_ListToString dataItemEditor_ListToString = discriptor.DataItemEditor as DataItemEditor_ListToString;
 								if (dataItemEditor_ListToString != null)
 								{
-									string text2 = dataItemEditor_ListToString.GetItem(this.xmlName);
-									if (!string.IsNullOrEmpty(text2))
+									string functionName = dataItemEditor_ListToString.GetItem(this.xmlName);
+									if (!string.IsNullOrEmpty(functionName))
 									{
-										result = new StringObject(text2);
+										result = new StringObject(functionName);
 										return result;
 									}
 								}
@@ -979,10 +979,10 @@ namespace DaliApplication
 						}
 						else
 						{
-							text = this.GenerateGetArrayName();
-							if (text != null)
+							debugName = this.GenerateGetArrayName();
+							if (debugName != null)
 							{
-								result = new StringObject(text.ToLower());
+								result = new StringObject(debugName.ToLower());
 								return result;
 							}
 							result = null;
@@ -990,8 +990,8 @@ namespace DaliApplication
 					}
 					else
 					{
-						text = this.GenerateGetSignalEventListName();
-						result = new StringObject(text);
+						debugName = this.GenerateGetSignalEventListName();
+						result = new StringObject(debugName);
 					}
 				}
 				return result;
@@ -1034,18 +1034,17 @@ namespace DaliApplication
 				string result;
 				if (formatText != null)
 				{
-					string a = formatText;
-					if (!(a == "ViewBoxCategory"))
+					if (!(formatText == "ViewBoxCategory"))
 					{
-						if (!(a == "PropertyControl"))
+						if (!(formatText == "PropertyControl"))
 						{
-							if (!(a == "PropertyExpander"))
+							if (!(formatText == "PropertyExpander"))
 							{
-								if (!(a == "StateImageName"))
+								if (!(formatText == "StateImageName"))
 								{
-									if (!(a == "StateText"))
+									if (!(formatText == "StateText"))
 									{
-										if (a == "OutputList")
+										if (formatText == "OutputList")
 										{
 											StringContainer connectedOutput = this.GetConnectedOutput();
 											if (connectedOutput != null)
@@ -1680,18 +1679,18 @@ namespace DaliApplication
 
 			/// <summary>
 			/// Opens one If block per case condition, writes the body, then closes them with
-			/// matching EndIfs. GenerateCaseCheckForIf counts opened blocks in b and raises tab.
+			/// matching EndIfs. GenerateCaseCheckForIf counts opened blocks in openedIfCount and raises tab.
 			/// Each EndIf lowers tab by 2, so the indentation ends where it started.
 			/// </summary>
 			public bool GenerateAddInlineEventBralatix(BralatixData bralatixData, ref byte tab, AppInput parInput, ErrorContainer error, bool parCheckForCase)
 			{
-				byte b = 0;
+				byte openedIfCount = 0;
 				foreach (UserItem current in this.user)
 				{
 					AppAction_Case appAction_Case = current.user as AppAction_Case;
 					// When parCheckForCase is true the case checks are skipped, so the body is
-					// emitted without If blocks and b stays 0.
-					if (appAction_Case != null && !parCheckForCase && !appAction_Case.GenerateCaseCheckForIf(bralatixData, ref tab, ref b, error))
+					// emitted without If blocks and openedIfCount stays 0.
+					if (appAction_Case != null && !parCheckForCase && !appAction_Case.GenerateCaseCheckForIf(bralatixData, ref tab, ref openedIfCount, error))
 					{
 						return false;
 					}
@@ -1700,7 +1699,7 @@ namespace DaliApplication
 				{
 					return false;
 				}
-				for (byte b2 = 0; b2 < b; b2 += 1)
+				for (byte i = 0; i < openedIfCount; i += 1)
 				{
 					tab -= 2;
 					bralatixData.AddBralatixSourceLine(tab, "EndIf");
@@ -1805,7 +1804,7 @@ namespace DaliApplication
 			/// </summary>
 			public byte GenerateHelper_GetPirPortMask()
 			{
-				byte b = 0;
+				byte pirPortMask = 0;
 				for (int i = 0; i < this.Count; i++)
 				{
 					AppOutput appOutput = this.GetElement(i) as AppOutput;
@@ -1814,11 +1813,11 @@ namespace DaliApplication
 						AppAction_Pir_LightList appAction_Pir_LightList = appOutput.UserGetElementByXmlName("AppAction_Pir_LightList") as AppAction_Pir_LightList;
 						if (appAction_Pir_LightList != null)
 						{
-							b |= appAction_Pir_LightList.GetPirPortMask();
+							pirPortMask |= appAction_Pir_LightList.GetPirPortMask();
 						}
 					}
 				}
-				return b;
+				return pirPortMask;
 			}
 
 			public bool GenerateHelper_IsInputSwitchConnected()
@@ -1839,24 +1838,24 @@ namespace DaliApplication
 			/// </summary>
 			public byte GetDaliFadeTime(ValidString fadeTime, bool defaulPirLightOff)
 			{
-				byte b = 255;
-				b = AppUtil.GetDaliFadeTime(fadeTime);
-				if (b > 15)
+				byte daliFadeTime = 255;
+				daliFadeTime = AppUtil.GetDaliFadeTime(fadeTime);
+				if (daliFadeTime > 15)
 				{
 					AppApplication application = this.Application;
 					if (application != null)
 					{
 						if (defaulPirLightOff)
 						{
-							b = AppUtil.GetDaliFadeTime(application.defaultParameter.fadeTimePirLightOff);
+							daliFadeTime = AppUtil.GetDaliFadeTime(application.defaultParameter.fadeTimePirLightOff);
 						}
 						else
 						{
-							b = AppUtil.GetDaliFadeTime(application.defaultParameter.fadeTime);
+							daliFadeTime = AppUtil.GetDaliFadeTime(application.defaultParameter.fadeTime);
 						}
 					}
 				}
-				return b;
+				return daliFadeTime;
 			}
 
 			/// <summary>
@@ -1871,169 +1870,169 @@ namespace DaliApplication
 				int green = 0;
 				int blue = 0;
 				int white = 0;
-				string text = this.lightControlList.GenerateGetArrayName();
+				string arrayName = this.lightControlList.GenerateGetArrayName();
 				// The DALI fade code is limited to 0–15. Larger values are replaced by the
 				// application default inside GetDaliFadeTime.
-				byte b = this.GetDaliFadeTime(fadeTime);
+				byte daliFadeTime = this.GetDaliFadeTime(fadeTime);
 				// Rounds to the nearest whole number with midpoints going to the even neighbour,
 				// so 12.5 becomes 12 and 13.5 becomes 14.
-				byte b2 = (byte)Math.Round(scale.Wert, 0);
-				byte b3 = 0;
-				byte b5 = 0;
-				byte b6 = 0;
-				// b5 is 1 when the PIR timer is disabled, which inverts the stored flag. b6 is 1
-				// when the PIR should ignore this light.
+				byte roundedScale = (byte)Math.Round(scale.Wert, 0);
+				byte effectFlag = 0;
+				byte pirTimerOff = 0;
+				byte pirIgnore = 0;
+				// pirTimerOff is 1 when the PIR timer is disabled, which inverts the stored flag. pirIgnore
+				// is 1 when the PIR should ignore this light.
 				if (!pirTimerEnabled.Wert)
 				{
-					b5 = 1;
+					pirTimerOff = 1;
 				}
 				if (pirLightIgnore.Wert)
 				{
-					b6 = 1;
+					pirIgnore = 1;
 				}
 				// Effect flag: 1 for "enable", 2 for "disable", and 0 for any other text.
 				if (effectEnable.Text == "enable")
 				{
-					b3 = 1;
+					effectFlag = 1;
 				}
 				else
 				{
 					if (effectEnable.Text == "disable")
 					{
-						b3 = 2;
+						effectFlag = 2;
 					}
 				}
 				// Mood index counts from zero. "mood_A", any unlisted text and an invalid value
 				// all give 0, and "mood_B" through "mood_O" give 1 through 14. For example,
 				// "mood_D" gives 3.
-				byte b4 = 0;
+				byte moodIndex = 0;
 				if (effectMood.Valid)
 				{
-					string text2 = effectMood.Text;
-					if (!(text2 == "mood_B"))
+					string moodText = effectMood.Text;
+					if (!(moodText == "mood_B"))
 					{
-						if (!(text2 == "mood_C"))
+						if (!(moodText == "mood_C"))
 						{
-							if (!(text2 == "mood_D"))
+							if (!(moodText == "mood_D"))
 							{
-								if (!(text2 == "mood_E"))
+								if (!(moodText == "mood_E"))
 								{
-									if (!(text2 == "mood_F"))
+									if (!(moodText == "mood_F"))
 									{
-										if (!(text2 == "mood_G"))
+										if (!(moodText == "mood_G"))
 										{
-											if (!(text2 == "mood_H"))
+											if (!(moodText == "mood_H"))
 											{
-												if (!(text2 == "mood_I"))
+												if (!(moodText == "mood_I"))
 												{
-													if (!(text2 == "mood_J"))
+													if (!(moodText == "mood_J"))
 													{
-														if (!(text2 == "mood_K"))
+														if (!(moodText == "mood_K"))
 														{
-															if (!(text2 == "mood_L"))
+															if (!(moodText == "mood_L"))
 															{
-																if (!(text2 == "mood_M"))
+																if (!(moodText == "mood_M"))
 																{
-																	if (!(text2 == "mood_N"))
+																	if (!(moodText == "mood_N"))
 																	{
-																		if (text2 == "mood_O")
+																		if (moodText == "mood_O")
 																		{
-																			b4 = 14;
+																			moodIndex = 14;
 																		}
 																	}
 																	else
 																	{
-																		b4 = 13;
+																		moodIndex = 13;
 																	}
 																}
 																else
 																{
-																	b4 = 12;
+																	moodIndex = 12;
 																}
 															}
 															else
 															{
-																b4 = 11;
+																moodIndex = 11;
 															}
 														}
 														else
 														{
-															b4 = 10;
+															moodIndex = 10;
 														}
 													}
 													else
 													{
-														b4 = 9;
+														moodIndex = 9;
 													}
 												}
 												else
 												{
-													b4 = 8;
+													moodIndex = 8;
 												}
 											}
 											else
 											{
-												b4 = 7;
+												moodIndex = 7;
 											}
 										}
 										else
 										{
-											b4 = 6;
+											moodIndex = 6;
 										}
 									}
 									else
 									{
-										b4 = 5;
+										moodIndex = 5;
 									}
 								}
 								else
 								{
-									b4 = 4;
+									moodIndex = 4;
 								}
 							}
 							else
 							{
-								b4 = 3;
+								moodIndex = 3;
 							}
 						}
 						else
 						{
-							b4 = 2;
+							moodIndex = 2;
 						}
 					}
 					else
 					{
-						b4 = 1;
+						moodIndex = 1;
 					}
 				}
 				// The three trailing arguments shared by most LightOn calls, in the order effect
 				// flag, PIR-timer-off flag, PIR-ignore flag. For example, effect "enable", timer
 				// disabled and ignore off gives "1, 1, 0".
-				string text3 = b3.ToString() + ", " + b5.ToString() + ", " + b6.ToString();
+				string flagArguments = effectFlag.ToString() + ", " + pirTimerOff.ToString() + ", " + pirIgnore.ToString();
 
 				switch (action.Text)
 				{ 
 					case "nothing":
 					{
-						string a = effectEnable.Text;
-						if (a == "enable")
+						string effectEnableText = effectEnable.Text;
+						if (effectEnableText == "enable")
 						{
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListEffectStart( ",
-								text,
+								arrayName,
 								"[], 1, ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", ",
-								b4.ToString(),
+								moodIndex.ToString(),
 								" )"
 							}));
 						}
 						else
 						{
-							if (a == "disable")
+							if (effectEnableText == "disable")
 							{
-								bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + text + "[] )");
+								bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + arrayName + "[] )");
 							}
 						}
 						break;
@@ -2042,16 +2041,16 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListEffectStart( ",
-							text,
+							arrayName,
 							"[], 1, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
-							b4.ToString(),
+							moodIndex.ToString(),
 							" )"
 						}));
 						break;
 					case "StopEffect":
-						bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + text + "[] )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListEffectStop( " + arrayName + "[] )");
 						break;
 					case "off":
 					{
@@ -2060,17 +2059,17 @@ namespace DaliApplication
 						ViewBoxRegion swarmViewBoxRegion = this.GetSwarmViewBoxRegion();
 						if (swarmViewBoxRegion != null)
 						{
-							byte b7 = DaliUtil.InverseDimmkurvePercentToDali(swarmViewBoxRegion.swarmLevel.Wert);
+							byte daliLevel = DaliUtil.InverseDimmkurvePercentToDali(swarmViewBoxRegion.swarmLevel.Wert);
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
-								text,
+								arrayName,
 								"[], 1, ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", ",
-								b7.ToString(),
+								daliLevel.ToString(),
 								", ",
-								text3,
+								flagArguments,
 								" )"
 							}));
 						}
@@ -2079,36 +2078,36 @@ namespace DaliApplication
 							// PIR argument for LightOff: "pir_Disabled" gives 0, "nothing" or
 							// "pir_Enabled_30s" give 1, "pir_Enabled" gives 2, and any other text
 							// gives 0.
-							byte b8 = 0;
-							string a = pirConnection.Text;
-							if (!(a == "pir_Disabled"))
+							byte pirArgument = 0;
+							string pirConnectionText = pirConnection.Text;
+							if (!(pirConnectionText == "pir_Disabled"))
 							{
-								if (a == "nothing" || (a == "pir_Enabled_30s"))
+								if (pirConnectionText == "nothing" || (pirConnectionText == "pir_Enabled_30s"))
 								{
-									b8 = 1;
+									pirArgument = 1;
 								}
 								else
 								{
-									if (a == "pir_Enabled")
+									if (pirConnectionText == "pir_Enabled")
 									{
-										b8 = 2;
+										pirArgument = 2;
 									}
 								}
 							}
 							else
 							{
-								b8 = 0;
+								pirArgument = 0;
 							}
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOff( ",
-								text,
+								arrayName,
 								"[], ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", ",
-								b8.ToString(),
+								pirArgument.ToString(),
 								", ",
-								b3.ToString(),
+								effectFlag.ToString(),
 								", 1 )"
 							}));
 						}
@@ -2118,10 +2117,10 @@ namespace DaliApplication
 					{
 						// 254 is used when no valid level is set, and a warning is recorded so
 						// generation continues.
-						byte b7 = 254;
+						byte daliLevel = 254;
 						if (level.Valid)
 						{
-							b7 = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
+							daliLevel = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
 						}
 						else
 						{
@@ -2130,54 +2129,54 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
-							text,
+							arrayName,
 							"[], 1, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
-							b7.ToString(),
+							daliLevel.ToString(),
 							", ",
-							text3,
+							flagArguments,
 							" )"
 						}));
 						break;
 					}
 					case "goToColourTemperature":
 					{
-						ushort num = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
+						ushort mired = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetMired( ",
-							text,
+							arrayName,
 							"[], ",
-							num.ToString(),
+							mired.ToString(),
 							", ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							" )"
 						}));
 						break;
 					}
 					case "goToColourTemperatureAndLevel":
 					{
-						byte b7 = 254;
+						byte daliLevel = 254;
 						if (level.Valid)
 						{
-							b7 = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
+							daliLevel = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
 						}
 						else
 						{
 							error.AddWarning("Missing light level", this);
 						}
-						ushort num = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
+						ushort mired = DaliUtil.ColourTemperatureToMired(colourTemperature.Wert);
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLevelMired( ",
-							text,
+							arrayName,
 							"[], ",
-							b7.ToString(),
+							daliLevel.ToString(),
 							", ",
-							num.ToString(),
+							mired.ToString(),
 							", ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							" )"
 						}));
 						break;
@@ -2201,11 +2200,11 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgbw( ",
-								text,
+								arrayName,
 								"[], ",
 								str,
 								"[], ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", 0 )"
 							}));
 						}
@@ -2218,11 +2217,11 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgb( ",
-								text,
+								arrayName,
 								"[], ",
 								str,
 								"[], ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", 0 )"
 							}));
 						}
@@ -2244,11 +2243,11 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgbw( ",
-								text,
+								arrayName,
 								"[], ",
 								str,
 								"[], ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", 1 )"
 							}));
 						}
@@ -2261,37 +2260,37 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListSetRgb( ",
-								text,
+								arrayName,
 								"[], ",
 								str,
 								"[], ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", 1 )"
 							}));
 						}
-						byte b7 = 254;
+						byte daliLevel = 254;
 						if (level.Valid)
 						{
-							b7 = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
+							daliLevel = DaliUtil.InverseDimmkurvePercentToDali(level.Wert);
 						}
 						else
 						{
 							error.AddWarning("Missing light level", this);
 						}
 						// In this LightOn the effect slot is always 2, whatever effectEnable
-						// holds. Only b5 and b6 are taken from the parameters.
+						// holds. Only pirTimerOff and pirIgnore are taken from the parameters.
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
-							text,
+							arrayName,
 							"[], 1, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
-							b7.ToString(),
+							daliLevel.ToString(),
 							", 2, ",
-							b5.ToString(),
+							pirTimerOff.ToString(),
 							", ",
-							b6.ToString(),
+							pirIgnore.ToString(),
 							" )"
 						}));
 						break;
@@ -2299,7 +2298,7 @@ namespace DaliApplication
 					case "goToLastLevel":
 						// Level 255 together with mode 1 asks for the last level rather than a
 						// fixed one. "goToMasterLevel" uses the same 255 with mode 5.
-						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 1, " + b.ToString() + ", 255, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + arrayName + "[], 1, " + daliFadeTime.ToString() + ", 255, " + flagArguments + " )");
 						break;
 					case "goToScene":
 					case "gotoLastScene":
@@ -2321,13 +2320,13 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
-								text,
+								arrayName,
 								"[], 7, ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", ",
 								sceneNumber.ToString(),
 								",",
-								text3,
+								flagArguments,
 								" )"
 							}));
 						}
@@ -2336,38 +2335,38 @@ namespace DaliApplication
 							bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 							{
 								"LightControlListLightOn( ",
-								text,
+								arrayName,
 								"[], 4, ",
-								b.ToString(),
+								daliFadeTime.ToString(),
 								", ",
 								sceneNumber.ToString(),
 								",",
-								text3,
+								flagArguments,
 								" )"
 							}));
 						}
 						break;
 					}
 					case "goToMasterLevel":
-						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 5, " + b.ToString() + ", 255, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + arrayName + "[], 5, " + daliFadeTime.ToString() + ", 255, " + flagArguments + " )");
 						break;
 					case "goToMasterLevelRegulation":
 					case "startRegulation":
 						// Regulation start passes 0 as the level. "startRegulationScaled" passes
 						// the rounded scale in that slot instead.
-						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + text + "[], 2, " + b.ToString() + ", 0, " + text3 + " )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListLightOn( " + arrayName + "[], 2, " + daliFadeTime.ToString() + ", 0, " + flagArguments + " )");
 						break;
 					case "startRegulationScaled":
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
-							text,
+							arrayName,
 							"[], 2, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
-							b2.ToString(),
+							roundedScale.ToString(),
 							",",
-							text3,
+							flagArguments,
 							" )"
 						}));
 						break;
@@ -2375,13 +2374,13 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
-							text,
+							arrayName,
 							"[], 3, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
-							b2.ToString(),
+							roundedScale.ToString(),
 							",",
-							text3,
+							flagArguments,
 							" )"
 						}));
 						break;
@@ -2408,7 +2407,7 @@ namespace DaliApplication
 										bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 										{
 											"UdpSendFeedbackLightControlList( ",
-											text,
+											arrayName,
 											"[], ",
 											appInput_UdpRegulationParameter.idName.Wert.ToString(),
 											", 7 )"
@@ -2424,14 +2423,14 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSunFollowStart( ",
-							text,
+							arrayName,
 							"[], ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							" )"
 						}));
 						break;
 					case "StopSunFollow":
-						bralatixData.AddBralatixSourceLine(tab, "LightControlListSunFollowStop( " + text + "[] )");
+						bralatixData.AddBralatixSourceLine(tab, "LightControlListSunFollowStop( " + arrayName + "[] )");
 						break;
 					case "SetLastLevel":
 					{
@@ -2441,9 +2440,9 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLastLevel( ",
-							text,
+							arrayName,
 							"[],",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
 							value.ToString(),
 							" )"
@@ -2451,17 +2450,17 @@ namespace DaliApplication
 						break;
 					}
 					case "goToLevelVariable":
-						// Level 0 with 6 in the effect slot. b5 and b6 follow as usual.
+						// Level 0 with 6 in the effect slot. pirTimerOff and pirIgnore follow as usual.
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListLightOn( ",
-							text,
+							arrayName,
 							"[], 1, ",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", 0, 6, ",
-							b5.ToString(),
+							pirTimerOff.ToString(),
 							", ",
-							b6.ToString(),
+							pirIgnore.ToString(),
 							" )"
 						}));
 						break;
@@ -2471,7 +2470,7 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLightVariable( ",
-							text,
+							arrayName,
 							"[],",
 							value.ToString(),
 							" )"
@@ -2484,9 +2483,9 @@ namespace DaliApplication
 						bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 						{
 							"LightControlListSetLightVariableAndUpdate( ",
-							text,
+							arrayName,
 							"[],",
-							b.ToString(),
+							daliFadeTime.ToString(),
 							", ",
 							value.ToString(),
 							" )"
@@ -2801,9 +2800,9 @@ namespace DaliApplication
 			/// </summary>
 			public void TimeActionAutoset()
 			{
-				uint num = 1u;
-				double num2 = 0.0;
-				bool flag = false;
+				uint increment = 1u;
+				double latestTime = 0.0;
+				bool found = false;
 				for (int i = 0; i < this.UserCount; i++)
 				{
 					AppAction_Sequencer appAction_Sequencer = this.UserGetElement(i) as AppAction_Sequencer;
@@ -2814,20 +2813,20 @@ namespace DaliApplication
 							AppAction appAction = appAction_Sequencer[j] as AppAction;
 							if (appAction != null && appAction != this && appAction.timeAction != null && appAction.timeAction.Valid)
 							{
-								if (num2 < appAction.timeAction.Wert)
+								if (latestTime < appAction.timeAction.Wert)
 								{
-									num2 = appAction.timeAction.Wert;
+									latestTime = appAction.timeAction.Wert;
 								}
-								flag = true;
+								found = true;
 							}
 						}
 						break;
 					}
 				}
-				if (flag && this.timeAction != null)
+				if (found && this.timeAction != null)
 				{
 					// The uint cast drops the fraction, so 12.7 + 1 becomes 13.
-					this.timeAction.ValidWert = (uint)(num2 + num);
+					this.timeAction.ValidWert = (uint)(latestTime + increment);
 				}
 			}
 
@@ -3141,15 +3140,15 @@ namespace DaliApplication
 			/// </summary>
 			public string GetStateVariableForMultiToggleOnInput(int parIndex)
 			{
-				string text = null;
-				bool flag = true;
-				int num = 0;
+				string variableName = null;
+				bool sameInputSet = true;
+				int multiToggleIndex = 0;
 				for (int i = 0; i < this.UserCount; i++)
 				{
 					AppInput appInput = this.UserGetElement(i) as AppInput;
 					if (appInput != null)
 					{
-						int num2 = 0;
+						int toggleCount = 0;
 						for (int j = 0; j < appInput.Count; j++)
 						{
 							AppAction appAction = appInput.GetElement(j) as AppAction;
@@ -3159,41 +3158,41 @@ namespace DaliApplication
 								{
 									// The name is taken only at the second or a later matching
 									// toggle action on that input.
-									if (num2 >= 1)
+									if (toggleCount >= 1)
 									{
-										if (num == parIndex)
+										if (multiToggleIndex == parIndex)
 										{
-											if (flag && text == null)
+											if (sameInputSet && variableName == null)
 											{
-												text = appInput.GenerateGetVariableName("Toggle");
+												variableName = appInput.GenerateGetVariableName("Toggle");
 											}
 										}
 										else
 										{
-											num2++;
+											toggleCount++;
 										}
 									}
 									else
 									{
-										num2++;
+										toggleCount++;
 									}
 								}
 								else
 								{
-									flag = false;
-									text = null;
+									sameInputSet = false;
+									variableName = null;
 								}
 							}
 						}
 						// Only inputs with at least two matching toggle actions advance the
 						// position counter.
-						if (num2 >= 2)
+						if (toggleCount >= 2)
 						{
-							num++;
+							multiToggleIndex++;
 						}
 					}
 				}
-				return text;
+				return variableName;
 			}
 
 			/// <summary>
@@ -3325,29 +3324,29 @@ namespace DaliApplication
 
 			/// <summary>
 			/// Emits a CheckLightListOn for this function's light list, wrapped in the case's If
-			/// blocks when a case is linked. The EndIf loop closes exactly the b blocks that were
+			/// blocks when a case is linked. The EndIf loop closes exactly the openedIfCount blocks that were
 			/// opened and restores tab.
 			/// </summary>
 			public virtual bool AddToggleCheckStateVariableBralatix(string parVariableName, BralatixData bralatixData, ref byte tab, ErrorContainer error)
 			{
 				if (this.lightControlList != null)
 				{
-					byte b = 0;
+					byte openedIfCount = 0;
 					AppAction_Case propActionCase = this.PropActionCase;
 					if (propActionCase != null)
 					{
-						propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref b, error);
+						propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref openedIfCount, error);
 					}
-					string text = this.lightControlList.GenerateGetArrayName();
+					string arrayName = this.lightControlList.GenerateGetArrayName();
 					bralatixData.AddBralatixSourceLine(tab, string.Concat(new string[]
 					{
 						"CheckLightListOn( ",
 						parVariableName,
 						", ",
-						text,
+						arrayName,
 						"[] )"
 					}));
-					for (byte b2 = 0; b2 < b; b2 += 1)
+					for (byte i = 0; i < openedIfCount; i += 1)
 					{
 						tab -= 2;
 						bralatixData.AddBralatixSourceLine(tab, "EndIf");
@@ -3541,16 +3540,16 @@ namespace DaliApplication
 			/// </summary>
 			public byte HelperGetRelayMask()
 			{
-				byte b = 0;
+				byte relayMask = 0;
 				for (int i = 0; i < this.Count; i++)
 				{
 					AppOutput_Relay appOutput_Relay = this.GetElement(i) as AppOutput_Relay;
 					if (appOutput_Relay != null)
 					{
-						b |= (byte)(1 << appOutput_Relay.relayIndex.Wert - 1);
+						relayMask |= (byte)(1 << appOutput_Relay.relayIndex.Wert - 1);
 					}
 				}
-				return b;
+				return relayMask;
 			}
 
 			public virtual bool BralatixStateSupported()
@@ -3575,11 +3574,11 @@ namespace DaliApplication
 			/// </summary>
 			public void HelperUpdateEffectModeItem(AppAction_Case parActionCase, DataItemEditor_ListToString dataItemEditor, string parMood)
 			{
-				string text = null;
-				string text2 = null;
+				string itemText = null;
+				string cacheText = null;
 				StringContainer stringContainer = new StringContainer();
 				string elementText = null;
-				if (dataItemEditor.TripleDataList.GetItemById(parMood, ref text, ref text2))
+				if (dataItemEditor.TripleDataList.GetItemById(parMood, ref itemText, ref cacheText))
 				{
 					for (int i = 0; i < this.Count; i++)
 					{
@@ -3606,7 +3605,7 @@ namespace DaliApplication
 				}
 				if (stringContainer.Count > 0)
 				{
-					elementText = Resource.GetString(text) + " (" + stringContainer.ToString() + ")";
+					elementText = Resource.GetString(itemText) + " (" + stringContainer.ToString() + ")";
 				}
 				dataItemEditor.ChangeItemCachText(parMood, elementText);
 			}
