@@ -337,16 +337,16 @@ namespace DaliApplication {
 		/// </summary>
 		public override bool SetDataItem(string name, DataItemDiscriptor discriptor, ref string valueString, ref string parError) {
 			uint validWert = 0u;
-			string a;
-			if ((a = name) != null) {
-				if (a == "timeDelayStep1") {
+			string itemName;
+			if ((itemName = name) != null) {
+				if (itemName == "timeDelayStep1") {
 					if (StringUtil.TimeStringToNumber(valueString, ref validWert)) {
 						timeDelayStep1.ValidWert = validWert;
 						return true;
 					}
 					return false;
 				}
-				if (a == "timeDelayStep2") {
+				if (itemName == "timeDelayStep2") {
 					if (StringUtil.TimeStringToNumber(valueString, ref validWert)) {
 						timeDelayStep2.ValidWert = validWert;
 						return true;
@@ -461,46 +461,46 @@ namespace DaliApplication {
 		/// by a "tab -= 2" before its EndIf. Otherwise every following line is indented wrongly.
 		/// </summary>
 		public override bool GenerateAddInlineEventBralatixSub(BralatixData bralatixData, ref byte tab, AppInput parInput, ErrorContainer error) {
-			int num = 0;
+			int delayMs = 0;
 			string par = "$global_" + StringUtil.Cleanup(titel.Text);
-			bool flag = false;
-			bool flag2 = false;
+			bool hasShortPressBlock = false;
+			bool conditionIfOpened = false;
 			bralatixData.AddBralatixSourceLine(tab, "ReadSignalEvent( " + par + " )");
 			bralatixData.AddBralatixSourceLine(tab, "ButtonValueTranslation( $global_ControlDeviceEventTable[], " + par + " )");
 			// A short-press block is still needed when the short action is "nothing" but twilight
 			// is set. This is because the twilight enable is emitted inside the action helper.
 			if (shortAction.Text != "nothing" || twilightConnection.Text != "noChange") {
-				flag = true;
+				hasShortPressBlock = true;
 			}
 			if ((delayedAction.Text == "count_1" || delayedAction.Text == "count_2") && actionStep1.Text != "noChange") {
-				flag = true;
+				hasShortPressBlock = true;
 			}
 			if (delayedAction.Text == "count_2" && actionStep2.Text != "noChange") {
-				flag = true;
+				hasShortPressBlock = true;
 			}
 			// Condition wrapper. The variable is reset to 0, and each connected switch condition
-			// adds to num2 the value it expects. The whole handler runs only when the captured
+			// adds to conditionValue the value it expects. The whole handler runs only when the captured
 			// state equals that total.
 			if (onlyInCondition.Wert) {
-				string text = GenerateGetVariableName("Condition");
-				int num2 = 0;
-				bralatixData.AddBralatixSourceLine(tab, text + " = 0");
-				int num3 = 0;
+				string conditionVariable = GenerateGetVariableName("Condition");
+				int conditionValue = 0;
+				bralatixData.AddBralatixSourceLine(tab, conditionVariable + " = 0");
+				int conditionIndex = 0;
 				while (true) {
-					AppAction appAction = GenerateHelper_GetNextConnectedActionSwitchCondition(num3);
+					AppAction appAction = GenerateHelper_GetNextConnectedActionSwitchCondition(conditionIndex);
 					if (appAction == null) {
 						break;
 					}
-					if (!appAction.GenerateConditionCaptureState(text, bralatixData, tab, error, ref num2)) {
+					if (!appAction.GenerateConditionCaptureState(conditionVariable, bralatixData, tab, error, ref conditionValue)) {
 						return false;
 					}
-					num3++;
+					conditionIndex++;
 				}
-				bralatixData.AddBralatixSourceLine(tab, "If( " + text + " == " + num2.ToString() + " )");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + conditionVariable + " == " + conditionValue.ToString() + " )");
 				tab += 2;
-				flag2 = true;
+				conditionIfOpened = true;
 			}
-			if (flag) {
+			if (hasShortPressBlock) {
 				bralatixData.AddBralatixSourceLine(tab, "If( " + par + " == 1 )     //only short press");
 				tab += 2;
 				if (!HelperGenerationAddBralatixAction(bralatixData, tab, shortAction.Text, error)) {
@@ -509,8 +509,8 @@ namespace DaliApplication {
 				if (delayedAction.Text == "count_1" || delayedAction.Text == "count_2") {
 					// The stored step value is multiplied by 1000 before it goes into Delay. For
 					// example, the default 300 gives "Delay( 300000 )".
-					num = (int)timeDelayStep1.Wert * 1000;
-					bralatixData.AddBralatixSourceLine(tab, "Delay( " + num.ToString() + " )");
+					delayMs = (int)timeDelayStep1.Wert * 1000;
+					bralatixData.AddBralatixSourceLine(tab, "Delay( " + delayMs.ToString() + " )");
 					if (!HelperGenerationAddBralatixAction(bralatixData, tab, actionStep1.Text, error)) {
 						return false;
 					}
@@ -518,8 +518,8 @@ namespace DaliApplication {
 				// Step 2 follows step 1 in the same short-press block, so its delay adds to the
 				// step 1 delay instead of starting from the press.
 				if (delayedAction.Text == "count_2") {
-					num = (int)timeDelayStep2.Wert * 1000;
-					bralatixData.AddBralatixSourceLine(tab, "Delay( " + num.ToString() + " )");
+					delayMs = (int)timeDelayStep2.Wert * 1000;
+					bralatixData.AddBralatixSourceLine(tab, "Delay( " + delayMs.ToString() + " )");
 					if (!HelperGenerationAddBralatixAction(bralatixData, tab, actionStep2.Text, error)) {
 						return false;
 					}
@@ -545,7 +545,7 @@ namespace DaliApplication {
 			}
 			// Closes the condition If that was opened above. It must come after the long and
 			// double blocks so that they are also gated by the condition.
-			if (flag2) {
+			if (conditionIfOpened) {
 				tab -= 2;
 				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
@@ -561,29 +561,29 @@ namespace DaliApplication {
 			AppAction_Pir_Relay appAction_Pir_Relay = null;
 			StringContainer stringContainer = null;
 			if (parAction == "relayToggle") {
-				byte b = HelperGetRelayMask();
-				if (b == 0) {
+				byte relayMask = HelperGetRelayMask();
+				if (relayMask == 0) {
 					error.AddError("No relay output connected", this);
 					return false;
 				}
-				string text = null;
-				int num = 0;
+				string toggleStateVariable = null;
+				int toggleIndex = 0;
 				while (true) {
 					// Walks every multi-toggle state variable, but only the first one (index 0) is
 					// passed to RelayToggleMask.
-					string stateVariableForMultiToggleOnInput = GetStateVariableForMultiToggleOnInput(num);
+					string stateVariableForMultiToggleOnInput = GetStateVariableForMultiToggleOnInput(toggleIndex);
 					if (stateVariableForMultiToggleOnInput == null) {
 						break;
 					}
-					if (num == 0) {
-						text = stateVariableForMultiToggleOnInput;
+					if (toggleIndex == 0) {
+						toggleStateVariable = stateVariableForMultiToggleOnInput;
 					}
-					num++;
+					toggleIndex++;
 				}
-				if (string.IsNullOrEmpty(text)) {
-					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + b.ToString() + " )");
+				if (string.IsNullOrEmpty(toggleStateVariable)) {
+					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + relayMask.ToString() + " )");
 				} else {
-					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + b.ToString() + ", " + text + " )");
+					bralatixData.AddBralatixSourceLine(tab, "RelayToggleMask( " + relayMask.ToString() + ", " + toggleStateVariable + " )");
 				}
 			}
 			foreach (Element item in container) {
@@ -601,34 +601,34 @@ namespace DaliApplication {
 					// PirRelayHandleAfterButton line follows the relay lines.
 					appAction_Pir_Relay = GetPirRelayActionByRelayNumber(appOutput_Relay.relayIndex.Wert);
 					if (appAction_Pir_Relay != null) {
-						string text2 = appAction_Pir_Relay.GenerateGetArrayName();
+						string pirArrayName = appAction_Pir_Relay.GenerateGetArrayName();
 						if (stringContainer == null) {
 							stringContainer = new StringContainer();
 						}
-						stringContainer.Add(text2);
+						stringContainer.Add(pirArrayName);
 					}
 				}
 			}
 			GenerationAddTwilightConnection(bralatixData, tab);
 			if (stringContainer != null) {
 				for (int i = 0; i < stringContainer.Count; i++) {
-					string arg = stringContainer[i];
+					string pirArrayName = stringContainer[i];
 					// PIR mode code: "pir_Disabled" gives 0, "pir_Enabled" gives 2, and
 					// "pir_Enabled_30s" or any other text gives 1.
-					byte b2 = 1;
+					byte pirMode = 1;
 					if (pirConnection.Text == "pir_Disabled") {
-						b2 = 0;
+						pirMode = 0;
 					}
 					if (pirConnection.Text == "pir_Enabled") {
-						b2 = 2;
+						pirMode = 2;
 					}
-					byte b3 = 0;
+					byte pirTimerOff = 0;
 					// The script flag is the inverse of the setting: 1 means the PIR timer is not
 					// enabled.
 					if (!pirTimerEnabled.Wert) {
-						b3 = 1;
+						pirTimerOff = 1;
 					}
-					bralatixData.AddBralatixSourceLine(tab, "PirRelayHandleAfterButton( " + arg + "[], " + b2.ToString() + ", " + b3.ToString() + " )");
+					bralatixData.AddBralatixSourceLine(tab, "PirRelayHandleAfterButton( " + pirArrayName + "[], " + pirMode.ToString() + ", " + pirTimerOff.ToString() + " )");
 				}
 			}
 			HelperAddRelayFeedbackBralatix(tab, bralatixData, error);
@@ -641,54 +641,54 @@ namespace DaliApplication {
 		private void GenerationAddTwilightConnection(BralatixData bralatixData, byte tab) {
 			AppAction_TwilightCondition_Relay twilightRelay = GetTwilightRelay();
 			if (twilightRelay != null) {
-				string arg = twilightRelay.GenerateGetArrayName();
-				string text = twilightConnection.Text;
-				if (!(text == "off")) {
-					if (!(text == "on")) {
+				string twilightArrayName = twilightRelay.GenerateGetArrayName();
+				string connection = twilightConnection.Text;
+				if (!(connection == "off")) {
+					if (!(connection == "on")) {
 						return;
 					}
 				} else {
-					bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + arg + "[], 0 )");
+					bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + twilightArrayName + "[], 0 )");
 					return;
 				}
-				bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + arg + "[], 1 )");
+				bralatixData.AddBralatixSourceLine(tab, "TwilightRelayEnable( " + twilightArrayName + "[], 1 )");
 			}
 		}
 		/// <summary>
 		/// Writes the relay-mask check for a toggle state variable, using the same condition
-		/// wrapper as the press handler. The case check may open b nested Ifs. These are closed
+		/// wrapper as the press handler. The case check may open openedIfCount nested Ifs. These are closed
 		/// first, and the condition If is closed last, so the nesting order is kept.
 		/// </summary>
 		public override bool AddToggleCheckStateVariableBralatix(string parVariableName, BralatixData bralatixData, ref byte tab, ErrorContainer error) {
 			bool result = false;
 			if (onlyInCondition.Wert) {
-				string text = GenerateGetVariableName("Condition");
-				int num = 0;
-				bralatixData.AddBralatixSourceLine(tab, text + " = 0");
-				int num2 = 0;
+				string conditionVariable = GenerateGetVariableName("Condition");
+				int conditionValue = 0;
+				bralatixData.AddBralatixSourceLine(tab, conditionVariable + " = 0");
+				int conditionIndex = 0;
 				AppAction appAction;
 				while (true) {
-					appAction = GenerateHelper_GetNextConnectedActionSwitchCondition(num2);
+					appAction = GenerateHelper_GetNextConnectedActionSwitchCondition(conditionIndex);
 					if (appAction == null) {
 						break;
 					}
-					if (!appAction.GenerateConditionCaptureState(text, bralatixData, tab, error, ref num)) {
+					if (!appAction.GenerateConditionCaptureState(conditionVariable, bralatixData, tab, error, ref conditionValue)) {
 						return false;
 					}
-					num2++;
+					conditionIndex++;
 				}
-				bralatixData.AddBralatixSourceLine(tab, "If( " + text + " == " + num.ToString() + " )");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + conditionVariable + " == " + conditionValue.ToString() + " )");
 				tab += 2;
 				result = true;
 			}
-			byte b = 0;
+			byte openedIfCount = 0;
 			AppAction_Case propActionCase = base.PropActionCase;
 			if (propActionCase != null) {
-				propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref b, error);
+				propActionCase.GenerateCaseCheckForIf(bralatixData, ref tab, ref openedIfCount, error);
 			}
-			byte b2 = HelperGetRelayMask();
-			bralatixData.AddBralatixSourceLine(tab, "CheckIfRelayMaskOn( " + parVariableName + ", " + b2.ToString() + " )");
-			for (int i = 0; i < b; i++) {
+			byte relayMask = HelperGetRelayMask();
+			bralatixData.AddBralatixSourceLine(tab, "CheckIfRelayMaskOn( " + parVariableName + ", " + relayMask.ToString() + " )");
+			for (int i = 0; i < openedIfCount; i++) {
 				tab -= 2;
 				bralatixData.AddBralatixSourceLine(tab, "EndIf");
 			}
