@@ -455,8 +455,8 @@ namespace DaliApplication
 			bralatixData.AddBralatixSourceLine(tab, "Query( " + strTo + ", $local_init" + connectDeviceTitel.port.ToString() + " )");
 			// Address byte is short address times two plus one, e.g. short address 5 gives 11
 			// (0x0B).
-			byte b = (byte)(((uint)connectDeviceTitel.shortAddress.Wert << 1) | 1u);
-			bralatixData.AddBralatixSourceLine(tab, "Send3Byte( " + strTo + ", " + b + ", " + connectDeviceTitel.channel.ToString() + ", 0x8C, 1 )");
+			byte addressByte = (byte)(((uint)connectDeviceTitel.shortAddress.Wert << 1) | 1u);
+			bralatixData.AddBralatixSourceLine(tab, "Send3Byte( " + strTo + ", " + addressByte + ", " + connectDeviceTitel.channel.ToString() + ", 0x8C, 1 )");
 			// Replies above one byte are treated as invalid and stored as 255, so the variable
 			// always holds 0 to 255.
 			bralatixData.AddBralatixSourceLine(tab, "If( $local_init" + connectDeviceTitel.port.ToString() + " > 0x00FF )   //invalid?");
@@ -476,11 +476,11 @@ namespace DaliApplication
 
 		public override bool GenerateAddEventList(BralatixData bralatixData, ErrorContainer error, ref bool parFlagEvent)
 		{
-			bool flag = false;
+			bool hasAction = false;
 			int num;
 			AppAction appAction;
-			string text = "";
-			byte b = 2;
+			string eventListName = "";
+			byte tab = 2;
 			// A deactivated slider writes neither an event list nor any device event settings.
 			if (!activated.Wert)
 			{
@@ -503,24 +503,24 @@ namespace DaliApplication
 				appAction = (GetElement(num) as AppAction);
 				if (appAction != null)
 				{
-					flag = true;
+					hasAction = true;
 					break;
 				}
 				num++;
 			}
 			// The event list is written only when at least one action is attached; otherwise the
 			// list name stays empty and is stored that way in the device config below.
-			if (flag)
+			if (hasAction)
 			{
-				text = "ev_" + StringUtil.Cleanup(TitelFull.Text);
+				eventListName = "ev_" + StringUtil.Cleanup(TitelFull.Text);
 				bralatixData.AddBralatixSourceLine(0, "");
 				bralatixData.AddBralatixSourceLine(0, "//Slider: " + TitelFull.Text);
-				bralatixData.AddBralatixSourceLine(0, "EventList " + text);
-				string text2 = GenerateGetVariableName();
-				bralatixData.AddBralatixSourceLine(b, "ReadSignalEvent( " + text2 + " )");
+				bralatixData.AddBralatixSourceLine(0, "EventList " + eventListName);
+				string variableName = GenerateGetVariableName();
+				bralatixData.AddBralatixSourceLine(tab, "ReadSignalEvent( " + variableName + " )");
 				// Integer division maps the 10-bit reading 0 to 1023 onto 0 to 255, e.g. 1023
 				// gives 255 and 512 gives 128.
-				bralatixData.AddBralatixSourceLine(b, text2 + " /= 4         //10 bit -> 8 bit");
+				bralatixData.AddBralatixSourceLine(tab, variableName + " /= 4         //10 bit -> 8 bit");
 				num = 0;
 				while (num < Count)
 				{
@@ -531,7 +531,7 @@ namespace DaliApplication
 						// Actions without a signal event list name are skipped.
 						if (value != null)
 						{
-							bralatixData.AddBralatixSourceLine(b, "ReStart( " + value + " )");
+							bralatixData.AddBralatixSourceLine(tab, "ReStart( " + value + " )");
 						}
 					}
 					num++;
@@ -577,7 +577,7 @@ namespace DaliApplication
 				// real instance. The queued values are read back from the config, so both always
 				// match.
 				controlDeviceInstanceConfig.signalMode.ValidWert = true;
-				controlDeviceInstanceConfig.eventListName.ValidText = text;
+				controlDeviceInstanceConfig.eventListName.ValidText = eventListName;
 				ChangeItem item = new ChangeItem(realControlInstance, "signalMode", 1, false, true);
 				bralatixData.changeItemContainer_Main.Add(item);
 				controlDeviceInstanceConfig.eventFilter.ValidWert = 1;
