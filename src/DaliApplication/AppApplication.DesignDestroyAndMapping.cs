@@ -272,13 +272,13 @@ namespace DaliApplication
 				{
                     // The coupler is read before the title is destroyed. It is then removed only
                     // when no input channel title still uses it.
-                    DeviceTitel pizCouple = parInput.ConnectDeviceTitel.PropInputCoupler;
+                    DeviceTitel inputCoupler = parInput.ConnectDeviceTitel.PropInputCoupler;
 					parInput.ConnectDeviceTitel.Destroy();
-                    if (pizCouple != null)
+                    if (inputCoupler != null)
                     {
-                        if (DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, pizCouple, 0) == null)
+                        if (DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, inputCoupler, 0) == null)
                         {
-                            pizCouple.Destroy();
+                            inputCoupler.Destroy();
                         }
                     }
 				}
@@ -439,8 +439,8 @@ namespace DaliApplication
             {
                 if (parGear.RealControlGear == null || isExpert == true)
                 {
-                    DeviceTitel pizGear = parGear.ConnectDeviceTitel;
-                    if (pizGear != null)
+                    DeviceTitel gearDeviceTitel = parGear.ConnectDeviceTitel;
+                    if (gearDeviceTitel != null)
                     {
                         // Backwards, because removing the gear from a group drops that group from
                         // its users.
@@ -457,7 +457,7 @@ namespace DaliApplication
                             parGear.RealControlGear.Destroy();
                         }
                         parGear.Destroy();
-                        pizGear.Destroy();
+                        gearDeviceTitel.Destroy();
                     }
                 }
             }

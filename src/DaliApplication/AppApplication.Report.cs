@@ -1117,22 +1117,22 @@ namespace DaliApplication
 
                                 // The connection cell lists the titles of the AppLanOutput
                                 // children, one per line. Children of other types are skipped.
-                                var tox = new StringBuilder();
+                                var connectedTitles = new StringBuilder();
                                 for (int k = 0; k < input.Count; k++)
                                 {
                                     AppLanOutput item = input.GetElement(k) as AppLanOutput;
 
                                     if (item != null)
                                     {
-                                        if (tox.Length > 0)
+                                        if (connectedTitles.Length > 0)
                                         {
-                                            tox.Append(System.Environment.NewLine);
+                                            connectedTitles.Append(System.Environment.NewLine);
                                         }
-                                        tox.Append(item.TitelFull.Text);
+                                        connectedTitles.Append(item.TitelFull.Text);
                                     }
                                 }
 
-                                newSectionRow.AddText(tox.ToString());
+                                newSectionRow.AddText(connectedTitles.ToString());
                                 newSection.AddRow(newSectionRow);
                             }
                             else
@@ -1148,22 +1148,22 @@ namespace DaliApplication
 
                                     // For senders the linked peers are the AppLanInput children,
                                     // joined the same way as for inputs.
-                                    var tox = new StringBuilder();
+                                    var connectedTitles = new StringBuilder();
                                     for (int k = 0; k < output.Count; k++)
                                     {
                                         AppLanInput item = output.GetElement(k) as AppLanInput;
 
                                         if (item != null)
                                         {
-                                            if (tox.Length > 0)
+                                            if (connectedTitles.Length > 0)
                                             {
-                                                tox.Append(System.Environment.NewLine);
+                                                connectedTitles.Append(System.Environment.NewLine);
                                             }
-                                            tox.Append(item.TitelFull.Text);
+                                            connectedTitles.Append(item.TitelFull.Text);
                                         }
                                     }
 
-                                    newSectionRow.AddText(tox.ToString());
+                                    newSectionRow.AddText(connectedTitles.ToString());
                                     newSection.AddRow(newSectionRow);
                                 }
                             }

@@ -813,19 +813,19 @@ namespace DaliApplication
         {
             if (name == "titleSubCoupler")
             {
-                DeviceTitel apt = ConnectDeviceTitel;
+                DeviceTitel connectDeviceTitel = ConnectDeviceTitel;
 
-                if (apt != null)
+                if (connectDeviceTitel != null)
                 {
                     // Input modul
-                    DeviceTitel apt2 = apt.PropInputSubCoupler;
+                    DeviceTitel subCouplerTitel = connectDeviceTitel.PropInputSubCoupler;
 
-                    if (apt2 != null)
+                    if (subCouplerTitel != null)
                     {
                         // valueString is replaced with the title the sub-coupler actually stored,
                         // which may differ from the requested text.
-                        apt2.ChangeTitel(valueString);
-                        valueString = apt2.Titel.Text;
+                        subCouplerTitel.ChangeTitel(valueString);
+                        valueString = subCouplerTitel.Titel.Text;
                         return true;
                     }
                 }

@@ -445,14 +445,14 @@ namespace DaliApplication
                 groupMix = actionMix.GetElementByXmlName("AppOutput_BLGroupMiredMix") as AppOutput_BLGroupMiredMix;
                 if (groupMix == null)
                 {
-                    string xxx = "";
+                    string groupTitle = "";
 
                     if (n == 0)
-                        xxx = Resource.GetString("IDS_V_ColourTempWarm");
+                        groupTitle = Resource.GetString("IDS_V_ColourTempWarm");
                     else
-                        xxx = Resource.GetString("IDS_V_ColourTempCould");
+                        groupTitle = Resource.GetString("IDS_V_ColourTempCould");
 
-                    Common.Element m = parApplication.MakeNewOutput("AppOutput_BLGroupMiredMix", xxx, null);
+                    Common.Element m = parApplication.MakeNewOutput("AppOutput_BLGroupMiredMix", groupTitle, null);
                     AppOutput_BLGroupMiredMix g = m as AppOutput_BLGroupMiredMix;
                     if (g != null)
                     {

@@ -25,9 +25,9 @@ namespace DaliApplication
             get
             {
                 AppBallastList ballastList = null;
-                for (int iai = 0; iai < UserCount; iai++)
+                for (int i = 0; i < UserCount; i++)
                 {
-                    ballastList = UserGetElement(iai) as AppBallastList;
+                    ballastList = UserGetElement(i) as AppBallastList;
                     if (ballastList != null)
                         break;
                 }
