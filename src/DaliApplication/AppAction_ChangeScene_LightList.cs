@@ -414,37 +414,36 @@ namespace DaliApplication
         public override bool Check(bool parIncludeDevices, ErrorContainer parError)
         {
             bool result = true;
-            // Despite its name, noError becomes true when an active scene is invalid, so true here
-            // means an error was found.
-            bool noError = false;
-            if (this.scene_1.Valid == false) { noError = true; }
+            // sceneMissing becomes true when an active scene is invalid.
+            bool sceneMissing = false;
+            if (this.scene_1.Valid == false) { sceneMissing = true; }
 
             if ((this.sceneCount.Text == "count_2")
                 || (this.sceneCount.Text == "count_3")
                 || (this.sceneCount.Text == "count_4")
                 || (this.sceneCount.Text == "count_5"))
             {
-                if (this.scene_2.Valid == false) { noError = true; }
+                if (this.scene_2.Valid == false) { sceneMissing = true; }
             }
             if ((this.sceneCount.Text == "count_3")
                 || (this.sceneCount.Text == "count_4")
                 || (this.sceneCount.Text == "count_5"))
             {
-                if (this.scene_3.Valid == false) { noError = true; }
+                if (this.scene_3.Valid == false) { sceneMissing = true; }
             }
             if ((this.sceneCount.Text == "count_4")
                 || (this.sceneCount.Text == "count_5"))
             {
-                if (this.scene_4.Valid == false) { noError = true; }
+                if (this.scene_4.Valid == false) { sceneMissing = true; }
             }
             if ((this.sceneCount.Text == "count_5"))
             {
-                if (this.scene_5.Valid == false) { noError = true; }
+                if (this.scene_5.Valid == false) { sceneMissing = true; }
             }
 
             // All invalid slots together produce a single error entry, and the result is false
             // even when parError is null and nothing gets recorded.
-            if (noError)
+            if (sceneMissing)
             {
                 String error = Resource.GetString("IDS_E_NoSceneDefined");
                 if (parError != null)

@@ -165,16 +165,15 @@ namespace DaliApplication
                                 // alle beliebigen Elemente (Outputs auf dem Output) kopieren und zuweisen
                                 for (int indexHelp2 = 0; indexHelp2 < srcElement.Count; indexHelp2++)
                                 {
-                                    // Despite its name, this holds the copy of the nested output,
-                                    // not the source element.
-                                    Element srcHelp2Element = elementCopyHelper.GetCopy(srcElement[indexHelp2]);
+                                    // This holds the copy of the nested output, not the source element.
+                                    Element destHelp2Element = elementCopyHelper.GetCopy(srcElement[indexHelp2]);
 
-                                    if (srcHelp2Element != null)
+                                    if (destHelp2Element != null)
                                     {
                                         // unbedingt Region überprüfen zur eigenen ActionMapping
-                                        RegionCheckAddDevice(parViewBoxRegion, srcHelp2Element as AppOutput);
+                                        RegionCheckAddDevice(parViewBoxRegion, destHelp2Element as AppOutput);
 
-                                        destElement.Add(srcHelp2Element);
+                                        destElement.Add(destHelp2Element);
                                     }
                                 }
                             }
