@@ -430,7 +430,7 @@ namespace DaliApplication
                 {
                   applicationExist.minMired.ValidWert = DaliUtil.MiredToColourTemperature(ctrlGear209.p209_PhysMinMired.Wert);
                   applicationExist.maxMired.ValidWert = DaliUtil.MiredToColourTemperature(ctrlGear209.p209_PhysMaxMired.Wert);
-                  applicationExist.colorMode.ValidWert = 0;
+                  applicationExist.colorMode.ValidWert = AppOutput_BLGear.conColorMode_Tw;
                 }
 
                 // For TimeColor
@@ -440,9 +440,9 @@ namespace DaliApplication
                 // so a profile of 3 or more replaces colorMode 0, while profiles 0 to 2 leave it
                 // as it is.
                 if (profile == 3)
-                  applicationExist.colorMode.ValidWert = 1;
+                  applicationExist.colorMode.ValidWert = AppOutput_BLGear.conColorMode_Rgb;
                 else if (profile > 3)
-                  applicationExist.colorMode.ValidWert = 2;
+                  applicationExist.colorMode.ValidWert = AppOutput_BLGear.conColorMode_Rgbw;
               }
 
               // test if local data in bank 129 exist

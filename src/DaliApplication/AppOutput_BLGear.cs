@@ -553,7 +553,7 @@ namespace DaliApplication {
 						ControlGear209 color = gear.GetDeviceTypeElement(8) as ControlGear209;
 						if (color != null && color.p209_ColourTypeFeature.Valid) {
 							if ((color.p209_ColourTypeFeature.Wert & 0x02) != 0) {
-								if(!this.colorMode.Valid || this.colorMode.Wert==0) {
+								if(!this.colorMode.Valid || this.colorMode.Wert==conColorMode_Tw) {
 									ret |= TypeSupportedScenes.ColourTemperature;
 								}
 							}
@@ -827,7 +827,7 @@ namespace DaliApplication {
 						if(color!=null && color.p209_ColourTypeFeature.Valid) {
 							if((color.p209_ColourTypeFeature.Wert & 0x02)!=0) {
 								//wenn nicht automatisch nach RGB+W - dann TW als Ergebnis
-								if(!this.colorMode.Valid || this.colorMode.Wert==0) {
+								if(!this.colorMode.Valid || this.colorMode.Wert==conColorMode_Tw) {
 									ret=TypeGearDT8Property.TW;
 								}
 							}
@@ -1049,16 +1049,16 @@ namespace DaliApplication {
 										DataItemEditor_ListToByte listToByte = discriptor.DataItemEditor as DataItemEditor_ListToByte;
 										if(listToByte!=null) {
 											if((gear209.p209_ColourTypeFeature.Wert & 0x02)!=0) {
-												listToByte.ChangeEnable(0,true);
+												listToByte.ChangeEnable(conColorMode_Tw,true);
 											}
 											else {
-												listToByte.ChangeEnable(0,false);
+												listToByte.ChangeEnable(conColorMode_Tw,false);
 											}
 											if(MTC_Type>=0x04) {
-												listToByte.ChangeEnable(2,true);
+												listToByte.ChangeEnable(conColorMode_Rgbw,true);
 											}
 											else {
-												listToByte.ChangeEnable(2,false);
+												listToByte.ChangeEnable(conColorMode_Rgbw,false);
 											}
 										}
 									}
@@ -2014,15 +2014,15 @@ namespace DaliApplication {
 						TypeSupportedScenes supportedScenes = this.SupportedScenes;
 
 						//einstellbar?
-						if((supportedScenes & TypeSupportedScenes.ColourTemperature)==TypeSupportedScenes.ColourTemperature && this.colorMode.Wert==0) {
+						if((supportedScenes & TypeSupportedScenes.ColourTemperature)==TypeSupportedScenes.ColourTemperature && this.colorMode.Wert==conColorMode_Tw) {
 							modyfier = "p209_MiredPowerOn";
 							flagColorPowerOn = true;
 						}
-						else if((supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW && this.colorMode.Wert==2)  {
+						else if((supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW && this.colorMode.Wert==conColorMode_Rgbw)  {
 							modyfier = "p209_RgbwPowerOn";
 							flagColorPowerOn = true;
 						} else if((supportedScenes & TypeSupportedScenes.RGB)==TypeSupportedScenes.RGB || (supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW)  {
-							if(this.colorMode.Wert==1) {
+							if(this.colorMode.Wert==conColorMode_Rgb) {
 								modyfier = "p209_RgbPowerOn";
 								flagColorPowerOn = true;
 							}
@@ -2213,13 +2213,13 @@ namespace DaliApplication {
 						// leaves deviceTypeUseId unset.
 						byte colorMode = this.colorMode.Wert;
 						switch(colorMode) {
-							case 0:
+							case conColorMode_Tw:
 								gearconfig102.deviceTypeUseId.ValidWert = 0x01;
 								break;
-							case 1:
+							case conColorMode_Rgb:
 								gearconfig102.deviceTypeUseId.ValidWert = 0x02;
 								break;
-							case 2:
+							case conColorMode_Rgbw:
 								gearconfig102.deviceTypeUseId.ValidWert = 0x03;
 								break;
 							default:
@@ -2229,7 +2229,7 @@ namespace DaliApplication {
 						// In TW mode the Kelvin limits are converted for the gear. Example:
 						// minMired 5000 K becomes 200 for p209_MinMired, and maxMired 3000 K
 						// becomes about 333 for p209_MaxMired.
-						if(this.colorMode.Wert==0) {	//Einschränkung auf TW-Mode unvermeidlich
+						if(this.colorMode.Wert==conColorMode_Tw) {	//Einschränkung auf TW-Mode unvermeidlich
 							if(gearconfig209==null) {
 								gearconfig209 = gearconfig102.GetMakeDeviceTypeConfig(8) as ControlGearConfig209;
 							}
@@ -2264,7 +2264,7 @@ namespace DaliApplication {
 						if(scene.sceneNumber.Valid && scene.sceneNumber.Wert<16) {
 							if(flagColorData) {
 								TypeSupportedScenes supportedScenes = this.SupportedScenes;
-								if((supportedScenes & TypeSupportedScenes.ColourTemperature)==TypeSupportedScenes.ColourTemperature && this.colorMode.Wert==0 && scene.colorTemperature.Valid) {
+								if((supportedScenes & TypeSupportedScenes.ColourTemperature)==TypeSupportedScenes.ColourTemperature && this.colorMode.Wert==conColorMode_Tw && scene.colorTemperature.Valid) {
 									colorTemperature = DaliUtil.ColourTemperatureToMired(scene.colorTemperature.wert);	//wert in Kelvin => wert in Mired
 									if(gearconfig209==null) {
 										gearconfig209 = gearconfig102.GetMakeDeviceTypeConfig(8) as ControlGearConfig209;
@@ -2280,7 +2280,7 @@ namespace DaliApplication {
 										flagSceneColor = true;
 									}
 								}
-								if((supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW && this.colorMode.Wert==2)  {
+								if((supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW && this.colorMode.Wert==conColorMode_Rgbw)  {
 									if (scene.colorRGB_Red.Valid && scene.colorRGB_Green.Valid && scene.colorRGB_Blue.Valid && scene.colorRGB_White.Valid) {
 										colorPowerOnG = scene.colorRGB_Green.Wert;
 										if (colorPowerOnG == 0xff) {
@@ -2316,7 +2316,7 @@ namespace DaliApplication {
 									}
 								}
 								else if((supportedScenes & TypeSupportedScenes.RGB)==TypeSupportedScenes.RGB || (supportedScenes & TypeSupportedScenes.RGBW)==TypeSupportedScenes.RGBW)  {
-									if(this.colorMode.Wert==1) {
+									if(this.colorMode.Wert==conColorMode_Rgb) {
 										if(scene.colorRGB_Red.Valid && scene.colorRGB_Green.Valid && scene.colorRGB_Blue.Valid && scene.colorRGB_White.Valid) {
 											colorPowerOnR = scene.colorRGB_Red.Wert;
 											if(colorPowerOnR==0xff) {
