@@ -128,7 +128,7 @@ namespace DaliApplication
             dataItems.Add(ipAddress);
 
             portUdp = new ValidUInt16(dataItemList.GetDataItemByName("udpPort"), this);
-            portUdp.ValidWert = 3416;
+            portUdp.ValidWert = DaliCommunication.DaliUnitCenterUdp.conUdpPort;
             dataItems.Add(portUdp);
 
             xmlGuid = new ValidString(dataItemList.GetDataItemByName("xmlGuid"), this);
