@@ -145,8 +145,7 @@ namespace DaliApplication
 
         public override string ToString()
         {
-            string str = "Set state variable " + titel.Text;
-            return str;
+            return "Set state variable " + titel.Text;
         }
 
         public override Common.ButtonParameterContainer GetButtonParameterContainer()

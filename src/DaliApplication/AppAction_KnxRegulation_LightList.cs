@@ -741,8 +741,7 @@ namespace DaliApplication
 		/*********************************************************************************************************************************************************************************/
 		public override String GenerateGetArrayName()
 		{
-			String tmp = "$global_" + StringUtil.Cleanup(titel.Text);
-			return tmp;
+			return "$global_" + StringUtil.Cleanup(titel.Text);
 		}
 		/*********************************************************************************************************************************************************************************/
 		public override String GenerateGetVariableName(String parActionName)

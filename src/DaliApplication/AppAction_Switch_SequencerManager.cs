@@ -245,8 +245,7 @@ namespace DaliApplication
         {
             // Event list name is "ev_" plus the title, passed through Cleanup. The same name is
             // used in the init ReStart and in the EventList header, so both must come from here.
-            string ret = StringUtil.Cleanup("ev_" + titel.Text);
-            return ret;
+            return StringUtil.Cleanup("ev_" + titel.Text);
         }
 
         public override bool GenerateAddEventList(BralatixData bralatixData, ErrorContainer error)

@@ -595,8 +595,7 @@ namespace DaliApplication {
 		}
 
 		public ViewBoxRegion WebGetRegionByGuid(string parRegionGuid) {
-			ViewBoxRegion retValue = viewBoxRegionContainer.GetElementByGuid(parRegionGuid, 1) as ViewBoxRegion;
-			return retValue;
+			return viewBoxRegionContainer.GetElementByGuid(parRegionGuid, 1) as ViewBoxRegion;
 		}
 
 		public bool WebCheckRegionForSeparator(string parRegionGuid) {

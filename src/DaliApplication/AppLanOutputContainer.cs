@@ -20,8 +20,7 @@ namespace DaliApplication
 
         public override string ToString()
         {
-            string s = "Remote Outputs (" + this.Count.ToString() + ")";
-            return s;
+            return "Remote Outputs (" + this.Count.ToString() + ")";
         }
 
         public override Element GetContainerElement(string xmlName, bool autoTitel, bool makeGuid)

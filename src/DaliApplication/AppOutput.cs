@@ -134,8 +134,7 @@ namespace DaliApplication
         {
             get
             {
-                AppOutputContainer container = UserGetElementByXmlName("AppOutputContainer") as AppOutputContainer;
-                return container;
+                return UserGetElementByXmlName("AppOutputContainer") as AppOutputContainer;
             }
         }
 

@@ -32,8 +32,7 @@ namespace DaliApplication
                 AppOutput_MiredMix miredMix = MiredMix;
                 if (miredMix != null)
                 {
-                    ValidString valid = new ValidString() { ValidText = miredMix.Titel.Text + "." + Titel.Text };
-                    return valid;
+                    return new ValidString() { ValidText = miredMix.Titel.Text + "." + Titel.Text };
                 }
                 return Titel;
             }

@@ -28,8 +28,7 @@ namespace DaliApplication
                 {
                     // While the group is attached, the full title is "mix.channel" (for example
                     // "Stage.Red"). When detached, only its own title is used.
-                    ValidString valid = new ValidString() { ValidText = rgbMix.Titel.Text + "." + Titel.Text };
-                    return valid;
+                    return new ValidString() { ValidText = rgbMix.Titel.Text + "." + Titel.Text };
                 }
                 return Titel;
             }
