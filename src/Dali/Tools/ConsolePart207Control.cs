@@ -347,7 +347,7 @@ namespace Dali.Tools
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
 			// 0xFF is the last query code used here. The reply is a single byte shown unchanged in
 			// the read-only field.
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xFF, new DaliSequenceReplyEventHandler(DlgQueryVersion));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xFF, new DaliSequenceReplyEventHandler(DlgQueryVersion));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryVersion(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -367,7 +367,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF1, new DaliSequenceReplyEventHandler(DlgQueryFailure));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF1, new DaliSequenceReplyEventHandler(DlgQueryFailure));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryFailure(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -415,7 +415,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF2, new DaliSequenceReplyEventHandler(DlgQueryShortCircuit));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF2, new DaliSequenceReplyEventHandler(DlgQueryShortCircuit));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryShortCircuit(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -429,7 +429,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF3, new DaliSequenceReplyEventHandler(DlgQueryOpenCircuit));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF3, new DaliSequenceReplyEventHandler(DlgQueryOpenCircuit));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryOpenCircuit(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -444,7 +444,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF4, new DaliSequenceReplyEventHandler(DlgQueryLoadDecrease));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF4, new DaliSequenceReplyEventHandler(DlgQueryLoadDecrease));
 			selector.SendDaliSequence(daliPortContainer,seq);
 		}
 		public void DlgQueryLoadDecrease(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -458,7 +458,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF5, new DaliSequenceReplyEventHandler(DlgQueryLoadIncrease));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF5, new DaliSequenceReplyEventHandler(DlgQueryLoadIncrease));
 			selector.SendDaliSequence(daliPortContainer,seq);
 		}
 		public void DlgQueryLoadIncrease(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -473,7 +473,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF6, new DaliSequenceReplyEventHandler(DlgQueryProtectorActive));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF6, new DaliSequenceReplyEventHandler(DlgQueryProtectorActive));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryProtectorActive(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -488,7 +488,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF7, new DaliSequenceReplyEventHandler(DlgQueryThermalShut));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF7, new DaliSequenceReplyEventHandler(DlgQueryThermalShut));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryThermalShut(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -503,7 +503,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF8, new DaliSequenceReplyEventHandler(DlgQueryThermalOverload));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF8, new DaliSequenceReplyEventHandler(DlgQueryThermalOverload));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryThermalOverload(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -518,7 +518,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xFA, new DaliSequenceReplyEventHandler(DlgQueryReferenceFailed));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xFA, new DaliSequenceReplyEventHandler(DlgQueryReferenceFailed));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryReferenceFailed(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -537,7 +537,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xF0, new DaliSequenceReplyEventHandler(DlgQueryFeature));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xF0, new DaliSequenceReplyEventHandler(DlgQueryFeature));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryFeature(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -587,7 +587,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xED, new DaliSequenceReplyEventHandler(DlgQueryGearType));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xED, new DaliSequenceReplyEventHandler(DlgQueryGearType));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryGearType(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -634,7 +634,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xEF, new DaliSequenceReplyEventHandler(DlgQueryPossibleOperatingModes));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xEF, new DaliSequenceReplyEventHandler(DlgQueryPossibleOperatingModes));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryPossibleOperatingModes(byte port, TypeReply replyType, byte replyValue, object tag)
@@ -681,7 +681,7 @@ namespace Dali.Tools
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			seq.AddTwoByteCommand(0xC1, 0x06, null);
-			seq.AddTwoByteCommand(selector.HighByteEins, (byte)0xFC, new DaliSequenceReplyEventHandler(DlgQueryOperatingModes));
+			seq.AddTwoByteCommand(selector.HighByteEins, 0xFC, new DaliSequenceReplyEventHandler(DlgQueryOperatingModes));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
 		public void DlgQueryOperatingModes(byte port, TypeReply replyType, byte replyValue, object tag)
