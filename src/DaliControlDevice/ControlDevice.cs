@@ -139,7 +139,7 @@ namespace DaliControlDevice
                 {
                     // The three bytes pack high, mid, low into 24 bits. For example, 0x12, 0x34,
                     // 0x56 gives 0x123456. If any byte is invalid, the result stays invalid.
-                    tmp.ValidWert = (UInt32)(((UInt32)randomHigh.Wert << 16) | ((UInt32)randomMid.Wert << 8) | (UInt32)randomLow.Wert);
+                    tmp.ValidWert = ((UInt32)randomHigh.Wert << 16) | ((UInt32)randomMid.Wert << 8) | randomLow.Wert;
                 }
 
                 return tmp;
@@ -415,8 +415,8 @@ namespace DaliControlDevice
                             return new StringObject(version.Wert.ToString());
                         else
                         {
-                            Byte high = (Byte)((version.Wert & (Byte)(0xFC)) >> 2);
-                            Byte low = (Byte)(version.Wert & (Byte)0x03);
+                            Byte high = (Byte)((version.Wert & 0xFC) >> 2);
+                            Byte low = (Byte)(version.Wert & 0x03);
 
                             return new StringObject(high.ToString() + "." + low.ToString());
                         }
@@ -953,7 +953,7 @@ namespace DaliControlDevice
                             }
                         }
 
-                        element = new MemoryBank_ControlDevice(this, (byte)255);
+                        element = new MemoryBank_ControlDevice(this, 255);
                         Add(element);
                         break;
                     }

@@ -199,7 +199,7 @@ namespace DaliControlDevice
 				{
 					ControlDevice controlDevice = GetElement(i) as ControlDevice;
 					// Only devices whose port bit is set in parPortMask are invalidated.
-					if (controlDevice != null && ((1 << (int)controlDevice.port.Wert) & (long)parPortMask) != 0L)
+					if (controlDevice != null && ((1 << controlDevice.port.Wert) & parPortMask) != 0L)
 					{
 						controlDevice.SetInvalid(parList, parTag);
 					}
@@ -226,7 +226,7 @@ namespace DaliControlDevice
 			{
 				// Only ports below 16 and below the port count are counted. A mask with no such
 				// port starts nothing and returns false.
-				if (((uint)portMask & (uint)(1 << b)) != 0 && b < daliPortContainer.Count)
+				if ((portMask & (uint)(1 << b)) != 0 && b < daliPortContainer.Count)
 				{
 					searchStepCount++;
 				}
@@ -496,9 +496,9 @@ namespace DaliControlDevice
 				// scan starts and false is returned.
 				for (byte b = 0; b < daliPortContainer.Count; b = (byte)(b + 1))
 				{
-					if (((uint)scanPortMask & (uint)(1 << (int)b)) != 0 && !ExistCouplerInPort(b))
+					if ((scanPortMask & (uint)(1 << b)) != 0 && !ExistCouplerInPort(b))
 					{
-						scanPortMask &= ~(uint)(1 << (int)b);
+						scanPortMask &= ~(uint)(1 << b);
 					}
 				}
 				if (scanPortMask > 0)
@@ -583,7 +583,7 @@ namespace DaliControlDevice
 			addressingResult = true;
 			for (byte b = 0; b < addressingArray.Length; b = (byte)(b + 1))
 			{
-				if (((uint)portMask & (uint)(1 << (int)b)) != 0)
+				if ((portMask & (uint)(1 << b)) != 0)
 				{
 					addressingArray[b].Start(DlgAddressingResults, synchroniseContainer, protocol, noRandomise, noAddressChange);
 					Binary.SetBit(ref addressingPortMaskRunning, b);
@@ -726,7 +726,7 @@ namespace DaliControlDevice
 			switch (daliItem.cmdAdressTyp)
 			{
 			case TypCmdAdress.All:
-				if ((byte)daliItem.group == 0)
+				if (daliItem.group == 0)
 				{
 					switch (daliItem.cmdNr)
 					{

@@ -220,11 +220,11 @@ namespace DaliControlDevice
                     // Int32.MaxValue is 2^31 - 1, so its remainder by 2^n is 2^n - 1, the largest
                     // value at n bits. For example, resolution 8 gives a mask of 255, so the flag
                     // is set only when the scaled value reaches full scale.
-                    int mask = (int)Int32.MaxValue % (1 << (resolution.Wert));
+                    int mask = Int32.MaxValue % (1 << (resolution.Wert));
 
                     ValidUInt16 realValue = RealInputValue;
 
-                    r.ValidWert = ((int)(realValue.Wert) >= mask);
+                    r.ValidWert = (realValue.Wert >= mask);
                 }
 
                 return r;
@@ -718,8 +718,8 @@ namespace DaliControlDevice
                         // The value is read in two queries, 0x8C for the high byte and then 0x8D
                         // for the low byte. "realInputValue" has no query of its own and falls
                         // through to this one.
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x8C, true); // Cmd_IecII_8C
-                        daliSequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x8D); // Cmd_IecII_8D
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x8C, true); // Cmd_IecII_8C
+                        daliSequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x8D); // Cmd_IecII_8D
                     }
                     break;
 
@@ -727,43 +727,43 @@ namespace DaliControlDevice
                     {
                         // This query uses a fixed byte in place of the channel. Its reply is
                         // stored on controlDevice, not on this instance.
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, (byte)254, (byte)64, true); // Cmd_IecII_40
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, 254, 64, true); // Cmd_IecII_40
                     }
                     break;
 
                 case "deviceType":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x80, true); // Cmd_IecII_80
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x80, true); // Cmd_IecII_80
                     }
                     break;
 
                 case "resolution":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x81, true); // Cmd_IecII_81
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x81, true); // Cmd_IecII_81
                     }
                     break;
 
                 case "signalMode":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x86, true); // Cmd_IecII_86
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x86, true); // Cmd_IecII_86
                     }
                     break;
 
                 case "eventScheme":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x8B, true); // Cmd_IecII_8B
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x8B, true); // Cmd_IecII_8B
                     }
                     break;
 
                 case "eventPriority":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x84, true); // Cmd_IecII_84
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x84, true); // Cmd_IecII_84
                     }
                     break;
 
                 case "eventFilter":
                     {
-                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, (byte)0x90, true); // Cmd_IecII_90
+                        daliSequence = new DaliSequence(TypePriority.Low, controlDevice.HighByteEins, channel.Wert, 0x90, true); // Cmd_IecII_90
                     }
                     break;
 
@@ -922,13 +922,13 @@ namespace DaliControlDevice
                         // seen.
                         if (parChangeManager.ActualChangeItem.PropertyValue != 0)
                         {
-                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x62); // Cmd_IecII_62
-                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x62); // Cmd_IecII_62
+                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x62); // Cmd_IecII_62
+                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x62); // Cmd_IecII_62
                         }
                         else
                         {
-                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x63); // Cmd_IecII_63
-                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x63); // Cmd_IecII_63
+                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x63); // Cmd_IecII_63
+                            sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x63); // Cmd_IecII_63
                         }
 
                         cmdSended = true;
@@ -944,8 +944,8 @@ namespace DaliControlDevice
                         // following pair then stores it for this channel. The same three-step
                         // pattern is used for eventScheme and eventFilter.
                         sequence.AddThreeByteCommand(192 + 1, 32 + 16, par); // Cmd_IecII_D1_30
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x61); // Cmd_IecII_61
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x61); // Cmd_IecII_61
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x61); // Cmd_IecII_61
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x61); // Cmd_IecII_61
                     }
 
                     // These cases send and return at once. Only signalMode goes through the
@@ -960,8 +960,8 @@ namespace DaliControlDevice
 
                         byte par = (byte)parChangeManager.ActualChangeItem.PropertyValue;
                         sequence.AddThreeByteCommand(192 + 1, 32 + 16, par); // Cmd_IecII_D1_30
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x67); // Cmd_IecII_67
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x67); // Cmd_IecII_67
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x67); // Cmd_IecII_67
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x67); // Cmd_IecII_67
                     }
 
                     SendSequence(sequence);
@@ -974,8 +974,8 @@ namespace DaliControlDevice
 
                         byte par = (byte)parChangeManager.ActualChangeItem.PropertyValue;
                         sequence.AddThreeByteCommand(192 + 1, 32 + 16, par); // Cmd_IecII_D1_30
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x68); // Cmd_IecII_68
-                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, (byte)0x68); // Cmd_IecII_68
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x68); // Cmd_IecII_68
+                        sequence.AddThreeByteCommand(controlDevice.HighByteEins, channel.Wert, 0x68); // Cmd_IecII_68
                     }
 
 

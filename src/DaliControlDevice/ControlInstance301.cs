@@ -124,15 +124,15 @@ namespace DaliControlDevice
                 // Query opcodes run 10..15 in the order tShort, tShortMin, tDouble, tDoubleMin,
                 // tRepeat, tStuck, and the channel number is cast to byte. Items with no case,
                 // such as the capabilities, fall through to Ok without a query.
-                case "p301_tShort": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 10, true); break;
-                case "p301_tShortMin": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 11, true); break;
+                case "p301_tShort": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 10, true); break;
+                case "p301_tShortMin": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 11, true); break;
 
-                case "p301_tDouble": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 12, true); break;
-                case "p301_tDoubleMin": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 13, true); break;
+                case "p301_tDouble": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 12, true); break;
+                case "p301_tDoubleMin": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 13, true); break;
 
-                case "p301_tRepeat": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 14, true); break;
+                case "p301_tRepeat": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 14, true); break;
 
-                case "p301_tStuck": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, (byte)controlInstance.channel.Wert, 15, true); break;
+                case "p301_tStuck": sequence = new DaliSequence(TypePriority.Low, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 15, true); break;
             }
 
 

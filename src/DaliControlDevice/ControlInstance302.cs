@@ -98,15 +98,15 @@ namespace DaliControlDevice
             switch (scanManager.GetItemName())
             {
                 case "p302_TimerDeadtime":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x1D, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x1D, true);
                     break;
 
                 case "p302_TimerReport":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x1E, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x1E, true);
                     break;
 
                 case "p302_Switch":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x1F, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x1F, true);
                     break;
             }
             if (sequence != null)
@@ -183,8 +183,8 @@ namespace DaliControlDevice
                     // The int value is cut to its low byte, so 300 becomes 44.
                     byte timerDeadtime = (byte) parChangeManager.ActualChangeItem.PropertyValue;
                     sequence.AddThreeByteCommand(0xC1, 0x30, timerDeadtime);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x11);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x11);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x11);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x11);
                     SendSequence(sequence);
                     return TypeChangeStepResult.SendCommand;
 
@@ -192,8 +192,8 @@ namespace DaliControlDevice
                     sequence = new DaliSequence(TypePriority.PriSystem, new DaliSequenceResultEventHandler(parChangeManager.DlgDaliSequenceResult), true);
                     byte timerReport = (byte) parChangeManager.ActualChangeItem.PropertyValue;
                     sequence.AddThreeByteCommand(0xC1, 0x30, timerReport);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x10);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x10);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x10);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x10);
                     SendSequence(sequence);
                     return TypeChangeStepResult.SendCommand;
             }

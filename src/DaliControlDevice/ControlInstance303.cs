@@ -97,15 +97,15 @@ namespace DaliControlDevice
             switch (scanManager.GetItemName())
             {
                 case "p303_TimerDeadtime":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x2C, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x2C, true);
                     break;
 
                 case "p303_TimerHold":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x2D, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x2D, true);
                     break;
 
                 case "p303_TimerReport":
-                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x2E, true);
+                    sequence = new DaliSequence(TypePriority.PriSystem, controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x2E, true);
                     break;
             }
             if (sequence != null)
@@ -183,8 +183,8 @@ namespace DaliControlDevice
                     sequence.AddThreeByteCommand(0xC1, 0x30, timerDeadtime);
                     // The repeat is what makes GetDaliItem accept this command from traffic, and
                     // the value it records is the device dtr.
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x23);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x23);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x23);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x23);
                     SendSequence(sequence);
                     return TypeChangeStepResult.SendCommand;
 
@@ -192,8 +192,8 @@ namespace DaliControlDevice
                     sequence = new DaliSequence(TypePriority.PriSystem, new DaliSequenceResultEventHandler(parChangeManager.DlgDaliSequenceResult), true);
                     byte timerHold = (byte) parChangeManager.ActualChangeItem.PropertyValue;
                     sequence.AddThreeByteCommand(0xC1, 0x30, timerHold);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x21);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x21);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x21);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x21);
                     SendSequence(sequence);
                     return TypeChangeStepResult.SendCommand;
 
@@ -201,8 +201,8 @@ namespace DaliControlDevice
                     sequence = new DaliSequence(TypePriority.PriSystem, new DaliSequenceResultEventHandler(parChangeManager.DlgDaliSequenceResult), true);
                     byte timerReport = (byte) parChangeManager.ActualChangeItem.PropertyValue;
                     sequence.AddThreeByteCommand(0xC1, 0x30, timerReport);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x22);
-                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, (byte)0x22);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x22);
+                    sequence.AddThreeByteCommand(controlInstance.controlDevice.HighByteEins, controlInstance.channel.Wert, 0x22);
                     SendSequence(sequence);
                     return TypeChangeStepResult.SendCommand;
             }

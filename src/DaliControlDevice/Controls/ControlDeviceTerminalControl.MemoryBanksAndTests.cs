@@ -248,7 +248,7 @@ namespace DaliControlDevice.Controls
 
             byte command = 0;
 
-            command = (byte)byteControl_TestCom_Priority.Wert;
+            command = byteControl_TestCom_Priority.Wert;
             // Layout: bits 0–2 priority, bits 3–4 repeat, bit 5 16-bit, bit 6 transaction. A
             // priority above 7 or a repeat above 3 spills into the next field. Example: priority
             // 4, repeat 2, 16-bit set gives 4 | 16 | 32 = 0x34.
@@ -294,10 +294,10 @@ namespace DaliControlDevice.Controls
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
             sequence.AddThreeByteCommand(0xc3, 0xff, 0); // define filter 1 channel
 
-            sequence.AddThreeByteCommand(0xA3, 0xff, (byte)byteControl_TestEvent.Wert); // specifiy event channel
+            sequence.AddThreeByteCommand(0xA3, 0xff, byteControl_TestEvent.Wert); // specifiy event channel
 
-            sequence.AddThreeByteCommand(selector.HighByteEins, 0xD3, (byte)byteControl_TestEventChannel.Wert); // set event message
-            sequence.AddThreeByteCommand(selector.HighByteEins, 0xD3, (byte)byteControl_TestEventChannel.Wert); // set event message
+            sequence.AddThreeByteCommand(selector.HighByteEins, 0xD3, byteControl_TestEventChannel.Wert); // set event message
+            sequence.AddThreeByteCommand(selector.HighByteEins, 0xD3, byteControl_TestEventChannel.Wert); // set event message
 
             selector.SendDaliSequence(daliPortContainer, sequence);
         }

@@ -525,9 +525,9 @@ namespace DaliControlDevice.Controls
 		/// </summary>
 		private void UpdateDeviceFeature(byte value)
 		{
-			this.checkBoxField_FeatureD0.SetField((uint)value, 0);
-			this.checkBoxField_FeatureD1.SetField((uint)value, 1);
-			this.checkBoxField_FeatureD2.SetField((uint)value, 2);
+			this.checkBoxField_FeatureD0.SetField(value, 0);
+			this.checkBoxField_FeatureD1.SetField(value, 1);
+			this.checkBoxField_FeatureD2.SetField(value, 2);
 		}
 
 		private void btn_QueryApplicationControllerAlwaysActive_Click(object sender, EventArgs e)

@@ -160,7 +160,7 @@ namespace DaliControlDevice.Controls
 			DaliSequence s = new DaliSequence(new DaliSequenceResultEventHandler(this.DaliSequenceResult));
 			// The reply goes to DlgQuerySwitch, which hands the type and the value to the yes/no
 			// display.
-			s.AddThreeByteCommand(selector.HighByteEins, instanceByteControl.InstanceByte, (byte)46, DlgQuerySwitch);
+			s.AddThreeByteCommand(selector.HighByteEins, instanceByteControl.InstanceByte, 46, DlgQuerySwitch);
 			selector.SendDaliSequence( daliPortContainer, s);
 		}
 
