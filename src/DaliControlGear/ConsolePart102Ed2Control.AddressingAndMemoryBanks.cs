@@ -422,7 +422,7 @@ namespace DaliControlGear
                     uint serial = (uint)bank0.dataArray[0x0b].Wert << 24;
                     serial |= (uint)bank0.dataArray[0x0c].Wert << 16;
                     serial |= (uint)bank0.dataArray[0x0d].Wert << 8;
-                    serial |= (uint)bank0.dataArray[0x0e].Wert;
+                    serial |= bank0.dataArray[0x0e].Wert;
                     label_Bank0_SerialNumber.Text = serial.ToString();
                 }
             }

@@ -43,14 +43,14 @@ namespace DaliControlGear
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)3);    // step up
+            seq.AddTwoByteCommand(selector.HighByteEins, 3);    // step up
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_LightStepDown_Click(object sender, EventArgs e)
         {
             UpdateInfo(false);
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)4);    // step down
+            seq.AddTwoByteCommand(selector.HighByteEins, 4);    // step down
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         private void btn_LightStepDownAndOff_Click(object sender, EventArgs e)
@@ -531,7 +531,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNein_QueryPowerFailure.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)155, DlgQueryPowerFailure);    // query power failure
+            seq.AddTwoByteCommand(selector.HighByteEins, 155, DlgQueryPowerFailure);    // query power failure
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryPowerFailure(byte port, Common.TypeReply replyType, byte replyValue, object tag)
@@ -555,7 +555,7 @@ namespace DaliControlGear
             UpdateInfo(false);
             jaNeinControl_Ed2QueryGearFailure.Clear();
             DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            seq.AddTwoByteCommand(selector.HighByteEins, (byte)170, DlgQueryControlGearFailure);    // query control gear failure
+            seq.AddTwoByteCommand(selector.HighByteEins, 170, DlgQueryControlGearFailure);    // query control gear failure
             selector.SendDaliSequence(daliPortContainer, seq);
         }
         public void DlgQueryControlGearFailure(byte port, Common.TypeReply replyType, byte replyValue, object tag)

@@ -500,15 +500,15 @@ namespace DaliControlGear.Controls
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
 			// The value bytes go out ahead of any prefixed command: Dtr1 with 195, then Dtr with
 			// 163. Keep them first in the queue.
-			seq.AddTwoByteCommand( (byte)195, colorTempControl_Mired.Dtr1 );
-			seq.AddTwoByteCommand( (byte)163, colorTempControl_Mired.Dtr );
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)231 );
+			seq.AddTwoByteCommand( 195, colorTempControl_Mired.Dtr1 );
+			seq.AddTwoByteCommand( 163, colorTempControl_Mired.Dtr );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( selector.HighByteEins, 231 );
 			// The 193 prefix with the device type is sent again before 226. In this panel every
 			// command sent with HighByteEins gets its own 193 ahead of it, even when two such
 			// commands follow each other.
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)226 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( selector.HighByteEins, 226 );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -525,17 +525,17 @@ namespace DaliControlGear.Controls
 			colorTempControl_Mired.Clear();
 			// ---------------------------------------------------
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)248 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( selector.HighByteEins, 248 );
 			// 2 is the entry listed as Colour Temperature TC in the colour-value list. It is
 			// written before the 250 query, so the query reads that entry.
-			seq.AddTwoByteCommand( (byte)163, (byte)(2) );
+			seq.AddTwoByteCommand( 163, 2 );
 			//---
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
 			// Each reply has its own handler. The 250 reply goes to the high part of the Mired
 			// display and the 152 reply to the low part, and together they make one shown value.
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)250, new DaliSequenceReplyEventHandler(DlgQueryMired) );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)152, new DaliSequenceReplyEventHandler(DlgQueryMired_Dtr) );
+			seq.AddTwoByteCommand( selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryMired) );
+			seq.AddTwoByteCommand( selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryMired_Dtr) );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 		/// <summary>
@@ -567,8 +567,8 @@ namespace DaliControlGear.Controls
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
 			// No reply handler is bound, so no display changes. Run Query Mired afterwards to see
 			// where the step landed.
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)233 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType );
+			seq.AddTwoByteCommand( selector.HighByteEins, 233 );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -583,8 +583,8 @@ namespace DaliControlGear.Controls
 			// ---------------------------------------------------
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
 			// As with step up, nothing is read back. Query Mired shows the result.
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)232 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType );
+			seq.AddTwoByteCommand( selector.HighByteEins, 232 );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -600,12 +600,12 @@ namespace DaliControlGear.Controls
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
 			// Same order as Store Mired: Dtr1 with 195, then Dtr with 163, then the 197 value, all
 			// ahead of the prefixed command.
-			seq.AddTwoByteCommand( (byte)195, colorTempControl_PhysMinMired.Dtr1 );
-			seq.AddTwoByteCommand( (byte)163, colorTempControl_PhysMinMired.Dtr );
-			seq.AddTwoByteCommand( (byte)197, (byte)0x02 );		// coolest white
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)242 );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)242 );
+			seq.AddTwoByteCommand( 195, colorTempControl_PhysMinMired.Dtr1 );
+			seq.AddTwoByteCommand( 163, colorTempControl_PhysMinMired.Dtr );
+			seq.AddTwoByteCommand( 197, 0x02 );		// coolest white
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( selector.HighByteEins, 242 );
+			seq.AddTwoByteCommand( selector.HighByteEins, 242 );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -622,12 +622,12 @@ namespace DaliControlGear.Controls
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
 			// 129 is the entry listed as Colour Temperature TC Pysical Coolest. Unlike Query
 			// Mired, no 248 command precedes it.
-			seq.AddTwoByteCommand( (byte)163, (byte)129 );
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( 163, 129 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
 			// These handlers are bound to the physical-minimum display. When copying this block,
 			// rebind them, or the replies land in the wrong field.
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)250, new DaliSequenceReplyEventHandler(DlgQueryPhysMinMired) );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)152, new DaliSequenceReplyEventHandler(DlgQueryPhysMinMired_Dtr) );
+			seq.AddTwoByteCommand( selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryPhysMinMired) );
+			seq.AddTwoByteCommand( selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryPhysMinMired_Dtr) );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -658,15 +658,15 @@ namespace DaliControlGear.Controls
 			UpdateInfo( false );
 			// ---------------------------------------------------
 			DaliSequence seq = new DaliSequence( DaliSequenceResult );
-			seq.AddTwoByteCommand( (byte)195, colorTempControl_MinMired.Dtr1 );
-			seq.AddTwoByteCommand( (byte)163, colorTempControl_MinMired.Dtr );
+			seq.AddTwoByteCommand( 195, colorTempControl_MinMired.Dtr1 );
+			seq.AddTwoByteCommand( 163, colorTempControl_MinMired.Dtr );
 			// Apart from the source control, this 0x00 is the only difference from the
 			// physical-minimum store, which sends 0x02 here. Both then go on with the same
 			// prefixed 242 commands.
-			seq.AddTwoByteCommand( (byte)197, (byte)0x00 );
-			seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)242 );
-			seq.AddTwoByteCommand( selector.HighByteEins, (byte)242 );
+			seq.AddTwoByteCommand( 197, 0x00 );
+			seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+			seq.AddTwoByteCommand( selector.HighByteEins, 242 );
+			seq.AddTwoByteCommand( selector.HighByteEins, 242 );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 
@@ -684,10 +684,10 @@ namespace DaliControlGear.Controls
 				// 128 is the entry listed as Colour Temperature TC Coolest. Mired is one million
 				// divided by kelvin, so the coolest value is the smallest mired: 6500 K is about
 				// 154 mired, and 2700 K is about 370.
-				seq.AddTwoByteCommand( (byte)163, (byte)128 );
-				seq.AddTwoByteCommand( (byte)193, ConsolePart209Control.conDeviceType, null );
-				seq.AddTwoByteCommand( selector.HighByteEins, (byte)250, new DaliSequenceReplyEventHandler(DlgQueryMinMired) );
-				seq.AddTwoByteCommand( selector.HighByteEins, (byte)152, new DaliSequenceReplyEventHandler(DlgQueryMinMired_Dtr)  );
+				seq.AddTwoByteCommand( 163, 128 );
+				seq.AddTwoByteCommand( 193, ConsolePart209Control.conDeviceType, null );
+				seq.AddTwoByteCommand( selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryMinMired) );
+				seq.AddTwoByteCommand( selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryMinMired_Dtr)  );
 			selector.SendDaliSequence( daliPortContainer, seq );
 		}
 	}

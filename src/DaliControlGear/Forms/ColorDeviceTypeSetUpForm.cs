@@ -89,7 +89,7 @@ namespace DaliControlGear.Forms
             {
               if (daliUnit != null && daliUnit.IsOnline() && daliUnit.daliUnitProperties.lineVoltage.Wert && !daliUnit.configurationBinary.play.Wert)
               {
-                daliUnit.configurationBinary.ReadAndStart(daliUnit.adapter, (ConfigurationResultEventHandler)null);
+                daliUnit.configurationBinary.ReadAndStart(daliUnit.adapter, null);
               }
             }
           }
