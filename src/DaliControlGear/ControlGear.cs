@@ -270,7 +270,7 @@ namespace DaliControlGear
 
                     if(groups[location].Wert == true)
                     {
-                        byteWorking |= (byte)(1 << (int)location);
+                        byteWorking |= (byte)(1 << location);
                     }
                 }
 
@@ -301,7 +301,7 @@ namespace DaliControlGear
 
                     if (groups[location].Wert == true)
                     {
-                        byteWorking |= (byte)(1 << (int)(location - 8));
+                        byteWorking |= (byte)(1 << location - 8);
                     }
                 }
 
@@ -322,7 +322,7 @@ namespace DaliControlGear
                 {
                     // The three bytes form a 24-bit value. Example: 0x12, 0x34, 0x56 gives
                     // 0x123456 = 1193046. It stays invalid unless all three parts are valid.
-                    wert.ValidWert = (uint)(((uint)randomHigh.Wert << 16) | ((uint)randomMid.Wert << 8) | (uint)randomLow.Wert);
+                    wert.ValidWert = ((uint)randomHigh.Wert << 16) | ((uint)randomMid.Wert << 8) | randomLow.Wert;
                 }
 
                 return wert;
@@ -492,7 +492,7 @@ namespace DaliControlGear
                             || sn.text == "0"
                             )
                             {
-                                uint randomAddress = (uint)(((uint)(randomHigh.Wert << 16)) | ((uint)(randomMid.Wert << 8)) | (uint)randomLow.Wert);
+                                uint randomAddress = ((uint)(randomHigh.Wert << 16)) | ((uint)(randomMid.Wert << 8)) | randomLow.Wert;
                                 validString.ValidText = "R_" + randomAddress.ToString();
                             }
                             else
@@ -525,7 +525,7 @@ namespace DaliControlGear
                             || sn.text == "0"
                             )
                             {
-                                uint randomAddress = (uint)(((uint)(randomHigh.Wert << 16)) | ((uint)(randomMid.Wert << 8)) | (uint)randomLow.Wert);
+                                uint randomAddress = ((uint)(randomHigh.Wert << 16)) | ((uint)(randomMid.Wert << 8)) | randomLow.Wert;
                                 validString.ValidText = "R_" + randomAddress.ToString();
                             }
                             else
@@ -1096,7 +1096,7 @@ namespace DaliControlGear
 
                             if (groups[location].Wert == true)
                             {
-                                groupsWorking |= (ushort)(1 << (int)location);
+                                groupsWorking |= (ushort)(1 << location);
                             }
                         }
 
@@ -1781,40 +1781,40 @@ namespace DaliControlGear
 
             switch (deviceTypeNumber)
             {
-                case (byte)0:
+                case 0:
                     xmlTitle = "ControlGear201";
                     break;
-                case (byte)1:
+                case 1:
                     xmlTitle = "ControlGear202";
                     break;
-                case (byte)2:
+                case 2:
                     xmlTitle = "ControlGear203";
                     break;
-                case (byte)3:
+                case 3:
                     xmlTitle = "ControlGear204";
                     break;
-                case (byte)4:
+                case 4:
                     xmlTitle = "ControlGear205";
                     break;
-                case (byte)5:
+                case 5:
                     xmlTitle = "ControlGear206";
                     break;
-                case (byte)6:
+                case 6:
                     xmlTitle = "ControlGear207";
                     break;
-                case (byte)7:
+                case 7:
                     xmlTitle = "ControlGear208";
                     break;
-                case (byte)8:
+                case 8:
                     xmlTitle = "ControlGear209";
                     break;
-                case (byte)50:
+                case 50:
                     xmlTitle = "ControlGear251";
                     break;
-                case (byte)51:
+                case 51:
                     xmlTitle = "ControlGear252";
                     break;
-                case (byte)52:
+                case 52:
                     xmlTitle = "ControlGear253";
                     break;
             }
@@ -1831,84 +1831,84 @@ namespace DaliControlGear
         {
             switch (parDeviceType)
             {
-                case (byte)0:
+                case 0:
                     ControlGear201 contolGear201 = this.GetElementByXmlName("ControlGear201") as ControlGear201;
                     if (contolGear201 != null && contolGear201.p201_Detected.Valid)
                     {
                         return contolGear201.p201_Detected.Wert;
                     }
                     break;
-                case (byte)1:
+                case 1:
                     ControlGear202 contolGear202 = GetElementByXmlName("ControlGear202") as ControlGear202;
                     if (contolGear202 != null && contolGear202.p202_Detected.Valid)
                     {
                         return contolGear202.p202_Detected.Wert;
                     }
                     break;
-                case (byte)2:
+                case 2:
                     ControlGear203 contolGear203 = GetElementByXmlName("ControlGear203") as ControlGear203;
                     if (contolGear203 != null && contolGear203.p203_Detected.Valid)
                     {
                         return contolGear203.p203_Detected.Wert;
                     }
                     break;
-                case (byte)3:
+                case 3:
                     ControlGear204 contolGear204 = GetElementByXmlName("ControlGear204") as ControlGear204;
                     if (contolGear204 != null && contolGear204.p204_Detected.Valid)
                     {
                         return contolGear204.p204_Detected.Wert;
                     }
                     break;
-                case (byte)4:
+                case 4:
                     ControlGear205 contolGear205 = GetElementByXmlName("ControlGear205") as ControlGear205;
                     if (contolGear205 != null && contolGear205.p205_Detected.Valid)
                     {
                         return contolGear205.p205_Detected.Wert;
                     }
                     break;
-                case (byte)5:
+                case 5:
                     ControlGear206 contolGear206 = GetElementByXmlName("ControlGear206") as ControlGear206;
                     if (contolGear206 != null && contolGear206.p206_Detected.Valid)
                     {
                         return contolGear206.p206_Detected.Wert;
                     }
                     break;
-                case (byte)6:
+                case 6:
                     ControlGear207 contolGear207 = GetElementByXmlName("ControlGear207") as ControlGear207;
                     if (contolGear207 != null && contolGear207.p207_Detected.Valid)
                     {
                         return contolGear207.p207_Detected.Wert;
                     }
                     break;
-                case (byte)7:
+                case 7:
                     ControlGear208 contolGear208 = GetElementByXmlName("ControlGear208") as ControlGear208;
                     if (contolGear208 != null && contolGear208.p208_Detected.Valid)
                     {
                         return contolGear208.p208_Detected.Wert;
                     }
                     break;
-                case (byte)8:
+                case 8:
                     ControlGear209 contolGear209 = GetElementByXmlName("ControlGear209") as ControlGear209;
                     if (contolGear209 != null && contolGear209.p209_Detected.Valid)
                     {
                         return contolGear209.p209_Detected.Wert;
                     }
                     break;
-                case (byte)50:
+                case 50:
                     ControlGear251 contolGear251 = this.GetElementByXmlName("ControlGear251") as ControlGear251;
                     if (contolGear251 != null && contolGear251.p251_Detected.Valid)
                     {
                         return contolGear251.p251_Detected.Wert;
                     }
                     break;
-                case (byte)51:
+                case 51:
                     ControlGear252 contolGear252 = this.GetElementByXmlName("ControlGear252") as ControlGear252;
                     if (contolGear252 != null && contolGear252.p252_Detected.Valid)
                     {
                         return contolGear252.p252_Detected.Wert;
                     }
                     break;
-                case (byte)52:
+                case 52:
                     ControlGear253 contolGear253 = this.GetElementByXmlName("ControlGear253") as ControlGear253;
                     if (contolGear253 != null && contolGear253.p253_Detected.Valid)
                     {
@@ -3028,12 +3028,12 @@ namespace DaliControlGear
                                     faulty = this.status.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), scanManager.errorContainerTemp);
                                     if (Options.GetOptionBool("analyseStatusByte") == true)
                                     {
-                                        this.lampFailure.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)1);
-                                        this.lampPowerOn.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)2);
-                                        this.limitError.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)3);
-                                        this.resetState.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)5);
-                                        this.missingShortAddress.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)6);
-                                        this.powerFailure.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), (byte)7);
+                                        this.lampFailure.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 1);
+                                        this.lampPowerOn.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 2);
+                                        this.limitError.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 3);
+                                        this.resetState.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 5);
+                                        this.missingShortAddress.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 6);
+                                        this.powerFailure.ClearSetReplay(sequence.GetReplyType(0), sequence.GetReplyValue(0), 7);
                                     }
                                     break;
                                 }
@@ -3653,7 +3653,7 @@ namespace DaliControlGear
         {
             // The index is checked before the array access, so groupIndex 16 or above returns
             // false instead of throwing.
-            return (this.CommunicationAllowed() && groupIndex < (byte)16
+            return (this.CommunicationAllowed() && groupIndex < 16
                 && this.groups[groupIndex].Valid && this.groups[groupIndex].Wert);
         }
 
@@ -3662,7 +3662,7 @@ namespace DaliControlGear
             // Gear that may not communicate counts as member of no group, even with known flags.
             if (this.CommunicationAllowed())
             {
-                for (byte groupIndex = 0; groupIndex < (byte)16; groupIndex++)
+                for (byte groupIndex = 0; groupIndex < 16; groupIndex++)
                 {
                     if (this.groups[groupIndex].Valid && this.groups[groupIndex].Wert)
                     {
@@ -3839,7 +3839,7 @@ namespace DaliControlGear
                                             // comparison, so 250 + 72 does not wrap. It is capped
                                             // at levelMax instead.
                                             byte step = (byte)Math.Round(101.2 / Math.Sqrt(Math.Pow(2, this.fadeRate.Wert)), 0);
-                                            step = (this.level.Wert + step) < this.levelMax.Wert ? (byte)((uint)this.level.Wert + (uint)step) : this.levelMax.Wert;
+                                            step = (this.level.Wert + step) < this.levelMax.Wert ? (byte)(this.level.Wert + (uint)step) : this.levelMax.Wert;
                                             this.level.ValidUnchangedWertWithChangeLog(daliItem.absoluteTime, daliItem.time, daliItem, step);
                                         }
                                     }
@@ -3856,7 +3856,7 @@ namespace DaliControlGear
                                             // which is raised to 85. A result of exactly 0 (only
                                             // possible with levelMin 0) becomes 1, so a down step
                                             // never switches the gear off.
-                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? (byte)1 : (byte)((uint)this.level.Wert - (uint)step) : this.levelMin.Wert;
+                                            step = (this.level.Wert - step) >= this.levelMin.Wert ? this.level.Wert - step == 0 ? (byte)1 : (byte)(this.level.Wert - (uint)step) : this.levelMin.Wert;
                                             this.level.ValidUnchangedWertWithChangeLog(daliItem.absoluteTime, daliItem.time, daliItem, step);
                                         }
                                     }
@@ -4526,7 +4526,7 @@ namespace DaliControlGear
                 contolGear209.ResetGear();
             }
 
-            SendChangeMessage((string)null);
+            SendChangeMessage(null);
         }
 
         public void ChangeInternalDtr(Element source)
@@ -5026,7 +5026,7 @@ namespace DaliControlGear
                 }
             }
             this.supressChangeMessages--;
-            this.SendChangeMessage((string)null);
+            this.SendChangeMessage(null);
         }
 
         public override void RemoveExistingDataItemDiscriptors(StringContainer parList)

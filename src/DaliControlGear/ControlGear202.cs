@@ -614,8 +614,8 @@ namespace DaliControlGear
                             // is read by SetScanStepResult. Its query byte 0xFF is the one
                             // GetDaliItem maps to p202_ExtendedVersionNumber.
                             sequence = new DaliSequence(TypePriority.Middle);
-                            sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                            sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 0xFF);
+                            sequence.AddTwoByteCommand(0xC1, 1);
+                            sequence.AddTwoByteCommand(HighByteEins, 0xFF);
                         }
 
                         break;
@@ -662,8 +662,8 @@ namespace DaliControlGear
                         else
                         {
                             sequence = new DaliSequence(TypePriority.Middle);
-                            sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                            sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 0xFF);
+                            sequence.AddTwoByteCommand(0xC1, 1);
+                            sequence.AddTwoByteCommand(HighByteEins, 0xFF);
                         }
 
                         break;
@@ -683,88 +683,88 @@ namespace DaliControlGear
                     case "p202_BatteryCharge":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
+                        sequence.AddTwoByteCommand(0xC1, 1);
                         // Query bytes 241 to 253 match the Cmd_241 to Cmd_253 cases in
                         // GetDaliItem. A scan reply and a reply seen on the bus therefore land in
                         // the same field.
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 241, null);
+                        sequence.AddTwoByteCommand(HighByteEins, 241, null);
                         break;
                     }
                     case "p202_DurationTestResult":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 243, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 243, null);
                         break;
                     }
                     case "p202_LampEmergencyTime":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 244, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 244, null);
                         break;
                     }
                     case "p202_LampTotalOperationTime":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 245, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 245, null);
                         break;
                     }
                     case "p202_EmergencyLevel":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 246, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 246, null);
                         break;
                     }
                     case "p202_EmergencyMinLevel":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 247, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 247, null);
                         break;
                     }
                     case "p202_EmergencyMaxLevel":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 248, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 248, null);
                         break;
                     }
                     case "p202_RatedDuration":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 249, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 249, null);
                         break;
                     }
                     case "p202_EmergencyMode":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 250, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 250, null);
                         break;
                     }
                     case "p202_Features":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 251, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 251, null);
                         break;
                     }
                     case "p202_FailureStatus":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 252, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 252, null);
                         break;
                     }
                     case "p202_EmergencyStatus":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 253, null);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 253, null);
                         break;
                     }
                     case "p202_TimeToNextFunctionTest":
@@ -773,12 +773,12 @@ namespace DaliControlGear
                         // then 1. The replies at index 2 and 5 become the high and low byte; high
                         // 0x01 and low 0x2C give 300.
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 0);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 1);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 0);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 1);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_TimeToNextDurationTest":
@@ -786,12 +786,12 @@ namespace DaliControlGear
                         // Same pattern with 2 and 3 in the 0xA3 commands. The order of the six
                         // commands fixes the reply indices 2 and 5 that SetScanStepResult reads.
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 2);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 3);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 2);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 3);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_FunctionTestInterval":
@@ -800,42 +800,42 @@ namespace DaliControlGear
                         // 0xA3, from 4 to 7. Their reply is at index 2 because of the extra
                         // leading command.
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 4);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 4);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_DurationTestInterval":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 5);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 5);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_TestExecutionTimeout":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 6);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 6);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_ProlongTime":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xA3, 7);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 242, null);
+                        sequence.AddTwoByteCommand(0xA3, 7);
+                        sequence.AddTwoByteCommand(0xC1, 1);
+                        sequence.AddTwoByteCommand(HighByteEins, 242, null);
                         break;
                     }
                     case "p202_ExtendedVersionNumber":
                     {
                         sequence = new DaliSequence(TypePriority.Middle);
-                        sequence.AddTwoByteCommand((byte) 0xC1, 1);
+                        sequence.AddTwoByteCommand(0xC1, 1);
                         // Same bytes as the detection query, but here the reply is stored as a
                         // value rather than tested for detection.
-                        sequence.AddTwoByteCommand((byte) (HighByteEins), (byte) 0xFF, null);
+                        sequence.AddTwoByteCommand(HighByteEins, 0xFF, null);
                         break;
                     }
                 }

@@ -102,7 +102,7 @@ namespace DaliControlGear
                 // Returns null when the gear is not attached to a port container. The port value
                 // selects the element.
                 if ((controlGear.controlGearContainer != null) && (controlGear.controlGearContainer.daliPortContainer != null))
-                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement((int)controlGear.port.Wert);
+                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement(controlGear.port.Wert);
                 return null;
             }
         }
@@ -357,37 +357,37 @@ namespace DaliControlGear
                 switch (scanManager.GetItemName())
                 {
                     case "p203_HidStatus":
-                        p203_HidStatus.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_HidStatus.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
                     case "p203_ActualHidFailure":
-                        p203_ActualHidFailure.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_ActualHidFailure.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
                     case "p203_StoredHidFailure":
-                        p203_StoredHidFailure.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_StoredHidFailure.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
                     case "p203_HidFeatures":
-                        p203_HidFeatures.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_HidFeatures.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
 
                     case "p203_ThermalOverloadTime":
                         // The high part clears the value before it is set, so the low part must
                         // come after it. Example: high 0x01 and low 0x2C give 300.
-                        p203_ThermalOverloadTime.ClearSetReplayHigh(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1),false);
-                        p203_ThermalOverloadTime.SetReplayLow(sequence.GetReplyType(3), (byte)sequence.GetReplyValue(3));
+                        p203_ThermalOverloadTime.ClearSetReplayHigh(sequence.GetReplyType(1), sequence.GetReplyValue(1),false);
+                        p203_ThermalOverloadTime.SetReplayLow(sequence.GetReplyType(3), sequence.GetReplyValue(3));
 
                         break;
 
                         case "p203_ThermalLoad":
-                        p203_ThermalLoad.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_ThermalLoad.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
 
                     case "p203_ExtendedVersionNumber":
-                        p203_ExtendedVersionNumber.ClearSetReplay(sequence.GetReplyType(1), (byte)sequence.GetReplyValue(1));
+                        p203_ExtendedVersionNumber.ClearSetReplay(sequence.GetReplyType(1), sequence.GetReplyValue(1));
                         break;
 
                 }

@@ -80,7 +80,7 @@ namespace DaliControlGear
                 // The port number is used as the element index.
                 if (controlGear.controlGearContainer != null && controlGear.controlGearContainer.daliPortContainer != null)
                 {
-                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement((int)controlGear.port.Wert);
+                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement(controlGear.port.Wert);
                 }
                 return null;
             }

@@ -111,7 +111,7 @@ namespace DaliControlGear
         /// <summary>
         /// Null when either container in the chain is null.
         /// </summary>
-        public DaliCommunication.DaliPort DaliPort { get { return (DaliPort)(controlGear.controlGearContainer?.daliPortContainer?.GetElement((int)controlGear.port.Wert)); } }
+        public DaliCommunication.DaliPort DaliPort { get { return (DaliPort)(controlGear.controlGearContainer?.daliPortContainer?.GetElement(controlGear.port.Wert)); } }
 
 
         /// <summary>

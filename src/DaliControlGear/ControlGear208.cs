@@ -33,7 +33,7 @@ namespace DaliControlGear {
                 // Returns null when either container is missing, so callers must check the result.
                 // The parent controlGear itself must be set.
                 if (controlGear.controlGearContainer != null && controlGear.controlGearContainer.daliPortContainer != null)
-                    return (DaliCommunication.DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement((int)controlGear.port.Wert);
+                    return (DaliCommunication.DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement(controlGear.port.Wert);
                 else
                     return (null);
             }

@@ -53,7 +53,7 @@ namespace DaliControlGear
             get
             {
                 if ((controlGear.controlGearContainer != null) && (controlGear.controlGearContainer.daliPortContainer != null))
-                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement((int)controlGear.port.Wert);
+                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement(controlGear.port.Wert);
                 return null;
             }
         }

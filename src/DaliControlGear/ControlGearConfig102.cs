@@ -969,7 +969,7 @@ namespace DaliControlGear
                     {
                         // ExistDeviceTypeConfig(8) has already confirmed that the config is there,
                         // so this lookup finds it and does not need to create anything.
-                        ControlGearConfig209 controlGearConfig209 = GetMakeDeviceTypeConfig((byte)8) as ControlGearConfig209;
+                        ControlGearConfig209 controlGearConfig209 = GetMakeDeviceTypeConfig(8) as ControlGearConfig209;
                         if ((controlGearConfig209 != null) && (controlGearConfig209.p209_ColourScenes[nr].Valid) && (controlGearConfig209.p209_ColourScenes[nr].ColourMode == 1)) // Farbtemperatur Modus
                             flag = true;
                     }
@@ -1077,7 +1077,7 @@ namespace DaliControlGear
                     {
                         if (ExistDeviceTypeConfig(8)) // Gerät hat auch Farbkonfiguration
                         {
-                            ControlGearConfig209 controlGearConfig209 = GetMakeDeviceTypeConfig((byte)8) as ControlGearConfig209;
+                            ControlGearConfig209 controlGearConfig209 = GetMakeDeviceTypeConfig(8) as ControlGearConfig209;
                             if ((controlGearConfig209 != null) && (controlGearConfig209.p209_ColourScenes[nr].Valid) && (controlGearConfig209.p209_ColourScenes[nr].ColourMode == 1)) // Farbtemperatur Modus
                             {
                                 seq.AddTwoByteCommand(195, controlGearConfig209.p209_ColourScenes[nr].mired.HighByte);

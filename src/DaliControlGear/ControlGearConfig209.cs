@@ -238,7 +238,7 @@ namespace DaliControlGear
                     sequence.AddTwoByteCommand(195, p209_MinMired.HighByte);
                     sequence.AddTwoByteCommand(163, p209_MinMired.LowByte);
                     sequence.AddTwoByteCommand(197, 0);
-                    sequence.AddTwoByteCommand(193, 8, (DaliSequenceReplyEventHandler)null);
+                    sequence.AddTwoByteCommand(193, 8, null);
                     sequence.AddTwoByteCommand(address, 242);
                     sequence.AddTwoByteCommand(address, 242);
                     break;
@@ -247,7 +247,7 @@ namespace DaliControlGear
                     sequence.AddTwoByteCommand(195, p209_MaxMired.HighByte);
                     sequence.AddTwoByteCommand(163, p209_MaxMired.LowByte);
                     sequence.AddTwoByteCommand(197, 1);
-                    sequence.AddTwoByteCommand(193, 8, (DaliSequenceReplyEventHandler)null);
+                    sequence.AddTwoByteCommand(193, 8, null);
                     sequence.AddTwoByteCommand(address, 242);
                     sequence.AddTwoByteCommand(address, 242);
                     break;

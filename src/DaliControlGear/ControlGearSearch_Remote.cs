@@ -129,8 +129,8 @@ namespace DaliControlGear
             data[0] = (byte)ControlGearSearch_Remote.TypeLocalizationCommand.GearSetBackground;
             data[1] = requestId;
             // 0x03 | 0x80 = 0x83.
-            data[2] = (byte)(0x03 | conAutoRestartMode);
-            data[3] = (byte)parPortMask;
+            data[2] = 0x03 | conAutoRestartMode;
+            data[3] = parPortMask;
             if (daliUnit.adapter.LocalizationSend(data, DlgSetLocalizationDataResult, null) == false)
                 return -1;
 
@@ -154,8 +154,8 @@ namespace DaliControlGear
             data[0] = (byte)ControlGearSearch_Remote.TypeLocalizationCommand.GearSetBackground;
             data[1] = requestId;
             // 0x01 | 0x80 = 0x81, the off counterpart of AllGearLightOn's 0x83.
-            data[2] = (byte)(0x01 | conAutoRestartMode);
-            data[3] = (byte)parPortMask;
+            data[2] = 0x01 | conAutoRestartMode;
+            data[3] = parPortMask;
             if (daliUnit.adapter.LocalizationSend(data, DlgSetLocalizationDataResult, null) == false)
                 return -1;
 
@@ -250,9 +250,9 @@ namespace DaliControlGear
                     if (parBlink == true)
                     {
                         if (gear.ExistDeviceType(ControlGear.DeviceType.Emergency))
-                            data[2] = (byte)conAutoRestartMode | (byte)ControlGearSearch_Remote.TypeLocalizationCommand.GearSetBlinkInterval;
+                            data[2] = conAutoRestartMode | (byte)ControlGearSearch_Remote.TypeLocalizationCommand.GearSetBlinkInterval;
                         else
-                            data[2] = (byte)(conAutoRestartMode | 0x04);
+                            data[2] = conAutoRestartMode | 0x04;
                     }
                     else
                     {
@@ -262,22 +262,22 @@ namespace DaliControlGear
                         switch (backgroundLight)
                         {
                             case (byte)TypeOptionBackgroundLight.BackgroundLightOff:
-                                data[2] = (byte)(conAutoRestartMode | 0x03);
+                                data[2] = conAutoRestartMode | 0x03;
                                 break;
                             case (byte)TypeOptionBackgroundLight.BackgroundLightMedium:
-                                data[2] = (byte)(conAutoRestartMode | 0x03);
+                                data[2] = conAutoRestartMode | 0x03;
                                 break;
                             case (byte)TypeOptionBackgroundLight.BackgroundLightMax:
-                                data[2] = (byte)(conAutoRestartMode | 0x01);
+                                data[2] = conAutoRestartMode | 0x01;
                                 break;
                             default:
-                                data[2] = (byte)(conAutoRestartMode | 0x03);
+                                data[2] = conAutoRestartMode | 0x03;
                                 break;
                         }
                     }
                     data[3] = 2;
-                    data[4] = (byte)gear.port.Wert;
-                    data[5] = (byte)gear.shortAddress.Wert;
+                    data[4] = gear.port.Wert;
+                    data[5] = gear.shortAddress.Wert;
                     daliUnit.adapter.LocalizationSend(data, DlgSetLocalizationDataResult, null);
                 }
             }
@@ -384,8 +384,8 @@ namespace DaliControlGear
                         // One byte per gear, with the port in bits 6-7 and the short address in
                         // bits 0-5, e.g. port 1 and address 5 give 0x45. Ports above 3 are cut
                         // off, and short addresses above 63 overlap the port bits.
-                        byte bindAdress = (byte)((byte)gear.port.Wert << 6);
-                        bindAdress |= (byte)(gear.shortAddress.Wert);
+                        byte bindAdress = (byte)(gear.port.Wert << 6);
+                        bindAdress |= gear.shortAddress.Wert;
                         data[5 + adressCounter] = bindAdress;
                         ++i;
                         ++adressCounter;
@@ -501,14 +501,14 @@ namespace DaliControlGear
                 switch (Common.Options.PropOptionData.backgroundLight.Wert)
                 {
                     case (byte)TypeOptionBackgroundLight.BackgroundLightOff:
-                        data[2] = (byte)(conAutoRestartMode | 0x01);
+                        data[2] = conAutoRestartMode | 0x01;
                         break;
                     case (byte)TypeOptionBackgroundLight.BackgroundLightMedium:
-                        data[2] = (byte)(conAutoRestartMode | 0x02);
+                        data[2] = conAutoRestartMode | 0x02;
                         break;
                     case (byte)TypeOptionBackgroundLight.BackgroundLightMax:
                     default:
-                        data[2] = (byte)(conAutoRestartMode | 0x03);
+                        data[2] = conAutoRestartMode | 0x03;
                         break;
                 }
 
@@ -604,7 +604,7 @@ namespace DaliControlGear
                 case (byte)TypeOptionBackgroundLight.BackgroundLightOff:
                     return 0x01;
                 case (byte)TypeOptionBackgroundLight.BackgroundLightMedium:
-                    if (parDeviceType == (byte)ControlGear.DeviceType.Input)
+                    if (parDeviceType == ControlGear.DeviceType.Input)
                         return 0x01;
                     else
                         return 0x02;

@@ -521,7 +521,7 @@ namespace DaliControlGear
                 case (byte)TypeOptionBackgroundLight.BackgroundLightOff:
                     return 0x01;
                 case (byte)TypeOptionBackgroundLight.BackgroundLightMedium:
-                    if (parDeviceType == (byte)ControlGear.DeviceType.Input)
+                    if (parDeviceType == ControlGear.DeviceType.Input)
                         return 0x01;
                     else
                         return 0x02;

@@ -358,13 +358,13 @@ namespace DaliControlGear
                 DaliSequence daliSequence = new DaliSequence(TypePriority.Priority4);
 
 
-                daliSequence.AddTwoByteCommand(0xA3, (byte)0x00);
+                daliSequence.AddTwoByteCommand(0xA3, 0x00);
                 daliSequence.AddTwoByteCommand(0xC1, 0x01);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEA);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEA);
 
 
-                daliSequence.AddTwoByteCommand(0xA3, (byte)0x00);
+                daliSequence.AddTwoByteCommand(0xA3, 0x00);
                 daliSequence.AddTwoByteCommand(0xC1, 0x01);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEB);
                 daliSequence.AddTwoByteCommand(0xFF, 0xEB);

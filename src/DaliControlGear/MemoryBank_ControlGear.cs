@@ -781,10 +781,10 @@ namespace DaliControlGear
       did=new DataItemDiscriptor("gMB_Mpc7DaliParameterLock","IDS_P_GMB_DaliParameterLock","IDS_C_Bank_7", false);
       did.DataItemEditor=new DataItemEditor_Bool();
       // Offset 6 is described only through two one-wide fields, at positions 1 and 2.
-      mb.AddMemoryDescriptor(new MemoryDescriptor(did,6,(byte)1,(byte)1));
+      mb.AddMemoryDescriptor(new MemoryDescriptor(did,6,1,1));
       did=new DataItemDiscriptor("gMB_Mpc7DCLevelLock","IDS_P_GMB_DCLevelLock","IDS_C_Bank_7", false);
       did.DataItemEditor=new DataItemEditor_Bool();
-      mb.AddMemoryDescriptor(new MemoryDescriptor(did,6,(byte)2,(byte)1));
+      mb.AddMemoryDescriptor(new MemoryDescriptor(did,6,2,1));
       did=new DataItemDiscriptor("gMB_Mpc7DCLevel","IDS_P_GMB_DCLevel","IDS_C_Bank_7",false);
       did.DataItemEditor=new DataItemEditor_Number(0,255);
       md=new MemoryDescriptor(did,7);

@@ -77,7 +77,7 @@ namespace DaliControlGear
                                                                 true, "driverOperationTime");
             // Raw range is 0 to 0xFFFFFFFD (4294967293), in minutes, so the two highest 32-bit
             // codes lie above the accepted range.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, (byte)4, DataItemEditor_Number.TypeMpcFormat.C4t);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, 4, DataItemEditor_Number.TypeMpcFormat.C4t);
             // Multi-byte items give first and last offset, inclusive: 0x0A - 0x07 + 1 = 4 bytes.
             // This matches the byte count of 4 given to the editor. Every multi-byte item in this
             // bank keeps span and byte count in step.
@@ -89,14 +89,14 @@ namespace DaliControlGear
                                                                 true, "mainPowerUpCount");
             // Three-byte counter at 0x0B..0x0D. Its top value 0xFFFFFD is 16777213, again leaving
             // the two highest codes above the range.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFD, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)3, DataItemEditor_Number.TypeMpcFormat.C3);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFD, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 3, DataItemEditor_Number.TypeMpcFormat.C3);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x0B, 0x0D));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcLampOnCount",
                                                                 "IDS_P_GMB_MpcLampOnCount",
                                                                 "IDS_C_Bank_ValuableData",
                                                                 true, "lampOnCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFD, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)3, DataItemEditor_Number.TypeMpcFormat.C3);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFD, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 3, DataItemEditor_Number.TypeMpcFormat.C3);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x0E, 0x10));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcLampOperationTimeRelativ",
@@ -105,14 +105,14 @@ namespace DaliControlGear
                                                                 true, "lampOperationTimeRelativ");
             // Uses the same four-byte minute format as the driver operation time, here at
             // 0x11..0x14.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, (byte)4, DataItemEditor_Number.TypeMpcFormat.C4t);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, 4, DataItemEditor_Number.TypeMpcFormat.C4t);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x11, 0x14));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcLampOperationTime",
                                                                 "IDS_P_GMB_MpcLampOperationTime",
                                                                 "IDS_C_Bank_ValuableData",
                                                                 true, "lampOperationTime");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, (byte)4, DataItemEditor_Number.TypeMpcFormat.C4t);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFFFFFFFD, DataItemEditor_Number.TypeResolution.Minute, string.Empty, 4, DataItemEditor_Number.TypeMpcFormat.C4t);
 
 
 
@@ -126,7 +126,7 @@ namespace DaliControlGear
                                                                 true, "driverInputVoltage");
             // Two raw bytes scaled by 0.1. The top value 6553.3 is 65533 × 0.1, which is raw
             // 0xFFFD. Raw 2305 reads 230.5 Vrms.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Vrms", (byte)2, DataItemEditor_Number.TypeMpcFormat.A2);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Vrms", 2, DataItemEditor_Number.TypeMpcFormat.A2);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x19, 0x1A));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcDriverInputPower",
@@ -134,7 +134,7 @@ namespace DaliControlGear
                                                                 "IDS_C_Bank_ValuableData",
                                                                 true, "driverInputPower");
             // Uses the same 0.1 scaling and limit as the input voltage, so raw 450 reads 45.0 W.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "W", (byte)2, DataItemEditor_Number.TypeMpcFormat.A2);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "W", 2, DataItemEditor_Number.TypeMpcFormat.A2);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x1B, 0x1C));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcDriverEnergyConsumption",
@@ -143,7 +143,7 @@ namespace DaliControlGear
                                                                 true, "driverEnergyConsumption");
             // Four raw bytes at 0.1 Wh each. The top value 429496729.3 is 4294967293 × 0.1, which
             // is raw 0xFFFFFFFD. Raw 123456 reads 12345.6 Wh.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 429496729.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Wh", (byte)4, DataItemEditor_Number.TypeMpcFormat.C4);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 429496729.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Wh", 4, DataItemEditor_Number.TypeMpcFormat.C4);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x1D, 0x20));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcDriverEnergyConsumptionRelativ",
@@ -152,7 +152,7 @@ namespace DaliControlGear
                                                                 false, "driverEnergyConsumptionRelativ");
             // Uses the same layout as the total energy, at 0x21..0x24, but passes false where the
             // total passes true.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 429496729.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Wh", (byte)4, DataItemEditor_Number.TypeMpcFormat.C4);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 429496729.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "Wh", 4, DataItemEditor_Number.TypeMpcFormat.C4);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x21, 0x24));
 
 
@@ -163,7 +163,7 @@ namespace DaliControlGear
 
             // Single byte at 0x25 with step 0.01 and top 1, so raw 0 to 100 spans the range and
             // raw 95 reads 0.95. Single-byte items pass a byte count of 0 and only one offset.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 1d, 0, 0.01d, DataItemEditor_Number.TypeResolution.Decimals_1, "", (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 1d, 0, 0.01d, DataItemEditor_Number.TypeResolution.Decimals_1, "", 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x25));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcInputFrequency",
@@ -188,7 +188,7 @@ namespace DaliControlGear
                                                                 true, "outputVoltage");
             // The output voltage, current and power items pass no TypeMpcFormat argument, unlike
             // the input items above.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "V", (byte)2);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_1, "V", 2);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x28, 0x29));
 
 
@@ -198,7 +198,7 @@ namespace DaliControlGear
                                                                 true, "outputCurrent");
             // Step is 0.001 A. The top value 65.533 is 65533 × 0.001 (raw 0xFFFD). Raw 350 reads
             // 0.350 A.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 65.533d, 0, 0.001d, DataItemEditor_Number.TypeResolution.Decimals_2, "A", (byte)2);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 65.533d, 0, 0.001d, DataItemEditor_Number.TypeResolution.Decimals_2, "A", 2);
 
 
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x2A, 0x2B));
@@ -209,7 +209,7 @@ namespace DaliControlGear
                                                                 true, "maxOutputPower");
             // Uses the same two-byte 0.1 W scaling as the input power, so raw 0xFFFD reads 6553.3
             // W.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_2, "W", (byte)2);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 6553.3d, 0, 0.1d, DataItemEditor_Number.TypeResolution.Decimals_2, "W", 2);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x2C, 0x2D));
 
 
@@ -230,7 +230,7 @@ namespace DaliControlGear
                                                                 false, "errorOverallCount");
             // Each count is one byte, 0 to 255, passing a byte count of 0 like the other
             // single-byte items.
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x2F));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorUndervoltage",
@@ -244,7 +244,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorUndervoltageCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorUndervoltageCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x31));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorOvervoltage",
@@ -258,7 +258,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorOvervoltageCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorOvervoltageCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x33));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorOutputPowerLimit",
@@ -272,7 +272,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorOutputPowerLimitCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorOutputPowerLimitCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x35));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorThermalDerating",
@@ -286,7 +286,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorThermalDeratingCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorThermalDeratingCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x37));
 
             // Offsets 0x38 and 0x39 carry no item, so the lamp error pairs begin at 0x3A.
@@ -301,7 +301,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorLampCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorLampCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x3B));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorLampShortCircuit",
@@ -315,7 +315,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorLampShortCircuitCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorLampShortCircuitCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x3D));
 
             dataItemDiscriptor = new DataItemDiscriptor("GMB_MpcErrorLampOpenCircuit",
@@ -329,7 +329,7 @@ namespace DaliControlGear
                                                                 "IDS_P_GMB_MpcErrorLampOpenCircuitCount",
                                                                 "IDS_C_Bank_ValuableDataError",
                                                                 false, "errorLampOpenCircuitCount");
-            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, (byte)0, DataItemEditor_Number.TypeMpcFormat.C1);
+            dataItemDiscriptor.DataItemEditor = new DataItemEditor_Number(0, 0xFF, DataItemEditor_Number.TypeResolution.Decimals_0, string.Empty, 0, DataItemEditor_Number.TypeMpcFormat.C1);
             result.AddMemoryDescriptor(new MemoryDescriptor(dataItemDiscriptor, 0x3F));
 
 

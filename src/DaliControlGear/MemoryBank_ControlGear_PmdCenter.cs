@@ -75,7 +75,7 @@ namespace DaliControlGear
                     // Only the low byte counts, read as a signed power of ten. For example r =
                     // 0xFD gives rv = -3 and parB = 0.001.
                     sbyte rv = (sbyte)((byte)(r & 0xFF));
-                    parB = Math.Pow(10, (double)rv);
+                    parB = Math.Pow(10, rv);
                     // Both separators become '_' so the suffix does not depend on culture. For
                     // example 0.001 gives "GMB_PmdDriverInputPower0_001".
                     string s = parB.ToString();
