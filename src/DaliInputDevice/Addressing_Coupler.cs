@@ -38,15 +38,15 @@ namespace DaliInputDevice
             // next one is probed.
             if (queryMore)
             {
-                locSequence.AddThreeByteCommand((byte)(((address - 1) << 1) | (byte)0x01), 0xC0, 0xC3, null);
-                locSequence.AddThreeByteCommand((byte)(((address - 1) << 1) | (byte)0x01), 0xC0, 0xC4, null);
+                locSequence.AddThreeByteCommand((byte)(((address - 1) << 1) | 0x01), 0xC0, 0xC3, null);
+                locSequence.AddThreeByteCommand((byte)(((address - 1) << 1) | 0x01), 0xC0, 0xC4, null);
             }
 
             // For 64 and above, nothing is queried at this address. Only the queryMore part is
             // sent, or an empty sequence if that is also off.
             if (address < 64)
             {
-                locSequence.AddThreeByteCommand((byte)((address << 1) | (byte)0x01), 0xC0, 0xC2, null);
+                locSequence.AddThreeByteCommand((byte)((address << 1) | 0x01), 0xC0, 0xC2, null);
             }
 
             return daliPort.SendSequence(locSequence);
@@ -62,7 +62,7 @@ namespace DaliInputDevice
             // locConMidByte as the third byte.
             if (address < 64)
             {
-                locChange = (byte)((address << 1) | (byte)0x01);
+                locChange = (byte)((address << 1) | 0x01);
             }
 
             // This frame goes first, ahead of the two initialise frames.
@@ -98,9 +98,9 @@ namespace DaliInputDevice
             locSequence.AddThreeByteCommand(0xA7, locConMidByte, 0x00, null);
             locSequence.AddThreeByteCommand(0xA7, locConMidByte, 0x00, null);
 
-            locSequence.AddThreeByteCommand((byte)((address << 1) | (byte)0x01), 0xC0, 0xC2, null);
-            locSequence.AddThreeByteCommand((byte)((address << 1) | (byte)0x01), 0xC0, 0xC3, null);
-            locSequence.AddThreeByteCommand((byte)((address << 1) | (byte)0x01), 0xC0, 0xC4, null);
+            locSequence.AddThreeByteCommand((byte)((address << 1) | 0x01), 0xC0, 0xC2, null);
+            locSequence.AddThreeByteCommand((byte)((address << 1) | 0x01), 0xC0, 0xC3, null);
+            locSequence.AddThreeByteCommand((byte)((address << 1) | 0x01), 0xC0, 0xC4, null);
 
             return daliPort.SendSequence(locSequence);
         }
@@ -153,7 +153,7 @@ namespace DaliInputDevice
             // 0xFF is sent unchanged. Every other value is encoded as (shortAddress << 1) | 1,
             // e.g. 7 -> 0x0F.
             if (shortAddress == 0xFF) sendByte = 0xFF;
-            else sendByte = (byte)((shortAddress << 1) | (byte)0x01);
+            else sendByte = (byte)((shortAddress << 1) | 0x01);
 
             locSequence.AddThreeByteCommand(0xB7, locConMidByte, sendByte, null);
 
@@ -208,7 +208,7 @@ namespace DaliInputDevice
                         DaliCommunication.DaliSequence locSequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.High, new DaliCommunication.DaliSequenceResultEventHandler(DaliSequenceResult), true);
 
                         // Encoded as (shortAddress << 1) | 1, e.g. 12 -> 0x19.
-                        byte sendByte = (byte)((container[i].shortAddress << 1) | (byte)0x01);
+                        byte sendByte = (byte)((container[i].shortAddress << 1) | 0x01);
 
                         // Copy
                         locSequence.AddThreeByteCommand(0xA3, locConMidByte, locConMidByte);

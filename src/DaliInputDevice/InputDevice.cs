@@ -124,7 +124,7 @@ namespace DaliInputDevice
    {
     ValidUInt32 ret = new ValidUInt32();
     if (randomHigh.Valid && randomMid.Valid && randomLow.Valid)
-     ret.ValidWert = (uint)(randomHigh.Wert) << 16 | (uint)(randomMid.Wert) << 8 | (uint)(randomLow.Wert );
+     ret.ValidWert = (uint)(randomHigh.Wert) << 16 | (uint)(randomMid.Wert) << 8 | randomLow.Wert;
     return ret;
    }
   }

@@ -331,8 +331,8 @@ namespace DaliInputDevice {
 						sequence.AddThreeByteCommand(0xc3, 0xff, (byte)(configurationId.Wert >> 8), null);
 						sequence.AddThreeByteCommand(0xa3, 0xff, (byte)(configurationId.Wert & 0xff), null);
 
-						sequence.AddThreeByteCommand(parAddress, 0xc5, (byte)channel.Wert, null);
-						sequence.AddThreeByteCommand(parAddress, 0xc5, (byte)channel.Wert, null);
+						sequence.AddThreeByteCommand(parAddress, 0xc5, channel.Wert, null);
+						sequence.AddThreeByteCommand(parAddress, 0xc5, channel.Wert, null);
 					}
 					break;
 				case "signalMode": {
@@ -341,8 +341,8 @@ namespace DaliInputDevice {
 							// carries the channel byte. Any other or unknown version gets the
 							// fixed code pair, which carries no channel.
 							if (version.Valid && version.Wert == 2) {
-								sequence.AddThreeByteCommand(parAddress, 0xd0, (byte)channel.Wert, null);
-								sequence.AddThreeByteCommand(parAddress, 0xd0, (byte)channel.Wert, null);
+								sequence.AddThreeByteCommand(parAddress, 0xd0, channel.Wert, null);
+								sequence.AddThreeByteCommand(parAddress, 0xd0, channel.Wert, null);
 							}
 							else {
 								sequence.AddThreeByteCommand(parAddress, 192, 39, null);
@@ -351,8 +351,8 @@ namespace DaliInputDevice {
 						}
 						else {
 							if (version.Valid && version.Wert == 2) {
-								sequence.AddThreeByteCommand(parAddress, 0xd1, (byte)channel.Wert, null);
-								sequence.AddThreeByteCommand(parAddress, 0xd1, (byte)channel.Wert, null);
+								sequence.AddThreeByteCommand(parAddress, 0xd1, channel.Wert, null);
+								sequence.AddThreeByteCommand(parAddress, 0xd1, channel.Wert, null);
 							}
 							else {
 								sequence.AddThreeByteCommand(parAddress, 192, 40, null);

@@ -289,7 +289,7 @@ namespace DaliInputDevice
             // shows the search and channels 1..n the per-port scans.
             if (!scanAfterSearch)
             {
-                progress.SetSize((byte)1);
+                progress.SetSize(1);
             }
             progress.SetStepCount(0, searchStepCount);
             progress.Start(new CancelProgressEventHandler(SearchCancel));
@@ -304,7 +304,7 @@ namespace DaliInputDevice
             {
                 // The short address goes into bits 1–6 with bit 0 set, e.g. address 5 gives 0x0B
                 // and address 63 gives 0x7F.
-                daliSequence.AddThreeByteCommand((byte)((shortAdress << 1) | 1), (byte)0xC0, (byte)0x9A);
+                daliSequence.AddThreeByteCommand((byte)((shortAdress << 1) | 1), 0xC0, 0x9A);
                 shortAdress++;
             }
 
@@ -374,7 +374,7 @@ namespace DaliInputDevice
                 // booked under short address 255, the value UpdateShortAddress treats specially.
                 if (shortAdress > 63)
                 {
-                    shortAdress = (byte)255;
+                    shortAdress = 255;
                 }
 
                 item = GetDevice(port, shortAdress);
@@ -461,14 +461,14 @@ namespace DaliInputDevice
                     for (byte i = 0; i < 8; i++)
                     {
                         shortAdress = (byte)(startAdress + i);
-                        newSequence.AddThreeByteCommand((byte)((shortAdress << 1) | 1), (byte)0xC0, (byte)0x9A);
+                        newSequence.AddThreeByteCommand((byte)((shortAdress << 1) | 1), 0xC0, 0x9A);
                     }
                 }
                 else
                 {
                     // The last query uses address byte 255 instead of a short address. Its reply
                     // is filed under device key 255 by the remap in the result handler.
-                    newSequence.AddThreeByteCommand(255, (byte)0xC0, (byte)0x96);
+                    newSequence.AddThreeByteCommand(255, 0xC0, 0x96);
                 }
 
 
@@ -904,8 +904,8 @@ namespace DaliInputDevice
                 byte displayValueType = (byte)parChangeManager.ActualChangeItem.PropertyValue;
 
                 daliSequence = new DaliSequence(TypePriority.low, new DaliSequenceResultEventHandler(parChangeManager.DlgDaliSequenceResult));
-                daliSequence.AddThreeByteCommand((byte)163, (byte)255, displayValueType);      // Command E161h Config Input Value Representation, for all means 255
-                daliSequence.AddThreeByteCommand((byte)133, (byte)195, (byte)1);        // Command E195h Enable Extended Command A130 - A149
+                daliSequence.AddThreeByteCommand(163, 255, displayValueType);      // Command E161h Config Input Value Representation, for all means 255
+                daliSequence.AddThreeByteCommand(133, 195, 1);        // Command E195h Enable Extended Command A130 - A149
 
                 DaliPort daliPort = daliPortContainer.GetElement(parChangeManager.port) as DaliPort;
                 if (daliPort != null)

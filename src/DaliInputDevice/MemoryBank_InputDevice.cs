@@ -164,7 +164,7 @@ namespace DaliInputDevice
                 return;
             }
             InputDevice inputDevice = (InputDevice)this.device;
-            daliSequence.AddThreeByteCommand(inputDevice.HighByteEins, constMidByte, Convert.ToByte (0xC5), null as DaliSequenceReplyEventHandler, parTag);
+            daliSequence.AddThreeByteCommand(inputDevice.HighByteEins, constMidByte, Convert.ToByte (0xC5), null, parTag);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace DaliInputDevice.Controls
             comboBox_Delta.ValueMember = Common.Controls.BoxData.ValueMember;
             comboBox_Delta.DisplayMember = Common.Controls.BoxData.DisplayMember;
             comboBox_Delta.DataSource = list.lst;
-            comboBox_Delta.SelectedValue = (int)0;
+            comboBox_Delta.SelectedValue = 0;
 
             // comboBox Min Sending Time
             list = new Common.Controls.BoxDataList();
@@ -47,14 +47,14 @@ namespace DaliInputDevice.Controls
             // "0 s" to "15.75 s".
             for (int i = 0; i < 64; i++)
             {
-                con_indi =((double)i)/(double)4;
+                con_indi =i/(double)4;
                 Text = System.Convert.ToString(con_indi) + " s";
                 list.Add(Text, i);
             }
             comboBox_MinSendTime.ValueMember = Common.Controls.BoxData.ValueMember;
             comboBox_MinSendTime.DisplayMember = Common.Controls.BoxData.DisplayMember;
             comboBox_MinSendTime.DataSource = list.lst;
-            comboBox_MinSendTime.SelectedValue = (int)0;
+            comboBox_MinSendTime.SelectedValue = 0;
 
             // comboBox Max Sending Time
             list = new Common.Controls.BoxDataList();
@@ -69,7 +69,7 @@ namespace DaliInputDevice.Controls
             comboBox_MaxSendTime.ValueMember = Common.Controls.BoxData.ValueMember;
             comboBox_MaxSendTime.DisplayMember = Common.Controls.BoxData.DisplayMember;
             comboBox_MaxSendTime.DataSource = list.lst;
-            comboBox_MaxSendTime.SelectedValue = (int)0;
+            comboBox_MaxSendTime.SelectedValue = 0;
 
             self = false;
         }
@@ -103,8 +103,8 @@ namespace DaliInputDevice.Controls
 
         public void Clear()
         {
-            ConfigurationFeature = (ushort)0;
-            ConfigurationId = (ushort)0;
+            ConfigurationFeature = 0;
+            ConfigurationId = 0;
         }
 
         #region property ConfigurationId
@@ -121,9 +121,9 @@ namespace DaliInputDevice.Controls
 
                 // Each mask keeps a field within its list's index range. Bits 14 and 15 are
                 // ignored.
-                comboBox_Delta.SelectedValue = (int)(value & 0x07);
-                comboBox_MinSendTime.SelectedValue = (int)((value >> 3) & 0x3F);
-                comboBox_MaxSendTime.SelectedValue = (int)((value >> 9) & 0x1F);
+                comboBox_Delta.SelectedValue = value & 0x07;
+                comboBox_MinSendTime.SelectedValue = (value >> 3) & 0x3F;
+                comboBox_MaxSendTime.SelectedValue = (value >> 9) & 0x1F;
 
                 self = false;
             }

@@ -73,8 +73,8 @@ namespace DaliInputDevice.Controls
 
         public void Clear()
         {
-            ConfigurationFeature = (ushort)0;
-            ConfigurationId = (ushort)0;
+            ConfigurationFeature = 0;
+            ConfigurationId = 0;
         }
 
         #region property ConfigurationId

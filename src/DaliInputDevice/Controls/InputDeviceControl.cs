@@ -171,8 +171,8 @@ namespace DaliInputDevice.Controls
                 }
                 else
                 {
-                    memoryBank_0 = (MemoryBank_InputDevice)inputDevice.GetMemoryBank(0);
-                    memoryBank_2 = (MemoryBank_InputDevice)inputDevice.GetMemoryBank(2);
+                    memoryBank_0 = inputDevice.GetMemoryBank(0);
+                    memoryBank_2 = inputDevice.GetMemoryBank(2);
 
                     memoryBankControl_2.MemoryBank = memoryBank_2;
                 }
@@ -475,9 +475,9 @@ namespace DaliInputDevice.Controls
                 // 255 is sent as 0xff. An address a is sent as (a << 1) | 1. For example, 10 gives
                 // 21 (0x15) and 63 gives 127 (0x7f).
                 if (shortAddress == 255)
-                    sequence.AddThreeByteCommand((byte)0xa3, (byte)0xff, (byte)0xff, null);
+                    sequence.AddThreeByteCommand(0xa3, 0xff, 0xff, null);
                 else
-                    sequence.AddThreeByteCommand((byte)0xa3, (byte)0xff, (byte)((shortAddress << 1) | 0x01), null);
+                    sequence.AddThreeByteCommand(0xa3, 0xff, (byte)((shortAddress << 1) | 0x01), null);
 
                 // Each configuration command in this panel is added twice in a row within one
                 // high-priority sequence. The repetition is deliberate.

@@ -278,7 +278,7 @@ namespace DaliInputDevice.Controls
 					temp = ((uint)bank0.dataArray[11].Wert<<24);
 					temp |= ((uint)bank0.dataArray[12].Wert<<16);
 					temp |= ((uint)bank0.dataArray[13].Wert<< 8);
-					temp |= ((uint)bank0.dataArray[14].Wert    );
+					temp |= bank0.dataArray[14].Wert;
 					label_Bank0_SerialNumber.Text = temp.ToString();
 				}
 			}

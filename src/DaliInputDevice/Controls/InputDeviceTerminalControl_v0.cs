@@ -472,8 +472,8 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) 0xC0,                                           // Kommando
-                                          (byte) (155),
+                                          0xC0,                                           // Kommando
+                                          155,
                                           new DaliSequenceReplyEventHandler (DlgQueryResolution));
             selector.SendDaliSequence (daliPortContainer, sequence);
         }
@@ -493,7 +493,7 @@ namespace DaliInputDevice.Controls
             // The channel is taken from the input value channel field when the button is pressed,
             // not when the reply arrives.
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (193),                                          // Kommando
+                                          193,                                          // Kommando
                                           byteControl_InputValueChannel.Wert,
                                           new DaliSequenceReplyEventHandler (DlgQuery8bitValue));
             selector.SendDaliSequence (daliPortContainer, sequence);
@@ -517,13 +517,13 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (193),                                          // Kommando
+                                          193,                                          // Kommando
                                           byteControl_InputValueChannel.Wert,
                                           new DaliSequenceReplyEventHandler (DlgQuery16bitValue_High));
             // The low-byte query must stay second. Its handler is where the combined value is
             // checked and converted, so it relies on the high byte having been stored already.
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (194),                                          // Komands
+                                          194,                                          // Komands
                                           byteControl_InputValueChannel.Wert,
                                           new DaliSequenceReplyEventHandler (DlgQuery16bitValue_Low));
             selector.SendDaliSequence (daliPortContainer, sequence);
@@ -577,12 +577,12 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando High-Byte
-                                          (byte) (160),
+                                          192,                                          // Kommando High-Byte
+                                          160,
                                           new DaliSequenceReplyEventHandler (DlgQueryEventHigh));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando Low-Byte
-                                          (byte) (161),
+                                          192,                                          // Kommando Low-Byte
+                                          161,
                                           new DaliSequenceReplyEventHandler (DlgQueryEventLow));
             selector.SendDaliSequence (daliPortContainer, sequence);
         }
@@ -668,8 +668,8 @@ namespace DaliInputDevice.Controls
             // from the separate plug and play type field.
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando
-                                          (byte) (162),
+                                          192,                                          // Kommando
+                                          162,
                                           new DaliSequenceReplyEventHandler (DlgQueryEventOnlyLow));
             selector.SendDaliSequence (daliPortContainer, sequence);
         }
@@ -787,7 +787,7 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (196),                                          // Kommando
+                                          196,                                          // Kommando
                                           byteControl_DisplayValueChannel.Wert,
                                           new DaliSequenceReplyEventHandler (DlgQueryDisplayValue));
             selector.SendDaliSequence (daliPortContainer, sequence);
@@ -810,14 +810,14 @@ namespace DaliInputDevice.Controls
             // This frame does not use the selector address, so it is sent the same way whichever
             // device is selected. The value comes from byteControl_DisplayValue, the same field
             // the display query fills.
-            sequence.AddThreeByteCommand ((byte) 163,                                           // Adresse
-                                          (byte) locConMidByte,                                 // Kommando
+            sequence.AddThreeByteCommand (163,                                           // Adresse
+                                          locConMidByte,                                 // Kommando
                                           byteControl_DisplayValue.Wert,
                                           null);
             // No reply handler is attached to either frame, so nothing on screen confirms that the
             // value was applied.
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (195),                                          // Kommando
+                                          195,                                          // Kommando
                                           byteControl_DisplayValueChannel.Wert,
                                           null);
             selector.SendDaliSequence (daliPortContainer, sequence);
@@ -833,12 +833,12 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando
-                                          (byte) (39),                                          // Command 
+                                          192,                                          // Kommando
+                                          39,                                          // Command 
                                           null);
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando
-                                          (byte) (39),                                          // Command 
+                                          192,                                          // Kommando
+                                          39,                                          // Command 
                                           null);
             selector.SendDaliSequence (daliPortContainer, sequence);
         }
@@ -853,12 +853,12 @@ namespace DaliInputDevice.Controls
 
             DaliSequence sequence = new DaliSequence (new DaliSequenceResultEventHandler (DaliSequenceResult));
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando
-                                          (byte) (40),                                          // Command 
+                                          192,                                          // Kommando
+                                          40,                                          // Command 
                                           null);
             sequence.AddThreeByteCommand (selector.HighByteEins,                               // Adresse
-                                          (byte) (192),                                          // Kommando
-                                          (byte) (40),                                          // Command 
+                                          192,                                          // Kommando
+                                          40,                                          // Command 
                                           null);
             selector.SendDaliSequence (daliPortContainer, sequence);
         }

@@ -109,7 +109,7 @@ namespace DaliInputDevice.Controls
                     if (bank2.dataArray[i].Valid)
                     {
                         gtin <<= 8;
-                        gtin |= ((ulong)bank2.dataArray[i].Wert);
+                        gtin |= bank2.dataArray[i].Wert;
                     }
                     else
                     {
@@ -174,7 +174,7 @@ namespace DaliInputDevice.Controls
                     if (bank2.dataArray[i].Valid)
                     {
                         serial <<= 8;
-                        serial |= ((ulong)bank2.dataArray[i].Wert);
+                        serial |= bank2.dataArray[i].Wert;
                     }
                     else
                     {

@@ -107,10 +107,10 @@ namespace DaliInputDevice.Controls
 			{
 				// Bytes 11..14 form a big-endian 32-bit serial; it is also copied to the write
 				// field so it can be edited and written back.
-				UInt32 uiSerial = (UInt32)((UInt32)bank0.dataArray[11].Wert << 24);
-				uiSerial |= (UInt32)((UInt32)bank0.dataArray[12].Wert << 16);
-				uiSerial |= (UInt32)((UInt32)bank0.dataArray[13].Wert << 8);
-				uiSerial |= (UInt32)((UInt32)bank0.dataArray[14].Wert << 0);
+				UInt32 uiSerial = (UInt32)bank0.dataArray[11].Wert << 24;
+				uiSerial |= (UInt32)bank0.dataArray[12].Wert << 16;
+				uiSerial |= (UInt32)bank0.dataArray[13].Wert << 8;
+				uiSerial |= (UInt32)bank0.dataArray[14].Wert << 0;
 				text_SerialNumber.Text = uiSerial.ToString();
 				if (check_Hex.Checked)
 				{
