@@ -1431,8 +1431,8 @@ namespace DaliControlGear
                 #region DatatItem DT6... DT8 Emergency
                 case "dT8_TW":
                     {
-                        ControlGear209 nirwana = this.GetDeviceTypeElement(8) as ControlGear209;
-                        if (nirwana != null)
+                        ControlGear209 controlGear209 = this.GetDeviceTypeElement(8) as ControlGear209;
+                        if (controlGear209 != null)
                         {
                             // The column shows "X" when a ControlGear209 child is present, and
                             // stays empty otherwise.
