@@ -58,8 +58,7 @@ namespace DaliControlGear
             {
                 if (controlGear.controlGearContainer != null && controlGear.controlGearContainer.daliPortContainer != null)
                 {
-                    var daliPortContainer = controlGear.controlGearContainer.daliPortContainer;
-                    return (DaliPort)daliPortContainer.GetElement(controlGear.port.Wert);
+                    return (DaliPort)controlGear.controlGearContainer.daliPortContainer.GetElement(controlGear.port.Wert);
                 }
                 // Returns null when the gear is not yet linked to a port container.
                 return null;

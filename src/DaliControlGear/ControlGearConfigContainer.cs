@@ -683,9 +683,7 @@ namespace DaliControlGear
         }
         public override bool ReadXml(Common.XmlReader reader)
         {
-            bool re = base.ReadXml(reader);
-
-            return re;
+            return base.ReadXml(reader);
         }
     }
 }

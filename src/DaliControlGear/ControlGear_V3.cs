@@ -234,8 +234,7 @@ namespace DaliControlGear
                     return (new StringObject(DaliHelper.PortToString(port.Wert), true));
                 case "GearCount":
                     {
-                        int count = Count;
-                        return (new StringObject(count.ToString()));
+                        return (new StringObject(Count.ToString()));
                     }
                 case "gearShortAddresses":
                     {
@@ -523,8 +522,7 @@ namespace DaliControlGear
         {
             if (index < 16)
             {
-                string name = "scene_" + index.ToString();
-                return (GetValidByteParameterByName(name));
+                return (GetValidByteParameterByName("scene_" + index.ToString()));
             }
             else
             {

@@ -72,8 +72,7 @@ namespace DaliControlGear
         /// </summary>
         public int GetStepSize(bool flagReset)
         {
-            int stepSize = 0;
-            return stepSize;
+            return 0;
         }
 
         public override DataItemDiscriptorList GetSendDiscriptorList(DataItemDiscriptorList list, bool flagReset)

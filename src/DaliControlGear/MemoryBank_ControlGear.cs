@@ -149,8 +149,7 @@ namespace DaliControlGear
       if(controlGear==null) return TypeQueryDataItemResult.Ok;
       if(controlGear.CommunicationAllowed()==false) return TypeQueryDataItemResult.Ok;
 
-      TypeQueryDataItemResult erg=base.ScanStep(scanManager);
-      return erg;
+      return base.ScanStep(scanManager);
       }
 
     // base for communication -------------------------------------------
