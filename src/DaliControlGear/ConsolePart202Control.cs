@@ -344,8 +344,7 @@ namespace DaliControlGear
 				else
 				{
 					// The reply counts units of 4 hours: 10 is shown as 40 h, and 254 as 1016 h.
-					int hilf = replyValue * 4;
-					labelControl_OperationTime.Text = hilf.ToString() + " h";
+					labelControl_OperationTime.Text = (replyValue * 4).ToString() + " h";
 				}
 			}
          }
@@ -552,8 +551,7 @@ namespace DaliControlGear
 		{
 			// The delay counts quarter hours: 10 is shown as 2.5 h, and 65535 as 16383.75 h.
 			// ToString uses the current culture, so the decimal separator may be a comma.
-			double hilf = uShortControl_FunctionTestDelay.Wert / 4.0;
-			labelControl_FunctionTestDelay.Text = hilf.ToString()+ " h";
+			labelControl_FunctionTestDelay.Text = (uShortControl_FunctionTestDelay.Wert / 4.0).ToString()+ " h";
 		}
 		
         private void UpdateFunctionTestIntervall()
@@ -662,8 +660,7 @@ namespace DaliControlGear
         private void UpdatePrologTime()
         {
             // The value counts half minutes: 5 is shown as 2.5 min, and 255 as 127.5 min.
-            double hilf = byteControl_ProlongTime.Wert / 2.0;
-            labelControl_ProlongTime.Text = hilf.ToString() + " min";
+            labelControl_ProlongTime.Text = (byteControl_ProlongTime.Wert / 2.0).ToString() + " min";
         }
 
 
@@ -700,8 +697,7 @@ namespace DaliControlGear
                 // This label is written before the low byte has arrived, so it combines the new
                 // high byte with whatever low byte the control already holds.
                 // DlgQueryUntilNextFunctionTestLow overwrites it once the second reply is in.
-                double hilf = intControl_NextFunctionTest.Wert / 4.0;
-                labelControl_NextFunctionTest.Text = hilf.ToString() + " h";
+                labelControl_NextFunctionTest.Text = (intControl_NextFunctionTest.Wert / 4.0).ToString() + " h";
             }
         }
 
@@ -715,8 +711,7 @@ namespace DaliControlGear
             {
                 intControl_NextFunctionTest.Dtr1 = replyValue;
 
-                double hilf = intControl_NextFunctionTest.Wert / 4.0;
-                labelControl_NextFunctionTest.Text = hilf.ToString() + " h";
+                labelControl_NextFunctionTest.Text = (intControl_NextFunctionTest.Wert / 4.0).ToString() + " h";
             }
         }
 
@@ -814,8 +809,7 @@ namespace DaliControlGear
 		{
 			// The duration test delay uses the same quarter-hour unit as the function test delay:
 			// 10 is shown as 2.5 h.
-			double hilf = uShortControl_DurationTestDelay.Wert / 4.0;
-			labelControl_DurationTestDelay.Text = hilf.ToString()+ " h";
+			labelControl_DurationTestDelay.Text = (uShortControl_DurationTestDelay.Wert / 4.0).ToString()+ " h";
 		}
 		
         private void UpdateDurationTestIntervall()
@@ -902,8 +896,7 @@ namespace DaliControlGear
 
                 // This is an interim text built from the new high byte alone.
                 // DlgQueryUntilNextDurationTestLow replaces it.
-                double hilf = intControl_NextDurationTest.Wert / 4.0;
-                labelControl_NextDurationTest.Text = hilf.ToString() + " h";
+                labelControl_NextDurationTest.Text = (intControl_NextDurationTest.Wert / 4.0).ToString() + " h";
             }
 		}
 
@@ -913,8 +906,7 @@ namespace DaliControlGear
             {
                 intControl_NextDurationTest.Dtr1 = replyValue;
 
-                double hilf = intControl_NextDurationTest.Wert / 4.0;
-                labelControl_NextDurationTest.Text = hilf.ToString() + " h";
+                labelControl_NextDurationTest.Text = (intControl_NextDurationTest.Wert / 4.0).ToString() + " h";
             }
         }
 
@@ -973,8 +965,7 @@ namespace DaliControlGear
                 {
                     // The value counts 2-minute steps, so it is divided by 30 to get hours. For
                     // example, 60 becomes 2.00 h and 15 becomes 0.50 h.
-                    double hilf = byteControl_DurationTestResult.Wert / 30.0;
-                    labelControl_DurationTestResult.Text = hilf.ToString("0.00") + " h";
+                    labelControl_DurationTestResult.Text = (byteControl_DurationTestResult.Wert / 30.0).ToString("0.00") + " h";
                 }
             }
         }
@@ -1003,8 +994,7 @@ namespace DaliControlGear
                 else
                 {
                     // For example, 30 is shown as 1.00 h and 90 as 3.00 h.
-                    double hilf = byteControl_RatedDuration.Wert / 30.0;
-                    labelControl_RatedDuration.Text = hilf.ToString("0.00") + " h";
+                    labelControl_RatedDuration.Text = (byteControl_RatedDuration.Wert / 30.0).ToString("0.00") + " h";
                 }
 			}
         }
