@@ -211,9 +211,9 @@ namespace DaliControlGear
     private void btn_Terminate_Click(object sender, EventArgs e) { SendFrames(null, 0xA1, 0x00); }
     private void btn_Random_Click(object sender, EventArgs e) { SendFrames(null, 0xA7, 0x00, 0xA7, 0x00); }
     private void btn_Withdraw_Click(object sender, EventArgs e) { SendFrames(null, 0xAB, 0x00); }
-    private void btn_SearchHigh_Click(object sender, EventArgs e) { SendFrames(null, 0xB1, byteControl_SearchAddH.Wert); }
-    private void btn_SearchMid_Click(object sender, EventArgs e) { SendFrames(null, 0xB3, byteControl_SearchAddM.Wert); }
-    private void btn_SearchLow_Click(object sender, EventArgs e) { SendFrames(null, 0xB5, byteControl_SearchAddL.Wert); }
+    private void btn_SearchHigh_Click(object sender, EventArgs e) { SendFrames(null, (byte)DaliHigh.SearchAddrHigh, byteControl_SearchAddH.Wert); }
+    private void btn_SearchMid_Click(object sender, EventArgs e) { SendFrames(null, (byte)DaliHigh.SearchAddrMid, byteControl_SearchAddM.Wert); }
+    private void btn_SearchLow_Click(object sender, EventArgs e) { SendFrames(null, (byte)DaliHigh.SearchAddrLow, byteControl_SearchAddL.Wert); }
     private void btn_SearchHighFromRandom_Click(object sender, EventArgs e) { byteControl_SearchAddH.Wert = byteControl_RandomAddH.Wert; }
     private void btn_SearchMidhFromRandom_Click(object sender, EventArgs e) { byteControl_SearchAddM.Wert = byteControl_RandomAddM.Wert; }
     private void btn_SearchLowFromRandom_Click(object sender, EventArgs e) { byteControl_SearchAddL.Wert = byteControl_RandomAddL.Wert; }
@@ -226,7 +226,7 @@ namespace DaliControlGear
     private void btn_Compare_Click(object sender, EventArgs e)
     {
       jaNein_Compare.Clear();
-      SendFrames((port, type, value, tag) => jaNein_Compare.SetReplay(type, value), 0xA9, 0x00);
+      SendFrames((port, type, value, tag) => jaNein_Compare.SetReplay(type, value), (byte)DaliHigh.Compare, 0x00);
     }
 
     private void btn_QueryShortAddressExist_Click(object sender, EventArgs e)
@@ -264,7 +264,7 @@ namespace DaliControlGear
 
     private void SendSearchCompare()
     {
-      SendFrames(DlgQueryCompareAutoSearch, 0xB1, searchAddressHigh, 0xB3, searchAddressMid, 0xB5, searchAddressLow, 0xA9, 0x00);
+      SendFrames(DlgQueryCompareAutoSearch, (byte)DaliHigh.SearchAddrHigh, searchAddressHigh, (byte)DaliHigh.SearchAddrMid, searchAddressMid, (byte)DaliHigh.SearchAddrLow, searchAddressLow, (byte)DaliHigh.Compare, 0x00);
     }
 
     /// <summary>
@@ -296,7 +296,7 @@ namespace DaliControlGear
         return;
       }
       // The found address stays set as search address, so the gear can be given a short address.
-      SendFrames(null, 0xB1, searchAddressHigh, 0xB3, searchAddressMid, 0xB5, searchAddressLow);
+      SendFrames(null, (byte)DaliHigh.SearchAddrHigh, searchAddressHigh, (byte)DaliHigh.SearchAddrMid, searchAddressMid, (byte)DaliHigh.SearchAddrLow, searchAddressLow);
       searchAktiv = false;
       UpdateAuto(searchAddressHigh.ToString() + "-" + searchAddressMid.ToString() + "-" + searchAddressLow.ToString());
     }
