@@ -24,7 +24,7 @@ namespace DaliControlGear
             jaNein_Compare.Clear();
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
             // A timeout reply means no device answered the compare.
-            sequence.AddTwoByteCommand(0xA9, 0, DlgQueryCompare);
+            sequence.AddTwoByteCommand((byte)DaliHigh.Compare, 0, DlgQueryCompare);
             selector.SendDaliSequence(daliPortContainer, sequence);
         }
 
@@ -86,10 +86,10 @@ namespace DaliControlGear
             searchStelle = 25;
             flagSearchAbbruch = false;
             DaliSequence sequence = new DaliSequence(DaliSequenceResult);
-            sequence.AddTwoByteCommand(177, searchAddressHigh);     //Search Address High
-            sequence.AddTwoByteCommand(179, searchAddressMid);     //Search Address Middle
-            sequence.AddTwoByteCommand(181, searchAddressLow);   //Search Address Low
-            sequence.AddTwoByteCommand(169, 0, DlgQueryCompareAutoSearch);       //Query: Compare
+            sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrHigh, searchAddressHigh);     //Search Address High
+            sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrMid, searchAddressMid);     //Search Address Middle
+            sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrLow, searchAddressLow);   //Search Address Low
+            sequence.AddTwoByteCommand((byte)DaliHigh.Compare, 0, DlgQueryCompareAutoSearch);       //Query: Compare
             selector.SendDaliSequence(daliPortContainer, sequence);
             searchAktiv = true;
         }
@@ -136,7 +136,7 @@ namespace DaliControlGear
                     searchAddressHigh = SetStelle(searchStelle - 16, searchAddressHigh, true);
                     if (searchStelle == 17)
                     {
-                        sequence.AddTwoByteCommand(177, searchAddressHigh);     //Search Address High
+                        sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrHigh, searchAddressHigh);     //Search Address High
                     }
                 }
                 else if (searchStelle <= 16 && searchStelle >= 9)
@@ -144,7 +144,7 @@ namespace DaliControlGear
                     searchAddressMid = SetStelle(searchStelle - 8, searchAddressMid, true);
                     if (searchStelle == 9)
                     {
-                        sequence.AddTwoByteCommand(179, searchAddressMid);     //Search Address Middle
+                        sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrMid, searchAddressMid);     //Search Address Middle
                     }
                 }
                 else
@@ -155,8 +155,8 @@ namespace DaliControlGear
                     // and end the search through the check below.
                     if (searchStelle == 1)
                     {
-                        sequence.AddTwoByteCommand(181, searchAddressLow);   //Search Address Low
-                        sequence.AddTwoByteCommand(169, 0, DlgQueryCompareAutoSearch);       //Query: Compare
+                        sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrLow, searchAddressLow);   //Search Address Low
+                        sequence.AddTwoByteCommand((byte)DaliHigh.Compare, 0, DlgQueryCompareAutoSearch);       //Query: Compare
                         selector.SendDaliSequence(daliPortContainer, sequence);
                         return;
                     }
@@ -177,22 +177,22 @@ namespace DaliControlGear
             if (searchStelle >= 17)
             {
                 searchAddressHigh = SetStelle(searchStelle - 16, searchAddressHigh, false);
-                sequence.AddTwoByteCommand(177, searchAddressHigh);     //Search Address High
+                sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrHigh, searchAddressHigh);     //Search Address High
             }
             else if (searchStelle <= 16 && searchStelle >= 9)
             {
                 searchAddressMid = SetStelle(searchStelle - 8, searchAddressMid, false);
-                sequence.AddTwoByteCommand(179, searchAddressMid);     //Search Address Middle
+                sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrMid, searchAddressMid);     //Search Address Middle
             }
             else
             {
                 searchAddressLow = SetStelle(searchStelle, searchAddressLow, false);
-                sequence.AddTwoByteCommand(181, searchAddressLow);   //Search Address Low
+                sequence.AddTwoByteCommand((byte)DaliHigh.SearchAddrLow, searchAddressLow);   //Search Address Low
             }
             byteControl_SearchAddH.Wert = searchAddressHigh;
             byteControl_SearchAddM.Wert = searchAddressMid;
             byteControl_SearchAddL.Wert = searchAddressLow;
-            sequence.AddTwoByteCommand(169, 0, DlgQueryCompareAutoSearch);       //Query: Compare
+            sequence.AddTwoByteCommand((byte)DaliHigh.Compare, 0, DlgQueryCompareAutoSearch);       //Query: Compare
             selector.SendDaliSequence(daliPortContainer, sequence);
         }
 
