@@ -52,7 +52,7 @@ namespace DaliInputDevice.Controls
 					// the corrected high byte has to go out now.
 					if(searchStelle == 17)
 					{
-						reply.AddThreeByteCommand(177, 255, searchAddressHigh);
+						reply.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 255, searchAddressHigh);
 					}
 				}
 				else if(searchStelle <= 16 && searchStelle >= 9)
@@ -62,7 +62,7 @@ namespace DaliInputDevice.Controls
 					// before the low-byte bits are tested.
 					if(searchStelle == 9)
 					{
-						reply.AddThreeByteCommand(179, 255, searchAddressMid);
+						reply.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 255, searchAddressMid);
 					}
 				}
 				else
@@ -72,8 +72,8 @@ namespace DaliInputDevice.Controls
 					// comes back with searchStelle still at 1.
 					if(searchStelle == 1)
 					{	// letzte Stelle verifizieren
-						reply.AddThreeByteCommand (181, 255, searchAddressLow);
-						reply.AddThreeByteCommand (169, 255,     0, DlgQueryCompareAutoSearch); 
+						reply.AddThreeByteCommand ((byte)DaliHigh.SearchAddrLow, 255, searchAddressLow);
+						reply.AddThreeByteCommand ((byte)DaliHigh.Compare, 255,     0, DlgQueryCompareAutoSearch); 
 						selector.SendDaliSequence(daliPortContainer, reply);
 						return;
 					}
@@ -94,22 +94,22 @@ namespace DaliInputDevice.Controls
 			if(searchStelle >= 17)
 			{	// eine weitere Stelle hohe Bits testen;
 				searchAddressHigh = SetStelle(searchStelle-16, searchAddressHigh, false);
-				reply.AddThreeByteCommand(177, 255, searchAddressHigh);
+				reply.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 255, searchAddressHigh);
 			}
 			else if(searchStelle <= 16 && searchStelle >= 9)
 			{	// eine weitere Stelle mittlere Bits testen;
 				searchAddressMid  = SetStelle(searchStelle-8, searchAddressMid, false);
-				reply.AddThreeByteCommand(179, 255, searchAddressMid);
+				reply.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 255, searchAddressMid);
 			}
 			else
 			{	// eine weitere Stelle niedrige Bits testen;
 				searchAddressLow  = SetStelle(searchStelle, searchAddressLow, false);
-				reply.AddThreeByteCommand(181, 255, searchAddressLow);
+				reply.AddThreeByteCommand((byte)DaliHigh.SearchAddrLow, 255, searchAddressLow);
 			}
 			byteControl_SearchAddH.Wert = searchAddressHigh;
 			byteControl_SearchAddM.Wert = searchAddressMid;
 			byteControl_SearchAddL.Wert = searchAddressLow;
-			reply.AddThreeByteCommand(169, 255,     0, DlgQueryCompareAutoSearch); 
+			reply.AddThreeByteCommand((byte)DaliHigh.Compare, 255,     0, DlgQueryCompareAutoSearch); 
 			selector.SendDaliSequence(daliPortContainer, reply);
 		}
 		
