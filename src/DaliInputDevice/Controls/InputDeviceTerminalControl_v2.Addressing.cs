@@ -38,7 +38,7 @@ namespace DaliInputDevice.Controls
 			UpdateInfo(false);
 			DaliSequence seq = new DaliSequence(DaliSequenceResult);
 
-			seq.AddThreeByteCommand(177, 0xff, byteControl_SearchAddH.Wert);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 0xff, byteControl_SearchAddH.Wert);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -48,7 +48,7 @@ namespace DaliInputDevice.Controls
 			UpdateInfo(false);
 			DaliSequence seq = new DaliSequence(DaliSequenceResult);
 
-			seq.AddThreeByteCommand(179, 0xff, byteControl_SearchAddM.Wert);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 0xff, byteControl_SearchAddM.Wert);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -58,7 +58,7 @@ namespace DaliInputDevice.Controls
 			UpdateInfo(false);
 			DaliSequence seq = new DaliSequence(DaliSequenceResult);
 
-			seq.AddThreeByteCommand(181, 0xff, byteControl_SearchAddL.Wert);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrLow, 0xff, byteControl_SearchAddL.Wert);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -109,7 +109,7 @@ namespace DaliInputDevice.Controls
 
 			DaliSequence seq = new DaliSequence(DaliSequenceResult);
 
-			seq.AddThreeByteCommand(169, 0xff, 0, DlgQueryCompare);
+			seq.AddThreeByteCommand((byte)DaliHigh.Compare, 0xff, 0, DlgQueryCompare);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -167,10 +167,10 @@ namespace DaliInputDevice.Controls
 
 			DaliSequence seq = new DaliSequence(DaliSequenceResult);
 
-			seq.AddThreeByteCommand(177, 0xff, searchAddressHigh);
-			seq.AddThreeByteCommand(179, 0xff, searchAddressMid);
-			seq.AddThreeByteCommand(181, 0xff, searchAddressLow);
-			seq.AddThreeByteCommand(169, 0xff, 0, DlgQueryCompareAutoSearch);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 0xff, searchAddressHigh);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 0xff, searchAddressMid);
+			seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrLow, 0xff, searchAddressLow);
+			seq.AddThreeByteCommand((byte)DaliHigh.Compare, 0xff, 0, DlgQueryCompareAutoSearch);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 
@@ -224,7 +224,7 @@ namespace DaliInputDevice.Controls
 					// restored byte is resent here before moving to the next byte.
 					if (searchStelle == 17)
 					{
-						seq.AddThreeByteCommand(177, 0xff, searchAddressHigh);
+						seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 0xff, searchAddressHigh);
 					}
 				}
 				else if (searchStelle <= 16 && searchStelle >= 9)
@@ -232,7 +232,7 @@ namespace DaliInputDevice.Controls
 					searchAddressMid = SetStelle(searchStelle - 8, searchAddressMid, true);
 					if (searchStelle == 9)
 					{
-						seq.AddThreeByteCommand(179, 0xff, searchAddressMid);
+						seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 0xff, searchAddressMid);
 					}
 				}
 				else
@@ -243,8 +243,8 @@ namespace DaliInputDevice.Controls
 					// returns.
 					if (searchStelle == 1)
 					{
-						seq.AddThreeByteCommand(181, 0xff, searchAddressLow);
-						seq.AddThreeByteCommand(169, 0xff, 0, DlgQueryCompareAutoSearch);
+						seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrLow, 0xff, searchAddressLow);
+						seq.AddThreeByteCommand((byte)DaliHigh.Compare, 0xff, 0, DlgQueryCompareAutoSearch);
 						selector.SendDaliSequence(daliPortContainer, seq);
 						return;
 					}
@@ -270,22 +270,22 @@ namespace DaliInputDevice.Controls
 			if (searchStelle >= 17)
 			{
 				searchAddressHigh = SetStelle(searchStelle - 16, searchAddressHigh, false);
-				seq.AddThreeByteCommand(177, 0xff, searchAddressHigh);
+				seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrHigh, 0xff, searchAddressHigh);
 			}
 			else if (searchStelle <= 16 && searchStelle >= 9)
 			{
 				searchAddressMid = SetStelle(searchStelle - 8, searchAddressMid, false);
-				seq.AddThreeByteCommand(179, 0xff, searchAddressMid);
+				seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrMid, 0xff, searchAddressMid);
 			}
 			else
 			{
 				searchAddressLow = SetStelle(searchStelle, searchAddressLow, false);
-				seq.AddThreeByteCommand(181, 0xff, searchAddressLow);
+				seq.AddThreeByteCommand((byte)DaliHigh.SearchAddrLow, 0xff, searchAddressLow);
 			}
 			byteControl_SearchAddH.Wert = searchAddressHigh;
 			byteControl_SearchAddM.Wert = searchAddressMid;
 			byteControl_SearchAddL.Wert = searchAddressLow;
-			seq.AddThreeByteCommand(169, 0xff, 0, DlgQueryCompareAutoSearch);
+			seq.AddThreeByteCommand((byte)DaliHigh.Compare, 0xff, 0, DlgQueryCompareAutoSearch);
 
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
