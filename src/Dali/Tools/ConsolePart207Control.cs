@@ -124,7 +124,7 @@ namespace Dali.Tools
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 			// 0xC1 with data 0x06 selects device type 6. Every device-type-specific command in
 			// this class is sent right after it, and these commands depend on that selection.
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE0);
 			// Wiederholung wegen Bug in der ECG
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE0);
@@ -137,7 +137,7 @@ namespace Dali.Tools
 			jaNein_ReferenceRunning.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			// Only the query frame carries a reply handler. The preceding 0xC1 frame is sent with
 			// null because it gets no answer.
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF9, new DaliSequenceReplyEventHandler(DlgQueryReferenceRunning));
@@ -155,7 +155,7 @@ namespace Dali.Tools
 			UpdateInfo(false);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE1);
 			// Wiederholung wegen Bug in der ECG
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE1);
@@ -165,7 +165,7 @@ namespace Dali.Tools
 		{
 			UpdateInfo(false);
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE2);
 			// Wiederholung wegen Bug in der ECG
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE2);
@@ -177,7 +177,7 @@ namespace Dali.Tools
 			jaNein_ProtectorEnabled.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFB, new DaliSequenceReplyEventHandler(DlgQueryProtectorEnabled));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -192,7 +192,7 @@ namespace Dali.Tools
 			dec_FastFadeTime.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFD, new DaliSequenceReplyEventHandler(DlgQueryFastFadeTime));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -235,7 +235,7 @@ namespace Dali.Tools
 			// The cast does not clip: the field is bounded to 0..27, but a value above 255 would
 			// wrap, 300 becoming 44.
 			seq.AddTwoByteCommand(0xA3, (byte)dec_FastFadeTime.Wert);
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE4);
 			// Wiederholung wegen Bug in der ECG
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE4);
@@ -249,7 +249,7 @@ namespace Dali.Tools
 			dec_MinFastFadeTime.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFE, new DaliSequenceReplyEventHandler(DlgQueryMinFastFadeTime));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -310,7 +310,7 @@ namespace Dali.Tools
 			byte_DimmingCurve.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xEE, new DaliSequenceReplyEventHandler(DlgQueryDimmingCurve));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -330,7 +330,7 @@ namespace Dali.Tools
 			// has the value to take. Reordering these steps would store whatever value was loaded
 			// before.
 			seq.AddTwoByteCommand(0xA3, byte_DimmingCurve.Wert);
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE3);
 			// Wiederholung wegen Bug in der ECG
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xE3);
@@ -344,7 +344,7 @@ namespace Dali.Tools
 			byte_Version.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			// 0xFF is the last query code used here. The reply is a single byte shown unchanged in
 			// the read-only field.
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFF, new DaliSequenceReplyEventHandler(DlgQueryVersion));
@@ -366,7 +366,7 @@ namespace Dali.Tools
 			UpdateError(0);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF1, new DaliSequenceReplyEventHandler(DlgQueryFailure));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -414,7 +414,7 @@ namespace Dali.Tools
 			jaNein_ShortCircuit.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF2, new DaliSequenceReplyEventHandler(DlgQueryShortCircuit));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -428,7 +428,7 @@ namespace Dali.Tools
 			jaNein_OpenCircuit.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF3, new DaliSequenceReplyEventHandler(DlgQueryOpenCircuit));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -443,7 +443,7 @@ namespace Dali.Tools
 			jaNein_LoadDecrease.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF4, new DaliSequenceReplyEventHandler(DlgQueryLoadDecrease));
 			selector.SendDaliSequence(daliPortContainer,seq);
 		}
@@ -457,7 +457,7 @@ namespace Dali.Tools
 			jaNein_LoadIncrease.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF5, new DaliSequenceReplyEventHandler(DlgQueryLoadIncrease));
 			selector.SendDaliSequence(daliPortContainer,seq);
 		}
@@ -472,7 +472,7 @@ namespace Dali.Tools
 			jaNein_ProtectorActive.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF6, new DaliSequenceReplyEventHandler(DlgQueryProtectorActive));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -487,7 +487,7 @@ namespace Dali.Tools
 			jaNein_ThermalShut.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF7, new DaliSequenceReplyEventHandler(DlgQueryThermalShut));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -502,7 +502,7 @@ namespace Dali.Tools
 			jaNein_ThermalOverload.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF8, new DaliSequenceReplyEventHandler(DlgQueryThermalOverload));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -517,7 +517,7 @@ namespace Dali.Tools
 			jaNein_ReferenceFailed.Clear();
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFA, new DaliSequenceReplyEventHandler(DlgQueryReferenceFailed));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -536,7 +536,7 @@ namespace Dali.Tools
 			UpdateFeature(0);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xF0, new DaliSequenceReplyEventHandler(DlgQueryFeature));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -586,7 +586,7 @@ namespace Dali.Tools
 			UpdateGearType(0);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xED, new DaliSequenceReplyEventHandler(DlgQueryGearType));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -633,7 +633,7 @@ namespace Dali.Tools
 			UpdatePossibleOperatingModes(0);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xEF, new DaliSequenceReplyEventHandler(DlgQueryPossibleOperatingModes));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
@@ -680,7 +680,7 @@ namespace Dali.Tools
 			UpdateOperatingModes(0);
 
 			DaliSequence seq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-			seq.AddTwoByteCommand(0xC1, 0x06, null);
+			seq.AddTwoByteCommand(0xC1, conDeviceType, null);
 			seq.AddTwoByteCommand(selector.HighByteEins, 0xFC, new DaliSequenceReplyEventHandler(DlgQueryOperatingModes));
 			selector.SendDaliSequence(daliPortContainer, seq);
 		}
