@@ -172,7 +172,7 @@ namespace DaliControlGear
 			// 0xc1 with 7 enables device type 7 for the next command only. It must come directly
 			// before the extended command, or the device will not read that command as a type 7
 			// command.
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			// 0xf2 reads the up switch-on threshold. Store command 0xe1 writes the same value.
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf2, new DaliSequenceReplyEventHandler(DlgUpThresholdOn));
@@ -203,7 +203,7 @@ namespace DaliControlGear
 			// because the enable applies only to the command that directly follows it.
 			dsq.AddTwoByteCommand(0xa3, byteControl_UpThresholdOn.Wert, null);
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			// Configuration commands take effect only when received twice in succession, so the
 			// pair must stay adjacent.
@@ -223,7 +223,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf3, new DaliSequenceReplyEventHandler(DlgUpThresholdOff));
 
@@ -247,7 +247,7 @@ namespace DaliControlGear
 			// Same store pattern as the up switch-on threshold. 0xe2 pairs with query 0xf3.
 			dsq.AddTwoByteCommand(0xa3, byteControl_UpThresholdOff.Wert, null);
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe2, null);
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe2, null);
@@ -265,7 +265,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf4, new DaliSequenceReplyEventHandler(DlgDownThresholdOn));
 
@@ -289,7 +289,7 @@ namespace DaliControlGear
 			// Same store pattern. 0xe3 pairs with query 0xf4.
 			dsq.AddTwoByteCommand(0xa3, byteControl_DownThresholdOn.Wert, null);
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe3, null);
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe3, null);
@@ -307,7 +307,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf5, new DaliSequenceReplyEventHandler(DlgDownThresholdOff));
 
@@ -331,7 +331,7 @@ namespace DaliControlGear
 			// Same store pattern. 0xe4 pairs with query 0xf5.
 			dsq.AddTwoByteCommand(0xa3, byteControl_DownThresholdOff.Wert, null);
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe4, null);
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe4, null);
@@ -349,7 +349,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf6, new DaliSequenceReplyEventHandler(DlgTime));
 
@@ -374,7 +374,7 @@ namespace DaliControlGear
 			// field accepts 0 to 255.
 			dsq.AddTwoByteCommand(0xa3, byteControl_Time.Wert, null);
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe5, null);
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe5, null);
@@ -394,7 +394,7 @@ namespace DaliControlGear
 			// Starts a reference measurement. There is no data register load, but 0xe0 is still
 			// sent twice like the other configuration commands. Progress and outcome are read with
 			// 0xf9 and 0xfa.
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe0, null);
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xe0, null);
@@ -412,7 +412,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf9, new DaliSequenceReplyEventHandler(DlgReferencingRunning));
 
@@ -435,7 +435,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xfa, new DaliSequenceReplyEventHandler(DlgReferencingFailed));
 
@@ -458,7 +458,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf0, new DaliSequenceReplyEventHandler(DlgFeatures));
 
@@ -509,7 +509,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf1, new DaliSequenceReplyEventHandler(DlgStatus));
 
@@ -578,7 +578,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xf7, new DaliSequenceReplyEventHandler(DlgType));
 
@@ -623,7 +623,7 @@ namespace DaliControlGear
 
 			DaliSequence dsq = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
-			dsq.AddTwoByteCommand(0xc1, 7, null);
+			dsq.AddTwoByteCommand(0xc1, conDeviceType, null);
 
 			dsq.AddTwoByteCommand(selector.HighByteEins, 0xff, new DaliSequenceReplyEventHandler(DlgVersion));
 
