@@ -31,7 +31,7 @@ namespace DaliControlGear.Controls
 			sequence.AddTwoByteCommand(0xC5, 0x03);
 			// 0xC1 with 0x08 enables device type 8 for the next command only, which is why it is
 			// repeated before every colour command in this file.
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xF2);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xF2);
 
@@ -47,7 +47,7 @@ namespace DaliControlGear.Controls
 			// Limit queries put their selector in DTR0 (0x83 here, 0x82 for the maximum), while
 			// the matching store selects through DTR2.
 			sequence.AddTwoByteCommand(0xA3, 0x83);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			// The 0xFA reply fills the high byte and the 0x98 reply the low byte. Both must stay
 			// in this order within one sequence, since each callback sets only its half of the
 			// control.
@@ -75,7 +75,7 @@ namespace DaliControlGear.Controls
 			sequence.AddTwoByteCommand(0xC3, colorTempControl_MaxMired.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorTempControl_MaxMired.Dtr);
 			sequence.AddTwoByteCommand(0xC5, 0x01);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xF2);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xF2);
 
@@ -89,7 +89,7 @@ namespace DaliControlGear.Controls
 			colorTempControl_MaxMired.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, 0x82);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryMaxMired);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryMaxMired_Dtr);
 
@@ -133,19 +133,19 @@ namespace DaliControlGear.Controls
 			{
 				case 0xC2:
 					sequence.AddTwoByteCommand(0xA3, 0xD0);
-					sequence.AddTwoByteCommand(0xC1, 0x08);
+					sequence.AddTwoByteCommand(0xC1, conDeviceType);
 					sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA);
 					break;
 				case 0xE2:
 					sequence.AddTwoByteCommand(0xA3, 0xF0);
-					sequence.AddTwoByteCommand(0xC1, 0x08);
+					sequence.AddTwoByteCommand(0xC1, conDeviceType);
 					sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA);
 					break;
 			}
 			// queryId is reused as the DTR0 selector. Both temporary and report replies are shown
 			// in colorTempControl_TemporaryMired.
 			sequence.AddTwoByteCommand(0xA3, queryId);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryTemporaryMired);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryTemporaryMired_Dtr);
 
@@ -173,7 +173,7 @@ namespace DaliControlGear.Controls
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xC3, colorTempControl_TemporaryMired.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorTempControl_TemporaryMired.Dtr);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE7);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -184,7 +184,7 @@ namespace DaliControlGear.Controls
 			UpdateInfo(false);
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE2);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -198,11 +198,11 @@ namespace DaliControlGear.Controls
 			colorXYControl_Y.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, 0x00);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryX);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryX_Dtr);
 			sequence.AddTwoByteCommand(0xA3, 0x01);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryY);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryY_Dtr);
 
@@ -240,13 +240,13 @@ namespace DaliControlGear.Controls
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xC3, colorXYControl_X.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorXYControl_X.Dtr);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE0);
 			sequence.AddTwoByteCommand(0xC3, colorXYControl_Y.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorXYControl_Y.Dtr);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE1);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE2);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -261,7 +261,7 @@ namespace DaliControlGear.Controls
 			UpdateInfo(false);
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE3);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -272,7 +272,7 @@ namespace DaliControlGear.Controls
 			UpdateInfo(false);
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE4);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -283,7 +283,7 @@ namespace DaliControlGear.Controls
 			UpdateInfo(false);
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE5);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -294,7 +294,7 @@ namespace DaliControlGear.Controls
 			UpdateInfo(false);
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE6);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -320,7 +320,7 @@ namespace DaliControlGear.Controls
 			this.colorXYControl_TemporaryX.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, queryId);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryTemporaryX);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryTemporaryX_Dtr);
 
@@ -344,7 +344,7 @@ namespace DaliControlGear.Controls
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xC3, colorXYControl_TemporaryX.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorXYControl_TemporaryX.Dtr);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE0);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -369,7 +369,7 @@ namespace DaliControlGear.Controls
 			this.colorXYControl_TemporaryY.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, queryId);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryTemporaryY);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryTemporaryY_Dtr);
 
@@ -393,7 +393,7 @@ namespace DaliControlGear.Controls
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xC3, colorXYControl_TemporaryY.Dtr1);
 			sequence.AddTwoByteCommand(0xA3, colorXYControl_TemporaryY.Dtr);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xE1);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -467,7 +467,7 @@ namespace DaliControlGear.Controls
 				window.Clear();
 				var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 				sequence.AddTwoByteCommand(0xA3, (byte)(queryBaseId + n));
-				sequence.AddTwoByteCommand(0xC1, 0x08);
+				sequence.AddTwoByteCommand(0xC1, conDeviceType);
 				// window is passed as the tag, so one callback pair serves all six primaries.
 				sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryPrimary, window);
 				sequence.AddTwoByteCommand(selector.HighByteEins, 0x98, DlgQueryPrimary_Dtr, window);
@@ -561,7 +561,7 @@ namespace DaliControlGear.Controls
 				sequence.AddTwoByteCommand(0xC5, n);
 				sequence.AddTwoByteCommand(0xC3, window.High);
 				sequence.AddTwoByteCommand(0xA3, window.Low);
-				sequence.AddTwoByteCommand(0xC1, 0x08);
+				sequence.AddTwoByteCommand(0xC1, conDeviceType);
 				sequence.AddTwoByteCommand(selector.HighByteEins, 0xEA);
 
 				selector.SendDaliSequence(daliPortContainer, sequence);
@@ -651,7 +651,7 @@ namespace DaliControlGear.Controls
 				window.Clear();
 				var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 				sequence.AddTwoByteCommand(0xA3, (byte)(queryBaseId + n));
-				sequence.AddTwoByteCommand(0xC1, 0x08);
+				sequence.AddTwoByteCommand(0xC1, conDeviceType);
 				// These values are one byte, so no 0x98 low-byte read follows.
 				sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgQueryRgbwaf, window);
 
@@ -745,7 +745,7 @@ namespace DaliControlGear.Controls
 			sequence.AddTwoByteCommand(0xA3, num1);
 			sequence.AddTwoByteCommand(0xC3, num2);
 			sequence.AddTwoByteCommand(0xC5, num3);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xEB);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -791,7 +791,7 @@ namespace DaliControlGear.Controls
 			sequence.AddTwoByteCommand(0xA3, num1);
 			sequence.AddTwoByteCommand(0xC3, num2);
 			sequence.AddTwoByteCommand(0xC5, num3);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xEC);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -819,7 +819,7 @@ namespace DaliControlGear.Controls
 			colorRgbwafColourControl.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, 0xCF);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgRgbwafColourControl);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -832,7 +832,7 @@ namespace DaliControlGear.Controls
 			colorRgbwafColourControl.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, 0xEF);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgRgbwafColourControl);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);
@@ -845,7 +845,7 @@ namespace DaliControlGear.Controls
 			colorRgbwafColourControl.Clear();
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
 			sequence.AddTwoByteCommand(0xA3, 0x0F);
-			sequence.AddTwoByteCommand(0xC1, 0x08);
+			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xFA, DlgRgbwafColourControl);
 
 			selector.SendDaliSequence(daliPortContainer, sequence);

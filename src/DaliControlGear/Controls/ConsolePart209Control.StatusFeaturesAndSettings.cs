@@ -14,7 +14,7 @@ namespace DaliControlGear.Controls
             // inserting anything between them changes what the command acts on.
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, colorRgbwafColourControl.Wert);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 237);
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -26,7 +26,7 @@ namespace DaliControlGear.Controls
             // on while the new one is pending.
             UpdateColourStatusBits(0x00);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 248, new DaliSequenceReplyEventHandler(DlgColourStatus));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -72,7 +72,7 @@ namespace DaliControlGear.Controls
             labelControl_ColorTypeText.Text = "";
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, queryId);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgColorType));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -125,7 +125,7 @@ namespace DaliControlGear.Controls
         {
             UpdateInfo(false);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 238);
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -135,7 +135,7 @@ namespace DaliControlGear.Controls
             UpdateInfo(false);
             UpdateGearFeatureBits(0x00);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 247, new DaliSequenceReplyEventHandler(DlgGearFeature));
             // The reply handler clears all bits when the reply is not a value, as the colour
             // status query does.
@@ -164,7 +164,7 @@ namespace DaliControlGear.Controls
         {
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, 0x01);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 243);
             // As with the other setting commands in this file, the same command goes out twice in
             // a row. Keep the two adjacent, with nothing queued between them.
@@ -176,7 +176,7 @@ namespace DaliControlGear.Controls
         {
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, 0x00);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 243);
             ds.AddTwoByteCommand(selector.HighByteEins, 243);
             selector.SendDaliSequence(daliPortContainer, ds);
@@ -185,7 +185,7 @@ namespace DaliControlGear.Controls
         private void btn_StartAutocalibration_Click(object sender, EventArgs e)
         {
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             // Both replies are routed to DlgGearFeature, so any answer appears in the gear-feature
             // checkboxes.
             ds.AddTwoByteCommand(selector.HighByteEins, 246, new DaliSequenceReplyEventHandler(DlgGearFeature));
@@ -198,7 +198,7 @@ namespace DaliControlGear.Controls
             UpdateInfo(false);
             UpdateColourTypeFeatureBits(0x00);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 249, new DaliSequenceReplyEventHandler(DlgColourTypeFeature));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -251,7 +251,7 @@ namespace DaliControlGear.Controls
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
 
             ds.AddTwoByteCommand(163, index);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryPrimary_X));
             // The second reply fills the low byte of the value whose high byte came from the 250
             // reply just before it. The pair must stay adjacent and in this order, or the bytes
@@ -259,12 +259,12 @@ namespace DaliControlGear.Controls
             ds.AddTwoByteCommand(selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryPrimary_X_Dtr));
 
             ds.AddTwoByteCommand(163, (byte)(index + 1));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryPrimary_Y));
             ds.AddTwoByteCommand(selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryPrimary_Y_Dtr));
 
             ds.AddTwoByteCommand(163, (byte)(index + 2));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryPrimary_TY));
             ds.AddTwoByteCommand(selector.HighByteEins, 152, new DaliSequenceReplyEventHandler(DlgQueryPrimary_TY_Dtr));
             selector.SendDaliSequence(daliPortContainer, ds);
@@ -321,24 +321,24 @@ namespace DaliControlGear.Controls
             // before the 193/8 pair and the command that uses them.
             ds.AddTwoByteCommand(195, colorXYControl_Primary_X.High);
             ds.AddTwoByteCommand(163, colorXYControl_Primary_X.Low);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 224);
 
             ds.AddTwoByteCommand(195, colorXYControl_Primary_Y.High);
             ds.AddTwoByteCommand(163, colorXYControl_Primary_Y.Low);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 225);
 
             // Unlike the query, the store sends the plain index 0 to 5 with 197, not the 3 * index
             // + 64 selector.
             ds.AddTwoByteCommand(197, index);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 241);
             ds.AddTwoByteCommand(selector.HighByteEins, 241);
 
             ds.AddTwoByteCommand(195, uShortControl_PirmaryTY.High);
             ds.AddTwoByteCommand(163, uShortControl_PirmaryTY.Low);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 240);
             ds.AddTwoByteCommand(selector.HighByteEins, 240);
 
@@ -350,7 +350,7 @@ namespace DaliControlGear.Controls
             UpdateInfo(false);
             byteControl_Version.Clear();
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 255, new DaliSequenceReplyEventHandler(DlgVersion));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -385,7 +385,7 @@ namespace DaliControlGear.Controls
             UpdateRgbwafControlBits(0x00);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, queryIndex);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgRgbwafControl));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -446,7 +446,7 @@ namespace DaliControlGear.Controls
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             // val only ever has bits 0 to 7 set here, so the cast keeps every flag.
             ds.AddTwoByteCommand(163, (byte)val);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 237);
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -485,7 +485,7 @@ namespace DaliControlGear.Controls
 
             // The cast keeps only the low 8 bits of parValue.
             ds.AddTwoByteCommand(163, (byte)parValue);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryColorValue_8bit));
             selector.SendDaliSequence(daliPortContainer, ds);
 
@@ -510,7 +510,7 @@ namespace DaliControlGear.Controls
             catch { }
 
             ds.AddTwoByteCommand(163, (byte)parValue);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryColorValue_16bit));
             // The reply to this command supplies the low byte. Together with the high byte from
             // the reply before it, high 0x12 and low 0x34 show as 0x1234.
@@ -536,7 +536,7 @@ namespace DaliControlGear.Controls
             // The queries for mired step, enabled channels, power ratio and derating factor differ
             // only in this fixed selector and in which control shows the one-byte reply.
             ds.AddTwoByteCommand(163, 0x84);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryMiredStep));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -555,7 +555,7 @@ namespace DaliControlGear.Controls
             UpdateInfo(false);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, byteControl_MiredStep.Wert);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 239);
             ds.AddTwoByteCommand(selector.HighByteEins, 239);
             selector.SendDaliSequence(daliPortContainer, ds);
@@ -567,7 +567,7 @@ namespace DaliControlGear.Controls
             byteControl_EnabledChannels.Clear();
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, 0x55);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryEnabledChannels));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -601,7 +601,7 @@ namespace DaliControlGear.Controls
             UpdateInfo(false);
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, parValue);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 244);
             ds.AddTwoByteCommand(selector.HighByteEins, 244);
             selector.SendDaliSequence(daliPortContainer, ds);
@@ -613,7 +613,7 @@ namespace DaliControlGear.Controls
             byteControl_PowerRatio.Clear();
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, 0x53);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryPowerRatio));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
@@ -629,7 +629,7 @@ namespace DaliControlGear.Controls
             byteControl_DeratingFactor.Clear();
             DaliSequence ds = new DaliSequence(new DaliSequenceResultEventHandler(DaliSequenceResult));
             ds.AddTwoByteCommand(163, 0x54);
-            ds.AddTwoByteCommand(193, 8);
+            ds.AddTwoByteCommand(193, conDeviceType);
             ds.AddTwoByteCommand(selector.HighByteEins, 250, new DaliSequenceReplyEventHandler(DlgQueryDeratingFactor));
             selector.SendDaliSequence(daliPortContainer, ds);
         }
