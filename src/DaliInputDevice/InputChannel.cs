@@ -681,18 +681,18 @@ namespace DaliInputDevice
          case "configurationId":
             lSequence = new DaliSequence( TypePriority.low );
             lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc6, channel.Wert, null ); //Lese Configuration Id pro Kanal
-            lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x98, null );//Query Extended Value
+            lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x98, null );//Query Extended Value
             break;
          case "quiescentMode":
             // quiescentMode is a device value; its reply is stored on the device below.
-            lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x94 );
+            lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x94 );
             break;
 
          case "plugPlayType":
             if( !inputDevice.version.Valid )//no_version_found
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                // UserIndex tells SetScanStepResult what was asked: 1 is the version query, 2 a
                // device-wide query without channel number (version 1 or lower), 3 a per-channel
                // query.
@@ -700,7 +700,7 @@ namespace DaliInputDevice
             }
             else if( inputDevice.version.Wert <= 1 )
             {
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x99 );//Query Device Plug & Play Type 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x99 );//Query Device Plug & Play Type 
                scanManager.UserIndex = 2;
             }
             else
@@ -713,12 +713,12 @@ namespace DaliInputDevice
             if( !inputDevice.version.Valid )
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                scanManager.UserIndex = 1;
             }
             else if( inputDevice.version.Wert <= 1 )
             {
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x9b );//Query Input Resolution für Schaltgeräte (channel==0)
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x9b );//Query Input Resolution für Schaltgeräte (channel==0)
                scanManager.UserIndex = 2;
             }
             else
@@ -732,19 +732,19 @@ namespace DaliInputDevice
             if( !inputDevice.version.Valid )
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                scanManager.UserIndex = 1;
             }
             else if( inputDevice.version.Wert <= 1 )
             {
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x9e );//Query digital input configuration features (channel==0)
-               lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x98, null );//Query Extended Value
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x9e );//Query digital input configuration features (channel==0)
+               lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x98, null );//Query Extended Value
                scanManager.UserIndex = 2;
             }
             else
             {
                lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc9, channel.Wert );//Query specialized input config features (channel!=0)
-               lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x98, null );//Query Extended Value
+               lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x98, null );//Query Extended Value
                scanManager.UserIndex = 3;
             }
             break;
@@ -752,12 +752,12 @@ namespace DaliInputDevice
             if( !inputDevice.version.Valid )
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                scanManager.UserIndex = 1;
             }
             else if( inputDevice.version.Wert <= 1 )
             {
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x93 );//Type of input signal ? – Switch/Sensor/Button + settings ? 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x93 );//Type of input signal ? – Switch/Sensor/Button + settings ? 
                scanManager.UserIndex = 2;
             }
             else
@@ -771,12 +771,12 @@ namespace DaliInputDevice
             if( !inputDevice.version.Valid )
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                scanManager.UserIndex = 1;
             }
             else if( inputDevice.version.Wert <= 1 )
             {
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x9f );//Query Device Operating Mode (always Normal for version 1 units) 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x9f );//Query Device Operating Mode (always Normal for version 1 units) 
                scanManager.UserIndex = 2;
             }
             else
@@ -791,7 +791,7 @@ namespace DaliInputDevice
             if( !inputDevice.version.Valid )
             {
                //version noch nicht bekannt
-               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, 0xc0, 0x97 );//Query Device Version 
+               lSequence = new DaliSequence( TypePriority.low, inputDevice.HighByteEins, constMidByte, 0x97 );//Query Device Version 
                scanManager.UserIndex = 1;
             }
             else
@@ -806,7 +806,7 @@ namespace DaliInputDevice
                   //Resulution muss nocht parst werden
                   if( inputDevice.version.Wert <= 1 )
                   {
-                     lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x9b, null );//Query Input Resolution für Schaltgeräte (channel==0)
+                     lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x9b, null );//Query Input Resolution für Schaltgeräte (channel==0)
                      scanManager.UserIndex = 2;
                   }
                   else
@@ -1124,8 +1124,8 @@ namespace DaliInputDevice
                }
                else
                {
-                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x28, null );//Type of input: analog 
-                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x28, null );//Type of input: analog
+                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x28, null );//Type of input: analog 
+                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x28, null );//Type of input: analog
                }
             }
             else
@@ -1137,8 +1137,8 @@ namespace DaliInputDevice
                }
                else
                {
-                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x27, null );//Type of input: Enhanced switch 
-                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, 0xc0, 0x27, null );//Type of input: Enhanced switch
+                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x27, null );//Type of input: Enhanced switch 
+                  lSequence.AddThreeByteCommand( inputDevice.HighByteEins, constMidByte, 0x27, null );//Type of input: Enhanced switch
                }
             }
             SendSequence( lSequence );
