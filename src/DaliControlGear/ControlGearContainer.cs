@@ -713,13 +713,13 @@ namespace DaliControlGear
                 // 15 are queried. The group queries for the block before it (bb - 4) go into the
                 // same sequence. That block's scan replies were handled before this step was
                 // built, so groups are read only for gears that exist by then.
-                byte bb = (byte)(step * 4);
+                byte bb = (byte)(step * searchAddressProStep);
                 if (searchFlagGroups)
                 {
-                    if (bb >= 4)
+                    if (bb >= searchAddressProStep)
                     {
-                        byte lastSearchByte = (byte)(bb - 4);
-                        for (byte i = 0; i < 4; i++)
+                        byte lastSearchByte = (byte)(bb - searchAddressProStep);
+                        for (byte i = 0; i < searchAddressProStep; i++)
                         {
                             if (GetDevice(port, (byte)(lastSearchByte + i)) != null)
                             {
@@ -742,14 +742,14 @@ namespace DaliControlGear
                     {
                         daliSeqSearchAdress = new DaliSequence(DlgSearchDevicesSequenceResult);
                     }
-                    for (byte i = 0; i < 4; i++)
+                    for (byte i = 0; i < searchAddressProStep; i++)
                     {
                         daliSeqSearchAdress.AddTwoByteCommand((byte)(((bb + i) << 1) + 1), 0xA0, null);
                     }
                     // The broadcast query goes out on step 15, the last scan step, and only when
                     // the broadcastDevice option is set. Its reply creates or destroys the gear
                     // stored under address 255.
-                    if ((bb + 4) >= 64)
+                    if ((bb + searchAddressProStep) >= 64)
                     {
                         if (OptionData.GetOptionBool("broadcastDevice"))
                         {
