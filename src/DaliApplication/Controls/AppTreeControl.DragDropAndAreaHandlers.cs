@@ -842,7 +842,7 @@ namespace DaliApplication.Controls
           ViewBoxes.ViewBoxRegion viewBoxRegion = node.tag as ViewBoxes.ViewBoxRegion;
           if (viewBoxRegion != null && selectedElement != null)
           {
-            AppApplication application = selectedElement.PropApplication as AppApplication;
+            AppApplication application = selectedElement.PropApplication;
             if (application != null)
             {
               application.DesignCopyActionMapping(selectedElement, viewBoxRegion, "copy");
@@ -872,7 +872,7 @@ namespace DaliApplication.Controls
           ViewBoxes.ViewBoxRegion viewBoxRegion = node.tag as ViewBoxes.ViewBoxRegion;
           if (viewBoxRegion != null && selectedElement != null)
           {
-            AppApplication application = selectedElement.PropApplication as AppApplication;
+            AppApplication application = selectedElement.PropApplication;
             // The target is always the zone at index 1 of the application's container. The copy is
             // skipped when fewer than two zones exist or when that zone is the one the mapping is
             // shown under.
@@ -930,7 +930,7 @@ namespace DaliApplication.Controls
       // Preparation is allowed when openFromOsrsdFileName is set, or when the project was opened
       // as an upload file with a non-empty stream.
       bool bFlagOK = false;
-      AppApplication app = AppApplicationCenter.applicationContainer.GetActualApplication() as AppApplication;
+      AppApplication app = AppApplicationCenter.applicationContainer.GetActualApplication();
       if (app != null)
       {
         if (!string.IsNullOrEmpty(app.openFromOsrsdFileName))

@@ -29,7 +29,7 @@ namespace DaliApplication.Controls
             {
               if ((element.XmlName == "AppInput_KnxInput") || (element.XmlName == "AppInput_KnxInputPercent") || (element.XmlName == "AppInput_KnxInputScene") || (element.XmlName == "AppInput_KnxInputMotion") || (element.XmlName == "AppInput_KnxInputLightlevel"))
               {
-                actualApplication.DesignDestroyInput(element as AppInput);
+                actualApplication.DesignDestroyInput(element);
               }
             }
           }

@@ -305,7 +305,7 @@ namespace DaliApplication.Controls
                     // The cast to object makes this a reference comparison, so a mapping matches
                     // only the very scene-case instance held in slot 1, and it must also belong to
                     // the zone in slot 0.
-                    return ((object)actionMapping.actionCase == tde.Get(1) && AppApplication.IsActionMappingPartOfViewRegion(actionMapping, tde.Get(0) as ViewBoxRegion));
+                    return (actionMapping.actionCase == tde.Get(1) && AppApplication.IsActionMappingPartOfViewRegion(actionMapping, tde.Get(0) as ViewBoxRegion));
                 }
             }
             return false;

@@ -648,7 +648,7 @@ namespace DaliApplication.Controls.ViewBoxDeviceLocations
                         if (rootEntryRemoveFromGroup == null)
                         {
                             title = Resource.GetString("IDS_M_RemoveFromGroup");
-                            rootEntryRemoveFromGroup = parControlMenu.AddMenuEntry("Button_ItemDelete", title, title, ControlMenuEntry.Destination.ContextMenu, (ControlMenu.ControlMenuEventHandler)null, null);
+                            rootEntryRemoveFromGroup = parControlMenu.AddMenuEntry("Button_ItemDelete", title, title, ControlMenuEntry.Destination.ContextMenu, null, null);
                         }
                         parControlMenu.AddMenuEntry(rootEntryRemoveFromGroup, "", group.Titel.Text, "", Handler_RemoveFromGroup, group);
                     }
