@@ -126,7 +126,7 @@ namespace DaliApplication.Forms
                     if (appLanAccessData != null && appLanAccessData.index.Valid)
                     {
                         // Example: checked indexes 0 and 4 give 1 | 16 = 0x11.
-                        lanAccessFlags |= (uint)((uint)1 << appLanAccessData.index.Wert);
+                        lanAccessFlags |= (uint)1 << appLanAccessData.index.Wert;
                     }
                 }
             }

@@ -323,7 +323,7 @@ namespace DaliApplication.Forms
         DaliCommunication.DaliSequence sequence = new DaliCommunication.DaliSequence(DaliCommunication.TypePriority.PriorityDefault);
         // Sends the level stored by SetData, so the lights return to their state before the
         // measurement.
-        sequence.AddTwoByteCommand(0x9E, (byte)level_Start, null);
+        sequence.AddTwoByteCommand(0x9E, level_Start, null);
         if (localGearContainerRegulation != null) localGearContainerRegulation.daliPortContainer.SendDaliSequence(sequence, portMaskExistGear);
 
         String txt1;

@@ -97,7 +97,7 @@ namespace DaliApplication.Forms
                         if (appActionLight != null)
                         {
                             ListViewItem item = new ListViewItem(appActionLight.GetConnectedOutputString());
-                            item.Tag = (object)appActionLight;
+                            item.Tag = appActionLight;
                             item.SubItems.Add(appActionLight.GetConnectedInputString(-1));
                             item.SubItems.Add(appActionLight.GetConnectedRegionsString());
 
@@ -106,7 +106,7 @@ namespace DaliApplication.Forms
                             // preselected.
                             if (this.selectAction != null)
                             {
-                                if ((object)appActionLight == (object)this.selectAction) item.Checked = true;
+                                if (appActionLight == this.selectAction) item.Checked = true;
                             }
                             else
                             {
@@ -121,13 +121,13 @@ namespace DaliApplication.Forms
                         if (appActionTwilight != null)
                         {
                             ListViewItem item2 = new ListViewItem(appActionTwilight.GetConnectedOutputString());
-                            item2.Tag = (object)appActionTwilight;
+                            item2.Tag = appActionTwilight;
                             item2.SubItems.Add(appActionTwilight.GetConnectedInputString(-1));
                             item2.SubItems.Add(appActionTwilight.GetConnectedRegionsString());
 
                             if (this.selectAction != null)
                             {
-                                if ((object)appActionTwilight == (object)this.selectAction) item2.Checked = true;
+                                if (appActionTwilight == this.selectAction) item2.Checked = true;
                             }
                             else
                             {
@@ -229,7 +229,7 @@ namespace DaliApplication.Forms
                     {
                         // Per-sensor values are written only for sensors that were measured for
                         // this same item.
-                        if ((object)sensorResultList[j].calibrationItem == (object)resultList[i])
+                        if (sensorResultList[j].calibrationItem == resultList[i])
                             sensorResultList[j].UpdateResultInDevice();
                     }
                 }
@@ -335,7 +335,7 @@ namespace DaliApplication.Forms
 
             for (int i = 0; i < this.resultList.Count; i++)
             {
-                if ((object)this.resultList[i].action == (object)parItem) return this.resultList[i];
+                if (this.resultList[i].action == parItem) return this.resultList[i];
             }
 
             return new CalibrationItem(parItem);
@@ -545,7 +545,7 @@ namespace DaliApplication.Forms
             {
                 if (flagNextItem) return resultList[i];
 
-                if ((object)this.resultList[i] == (object)parCalibrationItem) flagNextItem = true;
+                if (this.resultList[i] == parCalibrationItem) flagNextItem = true;
             }
 
             return null;
@@ -619,7 +619,7 @@ namespace DaliApplication.Forms
                 {
                     for (int j = 0; j < this.sensorResultList.Count; j++)
                     {
-                        if ((object)this.sensorResultList[j].calibrationItem == (object)this.resultList[i])
+                        if (this.sensorResultList[j].calibrationItem == this.resultList[i])
                         {
                             if (strBuilder.Length > 0)
                             {
@@ -1783,7 +1783,7 @@ namespace DaliApplication.Forms
 
             for (int i = 0; i < this.sensorResultList.Count; i++)
             {
-                if ((object)this.sensorResultList[i].inputSensor == (object)parInputSensor)
+                if (this.sensorResultList[i].inputSensor == parInputSensor)
                 {
                     locSensorItem = this.sensorResultList[i];
                     break;

@@ -340,7 +340,7 @@ namespace DaliApplication.Forms
             dataItemList.AddItem(new DataItemDiscriptor("status"));
             dataItemList.AddItem(new DataItemDiscriptor("level"));
             progressControl_Search.Progress = localGearContainerRegulation.Progress;
-            ScanManagerPorts scanManager = new ScanManagerPorts(dataItemList, localGearContainerRegulation, daliUnit.daliPortContainer, 255, new ScanResultEventHandler(DlgConfigGear_ScanResult), null, (byte)0);
+            ScanManagerPorts scanManager = new ScanManagerPorts(dataItemList, localGearContainerRegulation, daliUnit.daliPortContainer, 255, new ScanResultEventHandler(DlgConfigGear_ScanResult), null, 0);
             scanManager.Start();
 
         }
@@ -443,7 +443,7 @@ namespace DaliApplication.Forms
                     if (con.levelPhysMin.Valid && (con.deviceType.Wert != locConDeviceTypeSwitch))
                     {
                         if (limitLevelMin < con.levelPhysMin.Wert)
-                            limitLevelMin = (byte)con.levelPhysMin.Wert;
+                            limitLevelMin = con.levelPhysMin.Wert;
                     }
                 }
             }
@@ -920,8 +920,8 @@ namespace DaliApplication.Forms
                     DaliSequence dimSeq = new DaliSequence(TypePriority.PpM_Menu);
                     actualLevel++;
                     // This is the same two-command sequence as the first step in DimAction.
-                    dimSeq.AddTwoByteCommand((byte)159, (byte)9);
-                    dimSeq.AddTwoByteCommand((byte)158, actualLevel);
+                    dimSeq.AddTwoByteCommand(159, 9);
+                    dimSeq.AddTwoByteCommand(158, actualLevel);
                     if (localGearContainerRegulation != null)
                         localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
 
@@ -948,8 +948,8 @@ namespace DaliApplication.Forms
                     DaliSequence dimSeq = new DaliSequence(TypePriority.PpM_Menu);
 
                     actualLevel--;
-                    dimSeq.AddTwoByteCommand((byte)159, (byte)9);
-                    dimSeq.AddTwoByteCommand((byte)158, actualLevel);
+                    dimSeq.AddTwoByteCommand(159, 9);
+                    dimSeq.AddTwoByteCommand(158, actualLevel);
                     if (localGearContainerRegulation != null)
                         localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
 
@@ -986,8 +986,8 @@ namespace DaliApplication.Forms
                             // The first command is sent only on the first step of a press; later
                             // steps send only the level.
                             if (!dimMode)
-                                dimSeq.AddTwoByteCommand((byte)159, (byte)9);
-                            dimSeq.AddTwoByteCommand((byte)158, actualLevel);
+                                dimSeq.AddTwoByteCommand(159, 9);
+                            dimSeq.AddTwoByteCommand(158, actualLevel);
 
                             if (localGearContainerRegulation != null)
                                 localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
@@ -1008,8 +1008,8 @@ namespace DaliApplication.Forms
                             DaliSequence dimSeq = new DaliSequence(TypePriority.PpM_Menu);
                             actualLevel--;
                             if (!dimMode)
-                                dimSeq.AddTwoByteCommand((byte)159, (byte)9);
-                            dimSeq.AddTwoByteCommand((byte)158, actualLevel);
+                                dimSeq.AddTwoByteCommand(159, 9);
+                            dimSeq.AddTwoByteCommand(158, actualLevel);
                             if (localGearContainerRegulation != null)
                                 localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
 
@@ -1107,7 +1107,7 @@ namespace DaliApplication.Forms
             actualLevel = 0;
             DaliSequence dimSeq = new DaliSequence(TypePriority.PpM_Menu);
 
-            dimSeq.AddTwoByteCommand((byte)159, (byte)0);
+            dimSeq.AddTwoByteCommand(159, 0);
             if (localGearContainerRegulation != null)
                 localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
 
@@ -1151,7 +1151,7 @@ namespace DaliApplication.Forms
             // succeeds.
             actualLevel = setPoint_Level;
             DaliSequence dimSeq = new DaliSequence(TypePriority.PpM_Menu);
-            dimSeq.AddTwoByteCommand((byte)158, actualLevel);
+            dimSeq.AddTwoByteCommand(158, actualLevel);
             if (localGearContainerRegulation != null)
                 localGearContainerRegulation.daliPortContainer.SendDaliSequence(dimSeq, portMaskExistGear);
 

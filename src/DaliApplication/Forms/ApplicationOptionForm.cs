@@ -47,7 +47,7 @@ namespace DaliApplication.Forms
       //
       // create list with Options
       //
-      propertyControl.SetElement(applicationOptions, TypeProperyShow.OnlyElement, (PropertyFilterElementEventHandler)null);
+      propertyControl.SetElement(applicationOptions, TypeProperyShow.OnlyElement, null);
 
       // This is the value at load time. btn_Close_Click compares against it to detect that the
       // option was switched on in this dialog.

@@ -1030,7 +1030,7 @@ namespace DaliApplication.Forms
                                         byte level = Common.DaliUtil.InverseDimmkurvePercentToDali((double)GetTextLevelValue());
 
                                         changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "fadeTime", 1, true));
-                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "level", (int)level, true));
+                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "level", level, true));
                                         changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "p209_ActualRgb", (int)selectItem.rgb, true));
                                     }
                                 }
@@ -1042,7 +1042,7 @@ namespace DaliApplication.Forms
                                         byte level = Common.DaliUtil.InverseDimmkurvePercentToDali((double)GetTextLevelValue());
 
                                         changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "fadeTime", 1, true));
-                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "level", (int)level, true));
+                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "level", level, true));
                                         changeItemContainer.Add(new DaliCommunication.ChangeItem(gear, "p209_ActualRgbw", (int)selectItem.rgb, true));
                                     }
                                 }

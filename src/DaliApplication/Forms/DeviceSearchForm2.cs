@@ -795,10 +795,10 @@ namespace DaliApplication.Forms
                             // Sent only to this port, not through the container. Its first two
                             // commands differ from the setting sequence in StartSearchCoupler only
                             // in their third byte.
-                            seq.AddThreeByteCommand((byte)(193), (byte)(48), (byte)(178));  // Clear advances coupler
-                            seq.AddThreeByteCommand((byte)(193), (byte)(49), (byte)(178));
-                            seq.AddThreeByteCommand((byte)(255), (byte)(254), (byte)(24));
-                            seq.AddThreeByteCommand((byte)(255), (byte)(254), (byte)(24));
+                            seq.AddThreeByteCommand(193, 48, 178);  // Clear advances coupler
+                            seq.AddThreeByteCommand(193, 49, 178);
+                            seq.AddThreeByteCommand(255, 254, 24);
+                            seq.AddThreeByteCommand(255, 254, 24);
                             DaliCommunication.DaliPort actPort = daliUnit.daliPortContainer.GetElement(port) as DaliCommunication.DaliPort;
                             if (actPort != null)
                             {
@@ -1130,10 +1130,10 @@ namespace DaliApplication.Forms
                         if (application.defaultParameter.CouplerModePreferred(i, false))
                         {
                             DaliCommunication.DaliSequence seq = new DaliCommunication.DaliSequence(true);
-                            seq.AddThreeByteCommand((byte)(193), (byte)(48), (byte)(130));  // Set advances coupler
-                            seq.AddThreeByteCommand((byte)(193), (byte)(49), (byte)(130));
-                            seq.AddThreeByteCommand((byte)(255), (byte)(254), (byte)(24));
-                            seq.AddThreeByteCommand((byte)(255), (byte)(254), (byte)(24));
+                            seq.AddThreeByteCommand(193, 48, 130);  // Set advances coupler
+                            seq.AddThreeByteCommand(193, 49, 130);
+                            seq.AddThreeByteCommand(255, 254, 24);
+                            seq.AddThreeByteCommand(255, 254, 24);
                             port.SendSequence(seq);
                         }
                         else if (application.defaultParameter.CouplerModePreferred(i, true))

@@ -1191,14 +1191,14 @@ namespace DaliApplication.Forms
                                 {
                                     byte dimmingLevelPercentToDali = Common.DaliUtil.InverseDimmkurvePercentToDali(selectItem.level);
                                     changeItemContainer.Add(new DaliCommunication.ChangeItem(controlGear, "fadeTime", 1, true));
-                                    changeItemContainer.Add(new DaliCommunication.ChangeItem(controlGear, "level", (int)dimmingLevelPercentToDali, true));
+                                    changeItemContainer.Add(new DaliCommunication.ChangeItem(controlGear, "level", dimmingLevelPercentToDali, true));
 
 
                                     DaliControlGear.ControlGear209 deviceType8 = controlGear.GetDeviceTypeElement(8) as DaliControlGear.ControlGear209;
                                     if (deviceType8 != null)
                                     {
                                         ushort actualMired = Common.DaliUtil.ColourTemperatureToMired(selectItem.colourTemp);
-                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(controlGear, "p209_ActualMired", (int)actualMired, true));
+                                        changeItemContainer.Add(new DaliCommunication.ChangeItem(controlGear, "p209_ActualMired", actualMired, true));
                                     }
                                 }
                             }

@@ -86,7 +86,7 @@ namespace DaliApplication.Forms
                             {
                                 if (!application.daliUnit.configurationBinary.play.Wert)
                                 {
-                                    application.daliUnit.configurationBinary.ReadAndStart(application.daliUnit.adapter, (DaliCommunication.ConfigurationResultEventHandler)null);
+                                    application.daliUnit.configurationBinary.ReadAndStart(application.daliUnit.adapter, null);
                                 }
                             }
                         }
@@ -210,14 +210,14 @@ namespace DaliApplication.Forms
                         // The device element is mapped back to its AppInput so that only that
                         // row's inputValue cell is refreshed.
                         AppInput input = AppInputCouplerHelper.GetAppInputFromRealInputChannel(message.element as DaliInputDevice.InputChannel);
-                        baseListControl_Input.UpdateSingleItemProperty(input as Common.Element, message.name);
+                        baseListControl_Input.UpdateSingleItemProperty(input, message.name);
                     }
                     else
                     {
                         if (message.element is DaliControlDevice.ControlInstance)
                         {
                             AppInput input = AppInputCouplerHelper.GetAppInputFromRealInputChannel(message.element as DaliControlDevice.ControlInstance);
-                            baseListControl_Input.UpdateSingleItemProperty(input as Common.Element, message.name);
+                            baseListControl_Input.UpdateSingleItemProperty(input, message.name);
                         }
                     }
                 }

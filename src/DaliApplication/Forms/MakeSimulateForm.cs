@@ -414,7 +414,7 @@ namespace DaliApplication.Forms
                 // unit's own properties are the ones used.
                 if (application.daliUnit == null)
                 {
-                    properties = new DaliUnitProperties("4008321478948", (ushort)3, (ushort)72);
+                    properties = new DaliUnitProperties("4008321478948", 3, 72);
                 }
                 else
                 {

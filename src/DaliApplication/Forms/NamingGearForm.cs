@@ -1095,7 +1095,7 @@ namespace DaliApplication.Forms
                             {
 
                                 AppOutput_BLGear appOutput_BLGearDownloaded = deviceTitelUsedToReplace.AppOutput as AppOutput_BLGear;
-                                AppOutput_BLGear appOutput_BLGearEditor = actualSelectGear as AppOutput_BLGear;
+                                AppOutput_BLGear appOutput_BLGearEditor = actualSelectGear;
 
                                 if (appOutput_BLGearDownloaded != null && appOutput_BLGearEditor != null)
                                 {

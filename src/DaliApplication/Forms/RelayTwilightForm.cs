@@ -420,7 +420,7 @@ namespace DaliApplication.Forms
                     // Difference as percent of the full 16-bit range, rounded to one decimal: diff
                     // 6554 gives 6554 × 100 / 65535 ≈ 10.0. The value is negative when closing the
                     // relay lowers the reading.
-                    sensorDeltaProcent = Math.Round(((double)diff * 100d) / 65535d, 1);
+                    sensorDeltaProcent = Math.Round((diff * 100d) / 65535d, 1);
 
                     labelControl_Info.Text = "Result: Own light " + sensorDeltaProcent.ToString() + " % of the sensor value.";
                     Finish(true, string.Empty);

@@ -671,8 +671,8 @@ namespace DaliApplication.Forms
                                 return;
                             }
                             daliSequence.AddTwoByteCommand(163, (byte)((newShortAddress << 1) | 0x01));
-                            daliSequence.AddTwoByteCommand(cg.HighByteEins, (byte)(128));
-                            daliSequence.AddTwoByteCommand(cg.HighByteEins, (byte)(128));
+                            daliSequence.AddTwoByteCommand(cg.HighByteEins, 128);
+                            daliSequence.AddTwoByteCommand(cg.HighByteEins, 128);
                         }
                     }
                 }
@@ -685,8 +685,8 @@ namespace DaliApplication.Forms
                 // configuration command only when the identical frame arrives twice in quick
                 // succession, so both lines are needed; with only one, the driver keeps its old
                 // address.
-                daliSequence.AddTwoByteCommand(target_ControlGear.HighByteEins, (byte)(128));
-                daliSequence.AddTwoByteCommand(target_ControlGear.HighByteEins, (byte)(128));
+                daliSequence.AddTwoByteCommand(target_ControlGear.HighByteEins, 128);
+                daliSequence.AddTwoByteCommand(target_ControlGear.HighByteEins, 128);
 
                 target_ControlGear.SendSequence(daliSequence);
             }
@@ -771,28 +771,28 @@ namespace DaliApplication.Forms
                 if (configGear.fadeTime.Valid == true)
                 {
                     name = "fadeTime";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.fadeTime.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.fadeTime.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
                 if (configGear.fadeRate.Valid == true)
                 {
                     name = "fadeRate";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.fadeRate.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.fadeRate.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
                 if (configGear.levelMin.Valid == true)
                 {
                     name = "levelMin";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.levelMin.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.levelMin.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
                 if (configGear.levelMax.Valid == true)
                 {
                     name = "levelMax";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.levelMax.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.levelMax.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
@@ -807,7 +807,7 @@ namespace DaliApplication.Forms
                         if (configDT209.p209_ColourPowerOn.ColourMode == 1)
                         {
                             name = "p209_MiredPowerOn";
-                            ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT209.p209_ColourPowerOn.mired.Wert);
+                            ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT209.p209_ColourPowerOn.mired.Wert);
                             ci.FlagChangeInAnyCase = true;
                             container16Bit.Add(ci);
                         }
@@ -820,14 +820,14 @@ namespace DaliApplication.Forms
                         }
                     }
                     name = "levelPowerOn";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.levelPowerOn.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.levelPowerOn.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
                 if (configGear.levelSysFailure.Valid == true)
                 {
                     name = "levelSysFailure";
-                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.levelSysFailure.Wert);
+                    ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.levelSysFailure.Wert);
                     ci.FlagChangeInAnyCase = true;
                     container16Bit.Add(ci);
                 }
@@ -843,7 +843,7 @@ namespace DaliApplication.Forms
                             if (configDT209.p209_ColourScenes[scene].ColourMode == 1)
                             {
                                 name = "p209_MiredScene_" + scene.ToString();
-                                ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT209.p209_ColourScenes[scene].mired.Wert);
+                                ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT209.p209_ColourScenes[scene].mired.Wert);
                                 ci.FlagChangeInAnyCase = true;
                                 container16Bit.Add(ci);
                             }
@@ -859,7 +859,7 @@ namespace DaliApplication.Forms
                         }
 
                         name = "scene_" + scene.ToString();
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configGear.scenes[scene].Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configGear.scenes[scene].Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
@@ -874,35 +874,35 @@ namespace DaliApplication.Forms
                     if (configDT201.p202_EmergencyLevel.Valid == true)
                     {
                         name = "p202_EmergencyLevel";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT201.p202_EmergencyLevel.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT201.p202_EmergencyLevel.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT201.p202_FunctionTestInterval.Valid == true)
                     {
                         name = "p202_FunctionTestInterval";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT201.p202_FunctionTestInterval.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT201.p202_FunctionTestInterval.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT201.p202_DurationTestInterval.Valid == true)
                     {
                         name = "p202_DurationTestInterval";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT201.p202_DurationTestInterval.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT201.p202_DurationTestInterval.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT201.p202_TestExecutionTimeout.Valid == true)
                     {
                         name = "p202_TestExecutionTimeout";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT201.p202_TestExecutionTimeout.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT201.p202_TestExecutionTimeout.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT201.p202_ProlongTime.Valid == true)
                     {
                         name = "p202_ProlongTime";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT201.p202_ProlongTime.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT201.p202_ProlongTime.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
@@ -913,7 +913,7 @@ namespace DaliApplication.Forms
                     if (configDT207.P207_DimmingCurve.Valid == true)
                     {
                         name = "p207_DimmingCurve";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT207.P207_DimmingCurve.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT207.P207_DimmingCurve.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
@@ -925,35 +925,35 @@ namespace DaliApplication.Forms
                     if (configDT208.p208_UpSwitchOnThreshold.Valid == true)
                     {
                         name = "p208_UpSwitchOnThreshold";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT208.p208_UpSwitchOnThreshold.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT208.p208_UpSwitchOnThreshold.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT208.p208_UpSwitchOffThreshold.Valid == true)
                     {
                         name = "p208_UpSwitchOffThreshold";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT208.p208_UpSwitchOffThreshold.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT208.p208_UpSwitchOffThreshold.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT208.p208_DownSwitchOnThreshold.Valid == true)
                     {
                         name = "p208_DownSwitchOnThreshold";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT208.p208_DownSwitchOnThreshold.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT208.p208_DownSwitchOnThreshold.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT208.p208_DownSwitchOffThreshold.Valid == true)
                     {
                         name = "p208_DownSwitchOffThreshold";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT208.p208_DownSwitchOffThreshold.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT208.p208_DownSwitchOffThreshold.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT208.p208_ErrorHoldOffTime.Valid == true)
                     {
                         name = "p208_ErrorHoldOffTime";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT208.p208_ErrorHoldOffTime.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT208.p208_ErrorHoldOffTime.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
@@ -966,14 +966,14 @@ namespace DaliApplication.Forms
                     if (configDT209.p209_MinMired.Valid == true)
                     {
                         name = "p209_MinMired";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT209.p209_MinMired.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT209.p209_MinMired.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }
                     if (configDT209.p209_MaxMired.Valid == true)
                     {
                         name = "p209_MaxMired";
-                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, (int)configDT209.p209_MaxMired.Wert);
+                        ci = new DaliCommunication.ChangeItem(target_ControlGear, name, configDT209.p209_MaxMired.Wert);
                         ci.FlagChangeInAnyCase = true;
                         container16Bit.Add(ci);
                     }

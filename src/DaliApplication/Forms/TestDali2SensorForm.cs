@@ -307,7 +307,7 @@ namespace DaliApplication.Forms
                             // DTR0 is loaded first because the set command below takes its new
                             // value from DTR0. Any other DTR0 write reaching the device between
                             // the two would change what gets stored.
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)25);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 25);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand205.SetButtonShortTimer);
                             // The set command is repeated on purpose: the device accepts a
                             // configuration command only when it receives it twice in a row.
@@ -366,7 +366,7 @@ namespace DaliApplication.Forms
                             DaliSequence sequence = new DaliSequence();
                             // This uses the same order as the short timer: load DTR0, then send
                             // the set command twice.
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)10);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 10);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand205.SetButtonDoubleTimer);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand205.SetButtonDoubleTimer);
 
@@ -422,7 +422,7 @@ namespace DaliApplication.Forms
 
                             // The configured filter goes into DTR0 before the doubled set command,
                             // which reads it from there.
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, buttonEventFilter);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, buttonEventFilter);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventFilter);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventFilter);
 
@@ -481,7 +481,7 @@ namespace DaliApplication.Forms
 
                             DaliSequence sequence = new DaliSequence();
 
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)0x0D);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 0x0D);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventFilter);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventFilter);
 
@@ -540,7 +540,7 @@ namespace DaliApplication.Forms
 
 
                             DaliSequence sequence = new DaliSequence();
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)2);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 2);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetPresentEventHoldTimer);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetPresentEventHoldTimer);
 
@@ -594,7 +594,7 @@ namespace DaliApplication.Forms
 
 
                                 DaliSequence sequence = new DaliSequence();
-                                sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)0);
+                                sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 0);
                                 sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetAbsentReportTimer);
                                 sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetAbsentReportTimer);
 
@@ -619,7 +619,7 @@ namespace DaliApplication.Forms
 
 
                                 DaliSequence sequence = new DaliSequence();
-                                sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)11);
+                                sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 11);
                                 sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetAbsentReportTimer);
                                 sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetAbsentReportTimer);
 
@@ -673,7 +673,7 @@ namespace DaliApplication.Forms
 
 
                             DaliSequence sequence = new DaliSequence();
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)200);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 200);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetPresentEntryTimer);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand202.SetPresentEntryTimer);
 
@@ -727,7 +727,7 @@ namespace DaliApplication.Forms
 
 
                             DaliSequence sequence = new DaliSequence();
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)0x02);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 0x02);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventScheme);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventScheme);
 
@@ -781,7 +781,7 @@ namespace DaliApplication.Forms
 
                             DaliSequence sequence = new DaliSequence();
 
-                            sequence.AddThreeByteCommand((byte)0xC1, (byte)DaliDeviceCommandExtended.DTR0, (byte)0x03);
+                            sequence.AddThreeByteCommand(0xC1, (byte)DaliDeviceCommandExtended.DTR0, 0x03);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventPriority);
                             sequence.AddThreeByteCommand(addressByte, instanceByte, (byte)DaliInstanceCommand203.SetEventPriority);
 
