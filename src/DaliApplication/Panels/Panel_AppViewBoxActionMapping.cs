@@ -66,7 +66,7 @@ namespace DaliApplication.Panels
 		{
 			get
 			{
-				ushort tempValue = (ushort)(conX_MappingAction + 1);
+				ushort tempValue = conX_MappingAction + 1;
 
 				if (application != null && !application.applicationOptions.visibleSequenzer.Wert)
 				{
@@ -85,7 +85,7 @@ namespace DaliApplication.Panels
 		{
 			get
 			{
-				ushort tempValue = (ushort)(conX_MappingAction + 1 + 1);
+				ushort tempValue = conX_MappingAction + 1 + 1;
 
 				if (application != null && !application.applicationOptions.visibleSequenzer.Wert)
 				{
@@ -1836,7 +1836,7 @@ namespace DaliApplication.Panels
 				AppActionMappingDesignInput tempAppActionMappingDesignInput = application.actionMappingContainer[k] as AppActionMappingDesignInput;
 				if (tempAppActionMappingDesignInput != null)
 				{
-					ushort x = (ushort)conX_MappingAction;
+					ushort x = conX_MappingAction;
 
 					ViewBoxes.ViewBox tempViewBox = parViewBoxRegion.GetViewBoxOfElement(tempAppActionMappingDesignInput);
 					if (tempViewBox == null)
@@ -1844,7 +1844,7 @@ namespace DaliApplication.Panels
 						tempViewBox = new ViewBoxes.ViewBox();
 						tempViewBox.y.ValidWert = posY_Input;
 						posY_Input++;
-						tempViewBox.x.ValidWert = (ushort)x;
+						tempViewBox.x.ValidWert = x;
 						tempViewBox.Add(tempAppActionMappingDesignInput);
 
 						parViewBoxRegion.AddPositionExclusiv(tempViewBox);
@@ -1855,7 +1855,7 @@ namespace DaliApplication.Panels
 					AppActionMappingDesignOutput tempAppActionMappingDesignOutput = application.actionMappingContainer[k] as AppActionMappingDesignOutput;
 					if (tempAppActionMappingDesignOutput != null)
 					{
-						ushort x = (ushort)(ColumnX_Output);
+						ushort x = ColumnX_Output;
 
 						ViewBoxes.ViewBox tempViewBox = parViewBoxRegion.GetViewBoxOfElement(tempAppActionMappingDesignOutput);
 						if (tempViewBox == null)
@@ -1865,7 +1865,7 @@ namespace DaliApplication.Panels
 							// stored as 44. The same holds for the design action rows below.
 							tempViewBox.y.ValidWert = (byte)posY_Output;
 							posY_Output++;
-							tempViewBox.x.ValidWert = (ushort)x;
+							tempViewBox.x.ValidWert = x;
 							tempViewBox.Add(tempAppActionMappingDesignOutput);
 
 							parViewBoxRegion.AddPositionExclusiv(tempViewBox);
@@ -1876,7 +1876,7 @@ namespace DaliApplication.Panels
 						AppActionMappingDesignAction tempAppActionMappingDesignAction = application.actionMappingContainer[k] as AppActionMappingDesignAction;
 						if (tempAppActionMappingDesignAction != null)
 						{
-							ushort x = (ushort)(conX_MappingAction);
+							ushort x = conX_MappingAction;
 
 							ViewBoxes.ViewBox tempViewBox = parViewBoxRegion.GetViewBoxOfElement(tempAppActionMappingDesignAction);
 							if (tempViewBox == null)
@@ -1884,7 +1884,7 @@ namespace DaliApplication.Panels
 								tempViewBox = new ViewBoxes.ViewBox();
 								tempViewBox.y.ValidWert = (byte)posY_Design;
 								posY_Design++;
-								tempViewBox.x.ValidWert = (ushort)x;
+								tempViewBox.x.ValidWert = x;
 								tempViewBox.Add(tempAppActionMappingDesignAction);
 
 								parViewBoxRegion.AddPositionExclusiv(tempViewBox);

@@ -1245,7 +1245,7 @@ namespace DaliApplication.Panels
                     {
                         if (CheckCanAddElement(element, regionIndexSource) == true)
                         {
-                            AddElement(element, x, (uint)(y + count), regionIndexSource);
+                            AddElement(element, x, y + count, regionIndexSource);
                             count += 50;
                         }
                     }
