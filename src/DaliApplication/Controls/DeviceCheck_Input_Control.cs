@@ -1008,8 +1008,7 @@ namespace DaliApplication.Controls
         {
             if (daliUnit != null)
             {
-                Element element2 = daliUnit.GetElementByXmlName("ConfigurationChangeManger");
-                ConfigurationChangeManger configurationChangeManger = element2 as ConfigurationChangeManger;
+                ConfigurationChangeManger configurationChangeManger = daliUnit.GetElementByXmlName("ConfigurationChangeManger") as ConfigurationChangeManger;
                 if (configurationChangeManger == null)
                 {
                     configurationChangeManger = new ConfigurationChangeManger(daliUnit);

@@ -102,8 +102,7 @@ namespace DaliApplication.Controls
         {
             if (message.type == Common.TypeMessage.ChangeValue)
             {
-                string strLabel = message.name;
-                if (strLabel == "revertPossible")
+                if (message.name == "revertPossible")
                 {
                     UpdateProertyRevertPossible();
                 }

@@ -127,8 +127,7 @@ namespace DaliApplication.Controls
         {
             if (message.type == Common.TypeMessage.ChangeValue)
             {
-                string strLabel = message.name;
-                if (strLabel == "isOnline" && daliUnit!=null && daliUnit.IsOnline()==true)
+                if (message.name == "isOnline" && daliUnit!=null && daliUnit.IsOnline()==true)
                 {
                     // Coming online only triggers a re-query while the simulation timer runs.
                     if (timer_TimeControls.Enabled == true)

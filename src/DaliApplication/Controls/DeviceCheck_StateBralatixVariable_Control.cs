@@ -293,8 +293,7 @@ namespace DaliApplication.Controls
             // An empty result adds no line, for example "14:05: <result>".
             if (!string.IsNullOrEmpty(textCheckState))
             {
-                DateTime now = DateTime.Now;
-                textOutControl.TextOut(now.ToShortTimeString() + ": " + textCheckState);
+                textOutControl.TextOut(DateTime.Now.ToShortTimeString() + ": " + textCheckState);
             }
 
             // Cleared so text messages after completion no longer reach the finished helper.
