@@ -213,8 +213,7 @@ namespace DaliApplication.Forms
                                                 {
                                                     double doubleValue = jsonItemStaticItem.GetPropertyDouble("value", 0);
                                                     string propUnit = jsonItemStaticItem.GetPropertyString("unit");
-                                                    string x = doubleValue.ToString() + " " + propUnit;
-                                                    item.SubItems.Add(x);
+                                                    item.SubItems.Add(doubleValue.ToString() + " " + propUnit);
                                                 }
                                                 listView_DeviceData.Items.Add(item);
                                             }

@@ -1030,8 +1030,7 @@ namespace DaliApplication.Forms
             {
                 value = maxColourTemp;
             }
-            string valueString = Common.StringUtil.DoubleToColourTemperaturString(value);
-            textBox_ColourTemperature.Text = valueString;
+            textBox_ColourTemperature.Text = Common.StringUtil.DoubleToColourTemperaturString(value);
 
             if (selectItem != null)
             {

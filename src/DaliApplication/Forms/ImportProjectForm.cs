@@ -128,8 +128,7 @@ namespace DaliApplication.Forms
                         }
                         else
                         {
-                            string message = "No valid project found";
-                            MessageBox.Show(message);
+                            MessageBox.Show("No valid project found");
                             // The OK handler reads the source project, so it stays disabled when
                             // none was found.
                             btn_Ok.Enabled = false;

@@ -388,8 +388,7 @@ namespace DaliApplication.Forms
             {
                 SetRedLed();
 
-                string str = "Transfer of the data not possible. Data can not be stored inside of the device";
-                SetProgressTitle(str);
+                SetProgressTitle("Transfer of the data not possible. Data can not be stored inside of the device");
                 progressControl.StopShowDefaultActivity();
                 EnableOkButton();
             }

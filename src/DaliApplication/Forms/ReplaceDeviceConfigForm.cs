@@ -1512,8 +1512,7 @@ namespace DaliApplication.Forms
             {
                 // The count is printed first, then all difference entries on one line.
                 textOutControl.TextOut("Configuration is not the equal. Count of differences: " + count.ToString());
-                string diffs = diffContainer.ToString();
-                textOutControl.TextOut("( " + diffs + " )");
+                textOutControl.TextOut("( " + diffContainer.ToString() + " )");
             }
 
             FinishAction();
