@@ -603,8 +603,7 @@ namespace DaliApplication.Panels
 					DaliCommunication.ChangeManagerAgentPorts changeManagerAgentPorts = new DaliCommunication.ChangeManagerAgentPorts(application.daliUnit.PortSize, null);
 					changeManagerAgentPorts.AddChangeItemContainer(0, changeIteemContainer, false);
 					changeManagerAgentPorts.InitChangeAction(configurationChangeManager, null, 0, DlgShowActualSzene_ChangeResult);
-					bool flag = changeManagerAgentPorts.StartChangeAction();
-					liveUpdateRunning = flag;
+					liveUpdateRunning = changeManagerAgentPorts.StartChangeAction();
 				}
 			}
 		}
