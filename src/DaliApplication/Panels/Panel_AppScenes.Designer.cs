@@ -142,23 +142,23 @@ namespace DaliApplication.Panels
 				text = message.Type;
 				if (element is AppOutput_BLGear)
 				{
-					Element element2 = element.UserGetElementByXmlName("AppOutput_BLGroupMiredMix");
-					if (element2 != null)
+					Element mixGroup = element.UserGetElementByXmlName("AppOutput_BLGroupMiredMix");
+					if (mixGroup != null)
 					{
-						Element element3 = element2.UserGetElementByXmlName("AppAction_MiredMix");
-						if (element3 != null)
+						Element mixAction = mixGroup.UserGetElementByXmlName("AppAction_MiredMix");
+						if (mixAction != null)
 						{
-							element = element3.UserGetElementByXmlName("AppOutput_MiredMix");
+							element = mixAction.UserGetElementByXmlName("AppOutput_MiredMix");
 							text = "selectAppOutput";
 						}
 					}
 				}
 				else if (element is AppOutput_BLGroupMiredMix)
 				{
-					Element element4 = element.UserGetElementByXmlName("AppAction_MiredMix");
-					if (element4 != null)
+					Element mixAction = element.UserGetElementByXmlName("AppAction_MiredMix");
+					if (mixAction != null)
 					{
-						element = element4.UserGetElementByXmlName("AppOutput_MiredMix");
+						element = mixAction.UserGetElementByXmlName("AppOutput_MiredMix");
 						text = "selectAppOutput";
 					}
 				}
@@ -180,15 +180,15 @@ namespace DaliApplication.Panels
 			}
 			case "selectActionMappingActionDesignOutput":
 			{
-				Element element5 = message.Data2 as Element;
-				if (element5 == null)
+				Element designOutput = message.Data2 as Element;
+				if (designOutput == null)
 				{
 					break;
 				}
-				appActionMapping = (element5.GetElementByXmlName("AppActionMapping") as AppActionMapping);
+				appActionMapping = (designOutput.GetElementByXmlName("AppActionMapping") as AppActionMapping);
 				if (appActionMapping == null)
 				{
-					SetSelectedElement(element5, "selectAppAction");
+					SetSelectedElement(designOutput, "selectAppAction");
 				}
 				else
 				{
@@ -306,9 +306,9 @@ namespace DaliApplication.Panels
 				if (selectElement is AppAction || selectElement is AppActionMappingDesignOutput)
 				{
 					System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-					for (int num = 0; num < selectElement.Count; num++)
+					for (int i = 0; i < selectElement.Count; i++)
 					{
-						AppOutput appOutput = selectElement.GetElement(num) as AppOutput;
+						AppOutput appOutput = selectElement.GetElement(i) as AppOutput;
 						if (appOutput != null)
 						{
 							if (stringBuilder.Length > 0)
@@ -431,14 +431,14 @@ namespace DaliApplication.Panels
 		private void baseListControl_ScenesValue_OnSelectionListChange(ElementContainer elementContainer)
 		{
 			TypeSupportedScenes typeSupportedScenes = TypeSupportedScenes.Nothing;
-			double num = 100.0;
-			double num2 = 0.0;
-			byte b = 0;
-			byte b2 = 0;
-			byte b3 = 0;
-			byte b4 = 0;
-			double num3 = 1000.0;
-			double num4 = 30000.0;
+			double level = 100.0;
+			double colorTemperature = 0.0;
+			byte red = 0;
+			byte green = 0;
+			byte blue = 0;
+			byte white = 0;
+			double minColorTemperature = 1000.0;
+			double maxColorTemperature = 30000.0;
 			selectValueContainer = elementContainer;
 			liveActualLevel = -1.0;
 			liveLastLevel = -1.0;
@@ -462,60 +462,60 @@ namespace DaliApplication.Panels
 					{
 						if (i == 0)
 						{
-							num = appScene.level.Wert;
+							level = appScene.level.Wert;
 						}
 						if ((appScene.SupportedScenes & TypeSupportedScenes.ColourTemperature) == TypeSupportedScenes.ColourTemperature && (typeSupportedScenes & TypeSupportedScenes.ColourTemperature) != TypeSupportedScenes.ColourTemperature)
 						{
-							num2 = appScene.colorTemperature.Wert;
+							colorTemperature = appScene.colorTemperature.Wert;
 							double minWarmColourTemp = appScene.MinWarmColourTemp;
-							if (num3 < minWarmColourTemp)
+							if (minColorTemperature < minWarmColourTemp)
 							{
-								num3 = minWarmColourTemp;
+								minColorTemperature = minWarmColourTemp;
 							}
 							double maxCouldColourTemp = appScene.MaxCouldColourTemp;
-							if (num4 > maxCouldColourTemp)
+							if (maxColorTemperature > maxCouldColourTemp)
 							{
-								num4 = maxCouldColourTemp;
+								maxColorTemperature = maxCouldColourTemp;
 							}
 						}
 						if ((appScene.SupportedScenes & TypeSupportedScenes.RGB) == TypeSupportedScenes.RGB && (typeSupportedScenes & TypeSupportedScenes.RGB) != TypeSupportedScenes.RGB && (typeSupportedScenes & TypeSupportedScenes.RGBW) != TypeSupportedScenes.RGBW)
 						{
-							b = appScene.colorRGB_Red.Wert;
-							b2 = appScene.colorRGB_Green.Wert;
-							b3 = appScene.colorRGB_Blue.Wert;
-							b4 = 0;
+							red = appScene.colorRGB_Red.Wert;
+							green = appScene.colorRGB_Green.Wert;
+							blue = appScene.colorRGB_Blue.Wert;
+							white = 0;
 						}
 						if ((appScene.SupportedScenes & TypeSupportedScenes.RGBW) == TypeSupportedScenes.RGBW && (typeSupportedScenes & TypeSupportedScenes.RGB) != TypeSupportedScenes.RGB && (typeSupportedScenes & TypeSupportedScenes.RGBW) != TypeSupportedScenes.RGBW)
 						{
-							b = appScene.colorRGB_Red.Wert;
-							b2 = appScene.colorRGB_Green.Wert;
-							b3 = appScene.colorRGB_Blue.Wert;
-							b4 = appScene.colorRGB_White.Wert;
+							red = appScene.colorRGB_Red.Wert;
+							green = appScene.colorRGB_Green.Wert;
+							blue = appScene.colorRGB_Blue.Wert;
+							white = appScene.colorRGB_White.Wert;
 						}
 						typeSupportedScenes |= appScene.SupportedScenes;
 					}
 				}
 				if ((typeSupportedScenes & TypeSupportedScenes.Level) == TypeSupportedScenes.Level)
 				{
-					SliderEdit_SceneValueBrightness.ValueNoEvent = num;
+					SliderEdit_SceneValueBrightness.ValueNoEvent = level;
 				}
 			}
 			if ((typeSupportedScenes & TypeSupportedScenes.ColourTemperature) == TypeSupportedScenes.ColourTemperature)
 			{
 				SliderTuneableWhite_SceneValueColorTemperature.Maximum = 30000.0;
 				SliderTuneableWhite_SceneValueColorTemperature.Minimum = 1000.0;
-				if (num2 > num4)
+				if (colorTemperature > maxColorTemperature)
 				{
-					num2 = num4;
+					colorTemperature = maxColorTemperature;
 				}
-				if (num2 < num3)
+				if (colorTemperature < minColorTemperature)
 				{
-					num2 = num3;
+					colorTemperature = minColorTemperature;
 				}
 				SliderTuneableWhite_SceneValueColorTemperature.Visible = true;
-				SliderTuneableWhite_SceneValueColorTemperature.ValueNoEvent = num2;
-				SliderTuneableWhite_SceneValueColorTemperature.Maximum = num4;
-				SliderTuneableWhite_SceneValueColorTemperature.Minimum = num3;
+				SliderTuneableWhite_SceneValueColorTemperature.ValueNoEvent = colorTemperature;
+				SliderTuneableWhite_SceneValueColorTemperature.Maximum = maxColorTemperature;
+				SliderTuneableWhite_SceneValueColorTemperature.Minimum = minColorTemperature;
 			}
 			else
 			{
@@ -536,13 +536,13 @@ namespace DaliApplication.Panels
 				{
 					sliderRGBCircle_SceneValueRGB.RgbwMode = true;
 					sliderRGBCircle_SceneValueRGB.Title = Resource.GetString("IDS_RGBW");
-					sliderRGBCircle_SceneValueRGB.SetRGBW(b, b2, b3, b4);
+					sliderRGBCircle_SceneValueRGB.SetRGBW(red, green, blue, white);
 				}
 				else
 				{
 					sliderRGBCircle_SceneValueRGB.RgbwMode = false;
 					sliderRGBCircle_SceneValueRGB.Title = Resource.GetString("IDS_RGB");
-					sliderRGBCircle_SceneValueRGB.SetRGB(b, b2, b3);
+					sliderRGBCircle_SceneValueRGB.SetRGB(red, green, blue);
 				}
 			}
 			else
@@ -760,38 +760,38 @@ namespace DaliApplication.Panels
 		{
 			try
 			{
-				bool flag = false;
+				bool valueChanged = false;
 				if (liveActualLevel >= 0.0 && liveLastLevel != liveActualLevel)
 				{
 					liveLastLevel = liveActualLevel;
-					flag = true;
+					valueChanged = true;
 				}
 				if (liveActualColorTemperature >= 0.0 && liveLastColorTemperature != liveActualColorTemperature)
 				{
 					liveLastColorTemperature = liveActualColorTemperature;
-					flag = true;
+					valueChanged = true;
 				}
 				if (liveActualColorRGB_Red >= 0.0 && liveLastColorRGB_Red != liveActualColorRGB_Red)
 				{
 					liveLastColorRGB_Red = liveActualColorRGB_Red;
-					flag = true;
+					valueChanged = true;
 				}
 				if (liveActualColorRGB_Green >= 0.0 && liveLastColorRGB_Green != liveActualColorRGB_Green)
 				{
 					liveLastColorRGB_Green = liveActualColorRGB_Green;
-					flag = true;
+					valueChanged = true;
 				}
 				if (liveActualColorRGB_Blue >= 0.0 && liveLastColorRGB_Blue != liveActualColorRGB_Blue)
 				{
 					liveLastColorRGB_Blue = liveActualColorRGB_Blue;
-					flag = true;
+					valueChanged = true;
 				}
 				if (liveActualColorRGB_White >= 0.0 && liveLastColorRGB_White != liveActualColorRGB_White)
 				{
 					liveLastColorRGB_White = liveActualColorRGB_White;
-					flag = true;
+					valueChanged = true;
 				}
-				if (flag)
+				if (valueChanged)
 				{
 					if (checkBox_Live.Checked && !liveUpdateRunning)
 					{
