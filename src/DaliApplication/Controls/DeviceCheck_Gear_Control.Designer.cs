@@ -589,15 +589,15 @@ namespace DaliApplication.Controls
 				return;
 			}
 
-			AppOutput_MiredMix m1 = appOutput as AppOutput_MiredMix;
-			if (m1 != null)
+			AppOutput_MiredMix miredMix = appOutput as AppOutput_MiredMix;
+			if (miredMix != null)
 			{
-				AppOutput_BLGroupMiredMix list = m1.GroupWarm;
-				if (list != null)
+				AppOutput_BLGroupMiredMix warmGroup = miredMix.GroupWarm;
+				if (warmGroup != null)
 				{
-					for (int n = 0; n < list.Count; n++)
+					for (int n = 0; n < warmGroup.Count; n++)
 					{
-						appOutput_BLGear = list.GetElement(n) as AppOutput_BLGear;
+						appOutput_BLGear = warmGroup.GetElement(n) as AppOutput_BLGear;
 						if (appOutput_BLGear != null)
 						{
 							if (appOutput_BLGear.RealControlGear != null)
@@ -608,12 +608,12 @@ namespace DaliApplication.Controls
 					}
 				}
 
-				AppOutput_BLGroupMiredMix list2 = m1.GroupCould;
-				if (list2 != null)
+				AppOutput_BLGroupMiredMix coldGroup = miredMix.GroupCould;
+				if (coldGroup != null)
 				{
-					for (int n = 0; n < list2.Count; n++)
+					for (int n = 0; n < coldGroup.Count; n++)
 					{
-						appOutput_BLGear = list2.GetElement(n) as AppOutput_BLGear;
+						appOutput_BLGear = coldGroup.GetElement(n) as AppOutput_BLGear;
 						if (appOutput_BLGear != null)
 						{
 							if (appOutput_BLGear.RealControlGear != null)
@@ -627,17 +627,17 @@ namespace DaliApplication.Controls
 				return;
 			}
 
-			AppOutput_RgbMix m2 = appOutput as AppOutput_RgbMix;
-			if (m2 != null)
+			AppOutput_RgbMix rgbMix = appOutput as AppOutput_RgbMix;
+			if (rgbMix != null)
 			{
 				for (int m = 0; m < 3; m += 1)
 				{
-					AppOutput_BLGroupRgbMix list3 = m2.GetRgbGroup((byte)m);
-					if (list3 != null)
+					AppOutput_BLGroupRgbMix rgbGroup = rgbMix.GetRgbGroup((byte)m);
+					if (rgbGroup != null)
 					{
-						for (int n = 0; n < list3.Count; n++)
+						for (int n = 0; n < rgbGroup.Count; n++)
 						{
-							appOutput_BLGear = list3.GetElement(n) as AppOutput_BLGear;
+							appOutput_BLGear = rgbGroup.GetElement(n) as AppOutput_BLGear;
 							if (appOutput_BLGear != null)
 							{
 								if (appOutput_BLGear.RealControlGear != null)
@@ -652,17 +652,17 @@ namespace DaliApplication.Controls
 				return;
 			}
 
-			AppOutput_RgbwMix m3 = appOutput as AppOutput_RgbwMix;
-			if (m3 != null)
+			AppOutput_RgbwMix rgbwMix = appOutput as AppOutput_RgbwMix;
+			if (rgbwMix != null)
 			{
 				for (int m = 0; m < 4; m += 1)
 				{
-					AppOutput_BLGroupRgbwMix list4 = m3.GetRgbwGroup((byte)m);
-					if (list4 != null)
+					AppOutput_BLGroupRgbwMix rgbwGroup = rgbwMix.GetRgbwGroup((byte)m);
+					if (rgbwGroup != null)
 					{
-						for (int n = 0; n < list4.Count; n++)
+						for (int n = 0; n < rgbwGroup.Count; n++)
 						{
-							appOutput_BLGear = list4.GetElement(n) as AppOutput_BLGear;
+							appOutput_BLGear = rgbwGroup.GetElement(n) as AppOutput_BLGear;
 							if (appOutput_BLGear != null)
 							{
 								if (appOutput_BLGear.RealControlGear != null)
