@@ -960,10 +960,10 @@ namespace DaliApplication.Controls
                     DeviceTitel deviceTitelByDeviceClass = DeviceTitel.GetDeviceTitelByDeviceClass(TypeDeviceTitelClass.InputCoupler, realInputChannel.inputDevice, 0);
                     if (deviceTitelByDeviceClass != null)
                     {
-                        int num = 0;
+                        int index = 0;
                         while (true)
                         {
-                            DeviceTitel deviceTitelUserByDeviceClass = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitelByDeviceClass, num);
+                            DeviceTitel deviceTitelUserByDeviceClass = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitelByDeviceClass, index);
                             if (deviceTitelUserByDeviceClass == null)
                             {
                                 break;
@@ -972,7 +972,7 @@ namespace DaliApplication.Controls
                             {
                                 return deviceTitelUserByDeviceClass.UserGetElementByXmlName("AppInput_CouplerPir") as AppInput_CouplerPir;
                             }
-                            num++;
+                            index++;
                         }
                     }
                 }

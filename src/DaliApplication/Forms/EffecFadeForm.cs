@@ -277,19 +277,19 @@ namespace DaliApplication.Forms {
 		}
 
 		private void UpdateTextMired() {
-			double num = StringUtil.ColourTemperaturStringToDouble(textBox_ColourTemperature.Text, true);
+			double colourTemp = StringUtil.ColourTemperaturStringToDouble(textBox_ColourTemperature.Text, true);
 			// With the default bounds, 12000 becomes 10000 and 500 becomes 1000. The box shows the
 			// clamped value even when nothing is selected.
-			if (num < minColourTemp) {
-				num = minColourTemp;
+			if (colourTemp < minColourTemp) {
+				colourTemp = minColourTemp;
 			}
-			if (num > maxColourTemp) {
-				num = maxColourTemp;
+			if (colourTemp > maxColourTemp) {
+				colourTemp = maxColourTemp;
 			}
-			string text = StringUtil.DoubleToColourTemperaturString(num);
+			string text = StringUtil.DoubleToColourTemperaturString(colourTemp);
 			textBox_ColourTemperature.Text = text;
 			if (selectEffectFade != null) {
-				selectEffectFade.colourTemp = num;
+				selectEffectFade.colourTemp = colourTemp;
 			}
 		}
 
@@ -308,18 +308,18 @@ namespace DaliApplication.Forms {
 			// Surrounding '%' signs are stripped. The value is rounded to a whole percent and
 			// clamped to 0–100, so 42.6 becomes "43 %" and 120 becomes "100 %".
 			string text = textBox_Parameter.Text.Trim(trimChars.ToCharArray());
-			double num = StringUtil.StringToDouble(text);
-			num = Math.Round(num);
-			if (num < 0.0) {
-				num = 0.0;
+			double level = StringUtil.StringToDouble(text);
+			level = Math.Round(level);
+			if (level < 0.0) {
+				level = 0.0;
 			}
-			if (num > 100.0) {
-				num = 100.0;
+			if (level > 100.0) {
+				level = 100.0;
 			}
-			text = num + " %";
+			text = level + " %";
 			textBox_Parameter.Text = text;
 			if (selectEffectFade != null) {
-				selectEffectFade.level = num;
+				selectEffectFade.level = level;
 			}
 		}
 
