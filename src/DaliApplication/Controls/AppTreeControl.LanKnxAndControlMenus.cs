@@ -738,13 +738,13 @@ namespace DaliApplication.Controls
                         {
                             if (actualApplication.daliUnit != null)
                             {
-                                var unit0 = actualApplication.daliUnit.GetElementByXmlName("RestDeviceAdapter") as RestDeviceAdapter;
+                                var restDeviceAdapter = actualApplication.daliUnit.GetElementByXmlName("RestDeviceAdapter") as RestDeviceAdapter;
 
-                                if (unit0 != null)
+                                if (restDeviceAdapter != null)
                                 {
                                     // CheckConnection runs every time this menu is built for the
                                     // node, not once per session.
-                                    if (unit0.CheckConnection())
+                                    if (restDeviceAdapter.CheckConnection())
                                     {
                                         hint = Resource.GetString("IDS_M_DeviceService");
                                         parNodeTagInfo.ControlMenu.AddMenuEntry("Equal", hint, hint, Handler_OptionDeviceService, parNodeTagInfo);

@@ -505,8 +505,8 @@ namespace DaliApplication.Controls {
                             }
                             jsonParameter.BuildAddProperty("value", parValue);
 
-                            CloudEmma.RestDeviceResult rrr = adapter.DoCallRestPost(target, jsonParameter, null);
-                            switch (rrr.result) {
+                            CloudEmma.RestDeviceResult restDeviceResult = adapter.DoCallRestPost(target, jsonParameter, null);
+                            switch (restDeviceResult.result) {
                             case CloudEmma.RestDeviceResult.TypeResult.Ok:
                             break;
                             case CloudEmma.RestDeviceResult.TypeResult.Wait:

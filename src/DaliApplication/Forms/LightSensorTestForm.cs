@@ -230,8 +230,8 @@ namespace DaliApplication.Forms
             // use.
             if ((element != null) && (element.XmlName == "AppInput_CouplerLightSensor"))
             {
-                AppInput x = element as AppInput;
-                if (!checkBox_OnlyUsed.Checked || x.IsUsed)
+                AppInput input = element as AppInput;
+                if (!checkBox_OnlyUsed.Checked || input.IsUsed)
                 {
                     return true;
                 }
