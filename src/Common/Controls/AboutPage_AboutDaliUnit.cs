@@ -96,7 +96,7 @@ namespace Common.Controls
                 {
                     // A missing bitmap only leaves the picture empty. It does not abort the rest
                     // of Load.
-                    pic_AboutDaliUnitCompany.Image = (Image)Resource.GetBitmap("Calvarix", "LibrarySyrovio");
+                    pic_AboutDaliUnitCompany.Image = Resource.GetBitmap("Calvarix", "LibrarySyrovio");
                 }
                 catch { }
 

@@ -930,7 +930,7 @@ namespace Common.Controls
 
       public virtual void DoChangeMessageEventHandler( ChangeMessage message )
       {
-         switch ((TypeMessage)message.type)
+         switch (message.type)
          {
             case TypeMessage.ChangeValue:
                if (message.element != null)

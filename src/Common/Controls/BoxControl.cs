@@ -412,7 +412,7 @@ namespace Common.Controls {
               case GraphicsType.Text:
                 // GenericTypographic drops the default padding so pos is the text's top left
                 // corner.
-                parGraphics.DrawString(txt, font, brush, (float)pos.X, (float)pos.Y, StringFormat.GenericTypographic);
+                parGraphics.DrawString(txt, font, brush, pos.X, pos.Y, StringFormat.GenericTypographic);
                 break;
               case GraphicsType.GraphicsPathFill:
                 parGraphics.FillPath(brush, gp);

@@ -157,7 +157,7 @@ namespace Common.Controls
             {
                 retVal = (int)parColorType;
                 retVal += ((int)parSelectionType << 16);
-                retVal += ((int)parDesignIndex << 24);
+                retVal += (parDesignIndex << 24);
             }
             catch { }
             return retVal;

@@ -1385,7 +1385,7 @@ namespace Common.Controls
 
         mousePos = CheckPos(rect, parPosMouse);
 
-        scrollTimer.Enabled = ((int)mousePos != 0);
+        scrollTimer.Enabled = (mousePos != 0);
       }
       catch
       {

@@ -217,9 +217,9 @@ namespace Common.Controls
             double portionSmaller = iDif == 0 ? 0 : jDif / iDif;
             // Example: 2150 K lies 46/74 ≈ 0.62 of the way from 2104 (255,144,29) to 2178
             // (255,149,39), giving (255,147,35). Math.Round rounds halves to even by default.
-            int R = colorTable[idMin].R + (int)Math.Round(portionSmaller * (double)(colorTable[idMax].R - colorTable[idMin].R), 0);
-            int G = colorTable[idMin].G + (int)Math.Round(portionSmaller * (double)(colorTable[idMax].G - colorTable[idMin].G), 0);
-            int B = colorTable[idMin].B + (int)Math.Round(portionSmaller * (double)(colorTable[idMax].B - colorTable[idMin].B), 0);
+            int R = colorTable[idMin].R + (int)Math.Round(portionSmaller * (colorTable[idMax].R - colorTable[idMin].R), 0);
+            int G = colorTable[idMin].G + (int)Math.Round(portionSmaller * (colorTable[idMax].G - colorTable[idMin].G), 0);
+            int B = colorTable[idMin].B + (int)Math.Round(portionSmaller * (colorTable[idMax].B - colorTable[idMin].B), 0);
             return (Color.FromArgb(R, G, B));
         }
 

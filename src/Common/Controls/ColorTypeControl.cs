@@ -290,7 +290,7 @@ namespace Common.Controls
             else
             {
                 radioButton_xy.Visible = false;
-                if ((byte)type == (byte)ColourType.xy) Type = ColourType.MASK;
+                if (type == (byte)ColourType.xy) Type = ColourType.MASK;
             }
 
             if (Binary.CheckBit(typeFeature, 1))

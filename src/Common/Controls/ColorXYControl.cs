@@ -346,7 +346,7 @@ namespace Common.Controls
       {
         // Uses the field rather than Wert, so reading this never changes the state. For example,
         // 32768 / 65535 = 0.50001, which rounds to 0.5.
-        return Math.Round((double)this.wert / (double)65535, 3);
+        return Math.Round((double)this.wert / 65535, 3);
       }
       set
       {
@@ -379,7 +379,7 @@ namespace Common.Controls
 				this.state = TypeColorXYState.Value;
 				// Replaces the whole value and zeroes the low byte, without range clamping. For
 				// example, 0x80 gives 0x8000 = 32768. Low relies on this zeroed byte.
-				this.wert = (ushort)((ushort)value << 8);
+				this.wert = (ushort)(value << 8);
 				UpdateText();
 			}
 		}

@@ -155,7 +155,7 @@ namespace Common.Controls
     }
 
     private byte wert;
-    private byte maxWert = (byte)0xFF;
+    private byte maxWert = 0xFF;
     private byte defaultWert;
     private byte minWert;
 

@@ -555,7 +555,7 @@ namespace Common.Controls
                                 {
                                     // Drop-down buttons load their icon fresh here instead of
                                     // using the cache.
-                                    toolStripDropDownButton.Image = (Image)Resource.GetBitmap(parControlMenueEntry.iconName, "LibrarySyrovio");
+                                    toolStripDropDownButton.Image = Resource.GetBitmap(parControlMenueEntry.iconName, "LibrarySyrovio");
                                 }
                                 catch
                                 { }

@@ -192,7 +192,7 @@ namespace Common.Controls
             set
             {
                 flagIsClear = false;
-                wert = ((int)value) << 8;
+                wert = value << 8;
                 UpdateText();
             }
         }

@@ -190,11 +190,11 @@ namespace Common.Controls
 			{
 				// OR sets the bit and AND with the complement clears it; the other bits of value
 				// stay as they were.
-				value |= (uint)(1 << (int)bit);
+				value |= (uint)(1 << bit);
 			}
 			else
 			{
-				value &= (uint)(~(1 << (int)bit));
+				value &= (uint)(~(1 << bit));
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace Common.Controls
 				if (objBrush != null) // GDI Plus check ***
 				{
 					// different LED styles
-					halfWidth = (objRect.Right - objRect.Left) / ((float)2);
+					halfWidth = (objRect.Right - objRect.Left) / 2;
 					switch (Style)
 					{
 						case LedStyle.Rectangular:
@@ -623,14 +623,14 @@ namespace Common.Controls
 						case LedStyle.Octagon:
 							{
 								PointF[] objPoints = {
-													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / ((float)3), objRect.Top),
-													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / ((float)3) * 2, objRect.Top),
-													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)3)),
-													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)3) * 2),
-													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / ((float)3) * 2, objRect.Bottom),
-													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / ((float)3), objRect.Bottom),
-													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)3) * 2),
-													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)3))
+													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / 3, objRect.Top),
+													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / 3 * 2, objRect.Top),
+													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / 3),
+													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / 3 * 2),
+													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / 3 * 2, objRect.Bottom),
+													  new PointF(objRect.Left + (objRect.Right - objRect.Left) / 3, objRect.Bottom),
+													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / 3 * 2),
+													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / 3)
 												  };
 
 								pathLedLeft.AddPolygon(objPoints);
@@ -642,9 +642,9 @@ namespace Common.Controls
 								// Diamond
 								PointF[] objPoints = {
 													  new PointF(objRect.Left + halfWidth, objRect.Top),
-													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)2)), 
+													  new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / 2), 
 													  new PointF(objRect.Left + halfWidth, objRect.Bottom), 
-													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)2))
+													  new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / 2)
 												  };
 
 								pathLedLeft.AddPolygon(objPoints);
@@ -654,12 +654,12 @@ namespace Common.Controls
 								// right diamond
 								PointF[] objPointsLeft = {
                                                       new PointF(objRect.Left + halfWidth, objRect.Bottom),
-                                                      new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)2)), 
+                                                      new PointF(objRect.Left, objRect.Top + (objRect.Bottom - objRect.Top) / 2), 
                                                       new PointF(objRect.Left + halfWidth, objRect.Top)									  
 												  };
 								PointF[] objPointsRight = {
                                                        new PointF(objRect.Left + halfWidth, objRect.Top),
-                                                       new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / ((float)2)), 
+                                                       new PointF(objRect.Right, objRect.Top + (objRect.Bottom - objRect.Top) / 2), 
                                                        new PointF(objRect.Left + halfWidth, objRect.Bottom)
 												   };
 								
@@ -795,12 +795,12 @@ namespace Common.Controls
 			{
 				case 0:
 				case 1:
-					result = Color.FromArgb((int)255, (int)255, (int)255);
+					result = Color.FromArgb(255, 255, 255);
 					break;
 				case 3:
 				case 2:
 				default:
-					result = Color.FromArgb((int)0, (int)0, (int)0);
+					result = Color.FromArgb(0, 0, 0);
 					break;
 			}
 			return result;
@@ -834,12 +834,12 @@ namespace Common.Controls
 					dblMixFactor = 1 + dblMixFactor;
 				}
 
-				result = Color.FromArgb((int)parColor.A,
-					(int)(Byte)MixColor((double)parColor.R,
+				result = Color.FromArgb(parColor.A,
+					(Byte)MixColor(parColor.R,
 					(double)dblMixColor, dblMixFactor),
-					(int)(Byte)MixColor((double)parColor.G,
+					(Byte)MixColor(parColor.G,
 					(double)dblMixColor, dblMixFactor),
-					(int)(Byte)MixColor((double)parColor.B,
+					(Byte)MixColor(parColor.B,
 					(double)dblMixColor, dblMixFactor));
 			}
 
@@ -850,7 +850,7 @@ namespace Common.Controls
 		{
 			// This is a linear blend: a factor of 1 returns the foreground and 0 the background.
 			// The result is clamped to 0..255 before CalculateColor casts it to a byte.
-			return System.Math.Max(System.Math.Min((parBackground + parMixFactor * (parForeground - parBackground)), (double)255), (double)0);
+			return System.Math.Max(System.Math.Min((parBackground + parMixFactor * (parForeground - parBackground)), 255), 0);
 		}
 
 		private void InitializeComponent()

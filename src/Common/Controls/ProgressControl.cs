@@ -37,7 +37,7 @@ namespace Common.Controls
 			//
 			InitializeComponent();
 
-            this.btn_Cancel.BackgroundImage = (Image)Resource.GetBitmap("Button_Close_Cross", "LibrarySyrovio");
+            this.btn_Cancel.BackgroundImage = Resource.GetBitmap("Button_Close_Cross", "LibrarySyrovio");
             this.btn_Cancel.Text = "";
             this.btn_Cancel.FlatStyle = FlatStyle.Flat;
             this.btn_Cancel.FlatAppearance.BorderColor = SystemColors.Control;
@@ -345,7 +345,7 @@ namespace Common.Controls
                     {
                         // With Minimum 0 and Maximum 100 the value is the percentage itself, e.g.
                         // 30 shows "30%".
-                        Double pozentage = ((Double)(progress.progressValue.Wert - progressBar.Minimum) / (Double)(progressBar.Maximum - progressBar.Minimum)) * 100.0;
+                        Double pozentage = ((Double)(progress.progressValue.Wert - progressBar.Minimum) / (progressBar.Maximum - progressBar.Minimum)) * 100.0;
                         progressBar.Text = pozentage.ToString("F0") + "%";
                     }
                     else

@@ -210,7 +210,7 @@ namespace Common.Controls.PropertyGridEx
                 if (p.UsedEditor == usedEditorType.waitTime)
                 {
                     double max;
-                    list.Add(new global::PropertyGridEx.UIWaitTimeEditor.WaitTimeAttribute(p.Maximum != null && double.TryParse(p.Maximum.ToString(), out max) ? (object)max : null));
+                    list.Add(new global::PropertyGridEx.UIWaitTimeEditor.WaitTimeAttribute(p.Maximum != null && double.TryParse(p.Maximum.ToString(), out max) ? max : null));
                 }
                 if (p.UsedEditor == usedEditorType.weekDay)
                 {
@@ -326,7 +326,7 @@ namespace Common.Controls.PropertyGridEx
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            using (FileDialog dialog = dialogType == FileDialogType.SaveFileDialog ? (FileDialog)new SaveFileDialog() : new OpenFileDialog())
+            using (FileDialog dialog = dialogType == FileDialogType.SaveFileDialog ? new SaveFileDialog() : new OpenFileDialog())
             {
                 if (!string.IsNullOrEmpty(filter)) dialog.Filter = filter;
                 if (value != null) dialog.FileName = value.ToString();
