@@ -709,7 +709,7 @@ namespace Common
             string ret;
             // time is in hundredths of a second. For 366050 the result is "1:01:00.50", for 1234
             // it is "0:00:12.34", and for 5 it is "0:00:0.05".
-            decimal t = (decimal)time / 100.0m;
+            decimal t = time / 100.0m;
             int hour = (int)(t / 3600.0m);
             t = t % 3600;
             int min = (int)(t / 60.0m);

@@ -61,7 +61,7 @@ namespace Common
         /// </summary>
         public static double DimmkurveLinearDaliToPercent(byte level)
         {
-            return Math.Min((double)level, 254.0) * 100.0 / 254.0;
+            return Math.Min(level, 254.0) * 100.0 / 254.0;
         }
 
         public static byte InverseDimmkurvePercentToLinearDali(double percent)

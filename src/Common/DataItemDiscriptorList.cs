@@ -303,12 +303,12 @@ namespace Common
         }
         else
         {
-          return ((DataItemDiscriptor)(list[index - subList.Count]));
+          return list[index - subList.Count];
         }
       }
       else
       {
-        return ((DataItemDiscriptor)(list[index]));
+        return list[index];
       }
     }
 

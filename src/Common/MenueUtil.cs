@@ -13,7 +13,7 @@ namespace Common
 		/// </summary>
 		public static ContextMenuStrip MakeContextMenuStrip()
 		{
-			return new ContextMenuStrip((IContainer)new Container());
+			return new ContextMenuStrip(new Container());
 		}
 
 		/// <summary>
@@ -23,7 +23,7 @@ namespace Common
 		public static void AddContextMenuItem(ContextMenuStrip parContextMenuStrip, string parText, object patTag, EventHandler parEventHandler)
 		{
 			ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
-			parContextMenuStrip.Items.Add((ToolStripItem)toolStripMenuItem);
+			parContextMenuStrip.Items.Add(toolStripMenuItem);
 			toolStripMenuItem.Name = parText;
 			toolStripMenuItem.Size = new Size(152, 22);
 			toolStripMenuItem.Text = Resource.GetString(parText);

@@ -29,7 +29,7 @@ namespace Common
         public RegulationSetPoint(short geometriefaktor16)
         {
            // For example, 45 gives 2.8125.
-           geometriefaktor = (double)geometriefaktor16 / 16.0;
+           geometriefaktor = geometriefaktor16 / 16.0;
         }
 
         public void LowLightMeasurement(ushort sensor, byte arcPower)

@@ -716,7 +716,7 @@ namespace Common
         char c;
 
         //display characters
-        if (((byte)b > 20) && (byte)b != 133)
+        if ((b > 20) && b != 133)
         {
           sbText.Append((char)b);
         }
@@ -1045,7 +1045,7 @@ namespace Common
       uint value = (uint)parTimeMs;
 
       // nachkommateil .0 - .9
-      double rest = System.Math.Round(parTimeMs - (uint)value, 1) * 10;
+      double rest = System.Math.Round(parTimeMs - value, 1) * 10;
 
       //hours
       uint value_hours = value / 3600;

@@ -174,7 +174,7 @@ namespace Common
 				if (message.name == "titel")
 					this.SendChangeMessage();
 			}
-			else if ((message.type == TypeMessage.RemoveElement) && (this.linkElement != null) && ((object)message.element == (object)this.linkElement))
+			else if ((message.type == TypeMessage.RemoveElement) && (this.linkElement != null) && (message.element == this.linkElement))
 			{
 				// verlinktes Element wurde entfernt
 				this.ValidLinkElement = null;
@@ -246,7 +246,7 @@ namespace Common
 				// connection whose source is this element (by reference) is removed.
 				for (int index = this.connections.Count - 1; index >= 0; index--)
 				{
-					if ((object)this.connections[index].element == (object)element)
+					if (this.connections[index].element == element)
 						this.connections.RemoveAt(index);
 				}
 			}

@@ -163,7 +163,7 @@ namespace Common
                             // ORs into the low byte that the high-byte step left zero. For
                             // example, high 0x12 and low 0x34 give 0x1234 (4660). The byte
                             // converts without sign extension.
-                            this.wert |= (Int16)replyValue;
+                            this.wert |= replyValue;
                             SendChangeMessage();
                             break;
                         case TypeReply.Invalid:
@@ -186,7 +186,7 @@ namespace Common
                     if (buffer.Valid)
                     {
                         this.validState = TypeValidState.Valid;
-                        this.wert |= (Int16)buffer.Wert;
+                        this.wert |= buffer.Wert;
                     }
                     else
                     {
@@ -297,7 +297,7 @@ namespace Common
                 case TypeReply.Value:
                     if (validState == TypeValidState.Valid)
                     {
-                        this.wert |= (Int16)replyValue;
+                        this.wert |= replyValue;
                     }
                     break;
                 case TypeReply.Invalid:

@@ -109,7 +109,7 @@ namespace Common
                     {
                         case TypeReply.Value:
                             this.validState = TypeValidState.Valid;
-                            this.wert = ((int)replyValue << 8);
+                            this.wert = (replyValue << 8);
                             SendChangeMessage();
                             break;
 

@@ -149,7 +149,7 @@ namespace Common
                         {
                             // The coordinate is scaled by 65536 and rounded to three places, e.g.
                             // 21845 / 65536 = 0.33332… shows as 0.333.
-                            double dValue = (double)wert / 65536.0;
+                            double dValue = wert / 65536.0;
                             dValue = Math.Round(dValue, 3);
                             return (dValue.ToString());
                         }
@@ -236,7 +236,7 @@ namespace Common
                     {
                         case TypeReply.Value:
                             this.validState = TypeValidState.Valid;
-                            this.wert |= (UInt16)replyValue;
+                            this.wert |= replyValue;
                             SendChangeMessage();
                             handled = false;
                             break;
@@ -271,7 +271,7 @@ namespace Common
                     if (buffer.Valid)
                     {
                         this.validState = TypeValidState.Valid;
-                        this.wert |= (UInt16)buffer.Wert;
+                        this.wert |= buffer.Wert;
                     }
                     else
                     {
@@ -397,7 +397,7 @@ namespace Common
                     // 0x0AFF.
                     if (validState == TypeValidState.Valid)
                     {
-                        this.wert |= (UInt16)replyValue;
+                        this.wert |= replyValue;
                     }
                     break;
 

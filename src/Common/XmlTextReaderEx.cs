@@ -477,7 +477,7 @@ namespace Common
 		public object ReadAttrEnum( string localName, Type enumType, int defaultValue )
 		{
 			string strValue = string.Empty;
-			object value = (int)defaultValue;
+			object value = defaultValue;
 
 			try
 			{

@@ -29,13 +29,13 @@ namespace Common.Clock
 		{
 			switch (parDayOfWeekByte)
 			{
-				case (Byte)1: return DayOfWeek.Monday;
-				case (Byte)2: return DayOfWeek.Tuesday;
-				case (Byte)3: return DayOfWeek.Wednesday;
-				case (Byte)4: return DayOfWeek.Thursday;
-				case (Byte)5: return DayOfWeek.Friday;
-				case (Byte)6: return DayOfWeek.Saturday;
-				case (Byte)7: return DayOfWeek.Sunday;
+				case 1: return DayOfWeek.Monday;
+				case 2: return DayOfWeek.Tuesday;
+				case 3: return DayOfWeek.Wednesday;
+				case 4: return DayOfWeek.Thursday;
+				case 5: return DayOfWeek.Friday;
+				case 6: return DayOfWeek.Saturday;
+				case 7: return DayOfWeek.Sunday;
 			}
 			return DayOfWeek.Monday;
 		}
