@@ -74,23 +74,23 @@ namespace PropertyGridEx
 
             int devider = 60;
             minutes = seconds / devider;
-            numericUpDown_Seconds.Maximum = (decimal)((minutes == 0) ? seconds : devider - 1);
+            numericUpDown_Seconds.Maximum = (minutes == 0) ? seconds : devider - 1;
             numericUpDown_Seconds.Enabled = (seconds > 0);
 
             seconds = minutes;
             devider = 60;
             hours = seconds / devider;
-            numericUpDown_Minutes.Maximum = (decimal)((hours == 0) ? seconds : devider - 1);
+            numericUpDown_Minutes.Maximum = (hours == 0) ? seconds : devider - 1;
             numericUpDown_Minutes.Enabled = (seconds > 0);
 
             seconds = hours;
             devider = 24;
             days = seconds / devider;
-            numericUpDown_Hours.Maximum = (decimal)((days == 0) ? seconds : devider - 1);
+            numericUpDown_Hours.Maximum = (days == 0) ? seconds : devider - 1;
             numericUpDown_Hours.Enabled = (seconds > 0);
 
             seconds = days;
-            numericUpDown_Days.Maximum = (decimal)((seconds != 0) ? seconds : 0);
+            numericUpDown_Days.Maximum = (seconds != 0) ? seconds : 0;
             numericUpDown_Days.Enabled = (seconds > 0);
         }
 
