@@ -542,7 +542,7 @@ namespace DaliProfessional_v3
             {
                 // DockPanel.SaveAsXml takes an XmlTextWriter, so the writer behind writer.Xml must
                 // be of that type. Any other type throws InvalidCastException here.
-                this.dockPanel.SaveAsXml((System.Xml.XmlTextWriter)writer.Xml);
+                this.dockPanel.SaveAsXml(writer.Xml);
             }
         }
 
@@ -706,7 +706,7 @@ namespace DaliProfessional_v3
                                 {
                                     if (reader.Xml.Name == "DockPanel" && this.dockPanel != null)
                                     {
-                                        this.dockPanel.LoadFromXml((System.Xml.XmlTextReader)reader.Xml, this.m_deserializeDockContent);
+                                        this.dockPanel.LoadFromXml(reader.Xml, this.m_deserializeDockContent);
                                     }
                                 }
 
