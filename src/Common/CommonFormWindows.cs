@@ -469,8 +469,7 @@ namespace Common {
                 else {
                     // A plain split with no quote handling. "a;;b" gives three fields with an
                     // empty middle one, and an empty line gives one empty field.
-                    string[] retData = s.Split(parSeparator);
-                    return retData;
+                    return s.Split(parSeparator);
                 }
             }
             catch {}

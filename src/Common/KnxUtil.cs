@@ -74,8 +74,7 @@ namespace Common
             ushort Em = (ushort)((parGroupAddress & 0x0700) >> 8);
             ushort El = (ushort)(parGroupAddress & 0x00FF);
 
-            string text = Eh.ToString() + "/" + Em.ToString() + "/" + El.ToString();
-            return text;
+            return Eh.ToString() + "/" + Em.ToString() + "/" + El.ToString();
         }
      
 
@@ -86,8 +85,7 @@ namespace Common
             ushort Em = (ushort)((parGroupAddress & 0x0F00) >> 8);
             ushort El = (ushort)(parGroupAddress & 0x00FF);
 
-            string text = Eh.ToString() + "." + Em.ToString() + "." + El.ToString();
-            return text;
+            return Eh.ToString() + "." + Em.ToString() + "." + El.ToString();
 
         }
     }

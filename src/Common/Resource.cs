@@ -149,13 +149,11 @@ namespace Common {
         /// the cast.
         /// </summary>
         public static Bitmap GetBitmap(String parName) {
-            Bitmap retMap = (Bitmap)GetObject(parName, defaultName);
-            return retMap;
+            return (Bitmap)GetObject(parName, defaultName);
         }
 
         public static Bitmap GetBitmap(String parName, String parId) {
-            Bitmap retMap = (Bitmap)GetObject(parName, parId);
-            return retMap;
+            return (Bitmap)GetObject(parName, parId);
         }
     }
 }

@@ -440,8 +440,7 @@ namespace Common
 
       try
       {
-        double value = StringToDouble(temp);
-        return value;
+        return StringToDouble(temp);
       }
       catch
       {
@@ -2015,8 +2014,7 @@ namespace Common
           // conversion to UTC. On failure the inputs come back unconverted with "Z" appended.
           DateTime dt1 = DateTime.Parse(parLocalDateFormat + " " + parLocalTimeFormat);
           DateTime dt2 = dt1.ToUniversalTime();
-          string result = dt2.ToString("yyyy'.'MM'.'dd' 'HH':'mm':'ss'Z'");
-          return result;
+          return dt2.ToString("yyyy'.'MM'.'dd' 'HH':'mm':'ss'Z'");
         }
         catch
         {
