@@ -115,10 +115,10 @@ namespace Common.Controls
 
         #endregion
 
-        #region Colender method
+        #region ColorBlend method
 
         /// <summary>
-        /// Return the Colenderblend array
+        /// Return the ColorBlend array
         /// </summary>
         /// <param name="parMinimum"></param>
         /// <param name="parMaximum"></param>
