@@ -744,7 +744,7 @@ namespace Bralatix
             // The GUID block and the final 0xFF byte always close the image. The optional light
             // list comes before them.
             WriteGuid(stream);
-            stream.WriteByte((byte)0xFF);
+            stream.WriteByte(0xFF);
 
             BralatixData_Debug.DebugBinarDataOut(stream.ToArray());
             #endregion

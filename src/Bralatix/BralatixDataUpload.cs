@@ -841,7 +841,7 @@ namespace Bralatix
                     data = application.WriteXmlByteStream();
                     // The project file goes to progress step 3, and its completion arrives in
                     // DlgWriteDiskConfiguration.
-                    DiskManager.TypeWriteResult returnValue = daliUnit.diskManager.WriteData((byte)2, (byte)TypeFiles.PROJECT, data, progress, 3, false, DlgWriteDiskConfiguration);
+                    DiskManager.TypeWriteResult returnValue = daliUnit.diskManager.WriteData(2, (byte)TypeFiles.PROJECT, data, progress, 3, false, DlgWriteDiskConfiguration);
                     if (returnValue != DiskManager.TypeWriteResult.OK)
                     {
                         // Only a full disk gets its own message; other results are reported

@@ -50,7 +50,7 @@ namespace Bralatix
 
             stream.WriteByte(this.port);
             stream.WriteByte(this.shortAddress);
-            Common.Binary.SetUInt16(buffer, 0, (UInt16)this.eventListId);
+            Common.Binary.SetUInt16(buffer, 0, this.eventListId);
             stream.Write(buffer, 0, 2);
         }
     }

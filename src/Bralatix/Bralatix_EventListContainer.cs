@@ -196,7 +196,7 @@ namespace Bralatix
             stream.WriteByte(Bralatix.BralatixConst.HeaderType_Step);
             Common.Binary.SetUInt32(buffer, 0, len);
             stream.Write(buffer, 0, 4);
-            Common.Binary.SetUInt16(buffer, 0, (UInt16)this.stepCount);
+            Common.Binary.SetUInt16(buffer, 0, this.stepCount);
             stream.Write(buffer, 0, 2);
             // Element size, matching BralatixConst.StepSize.
             Common.Binary.SetUInt16(buffer, 0, 8);

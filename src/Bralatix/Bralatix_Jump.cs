@@ -33,7 +33,7 @@ namespace Bralatix
         public void WriteToMemoryStream(MemoryStream stream)
         {
             byte[] buffer = new byte[2];
-            Common.Binary.SetUInt16(buffer, 0, (UInt16)this.eventListId);
+            Common.Binary.SetUInt16(buffer, 0, this.eventListId);
             stream.Write(buffer, 0, 2);
         }
     }

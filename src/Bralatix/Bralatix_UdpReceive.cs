@@ -16,11 +16,11 @@ namespace  Bralatix
 
         public UInt16 InputNumber
         {
-            get { return (UInt16)inputNumber; }
+            get { return inputNumber; }
         }
         public UInt16 InputSubNumber
         {
-            get { return (UInt16)inputSubNumber; }
+            get { return inputSubNumber; }
         }
 
 

@@ -482,7 +482,7 @@ namespace Bralatix
                                     if (this.interpreter.allArrays.ContainsKey(name))
                                     {
                                         /// get the already existing array
-                                        ArrayEntry entry = (ArrayEntry)(this.interpreter.allArrays[name]);
+                                        ArrayEntry entry = this.interpreter.allArrays[name];
                                         // The array only ever grows; a smaller index leaves the
                                         // size unchanged.
                                         if (entry.size < size + 1)

@@ -56,7 +56,7 @@ namespace Bralatix
             if (dataItemList == null)
             {
                 dataItemList = new DataItemDiscriptorList();
-                dataItemList.list.Add(new DataItemDiscriptor("guid", (int)150));
+                dataItemList.list.Add(new DataItemDiscriptor("guid", 150));
             }
 
             guid = new ValidString(dataItemList.GetDataItemByName("guid"), this);

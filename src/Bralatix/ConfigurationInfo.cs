@@ -45,22 +45,22 @@ namespace Bralatix
             {
                 // in der Liste sollten alle IDS Werte vorkommen, die irgendwie anzuzeigen sind und bearbeitet werden können
                 dataItemList = new DataItemDiscriptorList();
-                dataItemList.list.Add(new DataItemDiscriptor("guid", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("titel", "IDS_Title", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("configName", "IDS_P_ConfigName", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("timeUpload", "IDS_P_TimeUpload", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("creator", "IDS_P_Creator", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("user", "IDS_P_User", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("computer", "IDS_ComputerName", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("domain", "IDS_Domain", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("fullFileName", "IDS_File", (int)150));
+                dataItemList.list.Add(new DataItemDiscriptor("guid", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("titel", "IDS_Title", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("configName", "IDS_P_ConfigName", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("timeUpload", "IDS_P_TimeUpload", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("creator", "IDS_P_Creator", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("user", "IDS_P_User", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("computer", "IDS_ComputerName", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("domain", "IDS_Domain", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("fullFileName", "IDS_File", 150));
                 // fileName has no field of its own. Its value comes from fullFileName in
                 // GetDataItemStringObject.
-                dataItemList.list.Add(new DataItemDiscriptor("fileName", "IDS_P_FileName", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("validGuid", "IDS_P_ValidGuid", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("simpleDesign", "IDS_P_SimpleDesign", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("serialNumber", "IDS_P_SerialNumber", (int)150));
-                dataItemList.list.Add(new DataItemDiscriptor("gtin", "IDS_P_Gtin", (int)150));
+                dataItemList.list.Add(new DataItemDiscriptor("fileName", "IDS_P_FileName", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("validGuid", "IDS_P_ValidGuid", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("simpleDesign", "IDS_P_SimpleDesign", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("serialNumber", "IDS_P_SerialNumber", 150));
+                dataItemList.list.Add(new DataItemDiscriptor("gtin", "IDS_P_Gtin", 150));
             }
         }   // InitClass
 

@@ -29,9 +29,9 @@ namespace Bralatix
             {
                 // in der Liste sollten alle IDS Werte vorkommen, die irgendwie anzuzeigen sind und bearbeitet werden können
                 dataItemList = new DataItemDiscriptorList();
-                dataItemList.list.Add(new DataItemDiscriptor("baosChannel", "BAOS Channel", (int)75));
-                dataItemList.list.Add(new DataItemDiscriptor("eventListTitle", (int)100));
-                dataItemList.list.Add(new DataItemDiscriptor("variableTitle", (int)100));
+                dataItemList.list.Add(new DataItemDiscriptor("baosChannel", "BAOS Channel", 75));
+                dataItemList.list.Add(new DataItemDiscriptor("eventListTitle", 100));
+                dataItemList.list.Add(new DataItemDiscriptor("variableTitle", 100));
             }
         }   // Init
 

@@ -586,7 +586,7 @@ namespace Bralatix
                 // entries registered with the same id get distinct keys. For example, two entries
                 // given id B become B+1 and B+2. If a computed key is already in syntaxList,
                 // Dictionary.Add throws.
-                Add(templateList[i].type, (BRALATIX_ID)(templateList[i].id + i + 1), templateList[i].regExpression, templateList[i].wholeWord);
+                Add(templateList[i].type, templateList[i].id + i + 1, templateList[i].regExpression, templateList[i].wholeWord);
             }
         }
 

@@ -585,7 +585,7 @@ namespace Bralatix
     public enum TypeBinarGroup : byte
     {
         Guid = BralatixConst.HeaderType_Guid,
-        PersistentValue = (byte)DaliCommunication.TypeConfigurationCommand.PersistentVariable,
+        PersistentValue = DaliCommunication.TypeConfigurationCommand.PersistentVariable,
     }
     #endregion // Enum
 }

@@ -51,7 +51,7 @@ namespace Bralatix
         {
             if (parUdpSendConfig != null)
             {
-                return (byte)parUdpSendConfig.id.Wert;
+                return parUdpSendConfig.id.Wert;
             }
             return -1;
         }
