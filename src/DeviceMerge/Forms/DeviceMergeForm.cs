@@ -120,7 +120,7 @@ namespace DeviceMerge.Forms
                         // Neu laden
                         if (daliUnit != null && daliUnit.IsOnline() && daliUnit.daliUnitProperties.lineVoltage.Wert && !daliUnit.configurationBinary.play.Wert)
                         { 
-                            daliUnit.configurationBinary.ReadAndStart(daliUnit.adapter, (ConfigurationResultEventHandler)null);
+                            daliUnit.configurationBinary.ReadAndStart(daliUnit.adapter, null);
                         }
                     }
                 }
@@ -552,7 +552,7 @@ namespace DeviceMerge.Forms
                         // touched if Show was never used.
                         if (flagShow)
                         {
-                            controlGearSearch.SelectGear((ControlGear)null);
+                            controlGearSearch.SelectGear(null);
                         }
                     }
                 }
