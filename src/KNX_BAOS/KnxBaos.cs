@@ -1352,7 +1352,7 @@ namespace KNX_BAOS
                     for (int i = 0; i < number; offset = (ushort)(offset + 3 + parData[offset + 2]), i++)
                     {
                         ushort id = Binary.GetUInt16BigEndian(parData, offset);
-                        byte size = (byte)parData[offset + 2];
+                        byte size = parData[offset + 2];
                         switch (id)
                         {
                             case 4:

@@ -109,10 +109,10 @@ namespace Knx
             {
                 // By default the telegram goes to the multicast group; setting useIpAddress sends
                 // it to the single ipAddress on the same port.
-                return udpServer.Send(parSendBytes, multicastIpAddressString, (int)knxPort);
+                return udpServer.Send(parSendBytes, multicastIpAddressString, knxPort);
             }
 
-            return udpServer.Send(parSendBytes, ipAddress, (int)knxPort, true);
+            return udpServer.Send(parSendBytes, ipAddress, knxPort, true);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace Knx
             if (parData[14] == 0x02 && parData.Length >= 18)
             {
                 //Byte 
-                byte dat = (byte)(parData[17]);
+                byte dat = parData[17];
                 if (m_OnKnxReceive != null)
                 {
                     m_OnKnxReceive(source, target, KnxMessageType.Byte, dat);

@@ -374,7 +374,7 @@ namespace KNX_BAOS.Forms {
             progressControl.StopShowDefaultActivity();
             KnxBaosSelectForm myForm = new KnxBaosSelectForm();
             myForm.SetData(searchDeviceList);
-            myForm.ShowDialog((IWin32Window)this);
+            myForm.ShowDialog(this);
             selectIndex = myForm.SelectIndex;
           }
         }

@@ -345,8 +345,8 @@ namespace KNX_BAOS.Forms
                 UInt32 ipAddress = udpServer.UdpChannelList[lCount].OwnIpAddress;
                 Binary.SetUInt32BigEndian(request, 8, ipAddress);
                 // The port is written big-endian: 3671 = 0x0E57, giving bytes 0x0E and 0x57.
-                request[12] = (byte)(3671 >> 8);
-                request[13] = (byte)(3671 & 0xff);
+                request[12] = 3671 >> 8;
+                request[13] = 3671 & 0xff;
 
                 string destinationIpAddress = "224.0.23.12";
                 udpServer.UdpChannelList[lCount].Send(request, destinationIpAddress, 3671);

@@ -105,7 +105,7 @@ namespace KNX_BAOS.Forms
                 // The buffer is sized to the adapter's package size. Only the first byte carries
                 // the command code, and the rest stay zero.
                 byte[] SendBuffer = new byte[daliUnit.adapter.UserPackageSize];
-                SendBuffer[0] = (byte) 0x0A;
+                SendBuffer[0] = 0x0A;
                 daliUnit.adapter.KnxBaosSend(SendBuffer, KnxBaosSearchStartResult, null);
             }
         }
@@ -136,7 +136,7 @@ namespace KNX_BAOS.Forms
             if (daliUnit != null)
             {
                 byte[] SendBuffer = new byte[daliUnit.adapter.UserPackageSize];
-                SendBuffer[0] = (byte)0x0C;
+                SendBuffer[0] = 0x0C;
                 daliUnit.adapter.KnxBaosSend(SendBuffer, KnxBaosStateResult, null);
             }
         }
@@ -175,7 +175,7 @@ namespace KNX_BAOS.Forms
             if (daliUnit != null)
             {
                 byte[] SendBuffer = new byte[daliUnit.adapter.UserPackageSize];
-                SendBuffer[0] = (byte)0x10;
+                SendBuffer[0] = 0x10;
                 daliUnit.adapter.KnxBaosSend(SendBuffer, KnxBaosSearchStopResult, null);
             }
         }
