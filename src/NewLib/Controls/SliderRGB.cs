@@ -70,12 +70,12 @@ namespace NewLib.Controls
                 slider_Green.Visible = true;
 
                 // These replace the designer range of 0..255, so the default range is 0..100.
-                this.Minimum = (double)0;
-                this.Maximum = (double)100;
+                this.Minimum = 0;
+                this.Maximum = 100;
 
-                this.ValueBlueNoEvent = (double)0;
-                this.ValueRedNoEvent = (double)0;
-                this.ValueGreenNoEvent = (double)0;
+                this.ValueBlueNoEvent = 0;
+                this.ValueRedNoEvent = 0;
+                this.ValueGreenNoEvent = 0;
 
                 // The box handlers are attached only after the range and zero values are set, so
                 // that setup never reaches DlgUpdateColorInfo.
@@ -90,9 +90,9 @@ namespace NewLib.Controls
 
         private void InitData()
         {
-            this.dataDoubleRed = (double)0;
-            this.dataDoubleGreen = (double)0;
-            this.dataDoubleBlue = (double)0;
+            this.dataDoubleRed = 0;
+            this.dataDoubleGreen = 0;
+            this.dataDoubleBlue = 0;
         }
 
         #region "public Propertys"
@@ -414,7 +414,7 @@ namespace NewLib.Controls
                 // Maximum 100 and a value of 50 it is 0.5, so red becomes 0 + (int)(255 * 0.5) =
                 // 127.
                 parFac = (parDataDouble - this.Minimum) / (this.Maximum - this.Minimum);
-                parFac = (parFac < (double)0 ? (double)0 : (parFac > (double)1 ? (double)1 : parFac));
+                parFac = (parFac < 0 ? 0 : (parFac > 1 ? 1 : parFac));
 
                 // Assigning only on a difference keeps the box from raising ValueChanged when
                 // nothing changed, which ends the loop through DlgUpdateColorInfo.
