@@ -499,14 +499,14 @@ namespace Spy
                 break;
 
               case DaliCommunication.TypCmdAdress.Group:
-                if (Group[(int)daliItem.cmdAdressValue] == false) {
+                if (Group[daliItem.cmdAdressValue] == false) {
                   checkAdress = false;
                 }
 
                 break;
 
               case DaliCommunication.TypCmdAdress.Address:
-                if (Address[(int)daliItem.cmdAdressValue] == false) {
+                if (Address[daliItem.cmdAdressValue] == false) {
                   checkAdress = false;
                 }
 

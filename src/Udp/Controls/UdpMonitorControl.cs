@@ -31,7 +31,7 @@ namespace Udp.Controls
         {
             string message;
             DateTime  timeStamp;
-            message = Common.Binary.BinaryToString(parData, (byte)0);
+            message = Common.Binary.BinaryToString(parData, 0);
             timeStamp = DateTime.Now;
             textOutControl.TextOut(timeStamp.ToLongTimeString() + "  (" + parSourceIpAddress + ")  :  " + message);
         }
