@@ -62,10 +62,10 @@ namespace VirtualWiring {
         public void WriteJsonAddConnection(Common.JsonItem parJsonMessage) {
             Common.JsonItem jsonConnection = new Common.JsonItem();
             if (this.outId.Valid) {
-                jsonConnection.BuildAddProperty("outId", (double)this.outId.Wert);
+                jsonConnection.BuildAddProperty("outId", this.outId.Wert);
             };
             if (this.inId.Valid) {
-                jsonConnection.BuildAddProperty("inId", (double)this.inId.Wert);
+                jsonConnection.BuildAddProperty("inId", this.inId.Wert);
             };
             if (this.titel.Valid) {
                 jsonConnection.BuildAddProperty("title", this.titel.Text);

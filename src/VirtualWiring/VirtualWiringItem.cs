@@ -110,7 +110,7 @@ namespace VirtualWiring {
             };
             if (this.id.Valid) {
                 // The id is passed as a double so that it is written as a JSON number.
-                virtualWiringJsonItem.BuildAddProperty("id", (double)this.id.Wert);
+                virtualWiringJsonItem.BuildAddProperty("id", this.id.Wert);
             };
             if (this.titel.Valid) {
                 virtualWiringJsonItem.BuildAddProperty("title", this.titel.Text);
