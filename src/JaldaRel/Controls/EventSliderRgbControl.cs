@@ -174,29 +174,29 @@ namespace JaldaRel.Controls
       else
       {
         // Calculate to RGB colours
-        Byte lBrightness = (byte) ((0xFF00 & parFeedback) >> 8);
-        Byte lPercentage = (byte) (0xFF & parFeedback);
-        Byte lR = 0;
+        Byte lR = (byte) ((0xFF00 & parFeedback) >> 8);
+        Byte lG = (byte) (0xFF & parFeedback);
+        Byte lB = 0;
         // The third colour is 255 minus the two reported ones. If those already pass 255, the
         // second is cut down and the third stays zero.
-        if (lPercentage > 255 - lBrightness)
+        if (lG > 255 - lR)
         {
-          lPercentage = (byte) (255 - lBrightness);
+          lG = (byte) (255 - lR);
         }
         else
         {
-          lR = (byte) (255 - lBrightness - lPercentage);
+          lB = (byte) (255 - lR - lG);
         }
         
         // =====================
         // = Show slider value =
         // =====================
-        string lColour = lBrightness.ToString() + " - " + lPercentage.ToString() + " - " + lR.ToString();
-        int lMix = lBrightness + lPercentage +  lR;
+        string lColour = lR.ToString() + " - " + lG.ToString() + " - " + lB.ToString();
+        int lMix = lR + lG +  lB;
         label_Feedback.Text =  lColour + ' ' + lMix.ToString();
-        Color lLedColours = Color.FromArgb (lBrightness, lPercentage, lR);
+        Color lLedColours = Color.FromArgb (lR, lG, lB);
         // Convert to int
-        lValue = (lBrightness << 16) + (lPercentage << 8) + lR;
+        lValue = (lR << 16) + (lG << 8) + lB;
       }
       // Feedback moves the sliders only while no drag is being sent.
       if (sliderTimer==null)
