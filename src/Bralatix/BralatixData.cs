@@ -744,7 +744,7 @@ namespace Bralatix
             // The GUID block and the final 0xFF byte always close the image. The optional light
             // list comes before them.
             WriteGuid(stream);
-            stream.WriteByte(0xFF);
+            stream.WriteByte(BralatixConst.HeaderType_End);
 
             BralatixData_Debug.DebugBinarDataOut(stream.ToArray());
             #endregion
@@ -759,18 +759,18 @@ namespace Bralatix
             byte[] tmpBlock = new byte[4];
 
             stream.WriteByte((byte)TypeBinarGroup.Guid);
-            Common.Binary.SetUInt32(tmpBlock, 0, 36);
+            Common.Binary.SetUInt32(tmpBlock, 0, BralatixConst.GuidSize);
             stream.Write(tmpBlock, 0, 4);
             Common.Binary.SetUInt16(tmpBlock, 0, 1);           // Versionsnummner = 1
             stream.Write(tmpBlock, 0, 2);
-            Common.Binary.SetUInt16(tmpBlock, 0, 36);
+            Common.Binary.SetUInt16(tmpBlock, 0, BralatixConst.GuidSize);
             stream.Write(tmpBlock, 0, 2);
 
             // The buffer has one spare byte beyond the 36 that are written, so StringToBinary can
             // write one byte past the text. Only the first 36 bytes reach the stream.
-            byte[] tmpGuidBlock = new byte[36 + 1];
+            byte[] tmpGuidBlock = new byte[BralatixConst.GuidSize + 1];
             Common.Binary.StringToBinary(validGuid.Text, tmpGuidBlock, 0);
-            stream.Write(tmpGuidBlock, 0, 36);
+            stream.Write(tmpGuidBlock, 0, BralatixConst.GuidSize);
         }
 
         //----------------------------------------------------------------------

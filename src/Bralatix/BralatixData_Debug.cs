@@ -14,14 +14,14 @@ namespace Bralatix
             int i = 0;
 
             // Stops at the end of the buffer or at the 255 end marker.
-            while ((i < data.Length) && (data[i] != 255))
+            while ((i < data.Length) && (data[i] != BralatixConst.HeaderType_End))
             {
                 len = BralatixData_Debug.DebugBinarDataHeaderOut(data, i);
                 if (len < 0)
                     break;
                 // The next section starts after the 9-byte header and len body bytes. Example: len
                 // 20 at i = 0 puts the next header at 29.
-                i = i + 9 + (int)len;
+                i = i + BralatixConst.HeaderSize + (int)len;
             }
         }
 

@@ -285,7 +285,7 @@ namespace Bralatix
             }
 
             // 4 Byte (2 Byte + 2 Byte = 4)
-            len = (UInt32)this.container.Count * 4;
+            len = (UInt32)this.container.Count * BralatixConst.CouplerSize;
 
             // Couplers
             stream.WriteByte(Bralatix.BralatixConst.HeaderType_Coupler);
@@ -293,7 +293,7 @@ namespace Bralatix
             stream.Write(buffer, 0, 4);
             Common.Binary.SetUInt16(buffer, 0, (UInt16)this.container.Count);
             stream.Write(buffer, 0, 2);
-            Common.Binary.SetUInt16(buffer, 0, 4);
+            Common.Binary.SetUInt16(buffer, 0, BralatixConst.CouplerSize);
             stream.Write(buffer, 0, 2);
 
             foreach (Bralatix_Coupler eventList in this.container)

@@ -147,7 +147,7 @@ namespace Bralatix
             }
 
             // Count * 5 Byte (2 Byte + 2 Byte + 1 Byte)
-            len = (UInt32)this.container.Count * 5;
+            len = (UInt32)this.container.Count * BralatixConst.EventListSize;
 
             // EventLists
             stream.WriteByte(Bralatix.BralatixConst.HeaderType_EventList);
@@ -156,7 +156,7 @@ namespace Bralatix
             Common.Binary.SetUInt16(buffer, 0, (UInt16)this.container.Count);
             stream.Write(buffer, 0, 2);
             // Element size, matching BralatixConst.EventListSize.
-            Common.Binary.SetUInt16(buffer, 0, 5);
+            Common.Binary.SetUInt16(buffer, 0, BralatixConst.EventListSize);
             stream.Write(buffer, 0, 2);
 
             foreach (Bralatix_EventList step in this.container)
@@ -190,7 +190,7 @@ namespace Bralatix
             }
 
             // len ... size of all steps in byte
-            len = (UInt32)this.stepCount * 8;
+            len = (UInt32)this.stepCount * BralatixConst.StepSize;
 
             // Steps
             stream.WriteByte(Bralatix.BralatixConst.HeaderType_Step);
@@ -199,7 +199,7 @@ namespace Bralatix
             Common.Binary.SetUInt16(buffer, 0, this.stepCount);
             stream.Write(buffer, 0, 2);
             // Element size, matching BralatixConst.StepSize.
-            Common.Binary.SetUInt16(buffer, 0, 8);
+            Common.Binary.SetUInt16(buffer, 0, BralatixConst.StepSize);
             stream.Write(buffer, 0, 2);
 
             foreach (Bralatix_EventList eventList in this.container)
