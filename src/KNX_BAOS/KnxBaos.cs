@@ -1953,7 +1953,7 @@ namespace KNX_BAOS
 
             data = BaosFrameHelper.MakeFrame(5, parStartChannel, parSize, 1);
             // The one extra byte requested from MakeFrame is set to 0 here.
-            data[16] = 0;
+            data[BaosFrameHelper.conFrameDataStartIndex] = 0;
             TransmitData(data);
         }
 
@@ -1964,7 +1964,7 @@ namespace KNX_BAOS
             // Five extra bytes follow the header and are filled below: channel (2), value config,
             // length and value. Only 1-byte values can be sent this way.
             data = BaosFrameHelper.MakeFrame(6, parChannel, 1, 5);
-            Binary.SetUInt16BigEndian(data, 16, parChannel);  // Channel redundant
+            Binary.SetUInt16BigEndian(data, BaosFrameHelper.conFrameDataStartIndex, parChannel);  // Channel redundant
             data[18] = 0x03; // Value config
             data[19] = 0x01; // Size legth
             data[20] = parValue;  // New value

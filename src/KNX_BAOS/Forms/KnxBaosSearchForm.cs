@@ -12,7 +12,7 @@ namespace KNX_BAOS.Forms {
   public partial class KnxBaosSearchForm : Form {
     #region private fields
     private List<BaosSearchDeviceInfo> searchDeviceList = new List<BaosSearchDeviceInfo>();
-    private int port = 12004;
+    private int port = KnxBaos.conPort;
 
     private UdpServer udpServer;
     private System.Threading.Timer searchTimeOut = null;

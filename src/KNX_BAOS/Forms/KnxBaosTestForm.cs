@@ -15,7 +15,7 @@ namespace KNX_BAOS.Forms
         /// TCP port used by both Connect buttons. A port found by the UDP search is only printed
         /// and never replaces this value.
         /// </summary>
-        int port = 12004;
+        int port = KnxBaos.conPort;
 
         private UdpServer udpServer;
 
