@@ -102,8 +102,7 @@ namespace DeviceMerge
 
         public override StringObject GetDataItemStringObject(DataItemDiscriptor discriptor)
         {
-            StringObject returnObject = null;
-            return returnObject;
+            return null;
         }
 
         /// <summary>

@@ -82,9 +82,7 @@ namespace JaldaRel.Controls
 
             int range = 255 - levelMin;
 
-            int levelPos = ((parSliderPosition * range) / 255) + levelMin;
-
-            return levelPos;
+            return ((parSliderPosition * range) / 255) + levelMin;
         }
 
         //*************************************************************
@@ -99,8 +97,7 @@ namespace JaldaRel.Controls
 
             int range = 255 - levelMin;
 
-            int position = (parLevel -levelMin) * 255 / range;
-            return position;
+            return (parLevel -levelMin) * 255 / range;
         }
 
         

@@ -339,9 +339,7 @@ namespace VirtualWiring.Forms
 
     Common.StringContainer DlgPropertyGetItemList(Common.Element parActualElement, Common.Element parElement)
     {
-      Common.StringContainer returnValue = null;
-
-      return returnValue;
+      return null;
     }
 
     #endregion
