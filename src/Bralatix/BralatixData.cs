@@ -405,8 +405,7 @@ namespace Bralatix
             bralatixSourceText.Clear();
             for (int lineCounter = 0; lineCounter < lines.Length; lineCounter++)
             {
-                string tmpString = string.Copy(lines[lineCounter]);
-                bralatixSourceText.Add(tmpString);
+                bralatixSourceText.Add(string.Copy(lines[lineCounter]));
             }
             SendChangeMessage("bralatixSourceText");
         }
@@ -450,8 +449,7 @@ namespace Bralatix
             if (tab > 100)
                 tab = 100;
 
-            string tmpText = StringUtil.MakeSpace((byte)tab) + text;
-            bralatixSourceText.Add(tmpText);
+            bralatixSourceText.Add(StringUtil.MakeSpace((byte)tab) + text);
         }
 
         //----------------------------------------------------------------------
