@@ -1258,8 +1258,7 @@ namespace KNX_BAOS
                 {
                     dlgMonitorOut(string.Empty);
                     dlgMonitorOut(@"Empfang <-");
-                    string text = Common.StringUtil.ByteArrayToStringDump(parData, 0);
-                    dlgMonitorOut(text);
+                    dlgMonitorOut(Common.StringUtil.ByteArrayToStringDump(parData, 0));
                 }
                 if (parData.Length < 10)
                 {
@@ -2431,8 +2430,7 @@ namespace KNX_BAOS
         {
             if (parLogChanges != null)
             {
-                string text = @"Diskonnect " + parElement.Titel.Text + " from ID " + parChannel.ToString();
-                parLogChanges.Add(text);
+                parLogChanges.Add(@"Diskonnect " + parElement.Titel.Text + " from ID " + parChannel.ToString());
             }
         }
 
@@ -2524,8 +2522,7 @@ namespace KNX_BAOS
         {
             if (parLogChanges != null)
             {
-                string text = @"Diskonnect " + parElement.Titel.Text + " from Function Group " + parFunctionGroup.ToString();
-                parLogChanges.Add(text);
+                parLogChanges.Add(@"Diskonnect " + parElement.Titel.Text + " from Function Group " + parFunctionGroup.ToString());
             }
         }
 

@@ -24,8 +24,7 @@ namespace KNX_BAOS
 
         public KnxInterfaceData()
         {
-            Guid objGuid = Guid.NewGuid();
-            guid = objGuid.ToString();
+            guid = Guid.NewGuid().ToString();
         }
         /// <summary>
         /// Clears the channel items only. The descriptive fields keep their values.

@@ -241,9 +241,7 @@ namespace KNX_BAOS.Forms
 
         private void btn_Demo_Click(object sender, EventArgs e)
         {
-            string info = StringUtil.ByteArrayToStringDump(new byte[] { 11, 12, 13, 14, 15 }, 0);
-
-            textOutControl.TextOut(info);
+            textOutControl.TextOut(StringUtil.ByteArrayToStringDump(new byte[] { 11, 12, 13, 14, 15 }, 0));
         }
 
         private void btn_Test_Click(object sender, EventArgs e)
@@ -360,8 +358,7 @@ namespace KNX_BAOS.Forms
             textOutControl.TextOut(string.Empty);
             textOutControl.TextOut("UDP Empfang <-");
 
-            string info = StringUtil.ByteArrayToStringDump(parData, 0);
-            textOutControl.TextOut(info);
+            textOutControl.TextOut(StringUtil.ByteArrayToStringDump(parData, 0));
 
             // BAOS
             string deviceIpAdress = string.Empty;

@@ -55,8 +55,7 @@ namespace Knx.Controls
     	    // Null packets are skipped, and nothing is written unless Raw Data is checked.
     	    if(checkBox_RawData.Checked && (data != null))
     	    {
-           	    string outText = Binary.BinaryArrayToStringDump(data);
-		        textOutControl.TextOut(outText);
+		        textOutControl.TextOut(Binary.BinaryArrayToStringDump(data));
             }
          }
 
