@@ -517,8 +517,7 @@ namespace Spy
               if (lastDaliItem != null)
               {
                 pageData[this.pageSize - 1].endNumber = lastDaliItem.number;
-                string tmpTime = Common.EventTimeUtil.TimeToString(lastDaliItem.time);
-                pageData[this.pageSize - 1].endTime = tmpTime;
+                pageData[this.pageSize - 1].endTime = Common.EventTimeUtil.TimeToString(lastDaliItem.time);
               }
             }
             finished = true;
@@ -645,8 +644,7 @@ namespace Spy
                 pageData[this.pageSize - 1].itemCount = tmpItemCount;
 
                 pageData[this.pageSize - 1].endNumber = lastDaliItem.number;
-                string tmpTime = Common.EventTimeUtil.TimeToString(lastDaliItem.time);
-                pageData[this.pageSize - 1].endTime = tmpTime;
+                pageData[this.pageSize - 1].endTime = Common.EventTimeUtil.TimeToString(lastDaliItem.time);
 
                 tmpItemCount = 0;
               }
@@ -804,8 +802,7 @@ namespace Spy
                 long tmpTick = long.Parse(tmpNode);
                 // FromBinary reverses the ToBinary value written by SpyFileManager. On a parse
                 // error the previous values are left as they were.
-                DateTime tmpDateTime = DateTime.FromBinary(tmpTick);
-                this.infoDateTime = tmpDateTime;
+                this.infoDateTime = DateTime.FromBinary(tmpTick);
                 this.flagUseInfoDateTime = true;
               }
               catch

@@ -401,8 +401,7 @@ namespace Spy
             this.Write("DateTime " + tmpStartTime.ToString() + Environment.NewLine);
 
             // ToBinary keeps the DateTimeKind, and the reader restores it with FromBinary.
-            long tmpDateTimeSerialise = tmpStartTime.ToBinary();
-            this.Write("DateTimeTick " + tmpDateTimeSerialise.ToString() + Environment.NewLine);
+            this.Write("DateTimeTick " + tmpStartTime.ToBinary().ToString() + Environment.NewLine);
             this.Write("}" + Environment.NewLine);
 
             if (buffer != null)

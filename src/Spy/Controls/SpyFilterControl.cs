@@ -1030,8 +1030,7 @@ namespace Spy.Controls
 
         private void textBox_TimeUntil_Leave(object sender, EventArgs e)
         {
-            DateTime tmpTextBox_Time = Common.StringUtil.TimeStringToDateTime(this.textBox_TimeUntil.Text);
-            this.textBox_TimeUntil.Text = tmpTextBox_Time.ToLongTimeString();
+            this.textBox_TimeUntil.Text = Common.StringUtil.TimeStringToDateTime(this.textBox_TimeUntil.Text).ToLongTimeString();
         }
 
         protected override void Dispose(bool disposing)

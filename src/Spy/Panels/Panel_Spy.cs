@@ -979,8 +979,7 @@ namespace Spy.Panels
                         {
                             // now export the timestamps and descriptions into a text file...
                             fileName = this.OfflineSpyFileName.Replace(".spy", string.Empty);
-                            bool returnValue = baseListControlOfflineSpy.ExportContent(fileName);
-                            if (returnValue)
+                            if (baseListControlOfflineSpy.ExportContent(fileName))
                                 ProtocolCenter.Add(RaiseCategory.INFO, Logging.FILE,
                                   @"file spy window exported to file.");
                         }
