@@ -131,9 +131,7 @@ namespace VirtualWiring.Forms
           // dialog with anything other than OK.
           while (true)
           {
-            DialogResult result = formPassword.ShowDialog();
-
-            if (result != DialogResult.OK)
+            if (formPassword.ShowDialog() != DialogResult.OK)
             {
               break;
             }
