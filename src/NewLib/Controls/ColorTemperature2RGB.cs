@@ -102,19 +102,19 @@ namespace NewLib.Controls
 
         public static Color GetColor(int parColorTemperature)
         {
-            int prevKey = -1;
+            int iHigh = -1;
             int iLow = -1;
 
             // Keys come out in ascending order. The loop leaves iLow at the largest key not above
-            // the input and prevKey at the first key at or above it. Above the last key both equal
+            // the input and iHigh at the first key at or above it. Above the last key both equal
             // 13175, so the last colour is returned unchanged.
             foreach (var item in colorTable)
             {
-                prevKey = item.Key;
+                iHigh = item.Key;
                 if (parColorTemperature == item.Key)
                 {
                     //Direct match, return the current color
-                    iLow = prevKey;
+                    iLow = iHigh;
                     break;
                 }
                 else if (parColorTemperature < item.Key)
@@ -124,13 +124,13 @@ namespace NewLib.Controls
                 }
                 else
                 {
-                    iLow = prevKey;
+                    iLow = iHigh;
                 }
             }
 
             // Example: 3050 lies between 3006 and 3112, so higher = 106, value = 44 and percentage
             // ≈ 0.415.
-            double higher = prevKey - iLow;
+            double higher = iHigh - iLow;
             double value = parColorTemperature - iLow;
             // An exact match or an input above the table gives higher == 0. The check avoids 0/0
             // and returns the table colour as it is.
@@ -139,9 +139,9 @@ namespace NewLib.Controls
             // Each channel moves from the lower entry toward the upper one by that fraction, then
             // is rounded. For 3050, G = 194 + round(1.66) = 196 and B = 113 + round(2.91) = 116,
             // giving (255, 196, 116).
-            int calcR = colorTable[iLow].R + (int)Math.Round(percentage * (colorTable[prevKey].R - colorTable[iLow].R), 0);
-            int calcG = colorTable[iLow].G + (int)Math.Round(percentage * (colorTable[prevKey].G - colorTable[iLow].G), 0);
-            int calcB = colorTable[iLow].B + (int)Math.Round(percentage * (colorTable[prevKey].B - colorTable[iLow].B), 0);
+            int calcR = colorTable[iLow].R + (int)Math.Round(percentage * (colorTable[iHigh].R - colorTable[iLow].R), 0);
+            int calcG = colorTable[iLow].G + (int)Math.Round(percentage * (colorTable[iHigh].G - colorTable[iLow].G), 0);
+            int calcB = colorTable[iLow].B + (int)Math.Round(percentage * (colorTable[iHigh].B - colorTable[iLow].B), 0);
 
             return Color.FromArgb(calcR, calcG, calcB);
         }
