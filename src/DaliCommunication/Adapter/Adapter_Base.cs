@@ -1801,7 +1801,7 @@ namespace DaliCommunication.Adapter
 				switch (data[receiveOffset])
 				{
 
-					case (byte)(CommunicationType.ReportAnswer):
+					case CommunicationType.ReportAnswer:
 						receivedEvent = new DaliEvent(data, (byte)(receiveOffset + 1));
 						if (logEnable.Wert)
 						{
@@ -1814,7 +1814,7 @@ namespace DaliCommunication.Adapter
 						}
 						break;
 
-					case (byte)(CommunicationType.Text):
+					case CommunicationType.Text:
 						string receivedTextMessage = Binary.BinaryToString(data, (byte)(receiveOffset + 1));
 						if (logEnable.Wert)
 						{
@@ -1825,22 +1825,22 @@ namespace DaliCommunication.Adapter
 						break;
 
 					// Zeit
-					case (byte)(CommunicationType.Clock):
+					case CommunicationType.Clock:
 						ClockSetReceive(data);
 						break;
 
 					// Updater
-					case (byte)(CommunicationType.Update):
+					case CommunicationType.Update:
 						UpdaterSetReceive(data);
 						break;
 
 					// DALI Eventliste / Diskpaket
-					case (byte)(CommunicationType.Event):
+					case CommunicationType.Event:
 						DiskSetReceive(data);
 						break;
 
 					// DALI Sequenz
-					case (byte)(CommunicationType.Sequence):
+					case CommunicationType.Sequence:
 						if (daliUnit.daliPortContainer != null)
 						{
 							DaliSequenceStep receivedDaliSequenceStep = new DaliSequenceStep(data, (byte)(receiveOffset + 1));
@@ -1854,22 +1854,22 @@ namespace DaliCommunication.Adapter
 						break;
 
 					// Antworten auf Befehle
-					case (byte)(CommunicationType.Option):
+					case CommunicationType.Option:
 						OptionSetReceive(data);
 						break;
 
 					// Tester
-					case (byte)(CommunicationType.Tester):
+					case CommunicationType.Tester:
 						TesterSetReceive(data);
 						break;
 
 					// Konfiguration starten
-					case (byte)(CommunicationType.Configuration):
+					case CommunicationType.Configuration:
 						ConfigurationSetReceive(data);
 						break;
 
 					// DALI Eventdaten und Sequenzdaten
-					case (byte)(CommunicationType.RawDataAnswerPackage):
+					case CommunicationType.RawDataAnswerPackage:
 						iReport = data[receiveOffset + 1];
 						for (byte i = 0; i < iReport; i++)
 						{
@@ -1889,7 +1889,7 @@ namespace DaliCommunication.Adapter
 						break;
 
 					// Gespeicherte Events
-					case (byte)(CommunicationType.SavedEvent):
+					case CommunicationType.SavedEvent:
 
 						// Event-Funktion?
 						if (data[receiveOffset + 1] == 1)
@@ -1904,7 +1904,7 @@ namespace DaliCommunication.Adapter
 
 								receivedEvent = new DaliEvent(data, offset);
 								// Entries with event type 0 are skipped.
-								if ((byte)(receivedEvent.type) != 0)
+								if (receivedEvent.type != 0)
 								{
 									try
 									{
@@ -1924,17 +1924,17 @@ namespace DaliCommunication.Adapter
 						break;
 
 					// LAN Code
-					case (byte)(CommunicationType.LanCode):
+					case CommunicationType.LanCode:
 						LanCodeSetReceive(data);
 						break;
 
 					// KNX BAOS
-					case (byte)(CommunicationType.KnxBaos):
+					case CommunicationType.KnxBaos:
 						KnxBaosSetReceive(data);
 						break;
 
 					// File Transfer
-					case (byte)(CommunicationType.FileTransfer):
+					case CommunicationType.FileTransfer:
 						FileTransferSetReceive(data);
 						if (fileTransfer == null)
 						{

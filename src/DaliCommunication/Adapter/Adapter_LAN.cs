@@ -75,7 +75,7 @@ namespace DaliCommunication.Adapter
       packageSize = 100;
       isClearable = true;
       logEnable.Wert = false;
-      client = new ClientTcp((int) packageSize);
+      client = new ClientTcp(packageSize);
       if (client != null)
       {
         client.EventClientTcp += ProcessTcpClientEvent;

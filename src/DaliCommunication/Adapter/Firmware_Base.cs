@@ -39,7 +39,7 @@ namespace DaliCommunication.Adapter
             sum = 0;
             for (i = 0; i < buffer.Length; i++)
             {
-                sum += (UInt32)(buffer[i]);
+                sum += buffer[i];
             }
             return sum;
         }
@@ -129,7 +129,7 @@ namespace DaliCommunication.Adapter
             val = val && (buffer != null && (buffer.Length != 0));
             val = val && size != 0;
             val = val && checksum != 0;
-            val = val && (((Int32)idHw) != 0);
+            val = val && (idHw != 0);
             return val;
         }
 
@@ -241,7 +241,7 @@ namespace DaliCommunication.Adapter
             bool val = true;
             bool vFw = false;
 
-            val = val && ((Int32)idProduct != 0);
+            val = val && (idProduct != 0);
             val = val && ((versionMajor != 0) || (versionMinor != 0));
             foreach (FirmwareEntryHardware feHW in entryHW)
             {
@@ -930,7 +930,7 @@ namespace DaliCommunication.Adapter
                         {
                             break;
                         }
-                        receiveSize = (uint)data[1];
+                        receiveSize = data[1];
                         receiveSize |= ((uint)data[2] << 8);
                         receiveSize |= ((uint)data[3] << 16);
                         receiveSize |= ((uint)data[4] << 24);
@@ -966,7 +966,7 @@ namespace DaliCommunication.Adapter
                             break;
                         }
                         UInt32 rIndex;
-                        rIndex = (uint)data[1];
+                        rIndex = data[1];
                         rIndex |= ((uint)data[2] << 8);
                         rIndex |= ((uint)data[3] << 16);
                         rIndex |= ((uint)data[4] << 24);
@@ -1005,7 +1005,7 @@ namespace DaliCommunication.Adapter
                         {
                             break;
                         }
-                        receiveChecksum = (uint)data[1];
+                        receiveChecksum = data[1];
                         receiveChecksum |= ((uint)data[2] << 8);
                         receiveChecksum |= ((uint)data[3] << 16);
                         receiveChecksum |= ((uint)data[4] << 24);

@@ -617,7 +617,7 @@ namespace DaliCommunication.Adapter.Lan.Forms
         adapter.OptionSendBuffered(LanData, DlgUpdateResult);
       }
 
-      if (this.lanParameter != null) this.lanParameter.SendChangeMessage((string)null);
+      if (this.lanParameter != null) this.lanParameter.SendChangeMessage(null);
 
       DialogResult = DialogResult.OK;
       Close();
