@@ -18,7 +18,7 @@ namespace DaliCommunication
             // 0x123456. The field defaults give 0xFFFFFF.
             get
             {
-                return ((uint)this.randomHigh << 16) | ((uint) this.randomMid << 8) | (uint) this.randomLow;
+                return ((uint)this.randomHigh << 16) | ((uint) this.randomMid << 8) | this.randomLow;
             }
         }
 
@@ -609,7 +609,7 @@ namespace DaliCommunication
                 }
                 if (this.resultEventHandler != null)
                 {
-                    this.resultEventHandler(this.daliPort.port, TypeAddressingResult.ErrorTryAgain, false, this.scanAddress, (uint)this.repeatCount);
+                    this.resultEventHandler(this.daliPort.port, TypeAddressingResult.ErrorTryAgain, false, this.scanAddress, this.repeatCount);
                 }
 
                 if ((this.protocol & TypeAddressingProtocol.BitError) != 0)

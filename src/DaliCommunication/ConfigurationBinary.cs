@@ -56,9 +56,9 @@ namespace DaliCommunication
         DataItemDiscriptor.DataItemEditor = DataitemEditor_ListToByte;
         // These byte values are the ones QueryLockStateResult stores: 0, 1, and 0xff for any other
         // answer.
-        DataitemEditor_ListToByte.AddItem((int)0, "IDS_V_Enabled");
-        DataitemEditor_ListToByte.AddItem((int)1, "IDS_V_Disabled");
-        DataitemEditor_ListToByte.AddItem((int)255, "IDS_V_NotSupported");
+        DataitemEditor_ListToByte.AddItem(0, "IDS_V_Enabled");
+        DataitemEditor_ListToByte.AddItem(1, "IDS_V_Disabled");
+        DataitemEditor_ListToByte.AddItem(255, "IDS_V_NotSupported");
         dataItemList.list.Add(DataItemDiscriptor);
 
         DataItemDiscriptor = new DataItemDiscriptor("passwordSupported", "IDS_P_PasswordSupported", "IDS_C_State", true);

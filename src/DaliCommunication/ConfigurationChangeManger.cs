@@ -392,7 +392,7 @@ namespace DaliCommunication
 
         public void CleanUp(Byte parPort)
         {
-            ChangeManager cm = GetElement((int)parPort) as ChangeManager;
+            ChangeManager cm = GetElement(parPort) as ChangeManager;
             if (cm != null)
             {
                 cm.CleanUp();

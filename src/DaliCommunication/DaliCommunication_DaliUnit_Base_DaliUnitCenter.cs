@@ -483,7 +483,7 @@ namespace DaliCommunication
             // The reader carries the GUID container. Reconnect runs after the whole file is read,
             // so references between elements can be resolved regardless of their order in the
             // file.
-            reader.Tag = (object)guidConnectionContainer;
+            reader.Tag = guidConnectionContainer;
 
             result = ReadXml(reader);
 
@@ -717,7 +717,7 @@ namespace DaliCommunication
                 DaliUnit_Base daliUnit = GetElement(index) as DaliUnit_Base;
                 if (daliUnit != null)
                 {
-                    if ((Object)daliUnit != (Object)parDontCloseDevice)
+                    if (daliUnit != parDontCloseDevice)
                     {
                         daliUnit.Close();
                     }

@@ -408,7 +408,7 @@ namespace DaliCommunication
                             correct = (int)((item.time - timeStart) * locConCorrection);
                         }
 
-                        item.absoluteTime = absoluteTimeStart.AddMilliseconds(((long)item.time + correct) * 10);
+                        item.absoluteTime = absoluteTimeStart.AddMilliseconds((item.time + correct) * 10);
                     }
                     
                 }

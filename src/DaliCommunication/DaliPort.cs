@@ -812,9 +812,9 @@ namespace DaliCommunication
                     long time = DateTime.Now.Ticks - timeStart;
 
                     // Ticks are 100 ns units.
-                    if ((double)time / (double)sequence.Count > this.maxTimeSendSequenceSync)
+                    if (time / (double)sequence.Count > this.maxTimeSendSequenceSync)
                     {
-                        this.maxTimeSendSequenceSync = (double)time;
+                        this.maxTimeSendSequenceSync = time;
                     }
 
                     if (sequenceResult != null)
@@ -916,7 +916,7 @@ namespace DaliCommunication
         /// <param name="daliSequenceStep"></param>
         public void SetReceiveDaliSequenceStep(DaliSequenceStep daliSequenceStep)
         {
-            switch ((TypeDaliSequenceStepType)daliSequenceStep.type)
+            switch (daliSequenceStep.type)
             {
                 case TypeDaliSequenceStepType.Data_Ack:
                     if (this.actualDaliSequenceSend != null)
@@ -1241,7 +1241,7 @@ namespace DaliCommunication
                 JsonItem transactionItem = new JsonItem();
 
                 transactionItem.BuildAddProperty("port", this.port);
-                transactionItem.BuildAddProperty("prority", (int)parSequence.PriorityNumber);
+                transactionItem.BuildAddProperty("prority", parSequence.PriorityNumber);
 
                 JsonItem daliCommandItem = null;
                 for (int i = 0; i < parSequence.Count; i++)
@@ -1442,24 +1442,24 @@ namespace DaliCommunication
                     DaliSequence transactionSequence = new DaliSequence(this.DlgSendDaliPlusTransactionResult, parDaliPlusTransaction);
                     if (parDaliPlusTransaction.flagDtr0 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr, parDaliPlusTransaction.dtr0);
+                        transactionSequence.AddTwoByteCommand(Common.Const.DALI_Dtr, parDaliPlusTransaction.dtr0);
                     }
 
                     if (parDaliPlusTransaction.flagDtr1 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr1, parDaliPlusTransaction.dtr1);
+                        transactionSequence.AddTwoByteCommand(Common.Const.DALI_Dtr1, parDaliPlusTransaction.dtr1);
                     }
 
                     if (parDaliPlusTransaction.flagDtr2 == true)
                     {
-                        transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_Dtr2, parDaliPlusTransaction.dtr2);
+                        transactionSequence.AddTwoByteCommand(Common.Const.DALI_Dtr2, parDaliPlusTransaction.dtr2);
                     }
 
                     for (int i = 0; i < parDaliPlusTransaction.commandCount; i++)
                     {
                         if (parDaliPlusTransaction.commands[i].enableDeviceType == true && parDaliPlusTransaction.deviceType >= 0)
                         {
-                            transactionSequence.AddTwoByteCommand((byte)Common.Const.DALI_EnableDeviceType, (byte)parDaliPlusTransaction.deviceType);
+                            transactionSequence.AddTwoByteCommand(Common.Const.DALI_EnableDeviceType, (byte)parDaliPlusTransaction.deviceType);
                         }
 
                         transactionSequence.AddTwoByteCommand(parDaliPlusTransaction.commands[i].highByte, parDaliPlusTransaction.commands[i].lowByte);

@@ -446,23 +446,23 @@ namespace DaliCommunication
             {
                 case TypeSequenceResult.DaliInvalidPortA:
                 case TypeSequenceResult.DaliInvalidPortB:
-                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString((byte)(parErrorId - TypeSequenceResult.DaliInvalidPortA));
+                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliInvalidPortA);
                     break;
                 case TypeSequenceResult.DaliErrorPortA:
                 case TypeSequenceResult.DaliErrorPortB:
-                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString((byte)(parErrorId - TypeSequenceResult.DaliErrorPortA));
+                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliErrorPortA);
                     break;
                 case TypeSequenceResult.ToManyCollisionsPortA:
                 case TypeSequenceResult.ToManyCollisionsPortB:
-                    txt = Common.Resource.GetString("IDS_E_ToManyCollisions") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString((byte)(parErrorId - TypeSequenceResult.ToManyCollisionsPortA));
+                    txt = Common.Resource.GetString("IDS_E_ToManyCollisions") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.ToManyCollisionsPortA);
                     break;
                 case TypeSequenceResult.DaliShortCircuitPortA:
                 case TypeSequenceResult.DaliShortCircuitPortB:
-                    txt = Common.Resource.GetString("IDS_ShortCircuit") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString((byte)(parErrorId - TypeSequenceResult.DaliShortCircuitPortA));
+                    txt = Common.Resource.GetString("IDS_ShortCircuit") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliShortCircuitPortA);
                     break;
                 case TypeSequenceResult.CommunicationTimeOnPortA:
                 case TypeSequenceResult.CommunicationTimeOnPortB:
-                    txt = Common.Resource.GetString("IDS_E_InternComError") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString((byte)(parErrorId - TypeSequenceResult.CommunicationTimeOnPortA));
+                    txt = Common.Resource.GetString("IDS_E_InternComError") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.CommunicationTimeOnPortA);
                     break;
             }
             return txt;

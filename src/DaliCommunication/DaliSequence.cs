@@ -351,7 +351,7 @@ namespace DaliCommunication
             // In a plain reply param_1 is the reply type and param_2 the value. Exceptions from
             // the reply handler are swallowed.
             replyType = (Common.TypeReply)(daliSequenceStep.param_1);
-            replyValue = (byte)(daliSequenceStep.param_2);
+            replyValue = daliSequenceStep.param_2;
             try
             {
                 if (dlgReply != null)
@@ -382,7 +382,7 @@ namespace DaliCommunication
                     if (daliSequenceStep.param_data[offset + 0] <= 4)
                     {
                         replyType = (Common.TypeReply)(daliSequenceStep.param_data[offset + 0]);
-                        replyValue = (byte)(daliSequenceStep.param_data[offset + 1]);
+                        replyValue = daliSequenceStep.param_data[offset + 1];
                     }
                     else
                     {
@@ -390,7 +390,7 @@ namespace DaliCommunication
                         {
                             case 11:
                                 replyType = Common.TypeReply.Value;
-                                replyValue = Common.Binary.ReverseByte((byte)(daliSequenceStep.param_data[offset + 1]));
+                                replyValue = Common.Binary.ReverseByte(daliSequenceStep.param_data[offset + 1]);
                                 break;
                             case 12:
                                 replyType = Common.TypeReply.Timeout;

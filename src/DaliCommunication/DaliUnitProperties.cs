@@ -792,17 +792,17 @@ namespace DaliCommunication
             {
                 // Queries IP address (option 2) and daylight-saving time (option 13). Both answers
                 // arrive asynchronously through the callbacks.
-                buffer = Adapter.Adapter_Base.HelperQueryParameterOption((int)02);
+                buffer = Adapter.Adapter_Base.HelperQueryParameterOption(02);
                 daliUnit.adapter.OptionSendBuffered(buffer, DlgIpAddressResult, null);
 
-                buffer = Adapter.Adapter_Base.HelperQueryParameterOption((int)13);
+                buffer = Adapter.Adapter_Base.HelperQueryParameterOption(13);
                 daliUnit.adapter.OptionSendBuffered(buffer, DlgDaylightSavingTimeResult, null);
             }
         }
 
         private void DlgIpAddressResult(byte[] data, object tag, bool timeOut)
         {
-            byte[] ip = Adapter.Adapter_Base.HelperGetParameterOption((int)02, data);
+            byte[] ip = Adapter.Adapter_Base.HelperGetParameterOption(02, data);
             if (ip != null)
             {
                 // The first four bytes of option 2 are shown as dotted decimal. When the option is
@@ -877,7 +877,7 @@ namespace DaliCommunication
                             catch { }
                             try
                             {
-                                tmp1 = (UInt32)(((daliEvent.time & 0xff0000) >> 16) + ((daliEvent.time & 0xff000000) >> 24));
+                                tmp1 = ((daliEvent.time & 0xff0000) >> 16) + ((daliEvent.time & 0xff000000) >> 24);
                                 if (tmp1 != 0)
                                 {
                                     productId.ValidWert = (UInt16)tmp1;
@@ -907,7 +907,7 @@ namespace DaliCommunication
                     case TypeDaliEventType.Gtin:
                         tmp2 = 0;
                         tmp3 = 0;
-                        tmp3 = (UInt32)daliEvent.b0;
+                        tmp3 = daliEvent.b0;
                         tmp3 |= ((UInt32)daliEvent.b1) << 8;
                         tmp3 |= ((UInt32)daliEvent.b2) << 16;
                         tmp3 |= ((UInt32)daliEvent.bitSize) << 24;

@@ -554,7 +554,7 @@ namespace DaliCommunication
                 DaliUnit_Base du = obj as DaliUnit_Base;
                 return (du.name == this.name
                     && du.DaliUnitSerialNumber.Text == this.DaliUnitSerialNumber.Text
-                    && (object)du.adapter == (object)this.adapter);
+                    && du.adapter == this.adapter);
             }
             else
             {

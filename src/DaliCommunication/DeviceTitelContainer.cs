@@ -319,7 +319,7 @@ namespace DaliCommunication
 				switch ( deviceTitel.deviceTitelClass ) {
 					case TypeDeviceTitelClass.ControlGear: {
 						if ( DeviceTitelCenter.dlgGenerateGearTitle != null ) {
-							text = DeviceTitelCenter.dlgGenerateGearTitle( (byte)deviceTitel.port.Wert, value, num );
+							text = DeviceTitelCenter.dlgGenerateGearTitle( deviceTitel.port.Wert, value, num );
 						}
 						else {
 							text = Resource.GetString( "IDS_Ballast" );
@@ -337,7 +337,7 @@ namespace DaliCommunication
 						return false;
 					}
 					case TypeDeviceTitelClass.InputChannel: {
-						if ( !deviceTitel.deviceType.Valid || deviceTitel.deviceType.Wert == (byte)0 ) {
+						if ( !deviceTitel.deviceType.Valid || deviceTitel.deviceType.Wert == 0 ) {
 							return false;
 						}
 
@@ -399,14 +399,14 @@ namespace DaliCommunication
 				if ( deviceTitel.deviceTitelClass == deviceTitelClass ) {
 					if ( deviceTitel.port.Wert == port ) {
 						if ( deviceTitel.shortAddress.Wert < 64 ) {
-							array[ (int)deviceTitel.shortAddress.Wert ] = true;
+							array[ deviceTitel.shortAddress.Wert ] = true;
 						}
 					}
 				}
 			}
 
 			for ( byte b = 0 ; b<64 ; b += 1 ) {
-				if ( !array[ (int)b ] ) {
+				if ( !array[ b ] ) {
 					return b;
 				}
 			}
@@ -824,7 +824,7 @@ namespace DaliCommunication
 			if ( controlInstance.DeviceTitel == null ) {
 				// Instances without a valid non-zero deviceType, and devices without a valid
 				// deviceIndex, get no record.
-				if ( !controlInstance.deviceType.Valid || controlInstance.deviceType.Wert == (byte)0 ) {
+				if ( !controlInstance.deviceType.Valid || controlInstance.deviceType.Wert == 0 ) {
 					return;
 				}
 
@@ -972,7 +972,7 @@ namespace DaliCommunication
 			if ( !this.flagSetControlDeviceChannelTitelByPlugPlayType ) {
 				return;
 			}
-			if ( controlInstance.controlDevice == null || controlInstance == null || !controlInstance.deviceType.Valid || controlInstance.deviceType.Wert == (byte)0 ) {
+			if ( controlInstance.controlDevice == null || controlInstance == null || !controlInstance.deviceType.Valid || controlInstance.deviceType.Wert == 0 ) {
 				return;
 			}
 
@@ -1750,7 +1750,7 @@ namespace DaliCommunication
 			}
 
 			if ( inputChannel.DeviceTitel == null ) {
-				if ( !inputChannel.plugPlayType.Valid || inputChannel.plugPlayType.Wert == (byte)0 ) {
+				if ( !inputChannel.plugPlayType.Valid || inputChannel.plugPlayType.Wert == 0 ) {
 					return;
 				}
 
@@ -1864,7 +1864,7 @@ namespace DaliCommunication
 				return;
 			}
 
-			if ( inputChannel.inputDevice == null || inputChannel == null || !inputChannel.plugPlayType.Valid || inputChannel.plugPlayType.Wert == (byte)0 ) {
+			if ( inputChannel.inputDevice == null || inputChannel == null || !inputChannel.plugPlayType.Valid || inputChannel.plugPlayType.Wert == 0 ) {
 				return;
 			}
 

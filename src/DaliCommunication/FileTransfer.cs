@@ -585,7 +585,7 @@ namespace DaliCommunication
                   {
                     fileTransferReadList[ xCount ].memoryStream = new MemoryStream();
                   }
-                  fileTransferReadList[ xCount ].memoryStream.Write( parData, 5, ( int )parData[ 4 ] );
+                  fileTransferReadList[ xCount ].memoryStream.Write( parData, 5, parData[ 4 ] );
                   ReadNextItem( fileTransferReadList[ xCount ].handle );
                 }
               }

@@ -149,7 +149,7 @@ namespace DaliCommunication
                                 for (int a = 0; a < values.Length; a++)
                                 {
                                     value <<= 8;
-                                    value |= (byte)values[a];
+                                    value |= values[a];
                                     if (values[a] != 0xff)
                                     {
                                         mskFlag = false;
@@ -370,7 +370,7 @@ namespace DaliCommunication
                                     for (int b = 0; b < values.Length; b++)
                                     {
                                         v <<= 8;
-                                        v |= (byte)values[b];
+                                        v |= values[b];
                                     }
 
                                     ValidString validString = new ValidString();
@@ -454,7 +454,7 @@ namespace DaliCommunication
                     else if (memoryDescriptor.BytCount <= 8)
                     {
                         ValidUInt64 validUInt64 = new ValidUInt64();
-                        validUInt64.ValidWert = (UInt64)value;
+                        validUInt64.ValidWert = value;
                         return validUInt64;
                     }
                 }
@@ -515,7 +515,7 @@ namespace DaliCommunication
                             {
                                 if (b < dataArray.Count)
                                 {
-                                    ((ValidByte)dataArray[b]).Clear();
+                                    dataArray[b].Clear();
                                 }
                             }
                         }
@@ -681,7 +681,7 @@ namespace DaliCommunication
                     {
                         for (int a = 0; a < array.Length; a++)
                         {
-                            parValue |= (uint)((uint)(array[a] << (a * 8)));
+                            parValue |= (uint)(array[a] << (a * 8));
                         }
                     }
                     else
@@ -690,7 +690,7 @@ namespace DaliCommunication
                         {
                             if (a < array.Length)
                             {
-                                parValue |= (uint)((uint)(array[a] << ((parBigEndianByteSize - a - 1) * 8)));
+                                parValue |= (uint)(array[a] << ((parBigEndianByteSize - a - 1) * 8));
                             }
                         }
                     }
@@ -717,7 +717,7 @@ namespace DaliCommunication
                     {
                         for (int a = 0; a < array.Length; a++)
                         {
-                            parValue |= (uint)((uint)(array[a] << (a * 8)));
+                            parValue |= (uint)(array[a] << (a * 8));
                         }
                     }
                     else
@@ -726,7 +726,7 @@ namespace DaliCommunication
                         {
                             if (a < array.Length)
                             {
-                                parValue |= (uint)((uint)(array[a] << ((memoryDescriptor.byteCount - a - 1) * 8)));
+                                parValue |= (uint)(array[a] << ((memoryDescriptor.byteCount - a - 1) * 8));
                             }
                         }
                     }

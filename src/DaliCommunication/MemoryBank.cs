@@ -285,7 +285,7 @@ namespace DaliCommunication
                                 // at StartAddress. Every later call then takes the chunk branch
                                 // below.
                                 scanManager.UserIndex = 10;
-                                scanManager.Tag = (int)0;
+                                scanManager.Tag = 0;
                             }
                             for (byte commandIndex = 0; commandIndex < commandCounter; commandIndex++)
                             {
@@ -366,7 +366,7 @@ namespace DaliCommunication
                         AddCommandSetAddress(daliSequence, 2);
                         AddCommandWriteContent(daliSequence, valueLastWrite, null);
                         scanManager.UserIndex = 2;
-                        scanManager.Tag = (int)2;
+                        scanManager.Tag = 2;
                     }
                     else
                     {
@@ -454,7 +454,7 @@ namespace DaliCommunication
                 //Antwort einer Memory Bereich lesen?
                 for (int memoryDescriptorIndex = 0; memoryDescriptorIndex < this.memoryDescriptorContainer.Count; memoryDescriptorIndex++)
                 {
-                    MemoryDescriptor memoryDescriptor = (MemoryDescriptor)this.memoryDescriptorContainer[memoryDescriptorIndex];
+                    MemoryDescriptor memoryDescriptor = this.memoryDescriptorContainer[memoryDescriptorIndex];
 
                     if ((memoryDescriptor.dataItem != null) && (string.Compare(scanManager.GetItemName(), memoryDescriptor.dataItem.Name, true) == 0))
                     {
@@ -497,7 +497,7 @@ namespace DaliCommunication
                                     if ((!SetScanStepResultErrorHandler(scanManager, (byte)(startAddress + sequenceIndex))) &&
                                         (scanManager.errorContainer != null))
                                     {
-                                        scanManager.errorContainer.AddError("Invalid DALI replay for memory bank address " + (memoryDescriptor.StartAddress + (Int32)sequenceIndex).ToString() + " (" + this.device.ToString() + ") ", this.device);
+                                        scanManager.errorContainer.AddError("Invalid DALI replay for memory bank address " + (memoryDescriptor.StartAddress + sequenceIndex).ToString() + " (" + this.device.ToString() + ") ", this.device);
                                     }
                                 }
                             }
@@ -1156,7 +1156,7 @@ namespace DaliCommunication
                 }
                 if (this.dataArray[index].Valid)
                 {
-                    sb.Append(((ValidByte)this.dataArray[index]).Wert.ToString("X2"));
+                    sb.Append(this.dataArray[index].Wert.ToString("X2"));
                 }
                 else
                 {

@@ -92,8 +92,8 @@ namespace DaliCommunication
                 // The option frame is sent whatever the clock result was: its last byte is 0 when
                 // daylight saving is enabled and 1 when it is disabled.
                 byte[] dat = new byte[4];
-                dat[0] = (byte)0x02;
-                dat[1] = (byte)0x0d;
+                dat[0] = 0x02;
+                dat[1] = 0x0d;
                 dat[2] = 0x00;
                 dat[3] = (byte)((parDayLightSaving) ? 0x00 : 0x01);
 
@@ -153,12 +153,12 @@ namespace DaliCommunication
                 {
                     parClock.ValidWert = parClock.Wert.AddHours(-1);
                 }
-                clockData[0] = (byte)0x00;
+                clockData[0] = 0x00;
                 clockData[1] = (byte)parClock.Wert.Second;
                 clockData[2] = (byte)parClock.Wert.Minute;
                 clockData[3] = (byte)parClock.Wert.Hour;
 
-                clockData[4] = (byte)DayOfWeekHelper.DayOfWeekToByte(parClock.Wert.DayOfWeek);
+                clockData[4] = DayOfWeekHelper.DayOfWeekToByte(parClock.Wert.DayOfWeek);
                 clockData[5] = (byte)parClock.Wert.Day;
                 clockData[6] = (byte)parClock.Wert.Month;
                 clockData[7] = (byte)(parClock.Wert.Year - 2000);
@@ -223,7 +223,7 @@ namespace DaliCommunication
             {
                 byte[] clockData = new byte[8];
 
-                clockData[0] = (byte)1;
+                clockData[0] = 1;
                 return parDaliUnit.adapter.ClockSend(clockData, DlgQueryClockIntern, null);
             }
             return false;

@@ -516,7 +516,7 @@ namespace DaliCommunication.Forms
             Int32 y;
             Int32 y2;
             double right = 10000;
-            double faktor = (double)w / right;
+            double faktor = w / right;
             Int32 sum = 0;
             Boolean top = false;
             if (selectFrameTiming != null)
@@ -528,7 +528,7 @@ namespace DaliCommunication.Forms
                 gx.SmoothingMode = SmoothingMode.AntiAlias;
                 SolidBrush tmpSolidBrush = new SolidBrush(System.Drawing.Color.Black);
                 Pen pen = new Pen(tmpSolidBrush);
-                Pen penError = new Pen((Brush)new SolidBrush(System.Drawing.Color.Red));
+                Pen penError = new Pen(new SolidBrush(System.Drawing.Color.Red));
                 Font drawFont = new Font("Courier New", fontSize); //Normal
 
                 // The line starts high for x_idle pixels, then falls at the first timing if there

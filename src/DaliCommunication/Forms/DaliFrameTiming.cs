@@ -228,7 +228,7 @@ namespace DaliCommunication.Forms
             size.ValidWert = conMaxFrameItems;
             for (byte ii = 0; ii < conMaxFrameItems; ii++)
             {
-                frameData[ii] = (ushort)parValue;
+                frameData[ii] = parValue;
             }
         }
     }

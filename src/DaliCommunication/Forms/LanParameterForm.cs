@@ -363,7 +363,7 @@ namespace DaliCommunication.Forms
             {
                 TypeDlgUpdate dlg = new TypeDlgUpdate(DlgUpdate);
                 System.Object[] parametersArray = new System.Object[1];
-                parametersArray[0] = (System.Object)s;
+                parametersArray[0] = s;
                 // Invoke is synchronous, so the receiving thread stays blocked until the user
                 // closes the message box.
                 this.Invoke(dlg, parametersArray);

@@ -105,7 +105,7 @@ namespace DaliCommunication.Panels
         {
             // Both sides are cast to object, so this is a reference comparison even if == is
             // overloaded. Reselecting the same unit changes nothing.
-            if ((object)daliUnit != (object)parDaliUnit)
+            if (daliUnit != parDaliUnit)
             {
                 daliUnit = parDaliUnit;
 
