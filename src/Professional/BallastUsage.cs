@@ -13,7 +13,7 @@ namespace Professional
 
         public UsageSplittedActionMapping()
         {
-            for (int i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
+            for (int i = Common.Const.Port_A; i < Common.Const.Port_Amount; i++)
             {
                 lstPort.Add(i, new UsageSplittedPort(i));
             }
@@ -63,7 +63,7 @@ namespace Professional
         {
             int i = 0;
 
-            for (i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
+            for (i = Common.Const.Port_A; i < Common.Const.Port_Amount; i++)
             {
                 ballastGroupsByPort.Add(i, new List<BallastUsageData>());
             }
@@ -202,7 +202,7 @@ namespace Professional
             usageSplittedData.lstAm.Clear();
             foreach (KeyValuePair<ActionMapping, BallastUsage> entry in usage)
             {
-                for (i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
+                for (i = Common.Const.Port_A; i < Common.Const.Port_Amount; i++)
                 {
                     if (entry.Value.Ubp[i].UsedBallastsMask != 0)
                     {
@@ -214,7 +214,7 @@ namespace Professional
             // Running number across all ports, so no two groups share one.
             int globalGroupNr = 0;
 
-            for (i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
+            for (i = Common.Const.Port_A; i < Common.Const.Port_Amount; i++)
             {
                 // Bus group numbers start again on each port.
                 daliGroupNr = 0;
@@ -271,7 +271,7 @@ namespace Professional
                 s = entry.Key.Name;
                 s += " ";
 
-                for (i2 = Common.Const.Port_A; i2 < (int)Common.Const.Port_Amount; i2++)
+                for (i2 = Common.Const.Port_A; i2 < Common.Const.Port_Amount; i2++)
                 {
                     foreach (Unit ub in entry.Value.Ubp[i2].UsedBallastsList)
                     {
@@ -281,7 +281,7 @@ namespace Professional
                 }
             }
 
-            for (i3 = Common.Const.Port_A; i3 < (int)Common.Const.Port_Amount; i3++)
+            for (i3 = Common.Const.Port_A; i3 < Common.Const.Port_Amount; i3++)
             {
                 for (i = 0; i < ballastGroupsByPort[i3].Count; i++)
                 {
@@ -529,7 +529,7 @@ namespace Professional
 
         public BallastUsage()
         {
-            for (int i = Common.Const.Port_A; i < (int)Common.Const.Port_Amount; i++)
+            for (int i = Common.Const.Port_A; i < Common.Const.Port_Amount; i++)
             {
                 ubp.Add(new UsedBallastsPort());
             }

@@ -1307,7 +1307,7 @@ namespace Professional
       reader.ReadAttrString("Serial", ref serial, serial);
       // Address and Port go through their setters, so out-of-range file values become the invalid
       // markers.
-      Address = reader.ReadAttrInt("Address", (int)Address);
+      Address = reader.ReadAttrInt("Address", Address);
       Port = reader.ReadAttrInt("Port", port);
       reader.ReadAttrInt("ChannelIndex", ref channel, channel);
       deviceType = reader.ReadAttrInt("DeviceType", deviceType);
@@ -1347,8 +1347,8 @@ namespace Professional
       reader.ReadAttrString("NameHW", ref nameHW, nameHW);
       reader.ReadAttrString("IDHW", ref idHW, idHW);
       reader.ReadAttrInt("NumberOfChannels", ref numberOfChannels, numberOfChannels);
-      isChannel = (bool)reader.ReadAttrBool("IsChannel", isChannel);
-      display = (bool)reader.ReadAttrBool("Display", display);
+      isChannel = reader.ReadAttrBool("IsChannel", isChannel);
+      display = reader.ReadAttrBool("Display", display);
 
       // A missing Time gives the same default as the field initializer.
       reader.ReadAttrDateTime("Time", ref start, new DateTime(2012, 1, 1, 8, 0, 0));
@@ -1358,8 +1358,8 @@ namespace Professional
       reader.ReadAttrInt("DaysOfWeek", ref this.daysOfWeek, daysOfWeek);
 
       supportedValue = (supportedValueType)reader.ReadAttrEnum("LevelType", typeof(supportedValueType), (int)supportedValue);
-      publishLAN = (bool)reader.ReadAttrBool("PublishLan", publishLAN);
-      publishKNX = (bool)reader.ReadAttrBool("PublishKnx", publishKNX);
+      publishLAN = reader.ReadAttrBool("PublishLan", publishLAN);
+      publishKNX = reader.ReadAttrBool("PublishKnx", publishKNX);
     }
 
     public void WriteXml_Professional_v1(XmlTextWriterEx writer, Configuration.ConfigType parConfigType)

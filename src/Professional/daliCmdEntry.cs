@@ -90,7 +90,7 @@ namespace Professional
                 daliCmdEntryData tempData = new daliCmdEntryData();
                 tempData.data = parTag;
                 tempData.sendMode = parSendMode;
-                tag = (object)tempData;
+                tag = tempData;
             }
             else
             {

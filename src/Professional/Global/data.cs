@@ -478,7 +478,7 @@ namespace Professional.Global
 
 					if (entry.data.GetType() == typeof(Common.ValidByte))
 					{
-						byte	tmpByte = (byte)replyValue;
+						byte	tmpByte = replyValue;
 						// With ValueAdd the sum wraps in byte arithmetic. Example: 200 already
 						// stored plus a reply of 100 gives 44.
 						byte	currenl = ((Common.ValidByte)entry.data).Wert;
@@ -495,7 +495,7 @@ namespace Professional.Global
 					}
 					if (entry.data.GetType() == typeof(Common.ValidUInt16))
 					{
-						ushort	tmpUInt16 = (byte)replyValue;
+						ushort	tmpUInt16 = replyValue;
 						ushort	currenl   = ((Common.ValidUInt16)entry.data).Wert;
 
 						// ValueShift8 puts the reply into the high byte, so a 16-bit value can be
