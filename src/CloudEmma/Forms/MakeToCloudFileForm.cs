@@ -595,7 +595,7 @@ namespace CloudEmma.Forms
 
         for (int n = 0; n < errorContainer.Count; n++)
         {
-          ErrorItem item = errorContainer.GetItem(n) as ErrorItem;
+          ErrorItem item = errorContainer.GetItem(n);
           if (item != null &&
             item.errorClass == ErrorItem.TypeErrorClass.Error &&
             !alreadyDone.Contains(item.source))

@@ -2218,7 +2218,7 @@ namespace CytaVik.Professional
                                     jsonItem.BuildAddProperty("powerBoard", "nothing");
                                     break;
                             }
-                            switch (restDeviceAdapter.DoCallRestPut("/api/bmsapi/application-controller/restart", jsonItem, (RestDeviceResultHandler)null).result)
+                            switch (restDeviceAdapter.DoCallRestPut("/api/bmsapi/application-controller/restart", jsonItem, null).result)
                             {
                                 case RestDeviceResult.TypeResult.Ok:
                                 case RestDeviceResult.TypeResult.Wait:
@@ -2439,9 +2439,9 @@ namespace CytaVik.Professional
                             JsonItem jsonItem = new JsonItem();
                             // The filter is added as a double because the JSON property is built
                             // from a number.
-                            jsonItem.BuildAddProperty("filter", (double)parFilter);
+                            jsonItem.BuildAddProperty("filter", parFilter);
                             jsonItem.BuildAddProperty("spyFile", parSpyEnable);
-                            switch (restDeviceAdapter.DoCallRestPut("/api/bmsapi/service/log-settings", jsonItem, "gzip", (RestDeviceResultHandler)null).result)
+                            switch (restDeviceAdapter.DoCallRestPut("/api/bmsapi/service/log-settings", jsonItem, "gzip", null).result)
                             {
                                 case RestDeviceResult.TypeResult.Ok:
                                     return true;

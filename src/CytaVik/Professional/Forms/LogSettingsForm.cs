@@ -54,11 +54,11 @@ namespace CytaVik.Professional.Forms
 
         private void DlgGetLogSettings(ushort parFilter, bool parSpyEnable)
         {
-            checkBox_FilterBit_0.CheckedSave = Common.Binary.CheckBit((ushort)parFilter, 0);
-            checkBox_FilterBit_1.CheckedSave = Common.Binary.CheckBit((ushort)parFilter, 1);
-            checkBox_FilterBit_2.CheckedSave = Common.Binary.CheckBit((ushort)parFilter, 2);
-            checkBox_FilterBit_5.CheckedSave = Common.Binary.CheckBit((ushort)parFilter, 5);
-            checkBox_FilterBit_9.CheckedSave = Common.Binary.CheckBit((ushort)parFilter, 9);
+            checkBox_FilterBit_0.CheckedSave = Common.Binary.CheckBit(parFilter, 0);
+            checkBox_FilterBit_1.CheckedSave = Common.Binary.CheckBit(parFilter, 1);
+            checkBox_FilterBit_2.CheckedSave = Common.Binary.CheckBit(parFilter, 2);
+            checkBox_FilterBit_5.CheckedSave = Common.Binary.CheckBit(parFilter, 5);
+            checkBox_FilterBit_9.CheckedSave = Common.Binary.CheckBit(parFilter, 9);
             checkBox_SpyEnable.CheckedSave = parSpyEnable;
         }
 
@@ -66,7 +66,7 @@ namespace CytaVik.Professional.Forms
         {
             // A failed or empty reply is ignored, and the checkboxes keep their current values.
             if (parRestDeviceResult != null
-                && (int)parRestDeviceResult.result == (int)CloudEmma.RestDeviceResult.TypeResult.Ok
+                && parRestDeviceResult.result == (int)CloudEmma.RestDeviceResult.TypeResult.Ok
                 && parRestDeviceResult.bodyAsJsonItem != null)
             {
                 // If "filter" is missing it reads as 0, which clears every category. If "spyFile"
@@ -74,11 +74,11 @@ namespace CytaVik.Professional.Forms
                 ushort Filter = (ushort)parRestDeviceResult.bodyAsJsonItem.GetPropertyInt("filter", 0);
                 bool SpyEnable = parRestDeviceResult.bodyAsJsonItem.GetPropertyBool("spyFile", false);
 
-                checkBox_FilterBit_0.CheckedSave = Common.Binary.CheckBit((ushort)Filter, 0);
-                checkBox_FilterBit_1.CheckedSave = Common.Binary.CheckBit((ushort)Filter, 1);
-                checkBox_FilterBit_2.CheckedSave = Common.Binary.CheckBit((ushort)Filter, 2);
-                checkBox_FilterBit_5.CheckedSave = Common.Binary.CheckBit((ushort)Filter, 5);
-                checkBox_FilterBit_9.CheckedSave = Common.Binary.CheckBit((ushort)Filter, 9);
+                checkBox_FilterBit_0.CheckedSave = Common.Binary.CheckBit(Filter, 0);
+                checkBox_FilterBit_1.CheckedSave = Common.Binary.CheckBit(Filter, 1);
+                checkBox_FilterBit_2.CheckedSave = Common.Binary.CheckBit(Filter, 2);
+                checkBox_FilterBit_5.CheckedSave = Common.Binary.CheckBit(Filter, 5);
+                checkBox_FilterBit_9.CheckedSave = Common.Binary.CheckBit(Filter, 9);
                 checkBox_SpyEnable.CheckedSave = SpyEnable;
             }
         }
