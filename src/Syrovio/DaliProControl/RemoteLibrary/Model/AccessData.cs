@@ -71,7 +71,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
         {
             JsonItem jsonItemToAccessData = new JsonItem();
 
-            jsonItemToAccessData.BuildAddProperty("accessIndex", (byte)AccessIndex);
+            jsonItemToAccessData.BuildAddProperty("accessIndex", AccessIndex);
             jsonItemToAccessData.BuildAddProperty("title", Title);
             jsonItemToAccessData.BuildAddProperty("password", Password);
             

@@ -416,7 +416,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 									}
 									// Broadcast even when ok is false or there is no device data,
 									// so listeners always get a completion.
-									BroadcastMessageCenter.Send(this, "readDeviceFinish", (object)_controlDeviceData);
+									BroadcastMessageCenter.Send(this, "readDeviceFinish", _controlDeviceData);
 									break;
 								case "appConfiguration":
 									if (ji.GetPropertyBool("ok", false))
@@ -431,7 +431,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
 											SendUpdateFeedback();
 										}
 									}
-									BroadcastMessageCenter.Send(this, "readDeviceFinish", (object)_controlDeviceData);
+									BroadcastMessageCenter.Send(this, "readDeviceFinish", _controlDeviceData);
 									break;
 								case "feedback":
 

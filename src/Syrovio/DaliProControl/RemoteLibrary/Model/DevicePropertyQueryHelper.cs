@@ -102,15 +102,15 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                             // the original.
                             string parText2 = parText;
 
-                            _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, (int)cd.IpPortUdp);
+                            _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, cd.IpPortUdp);
                             // With RepeatMessage the same text is sent twice more, with the extra
                             // arguments 1 and 2.
                             if (cd.RepeatMessage)
                             {
                                 parText2 = parText;
-                                _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, (int)cd.IpPortUdp, 1);
+                                _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, cd.IpPortUdp, 1);
                                 parText2 = parText;
-                                _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, (int)cd.IpPortUdp, 2);
+                                _udpServer.SendTextWithOwnName(cd.ConnectionIpAddress, ref parText2, cd.IpAddress, cd.IpPortUdp, 2);
                             }
                         }
                     }

@@ -460,7 +460,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 parUdpServer.SendTextWithOwnName(_masterControlDeviceData.ConnectionIpAddress,
                                                  ref tmpMessage,
                                                  _masterControlDeviceData.IpAddress,
-                                                 (int)_masterControlDeviceData.IpPortUdp);
+                                                 _masterControlDeviceData.IpPortUdp);
 
                 // With RepeatMessage set, the same query goes out three times in all. The two
                 // repeats pass the extra arguments 1 and 2.
@@ -470,13 +470,13 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                     parUdpServer.SendTextWithOwnName(_masterControlDeviceData.ConnectionIpAddress,
                                                      ref tmpMessage,
                                                      _masterControlDeviceData.IpAddress,
-                                                     (int)_masterControlDeviceData.IpPortUdp, 1);
+                                                     _masterControlDeviceData.IpPortUdp, 1);
 
                     tmpMessage = msg;
                     parUdpServer.SendTextWithOwnName(_masterControlDeviceData.ConnectionIpAddress,
                                                      ref tmpMessage,
                                                      _masterControlDeviceData.IpAddress,
-                                                     (int)_masterControlDeviceData.IpPortUdp, 2);
+                                                     _masterControlDeviceData.IpPortUdp, 2);
                 }
             }
         }
@@ -510,7 +510,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Model
                 }
 
                 // Im rechten Byte steht jetzt der Index der Eigenschaft
-                string propertyIdString = GetPropertyIdItem(((int)uPropertyId) & 0xFF);
+                string propertyIdString = GetPropertyIdItem(uPropertyId & 0xFF);
 
                 // The low byte of the reply's property id is the index this unit sent in
                 // QueryProperyValue. Example: "000A" selects entry 10 of _propertyIdList. An index

@@ -27,10 +27,10 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
 
             if (data != null && data.Length > index + 3 && index >= 0)
             {
-                tmpUint = (uint)((ulong)0x00000000000000FF & (ulong)data[index]);
-                tmpUint |= (uint)(((ulong)0x000000000000FF00 & ((ulong)data[index + 1] << 8)));
-                tmpUint |= (uint)(((ulong)0x0000000000FF0000 & ((ulong)data[index + 2] << 16)));
-                tmpUint |= (uint)(((ulong)0x00000000FF000000 & ((ulong)data[index + 3] << 24)));
+                tmpUint = (uint)(0x00000000000000FF & (ulong)data[index]);
+                tmpUint |= (uint)((0x000000000000FF00 & ((ulong)data[index + 1] << 8)));
+                tmpUint |= (uint)((0x0000000000FF0000 & ((ulong)data[index + 2] << 16)));
+                tmpUint |= (uint)((0x00000000FF000000 & ((ulong)data[index + 3] << 24)));
             }
 
             return tmpUint;
@@ -92,14 +92,14 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
             if (data != null && data.Length > index + 7 && index >= 0)
             {
 
-                data[index + 0] = (byte)((value & (UInt64)0xFF00000000000000) >> 56);
-                data[index + 1] = (byte)((value & (UInt64)0xFF000000000000) >> 48);
-                data[index + 2] = (byte)((value & (UInt64)0xFF0000000000) >> 40);
-                data[index + 3] = (byte)((value & (UInt64)0xFF00000000) >> 32);
-                data[index + 4] = (byte)((value & (UInt64)0xFF000000) >> 24);
-                data[index + 5] = (byte)((value & (UInt64)0xFF0000) >> 16);
-                data[index + 6] = (byte)((value & (UInt64)0xFF00) >> 8);
-                data[index + 7] = (byte)(value & (UInt64)0xFF);
+                data[index + 0] = (byte)((value & 0xFF00000000000000) >> 56);
+                data[index + 1] = (byte)((value & 0xFF000000000000) >> 48);
+                data[index + 2] = (byte)((value & 0xFF0000000000) >> 40);
+                data[index + 3] = (byte)((value & 0xFF00000000) >> 32);
+                data[index + 4] = (byte)((value & 0xFF000000) >> 24);
+                data[index + 5] = (byte)((value & 0xFF0000) >> 16);
+                data[index + 6] = (byte)((value & 0xFF00) >> 8);
+                data[index + 7] = (byte)(value & 0xFF);
 
                 return true;
             }
