@@ -337,20 +337,20 @@ namespace WebUi
                     memoryBankControlGear = controlGear.GetMemoryBank(202);
                     if (memoryBankControlGear != null)
                     {
-                        memoryBankControlGear.SetMemoryValue(4, (byte)0, false);
-                        memoryBankControlGear.SetMemoryValue(11, (byte)0, false);
+                        memoryBankControlGear.SetMemoryValue(4, 0, false);
+                        memoryBankControlGear.SetMemoryValue(11, 0, false);
                     }
                     memoryBankControlGear = controlGear.GetMemoryBank(203);
                     if (memoryBankControlGear != null)
                     {
-                        memoryBankControlGear.SetMemoryValue(4, (byte)0, false);
-                        memoryBankControlGear.SetMemoryValue(11, (byte)0, false);
+                        memoryBankControlGear.SetMemoryValue(4, 0, false);
+                        memoryBankControlGear.SetMemoryValue(11, 0, false);
                     }
                     memoryBankControlGear = controlGear.GetMemoryBank(204);
                     if (memoryBankControlGear != null)
                     {
-                        memoryBankControlGear.SetMemoryValue(4, (byte)0, false);
-                        memoryBankControlGear.SetMemoryValue(11, (byte)0, false);
+                        memoryBankControlGear.SetMemoryValue(4, 0, false);
+                        memoryBankControlGear.SetMemoryValue(11, 0, false);
                     }
                 }
             }
@@ -530,9 +530,9 @@ namespace WebUi
 
             MemoryBank_InputDevice memoryBank = inputDevice.GetMemoryBank(0);
             memoryBank.SetMemoryValue(3, parGtinArray);                 // gtin
-            memoryBank.SetMemoryValue(9, (byte)1, false);               // identificationNumber
-            memoryBank.SetMemoryValue(10, (byte)2, false);              // hardwareVersion
-            memoryBank.SetMemoryValue(17, (byte)4, false);              // socket type
+            memoryBank.SetMemoryValue(9, 1, false);               // identificationNumber
+            memoryBank.SetMemoryValue(10, 2, false);              // hardwareVersion
+            memoryBank.SetMemoryValue(17, 4, false);              // socket type
             memoryBank.SetMemoryValue(18, parDeviceIndex, false);               // index
             memoryBank.SetMemoryValue(11, parSerialNumberArray);        // serialNumber
 
@@ -675,10 +675,10 @@ namespace WebUi
             // are zero.
             Common.Binary.SetUInt64BigEndian(gtin, 0, parGtin);
             memoryBank.SetMemoryValue(3, gtin, 2, 6);                     // gtin
-            memoryBank.SetMemoryValue(9, (byte)2, false);                 // identificationNumber
-            memoryBank.SetMemoryValue(10, (byte)3, false);                // hardwareVersion
-            memoryBank.SetMemoryValue(24, (byte)1, false);                // isActiv
-            memoryBank.SetMemoryValue(26, (byte)0, false);                // active Index
+            memoryBank.SetMemoryValue(9, 2, false);                 // identificationNumber
+            memoryBank.SetMemoryValue(10, 3, false);                // hardwareVersion
+            memoryBank.SetMemoryValue(24, 1, false);                // isActiv
+            memoryBank.SetMemoryValue(26, 0, false);                // active Index
 
             // The same array then receives 8 random serial-number bytes.
             for (int j = 0; j < 8; j++)
@@ -933,8 +933,8 @@ namespace WebUi
                                             DaliControlDevice.MemoryBank_ControlDevice memoryBankControlDevice = controlDevice.GetMemoryBank(0);
                                             if (memoryBankControlDevice != null)
                                             {
-                                                memoryBankControlDevice.SetMemoryValue(24, (byte)1, false);             // IsActiv setzen
-                                                memoryBankControlDevice.SetMemoryValue(26, (byte)0, false);             // activ Index
+                                                memoryBankControlDevice.SetMemoryValue(24, 1, false);             // IsActiv setzen
+                                                memoryBankControlDevice.SetMemoryValue(26, 0, false);             // activ Index
                                             }
                                         }
                                         controlInstance.Add(deviceTitel);
