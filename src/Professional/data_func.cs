@@ -630,7 +630,7 @@ namespace Professional
                 }
             }
 
-                //#44093 Max. 16 switch devices on parallel/series
+                // Max. 16 switch devices on parallel/series
                 if ((this.switchType == SwitchLinkage.Parallel) || (this.switchType == SwitchLinkage.Series))
                 {
                     List<Unit> switchList = null;
