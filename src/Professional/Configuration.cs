@@ -3488,8 +3488,8 @@ namespace Professional
             {
                 // The first command carries the enable value, 1 or 0. The second is addressed to
                 // the sensor on its port. Nothing is sent when no LED unit is found.
-                cmdLstStep1.Add(new daliCmdEntry(163, 255, (byte)(parEnable ? 1 : 0), SendMode.None, (byte)u.Port));
-                cmdLstStep1.Add(new daliCmdEntry((byte)u.Address, 195, 0, SendMode.Send2Address, (byte)u.Port));
+                cmdLstStep1.Add(new daliCmdEntry(Common.Const.DALI_Dtr, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)(parEnable ? 1 : 0), SendMode.None, (byte)u.Port));
+                cmdLstStep1.Add(new daliCmdEntry((byte)u.Address, Common.Const.DALI_Coupler_SetDisplayValue, 0, SendMode.Send2Address, (byte)u.Port));
                 Global.data.SendDaliCmdLst(cmdLstStep1, u.Port, true, connectedUnit);
             }
         }
@@ -3503,7 +3503,7 @@ namespace Professional
 
             if (u != null)
             {
-                cmdLstStep1.Add(new daliCmdEntry((byte)u.Address, 196, 0, SendMode.Send2Address, (byte)u.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), v));
+                cmdLstStep1.Add(new daliCmdEntry((byte)u.Address, Common.Const.DALI_Coupler_QueryDisplayValue, 0, SendMode.Send2Address, (byte)u.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), v));
                 Global.data.SendDaliCmdLst(cmdLstStep1, (byte)u.Port, true, connectedUnit);
                 // v is read right after SendDaliCmdLst returns. No valid reply, no unit, or a
                 // value of 0 all give false.
@@ -3537,21 +3537,21 @@ namespace Professional
                 // the unit's channel in the command instead.
                 if (parUnit.daliVersion <= 1)
                 {
-                    cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 147, SendMode.Send2Address, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpSignalEnable));
+                    cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_QueryEnableSignal, SendMode.Send2Address, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpSignalEnable));
                     if (parUnit.IsButton())
                     {
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 198, 0, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 152, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_C_QueryConfigurationId, 0, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_QueryDTR, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
                     }
                 }
                 else
                 {
-                    cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 204, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpSignalEnable));
+                    cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_QuerySignalMode, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpSignalEnable));
                     if (parUnit.IsButton())
                     {
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 198, (byte)parUnit.channel, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_QueryConfigurationID, (byte)parUnit.channel, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
 
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 152, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_QueryDTR, SendMode.Send2Address | SendMode.ValueAdd, (byte)parUnit.Port, new DaliSequenceReplyEventHandler(Global.data.DlgValueSet), parUnit.tmpConfigurationId));
                     }
                 }
 
@@ -3570,8 +3570,8 @@ namespace Professional
                     {
                         // Each of these commands is queued twice in a row, as DALI requires for
                         // configuration commands.
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 39, SendMode.Send2Address, (byte)parUnit.Port, true));
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 39, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_EnableSignal, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_EnableSignal, SendMode.Send2Address, (byte)parUnit.Port, true));
                     }
 
                     // Aktiviert Blinkcode 73
@@ -3579,10 +3579,10 @@ namespace Professional
                     {
                         if (parUnit.tmpConfigurationId.Wert == 0)
                         {
-                            cmdLst1.Add(new daliCmdEntry(163, 255, (byte)(i & 0xff), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry(195, 255, (byte)((i & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)(i & 0xff), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr1, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)((i & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_StoreConfigurationId, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_StoreConfigurationId, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
                         }
                     }
                 }
@@ -3591,18 +3591,18 @@ namespace Professional
                     // Abschalten aller Signale am Unit
                     if (parUnit.tmpSignalEnable.Wert == 0)
                     {
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 208, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 208, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_EnableSignalMode, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_EnableSignalMode, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
                     }
                     // Aktivierung Blinkcode 73
                     if (parUnit.IsButton())
                     {
                         if (parUnit.tmpConfigurationId.Wert == 0)
                         {
-                            cmdLst1.Add(new daliCmdEntry(163, 255, (byte)(i & 0xff), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry(195, 255, (byte)((i & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)(i & 0xff), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr1, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)((i & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_StoreConfigurationID, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_StoreConfigurationID, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
                         }
                     }
                 }
@@ -3628,18 +3628,18 @@ namespace Professional
                 {
                     if (parUnit.tmpSignalEnable.Wert == 0)
                     {
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 40, SendMode.Send2Address, (byte)parUnit.Port, true));
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 192, 40, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_DisableSignal, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_LowByteCmd, Common.Const.DALI_Coupler_C_DisableSignal, SendMode.Send2Address, (byte)parUnit.Port, true));
                     }
 
                     if (parUnit.IsButton())
                     {
                         if (parUnit.tmpConfigurationId.Wert == 0)
                         {
-                            cmdLst1.Add(new daliCmdEntry(163, 255, (byte)(parUnit.tmpConfigurationId.Wert & 0xff), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry(195, 255, (byte)((parUnit.tmpConfigurationId.Wert & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)(parUnit.tmpConfigurationId.Wert & 0xff), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr1, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)((parUnit.tmpConfigurationId.Wert & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_StoreConfigurationId, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_Coupler_StoreConfigurationId, 0, SendMode.Send2Address, (byte)parUnit.Port, true));
                         }
                     }
                 }
@@ -3647,18 +3647,18 @@ namespace Professional
                 {
                     if (parUnit.tmpSignalEnable.Wert == 0)
                     {
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 209, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
-                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 209, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_DisableSignalMode, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                        cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_DisableSignalMode, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
                     }
 
                     if (parUnit.IsButton())
                     {
                         if (parUnit.tmpConfigurationId.Wert == 0)
                         {
-                            cmdLst1.Add(new daliCmdEntry(163, 255, (byte)(parUnit.tmpConfigurationId.Wert & 0xff), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry(195, 255, (byte)((parUnit.tmpConfigurationId.Wert & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
-                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, 197, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)(parUnit.tmpConfigurationId.Wert & 0xff), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry(Common.Const.DALI_Dtr1, Common.Const.DALI_Coupler_LowByteCmdSpecial, (byte)((parUnit.tmpConfigurationId.Wert & 0xff00) >> 8), SendMode.None, (byte)parUnit.Port));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_StoreConfigurationID, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
+                            cmdLst1.Add(new daliCmdEntry((byte)parUnit.Address, Common.Const.DALI_C_CHN_StoreConfigurationID, (byte)parUnit.channel, SendMode.Send2Address, (byte)parUnit.Port, true));
                         }
                     }
                 }
