@@ -588,7 +588,7 @@ namespace DaliCommunication
 
                 if (parGearDeleteShortAddress == true)
                 {
-                    seq.AddTwoByteCommand(0xA3, 0xFF);
+                    seq.AddTwoByteCommand(Common.Const.DALI_Dtr, 0xFF);
 
                     seq.AddTwoByteCommand(0xFF, 0x80);
                     seq.AddTwoByteCommand(0xFF, 0x80);
