@@ -650,8 +650,7 @@ namespace DaliCommunication
                 data[0] = (byte)TypeDeviceManagerCommand.SetDefaultHostname;
                 data[1] = GetNextRequestId;
 
-                bool result = daliUnit.adapter.DeviceManagerSend(data, null, null);
-                return result;
+                return daliUnit.adapter.DeviceManagerSend(data, null, null);
             }
             return false;
         }
@@ -676,9 +675,7 @@ namespace DaliCommunication
                 data[6] = (byte)((parFlagSwitch == true) ? 1 : 0);
                 data[7] = parTimeOut;
 
-                bool result = daliUnit.adapter.DeviceManagerSend(data, null, null);
-
-                return result;
+                return daliUnit.adapter.DeviceManagerSend(data, null, null);
             }
             return false;
         }
@@ -695,8 +692,7 @@ namespace DaliCommunication
                 data[0] = (byte)TypeDeviceManagerCommand.InversBlinkingFinish;
                 data[1] = GetNextRequestId;
 
-                bool result = daliUnit.adapter.DeviceManagerSend(data, null, null);
-                return result;
+                return daliUnit.adapter.DeviceManagerSend(data, null, null);
             }
             return false;
         }
@@ -720,8 +716,7 @@ namespace DaliCommunication
                 data[6] = (byte)(parTimeOut & 0x00FF);
                 data[7] = (byte)((parTimeOut & 0xFF00) >> 8);
 
-                bool result = daliUnit.adapter.DeviceManagerSend(data, null, null);
-                return result;
+                return daliUnit.adapter.DeviceManagerSend(data, null, null);
             }
             return false;
         }
@@ -735,8 +730,7 @@ namespace DaliCommunication
                 data[0] = (byte)TypeDeviceManagerCommand.ShowSensorStop;
                 data[1] = GetNextRequestId;
 
-                bool result = daliUnit.adapter.DeviceManagerSend(data, null, null);
-                return result;
+                return daliUnit.adapter.DeviceManagerSend(data, null, null);
             }
             return false;
         }
