@@ -3447,8 +3447,7 @@ namespace Professional
 
         public int BallastLevelGet(string parId, DaliUnit_Base connectedUnit)
         {
-            int rslt = 0;
-            return rslt;
+            return 0;
         }
         #endregion
 

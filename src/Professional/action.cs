@@ -76,8 +76,7 @@ namespace Professional
 
         public static string getTxtIdFromActionId(action.ActionId parActionId)
         {
-            string txtId = string.Empty;
-            return txtId;
+            return string.Empty;
         }
 
         /// <summary>

@@ -338,9 +338,7 @@ namespace Professional
 
         public bool hasEventEnable(Configuration parCfg, CouplerEvent parEvent)
         {
-            bool retVal = false;
-
-            return retVal;
+            return false;
         }
 
 
