@@ -1,455 +1,471 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
-using Common;
 
 namespace DaliCommunication
 {
-    public class DaliSequenceStep
+    /// <summary>
+    /// Ordered group of bus steps sent as one unit, with at most MaxCount items. It carries a
+    /// priority, the handler that receives the overall result, and a caller tag.
+    /// </summary>
+    public class DaliSequence : System.Collections.IEnumerable
     {
-        public TypeDaliSequenceStepType type;
-        public byte port = 0;
-        public byte param_0 = 0;
-        public byte param_1 = 0;
-        public byte param_2 = 0;
-        public byte param_3 = 0;
-        public byte[] param_data = null;
+        public List<DaliSequenceItem> sequence = new List<DaliSequenceItem>();
+        public TypePriority priority = TypePriority.Command;
+        public DaliSequenceResultEventHandler dlgResult = null;
+        public object tag = null;
 
-        public DaliSequenceStep()
-        {
-        }
+        public bool iecInputDeviceMode = false;
 
-        public DaliSequenceStep(byte[] data, byte offset)
-        {
-            FromUsbBinary(data, offset);
-        }
+        public byte nr = 0;
 
-        public DaliSequenceStep(byte port, TypeDaliSequenceStepType type, byte param_0)
-        {
-            this.port = port;
-            this.type = type;
-            this.param_0 = param_0;
-        }
+        public byte trials = 0; // Count of trials for sending
 
-        public DaliSequenceStep(byte port, TypeDaliSequenceStepType type, byte param_0, byte param_1)
+        public TypePriority Priority
         {
-            this.port = port;
-            this.type = type;
-            this.param_0 = param_0;
-            this.param_1 = param_1;
-        }
-
-        public DaliSequenceStep(byte port, TypeDaliSequenceStepType type, byte param_0, byte param_1, byte param_2)
-        {
-            this.port = port;
-            this.type = type;
-            this.param_0 = param_0;
-            this.param_1 = param_1;
-            this.param_2 = param_2;
-        }
-
-        /// <summary>
-        /// In a Data step the low bits of param_0 hold the bit count and 0x20 marks a stop bit. The
-        /// data is left-aligned in 24 bits over param_1 to param_3. Example: 16 bits with a stop
-        /// bit and data 0xFF05 give param_0 0x30 and the bytes 0xFF, 0x05, 0x00. Sizes above 24 are
-        /// not shifted and keep only the low 24 bits.
-        /// </summary>
-        public DaliSequenceStep(byte bitSize, bool stopbit, UInt32 data)
-        {
-            type = TypeDaliSequenceStepType.Data;
-            param_0 = bitSize;
-            if (stopbit == true)
-                param_0 |= 0x20;
-            if (bitSize < 24)
+            get
             {
-                data <<= (24 - bitSize);
+                return priority;
             }
-            param_1 = (byte)((data & 0x00FF0000) >> 16);
-            param_2 = (byte)((data & 0x0000FF00) >> 8);
-            param_3 = (byte)((data & 0x000000FF) >> 0);
+            set
+            {
+                priority = value;
+            }
         }
 
         /// <summary>
-        /// 0x30 is 16 bits plus the stop-bit flag, the same encoding as the bit-size constructor.
+        /// Maps the priority to 0..5, where SuperFast is 0 and AutoLight is 5. Any value not listed
+        /// also yields 0, the same as SuperFast.
         /// </summary>
-        public DaliSequenceStep(byte highByte, byte lowByte)
+        public byte PriorityNumber
         {
-            type = TypeDaliSequenceStepType.Data;
-            param_0 = 0x30;
-            param_1 = highByte;
-            param_2 = lowByte;
+            get
+            {
+                switch (priority)
+                {
+                    case TypePriority.SuperFast:
+                        return 0;
+
+                    case TypePriority.Sequence:
+                        return 1;
+
+                    case TypePriority.Light:
+                        return 2;
+
+                    case TypePriority.Signal:
+                        return 3;
+
+                    case TypePriority.Command:
+                        return 4;
+
+                    case TypePriority.AutoLight:
+                        return 5;
+                }
+                return 0;
+            }
         }
 
         /// <summary>
-        /// 0x38 is 24 bits plus the stop-bit flag.
+        /// The cast to byte cannot truncate, because Add never lets the list grow past MaxCount.
         /// </summary>
-        public DaliSequenceStep(byte highByte, byte lowByte, byte thirdbyte)
+        public byte Count
         {
-            type = TypeDaliSequenceStepType.Data;
-            param_0 = 0x38;
-            param_1 = highByte;
-            param_2 = lowByte;
-            param_3 = thirdbyte;
+            get { return (byte)sequence.Count; }
         }
 
         /// <summary>
-        /// 0x11 is 17 bits without the stop-bit flag. Left-aligned, the 17th bit lands in bit 7 of
-        /// param_3, which vendor sets.
+        /// Add refuses any item beyond 19. CheckSize is stricter and is true only while the new
+        /// total stays below 19.
         /// </summary>
-        public DaliSequenceStep(byte highByte, byte lowByte, bool vendor)
+        public byte MaxCount
         {
-            type = TypeDaliSequenceStepType.Data;
-            param_0 = 0x11;
-            param_1 = highByte;
-            param_2 = lowByte;
-            if (vendor == true)
-                param_3 = 0x80;
+            get { return 19; }
+        }
+
+        public byte Nr
+        {
+            get { return nr; }
+            set { nr = value; }
+        }
+
+        public byte Trials
+        {
+            get { return trials; }
+            set { trials = value; }
+        }
+
+        // Indexer declaration.
+        // If index is out of range, the indexer returns null.
+        public DaliSequenceItem this[int i]
+        {
+            get
+            {
+                if (i < 0 || sequence == null || i >= sequence.Count)
+                {
+                    return null;
+                }
+                return sequence[i];
+            }
+        }
+
+        /// <summary>
+        /// The list is a public field and may have been set to null, so it is recreated here rather
+        /// than throwing.
+        /// </summary>
+        public IEnumerator GetEnumerator()
+        {
+            if (sequence == null)
+            {
+                sequence = new List<DaliSequenceItem>();
+            }
+            return ((IEnumerable)sequence).GetEnumerator();
+        }
+
+        public DaliSequence()
+        {
+
+        }
+
+        public DaliSequence(bool parIecInputDeviceMode)
+        {
+            iecInputDeviceMode = parIecInputDeviceMode;
+        }
+
+        public DaliSequence(TypePriority priority)
+        {
+            Priority = priority;
+        }
+
+        public DaliSequence(TypePriority priority, bool parIecInputDeviceMode)
+        {
+            Priority = priority;
+            iecInputDeviceMode = parIecInputDeviceMode;
+        }
+
+        public DaliSequence(TypePriority priority, DaliSequenceResultEventHandler dlgResult)
+        {
+            Priority = priority;
+            this.dlgResult = dlgResult;
+        }
+
+        public DaliSequence(TypePriority priority, DaliSequenceResultEventHandler dlgResult, bool parIecInputDeviceMode)
+        {
+            Priority = priority;
+            this.dlgResult = dlgResult;
+            iecInputDeviceMode = parIecInputDeviceMode;
+        }
+
+        public DaliSequence(DaliSequenceResultEventHandler dlgResult)
+        {
+            Priority = TypePriority.Command;
+            this.dlgResult = dlgResult;
+        }
+
+        public DaliSequence(DaliSequenceResultEventHandler dlgResult, bool parIecInputDeviceMode)
+        {
+            Priority = TypePriority.Command;
+            this.dlgResult = dlgResult;
+            iecInputDeviceMode = parIecInputDeviceMode;
+        }
+
+        /// <summary>
+        /// These constructors queue one command immediately with no reply handler; dlgResult stays
+        /// null.
+        /// </summary>
+        public DaliSequence(TypePriority priority, byte highByte, byte lowByte)
+        {
+            Priority = priority;
+            AddTwoByteCommand(highByte, lowByte, null);
+        }
+
+        public DaliSequence(TypePriority priority, byte highByte, byte lowByte, byte thirdByte)
+        {
+            Priority = priority;
+            AddThreeByteCommand(highByte, lowByte, thirdByte, null);
+        }
+
+        public DaliSequence(TypePriority priority, byte highByte, byte lowByte, byte thirdByte, bool parIecInputDeviceMode)
+        {
+            Priority = priority;
+            iecInputDeviceMode = parIecInputDeviceMode;
+            AddThreeByteCommand(highByte, lowByte, thirdByte, null);
+        }
+
+        public DaliSequence(TypePriority priority, byte highByte, byte lowByte, bool vendor)
+        {
+            Priority = priority;
+            AddSyrovioCommand(highByte, lowByte, vendor, null);
+        }
+
+        /// <summary>
+        /// Priority is not set here, so it keeps the field default of Command.
+        /// </summary>
+        public DaliSequence(DaliSequenceResultEventHandler parDlgResult, object parTag)
+        {
+            this.dlgResult = parDlgResult;
+            this.tag = parTag;
+        }
+
+        /// <summary>
+        /// True only when Count plus the new commands stays below MaxCount. For example, 16 items
+        /// plus 2 gives 18 and passes, while 17 items plus 2 gives 19 and fails.
+        /// </summary>
+        public bool CheckSize(int parCommandsToAdd)
+        {
+            if (sequence.Count + parCommandsToAdd < MaxCount)
+            {
+                return true;
+            }
             else
-                param_3 = 0x00;
-        }
-
-        /// <summary>
-        /// The low bits give 8 data bits. The byte is stored through Common.Binary.ReverseByte, and
-        /// SetAnswer applies the same function to code 11 replies.
-        /// </summary>
-        public DaliSequenceStep(byte dataByte)
-        {
-            type = TypeDaliSequenceStepType.Data;
-            param_0 = 0x48;
-            param_1 = Common.Binary.ReverseByte(dataByte);
-        }
-
-
-        /// <summary>
-        /// Kopie anlegen für zusätzliche Stricke
-        /// (nur Adresse) + Antwortcallback hat jeder seine eigene / 07.03.16 muss bei Menge geändert werden, da Index und Prio an 4. und 5. Stelle steht
-        /// </summary>
-        public DaliSequenceStep MakeCopy()
-        {
-            // Only the six header fields are copied. param_data is not, so a copy of a block step
-            // carries no data.
-            DaliSequenceStep daliSequenceStepCopy = new DaliSequenceStep();
-            daliSequenceStepCopy.type = type;
-            daliSequenceStepCopy.port = port;
-            daliSequenceStepCopy.param_0 = param_0;
-            daliSequenceStepCopy.param_1 = param_1;
-            daliSequenceStepCopy.param_2 = param_2;
-            daliSequenceStepCopy.param_3 = param_3;
-            return daliSequenceStepCopy;
-        }
-
-        public override string ToString()
-        {
-            StringBuilder r = new StringBuilder();
-            // Ports 0 to 3 show as A to D, and any other port as "?".
-            switch (port)
             {
-                case 0:
-                    r.Append("A: ");
-                    break;
-                case 1:
-                    r.Append("B: ");
-                    break;
-                case 2:
-                    r.Append("C: ");
-                    break;
-                case 3:
-                    r.Append("D: ");
-                    break;
-                default:
-                    r.Append("?: ");
-                    break;
-            }
-            r.Append(type.ToString());
-            switch (type)
-            {
-                case TypeDaliSequenceStepType.StartDataBlock:
-                    r.Append(", Nr = ");
-                    r.Append(param_0);
-                    r.Append(", Priorität = ");
-                    r.Append(param_1 & 0x0F);
-                    r.Append(", Size = ");
-                    r.Append(param_2);
-                    r.Append(", Index = ");
-                    r.Append(param_3);
-                    if ((param_1 & 0x80) != 0)
-                        r.Append(", Send");
-                    break;
-                case TypeDaliSequenceStepType.Data_Ack:
-                    r.Append(", Index=");
-                    r.Append(param_0);
-                    break;
-                case TypeDaliSequenceStepType.Start_Cancel:
-                    r.Append(", Index=");
-                    r.Append(param_0);
-                    r.Append(", Error=");
-                    r.Append(param_1);
-                    break;
-                case TypeDaliSequenceStepType.Finish:
-                    r.Append(", n=");
-                    r.Append(param_0);
-                    r.Append(", trials=");
-                    r.Append(param_1);
-                    r.Append(", Free Buffer=");
-                    r.Append(param_2);
-                    break;
-                case TypeDaliSequenceStepType.Cancel:
-                    r.Append(", n=");
-                    r.Append(param_0);
-                    r.Append(", error=");
-                    r.Append(param_1);
-                    break;
-                case TypeDaliSequenceStepType.AnswerBlock:
-                    r.Append(", Size = ");
-                    r.Append(param_0.ToString());
-                    r.Append(", Index = ");
-                    r.Append(param_1.ToString());
-                    break;
-            }
-            return r.ToString();
-        }
-
-        /// <summary>
-        /// Collects up to 19 Data steps of 4 bytes each into param_data. param_3 holds the first
-        /// index and param_2 the count and write position, so param_2 must be 0 before the first
-        /// step and each new index must equal param_3 + param_2. Example: a first index of 5 is
-        /// followed by 6, then 7. A 20th step throws IndexOutOfRangeException. A non-Data step or a
-        /// gap returns false and leaves the block unchanged.
-        /// </summary>
-        public bool AddBlockStep(byte index, DaliSequenceStep step)
-        {
-            if (step == null || step.type != TypeDaliSequenceStepType.Data)
                 return false;
-            if (param_data == null)
-            {
-                param_data = new byte[4 * 19];
-                param_3 = index;
-            }
-            else
-            {
-                if(param_3 + param_2 != index)
-                    return false;
-            }
-            param_data[4 * param_2 + 0] = step.param_0;
-            param_data[4 * param_2 + 1] = step.param_1;
-            param_data[4 * param_2 + 2] = step.param_2;
-            param_data[4 * param_2 + 3] = step.param_3;
-            param_2++;
-            return true;
-        }
-
-        public void FromUsbBinary(byte[] data, byte offset)
-        {
-            byte cnt;
-
-            // Casting a byte to the enum does not throw, so an unknown type byte keeps its numeric
-            // value. Parameter bytes beyond the data become 0.
-            try
-            {
-                type = (TypeDaliSequenceStepType)(data[offset + 0]);
-            }
-            catch
-            {
-                type = TypeDaliSequenceStepType.Nothing;
-            }
-            port = data[offset + 1];
-            if (data.Length > 2 + offset)
-                param_0 = data[offset + 2];
-            else
-                param_0 = 0;
-            if (data.Length > 3 + offset)
-                param_1 = data[offset + 3];
-            else
-                param_1 = 0;
-            if (data.Length > 4 + offset)
-                param_2 = data[offset + 4];
-            else
-                param_2 = 0;
-            if (data.Length > 5 + offset)
-                param_3 = data[offset + 5];
-            else
-                param_3 = 0;
-            // Answer blocks carry up to 76 bytes after the 6-byte header. Shorter input leaves the
-            // rest 0.
-            if (type == TypeDaliSequenceStepType.AnswerBlock)
-            {
-                param_data = new byte[19 * 4];
-                for (cnt = 0; cnt < param_data.Length; cnt++)
-                {
-                    if (6 + offset + cnt >= data.Length)
-                        break;
-                    param_data[cnt] = data[6 + offset + cnt];
-                }
             }
         }
 
         /// <summary>
-        /// Writes the 6-byte header and as much param_data as fits behind it. Returns false when
-        /// fewer than 6 bytes remain from offset.
+        /// Returns false and drops the item when the sequence is full. Callers must check the
+        /// result, because nothing else reports the loss.
         /// </summary>
-        public bool ToBinary(byte[] data, byte offset)
+        public bool Add(DaliSequenceItem item)
         {
-            if (data == null || data.Length < 6 + offset)
+            if (sequence.Count < MaxCount)
+            {
+                sequence.Add(item);
+                return true;
+            }
+            else
+            {
                 return false;
-            data[offset + 0] = (byte)type;
-            data[offset + 1] = port;
-            data[offset + 2] = param_0;
-            data[offset + 3] = param_1;
-            data[offset + 4] = param_2;
-            data[offset + 5] = param_3;
-            if (param_data != null)
-            {
-                for (int i = 0; i < data.Length - 6 - offset; i++)
-                {
-                    if (i >= param_data.Length)
-                        break;
-                    data[6 + offset + i] = param_data[i];
-                }
-            }
-            return true;
-        }
-    }
-
-
-    public class DaliSequenceItem
-    {
-        public DaliSequenceStep sequenceStep;
-        public DaliSequenceReplyEventHandler dlgReply;
-        public Common.TypeReply replyType;
-        public byte replyValue;
-        public object tag;
-
-        public DaliSequenceItem()
-        {
-        }
-
-        public DaliSequenceItem(DaliSequenceStep sequenceStep, DaliSequenceReplyEventHandler dlgReply)
-        {
-            this.sequenceStep = sequenceStep;
-            this.dlgReply = dlgReply;
-            this.tag = null;
-        }
-
-        public DaliSequenceItem(DaliSequenceStep sequenceStep, DaliSequenceReplyEventHandler dlgReply, object tag)
-        {
-            this.sequenceStep = sequenceStep;
-            this.dlgReply = dlgReply;
-            this.tag = tag;
-        }
-
-        public DaliSequenceItem MakeCopy()
-        {
-            // The copy shares dlgReply but not tag, replyType or replyValue, and its step is a
-            // header-only copy.
-            DaliSequenceItem daliSequenceItemCopy = new DaliSequenceItem();
-            daliSequenceItemCopy.sequenceStep = sequenceStep.MakeCopy();
-            daliSequenceItemCopy.dlgReply = dlgReply;
-            return daliSequenceItemCopy;
-        }
-
-        public void SetAnswer(DaliSequenceStep daliSequenceStep)           //  vom Adapter kommt nach der Data-Ausführung ein Ergebnis zurück
-        {
-            // In a plain reply param_1 is the reply type and param_2 the value. Exceptions from
-            // the reply handler are swallowed.
-            replyType = (Common.TypeReply)(daliSequenceStep.param_1);
-            replyValue = daliSequenceStep.param_2;
-            try
-            {
-                if (dlgReply != null)
-                {
-                    dlgReply(daliSequenceStep.port, replyType, replyValue, tag);
-                }
-            }
-            catch
-            {
-                // Wir wollen hier nichts machen, was zum Absturz führen würde
             }
         }
 
-        public void SetAnswer(byte index, DaliSequenceStep daliSequenceStep)           //  vom Adapter kommt nach der Data-Ausführung ein Ergebnis zurück
+        // Add a DALI command
+        public bool AddTwoByteCommand(byte highByte, byte lowByte)
         {
-            // In an answer block param_1 is the first index and param_0 the count, and each answer
-            // takes 2 bytes. Example: param_1 3 and param_0 4 cover indexes 3 to 6, and index 5
-            // reads bytes 4 and 5. An index outside that range gives no callback.
-            if (daliSequenceStep.param_data != null && 
-                daliSequenceStep.param_1 <= index && 
-                daliSequenceStep.param_1 + daliSequenceStep.param_0 > index)
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte), null));
+        }
+
+        public bool AddTwoByteCommand(byte highByte, byte lowByte, DaliSequenceReplyEventHandler dlgReply)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte), dlgReply));
+        }
+
+        public bool AddTwoByteCommand(byte highByte, byte lowByte, DaliSequenceReplyEventHandler dlgReply, object tag)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte), dlgReply, tag));
+        }
+
+        public bool AddThreeByteCommand(byte highByte, byte lowByte, byte thirdByte)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, thirdByte), null));
+        }
+
+        public bool AddThreeByteCommand(byte highByte, byte lowByte, byte thirdByte, DaliSequenceReplyEventHandler dlgReply)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, thirdByte), dlgReply));
+        }
+
+        public bool AddThreeByteCommand(byte highByte, byte lowByte, byte thirdByte, DaliSequenceReplyEventHandler dlgReply, object tag)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, thirdByte), dlgReply, tag));
+        }
+
+        /// <summary>
+        /// Add an Syrovio command.
+        /// </summary>
+        public bool AddSyrovioCommand(byte highByte, byte lowByte, bool vendor)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, vendor), null));
+        }
+
+        public bool AddSyrovioCommand(byte highByte, byte lowByte, bool vendor, DaliSequenceReplyEventHandler dlgReply)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, vendor), dlgReply));
+        }
+
+        public bool AddSyrovioCommand(byte highByte, byte lowByte, bool vendor, DaliSequenceReplyEventHandler dlgReply, object tag)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(highByte, lowByte, vendor), dlgReply, tag));
+        }
+
+        public bool AddFlexCommand(byte bitSize, bool stopbit, uint data, DaliSequenceReplyEventHandler dlgReply, object tag)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(bitSize, stopbit, data), dlgReply, tag));
+        }
+
+        public bool AddRS232Command(byte dataByte)
+        {
+            return Add(new DaliSequenceItem(new DaliSequenceStep(dataByte), null));
+        }
+
+        // Get the kind of reply of the nth part of the sequence.
+        public Common.TypeReply GetReplyType(byte index)
+        {
+            // An index past the end yields Nothing instead of throwing; the two getters below
+            // behave the same way.
+            if (sequence.Count > index)
             {
-                byte offset = (byte)((index - daliSequenceStep.param_1) *2);
-                if (daliSequenceStep.param_data.Length > offset + 1)
+                return sequence[index].replyType;
+            }
+            return Common.TypeReply.Nothing;
+        }
+
+        public byte GetReplyValue(byte index)
+        {
+            if (sequence.Count > index)
+            {
+                return sequence[index].replyValue;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Out of range this returns a boxed integer 0, not null.
+        /// </summary>
+        public object GetReplyTag(byte index)
+        {
+            if (sequence.Count > index)
+            {
+                return sequence[index].tag;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Get high and low byte for sequence at position index. May be used for analyzing after evaluation.
+        /// </summary>
+        public bool GetTwoByteCommand(byte index, ref byte highByte, ref byte lowByte)
+        {
+            // Only Data steps with param_0 equal to 48 qualify. For any other step, highByte and
+            // lowByte are left unchanged.
+            if (sequence.Count > index && sequence[index].sequenceStep.type == TypeDaliSequenceStepType.Data && sequence[index].sequenceStep.param_0 == 48)
+            {
+                highByte = sequence[index].sequenceStep.param_1;
+                lowByte = sequence[index].sequenceStep.param_2;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Items are duplicated through their own MakeCopy. Nr and Trials are not carried over, so
+        /// the copy starts with both at 0.
+        /// </summary>
+        public DaliSequence MakeCopy()
+        {
+            DaliSequence sendCopy = new DaliSequence();
+            sendCopy.priority = priority;
+            sendCopy.dlgResult = dlgResult; // Store the result handler. Will be overwritten for internal sequence copies while sending.
+            sendCopy.tag = tag;
+            sendCopy.iecInputDeviceMode = iecInputDeviceMode;
+            foreach (DaliSequenceItem i in sequence)
+            {
+                DaliSequenceItem newItem = i.MakeCopy();
+                sendCopy.Add(newItem);
+            }
+            return sendCopy;
+        }
+
+        public DaliSequenceStep GetDaliSequenceStep(byte index)
+        {
+            if (index < sequence.Count)
+            {
+                return sequence[index].sequenceStep;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Add an available answerBlock at the corresponding sequenceItems.
+        /// Used for requests that have more than one answer, e.g. distance response of a sequence sensor.
+        /// </summary>
+        public bool SetAnswer(DaliSequenceStep daliSequenceStep)
+        {
+            // In an answer block, param_1 is the first item index it answers and param_0 is how
+            // many items it answers. Indices beyond the list are skipped.
+            if (daliSequenceStep.type == TypeDaliSequenceStepType.AnswerBlock)
+            {
+                for (byte i = daliSequenceStep.param_1; i < daliSequenceStep.param_1 + daliSequenceStep.param_0; i++)
                 {
-                    // Codes 0 to 4 map straight to TypeReply. 11 and 12 are translated below, and
-                    // any other code becomes Nothing with value 0.
-                    if (daliSequenceStep.param_data[offset + 0] <= 4)
+                    if (i < sequence.Count)
                     {
-                        replyType = (Common.TypeReply)(daliSequenceStep.param_data[offset + 0]);
-                        replyValue = daliSequenceStep.param_data[offset + 1];
+                        sequence[i].SetAnswer(i, daliSequenceStep);
                     }
-                    else
-                    {
-                        switch (daliSequenceStep.param_data[offset + 0])
-                        {
-                            case 11:
-                                replyType = Common.TypeReply.Value;
-                                replyValue = Common.Binary.ReverseByte(daliSequenceStep.param_data[offset + 1]);
-                                break;
-                            case 12:
-                                replyType = Common.TypeReply.Timeout;
-                                replyValue = 0;
-                                break;
-                            default:
-                                replyType = Common.TypeReply.Nothing;
-                                replyValue = 0;
-                                break;
-                        }
-                    }
+                }
+                // Completion fires once start + count reaches Count. With 5 items, a block at
+                // 3 with count 2 gives 5 and reports Ok; a block at 2 with count 2 gives 4 and
+                // waits.
+                if (daliSequenceStep.param_1 + daliSequenceStep.param_0 >= sequence.Count)
+                {
+                    // This was the end of our communication, stop here and give the result Ok to our sender of this sequence.
+                    // When sequence contains more than one answer, give OK not before the last answer has been received.
                     try
                     {
-                        if (dlgReply != null)
+                        // Exceptions from the result handler are swallowed, so a failing receiver
+                        // cannot stop answer processing; true is returned either way.
+                        if (dlgResult != null)
                         {
-                            dlgReply(daliSequenceStep.port, replyType, replyValue, tag);
+                            dlgResult(daliSequenceStep.port, TypeSequenceResult.Ok, this);
                         }
                     }
                     catch
                     {
-                        // Wir wollen hier nichts machen, was zum Absturz führen würde
+
                     }
+                    return true;
                 }
             }
+            // False for any step that is not an answer block, and for a block that does not yet
+            // complete the sequence.
+            return false;
         }
 
-        public DaliEvent ToDaliEvent()
+        public bool Contains3ByteCommands()
         {
-            DaliEvent result = null;
-            // Only Data steps convert, and other types return null. A step with another param_0,
-            // such as the 0x48 byte step, gives an event whose type is left at its default.
-            if (this.sequenceStep.type == TypeDaliSequenceStepType.Data)
+            for (int i = 0; i < sequence.Count; i++)
             {
-                result = new DaliEvent();
-                result.delta = 50;                
-                switch (this.sequenceStep.param_0)
+                if (sequence[i].sequenceStep.param_0 == 56)
                 {
-                    case 0x30:
-                        result.type = TypeDaliEventType.TwoByte;
-                        result.b0 = this.sequenceStep.param_1;
-                        result.b1 = this.sequenceStep.param_2;
-                        break;
-                    case 0x38:
-                        result.type = TypeDaliEventType.ThreeByte;
-                        result.b0 = this.sequenceStep.param_1;
-                        result.b1 = this.sequenceStep.param_2;
-                        result.b2 = this.sequenceStep.param_3;
-                        break;
-                    case 0x11:
-                        result.type = TypeDaliEventType.Syrovio;
-                        result.b0 = this.sequenceStep.param_1;
-                        result.b1 = this.sequenceStep.param_2;
-                        result.b2 = this.sequenceStep.param_3;
-                        break;
-
+                    return true;
                 }
             }
-            return result;
+            return false;
+        }
+
+        /// <summary>
+        /// The port is the distance of the value from its PortA member, so each PortB value must
+        /// directly follow its PortA value. For example, DaliErrorPortB - DaliErrorPortA = 1 gives
+        /// port 1. Results not listed return an empty string.
+        /// </summary>
+        public static string GetErrorIdText(TypeSequenceResult parErrorId)
+        {
+            string txt = string.Empty;
+            switch (parErrorId)
+            {
+                case TypeSequenceResult.DaliInvalidPortA:
+                case TypeSequenceResult.DaliInvalidPortB:
+                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliInvalidPortA);
+                    break;
+                case TypeSequenceResult.DaliErrorPortA:
+                case TypeSequenceResult.DaliErrorPortB:
+                    txt = Common.Resource.GetString("IDS_DaliError2") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliErrorPortA);
+                    break;
+                case TypeSequenceResult.ToManyCollisionsPortA:
+                case TypeSequenceResult.ToManyCollisionsPortB:
+                    txt = Common.Resource.GetString("IDS_E_ToManyCollisions") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.ToManyCollisionsPortA);
+                    break;
+                case TypeSequenceResult.DaliShortCircuitPortA:
+                case TypeSequenceResult.DaliShortCircuitPortB:
+                    txt = Common.Resource.GetString("IDS_ShortCircuit") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.DaliShortCircuitPortA);
+                    break;
+                case TypeSequenceResult.CommunicationTimeOnPortA:
+                case TypeSequenceResult.CommunicationTimeOnPortB:
+                    txt = Common.Resource.GetString("IDS_E_InternComError") + " " + Common.Resource.GetString("IDS_Port") + " " + Common.DaliHelper.PortToString(parErrorId - TypeSequenceResult.CommunicationTimeOnPortA);
+                    break;
+            }
+            return txt;
         }
     }
-
 }
