@@ -26,10 +26,10 @@ namespace DaliApplication
 				{
 					continue;
 				}
-				int i2 = 0;
+				int channelIndex = 0;
 				while (true)
 				{
-					DeviceTitel deviceTitelUserByDeviceClass = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitel, i2);
+					DeviceTitel deviceTitelUserByDeviceClass = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitel, channelIndex);
 					if (deviceTitelUserByDeviceClass == null)
 					{
 						break;
@@ -39,17 +39,17 @@ namespace DaliApplication
 					// twin, so existing bindings stay untouched.
 					if (appInput != null && !appInput.IsVirtual && !appInput.IsUsed)
 					{
-						AppInput appInput2 = HelperRepearEcuSearchVirtualInput(deviceTitel, deviceTitelUserByDeviceClass.channel.Wert);
-						if (appInput2 != null)
+						AppInput virtualInput = HelperRepearEcuSearchVirtualInput(deviceTitel, deviceTitelUserByDeviceClass.channel.Wert);
+						if (virtualInput != null)
 						{
 							// The walk goes backward because Delete removes the action from
-							// appInput2 and shifts the later indices.
-							for (int num = appInput2.Count - 1; num >= 0; num--)
+							// virtualInput and shifts the later indices.
+							for (int actionIndex = virtualInput.Count - 1; actionIndex >= 0; actionIndex--)
 							{
-								if (appInput2.GetElement(num) is AppAction appAction)
+								if (virtualInput.GetElement(actionIndex) is AppAction appAction)
 								{
 									appInput.Add(appAction);
-									appInput2.Delete(appAction);
+									virtualInput.Delete(appAction);
 								}
 							}
 							InputChannel realInputChannel = appInput.RealInputChannel;
@@ -57,7 +57,7 @@ namespace DaliApplication
 							{
 								realInputChannel.configurationFeature.ValidWert = 73;
 							}
-							ElementContainer connectedViewBoxRegions = appInput2.GetConnectedViewBoxRegions();
+							ElementContainer connectedViewBoxRegions = virtualInput.GetConnectedViewBoxRegions();
 							if (connectedViewBoxRegions != null && connectedViewBoxRegions.Count > 0)
 							{
 								for (int j = 0; j < connectedViewBoxRegions.Count; j++)
@@ -65,55 +65,55 @@ namespace DaliApplication
 									RegionCheckAddDevice(connectedViewBoxRegions[j] as ViewBoxRegion, appInput);
 								}
 							}
-							elementContainer.Add(appInput2);
+							elementContainer.Add(virtualInput);
 						}
 					}
-					i2++;
+					channelIndex++;
 				}
 			}
 			// Virtual inputs are destroyed only after the scan. Destroying them inside the loop
 			// would change the user lists that are walked by index.
-			ElementContainer elementContainer2 = new ElementContainer();
-			for (int num2 = elementContainer.Count - 1; num2 >= 0; num2--)
+			ElementContainer gatewayDevices = new ElementContainer();
+			for (int inputIndex = elementContainer.Count - 1; inputIndex >= 0; inputIndex--)
 			{
-				AppInput appInput3 = elementContainer[num2] as AppInput;
-				if (appInput3 is AppInput_CouplerButton appInput_CouplerButton)
+				AppInput replacedInput = elementContainer[inputIndex] as AppInput;
+				if (replacedInput is AppInput_CouplerButton appInput_CouplerButton)
 				{
 					// The gateway device is read before DesignDestroyInput, since the input is
 					// gone afterwards. Each device is kept only once.
 					DeviceTitel torverexDevice = appInput_CouplerButton.TorverexDevice;
-					if (torverexDevice != null && !elementContainer2.Contains(torverexDevice))
+					if (torverexDevice != null && !gatewayDevices.Contains(torverexDevice))
 					{
-						elementContainer2.Add(torverexDevice);
+						gatewayDevices.Add(torverexDevice);
 					}
 				}
-				if (appInput3 != null)
+				if (replacedInput != null)
 				{
-					DesignDestroyInput(appInput3);
+					DesignDestroyInput(replacedInput);
 				}
 			}
 			// Every gateway that lost a virtual input also has all its remaining virtual inputs
 			// destroyed, including those with no matching real input.
-			for (int k = 0; k < elementContainer2.Count; k++)
+			for (int k = 0; k < gatewayDevices.Count; k++)
 			{
-				int i3 = 0;
+				int channelIndex = 0;
 				while (true)
 				{
-					DeviceTitel deviceTitelUserByDeviceClass2 = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, elementContainer2[k] as DeviceTitel, i3);
-					if (deviceTitelUserByDeviceClass2 == null)
+					DeviceTitel gatewayChannelTitel = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, gatewayDevices[k] as DeviceTitel, channelIndex);
+					if (gatewayChannelTitel == null)
 					{
 						break;
 					}
-					AppInput appInput4 = deviceTitelUserByDeviceClass2.AppInput;
+					AppInput channelInput = gatewayChannelTitel.AppInput;
 					// After a destroy the same index is read again instead of advanced, so the
 					// channel that moves into this slot is not skipped. The loop only ends if
 					// DesignDestroyInput removes the entry.
-					if (appInput4 != null && appInput4.IsVirtual)
+					if (channelInput != null && channelInput.IsVirtual)
 					{
-						DesignDestroyInput(appInput4);
+						DesignDestroyInput(channelInput);
 						continue;
 					}
-					i3++;
+					channelIndex++;
 				}
 			}
 			CheckChangeCombination();
@@ -177,9 +177,9 @@ namespace DaliApplication
 			{
 				for (int j = 0; j < elementContainer.Count; j++)
 				{
-					if (elementContainer[j] is DeviceTitel deviceTitel2)
+					if (elementContainer[j] is DeviceTitel couplerTitel)
 					{
-						deviceTitel2.xSerialNumber.ValidText = parNewSerialNumber.ToString();
+						couplerTitel.xSerialNumber.ValidText = parNewSerialNumber.ToString();
 					}
 				}
 			}
@@ -273,8 +273,8 @@ namespace DaliApplication
 			ConnectDaliUnitGoOn();
 			if (daliUnit.IotBoard)
 			{
-				bool flag = daliUnit.daliUnitProperties.IfFeatureEnabled(DaliUnitProperties.TypeFeatureEnabled.Biolux);
-				defaultParameter.daylightSimulationContainer.UpdateBioluxData(flag);
+				bool bioluxEnabled = daliUnit.daliUnitProperties.IfFeatureEnabled(DaliUnitProperties.TypeFeatureEnabled.Biolux);
+				defaultParameter.daylightSimulationContainer.UpdateBioluxData(bioluxEnabled);
 			}
 		}
 
@@ -284,18 +284,18 @@ namespace DaliApplication
 			// disabled. The capture below runs in either case.
 			if (!Options.PropOptionData.disableApplicationAutoConnection.Wert)
 			{
-				StringContainer stringContainer = new StringContainer();
-				stringContainer.Add("deviceType");
-				stringContainer.Add("p209_Detected");
+				StringContainer controlGearFilter = new StringContainer();
+				controlGearFilter.Add("deviceType");
+				controlGearFilter.Add("p209_Detected");
 				// Only changes to these names reach the handlers.
-				daliUnit.controlGearContainer.AddDirectMessageListener(DlgDirectMessageControlGearContainer, TypeMessageFilter.OnlyChangeMessageFilterPositiv, stringContainer);
-				StringContainer stringContainer2 = new StringContainer();
-				stringContainer2.Add("plugPlayType");
-				stringContainer2.Add("configurationFeature");
-				stringContainer2.Add("configurationId");
-				stringContainer2.Add("gtin");
-				stringContainer2.Add("deviceIndex");
-				daliUnit.inputDeviceContainer.AddDirectMessageListener(DlgDirectMessageInputDeviceContainer, TypeMessageFilter.OnlyChangeMessageFilterPositiv, stringContainer2);
+				daliUnit.controlGearContainer.AddDirectMessageListener(DlgDirectMessageControlGearContainer, TypeMessageFilter.OnlyChangeMessageFilterPositiv, controlGearFilter);
+				StringContainer inputDeviceFilter = new StringContainer();
+				inputDeviceFilter.Add("plugPlayType");
+				inputDeviceFilter.Add("configurationFeature");
+				inputDeviceFilter.Add("configurationId");
+				inputDeviceFilter.Add("gtin");
+				inputDeviceFilter.Add("deviceIndex");
+				daliUnit.inputDeviceContainer.AddDirectMessageListener(DlgDirectMessageInputDeviceContainer, TypeMessageFilter.OnlyChangeMessageFilterPositiv, inputDeviceFilter);
 			}
 			CaptureInputAndOutput(daliUnit);
 			SendChangeMessage("toString");
@@ -332,27 +332,27 @@ namespace DaliApplication
 					}
 					while (daliUnit.inputDeviceContainer.Count > 0)
 					{
-						Element element2 = daliUnit.inputDeviceContainer.GetElement(0);
-						parDaliUnit.inputDeviceContainer.Add(element2);
-						daliUnit.inputDeviceContainer.Delete(element2);
+						Element inputDeviceElement = daliUnit.inputDeviceContainer.GetElement(0);
+						parDaliUnit.inputDeviceContainer.Add(inputDeviceElement);
+						daliUnit.inputDeviceContainer.Delete(inputDeviceElement);
 					}
 					while (daliUnit.inputChannelContainer.Count > 0)
 					{
-						Element element3 = daliUnit.inputChannelContainer.GetElement(0);
-						parDaliUnit.inputChannelContainer.Add(element3);
-						daliUnit.inputChannelContainer.Delete(element3);
+						Element inputChannelElement = daliUnit.inputChannelContainer.GetElement(0);
+						parDaliUnit.inputChannelContainer.Add(inputChannelElement);
+						daliUnit.inputChannelContainer.Delete(inputChannelElement);
 					}
 					while (daliUnit.controlDeviceContainer.Count > 0)
 					{
-						Element element4 = daliUnit.controlDeviceContainer.GetElement(0);
-						parDaliUnit.controlDeviceContainer.Add(element4);
-						daliUnit.controlDeviceContainer.Delete(element4);
+						Element controlDeviceElement = daliUnit.controlDeviceContainer.GetElement(0);
+						parDaliUnit.controlDeviceContainer.Add(controlDeviceElement);
+						daliUnit.controlDeviceContainer.Delete(controlDeviceElement);
 					}
 					while (daliUnit.controlInstanceContainer.Count > 0)
 					{
-						Element element5 = daliUnit.controlInstanceContainer.GetElement(0);
-						parDaliUnit.controlInstanceContainer.Add(element5);
-						daliUnit.controlInstanceContainer.Delete(element5);
+						Element controlInstanceElement = daliUnit.controlInstanceContainer.GetElement(0);
+						parDaliUnit.controlInstanceContainer.Add(controlInstanceElement);
+						daliUnit.controlInstanceContainer.Delete(controlInstanceElement);
 					}
 				}
 				else
@@ -368,11 +368,11 @@ namespace DaliApplication
 					deviceTitelContainer = new DeviceTitelContainer();
 					Add(deviceTitelContainer);
 				}
-				for (int num = daliUnit.deviceTitelContainer.Count - 1; num >= 0; num--)
+				for (int titelIndex = daliUnit.deviceTitelContainer.Count - 1; titelIndex >= 0; titelIndex--)
 				{
-					Element element6 = daliUnit.deviceTitelContainer.GetElement(num);
-					deviceTitelContainer.Add(element6);
-					daliUnit.deviceTitelContainer.Delete(element6);
+					Element titelElement = daliUnit.deviceTitelContainer.GetElement(titelIndex);
+					deviceTitelContainer.Add(titelElement);
+					daliUnit.deviceTitelContainer.Delete(titelElement);
 				}
 				Delete(daliUnit);
 				daliUnit = null;
@@ -484,11 +484,11 @@ namespace DaliApplication
 				appOutput_Relay = null;
 				foreach (AppOutput item in outputContainer)
 				{
-					if (item is AppOutput_Relay appOutput_Relay2)
+					if (item is AppOutput_Relay existingRelayOutput)
 					{
-						if (appOutput_Relay2.relayIndex.Wert == b)
+						if (existingRelayOutput.relayIndex.Wert == b)
 						{
-							appOutput_Relay = appOutput_Relay2;
+							appOutput_Relay = existingRelayOutput;
 							break;
 						}
 						appOutput_Relay = null;
@@ -508,12 +508,12 @@ namespace DaliApplication
 					appOutput_Relay.SendChangeMessage("toString");
 				}
 			}
-			for (int num = outputContainer.Count - 1; num >= 0; num--)
+			for (int outputIndex = outputContainer.Count - 1; outputIndex >= 0; outputIndex--)
 			{
-				AppOutput_Relay appOutput_Relay3 = outputContainer[num] as AppOutput_Relay;
-				if (appOutput_Relay3 != null && appOutput_Relay3.relayIndex.Wert > daliUnit.RelaySize)
+				AppOutput_Relay relayOutput = outputContainer[outputIndex] as AppOutput_Relay;
+				if (relayOutput != null && relayOutput.relayIndex.Wert > daliUnit.RelaySize)
 				{
-					DesignDestroyOutput(appOutput_Relay3);
+					DesignDestroyOutput(relayOutput);
 				}
 			}
 			uint portMaskBroadcastGear = defaultParameter.PortMaskBroadcastGear;
@@ -540,11 +540,11 @@ namespace DaliApplication
 					{
 						// The walk goes backward because Destroy removes the gear from the
 						// container.
-						for (int num2 = controlGearContainer.Count - 1; num2 >= 0; num2--)
+						for (int gearIndex = controlGearContainer.Count - 1; gearIndex >= 0; gearIndex--)
 						{
-							if (controlGearContainer.GetElement(num2) is ControlGear controlGear2 && controlGear2.port.Wert == i)
+							if (controlGearContainer.GetElement(gearIndex) is ControlGear portGear && portGear.port.Wert == i)
 							{
-								controlGear2.Destroy();
+								portGear.Destroy();
 							}
 						}
 					}
@@ -553,42 +553,42 @@ namespace DaliApplication
 			InputChannelContainer inputChannelContainer = daliUnit.GetElementByXmlName("InputChannelContainer") as InputChannelContainer;
 			if (inputChannelContainer != null)
 			{
-				foreach (InputChannel item2 in inputChannelContainer)
+				foreach (InputChannel inputChannel in inputChannelContainer)
 				{
-					if (item2.inputDevice.shortAddress.Wert >= 64)
+					if (inputChannel.inputDevice.shortAddress.Wert >= 64)
 					{
 						continue;
 					}
-					GetMakeInput_Coupler(item2);
+					GetMakeInput_Coupler(inputChannel);
 				}
 			}
 			inputContainer.UpdateToRealDevice();
 			ControlInstanceContainer controlInstanceContainer = daliUnit.GetElementByXmlName("ControlInstanceContainer") as ControlInstanceContainer;
 			if (controlInstanceContainer != null)
 			{
-				foreach (ControlInstance item3 in controlInstanceContainer)
+				foreach (ControlInstance channelInstance in controlInstanceContainer)
 				{
-					if (item3.controlDevice.shortAddress.Wert >= 64)
+					if (channelInstance.controlDevice.shortAddress.Wert >= 64)
 					{
 						continue;
 					}
 					// With ignoreButtonsInSensors set, a channel above 0 of device type 1 is
 					// skipped when two things hold: its device's GTIN is not known as a coupler
 					// (an empty GTIN counts as unknown), and its first instance is of type 3 or 4.
-					if (item3.channel.Wert > 0 && item3.deviceType.Wert == 1 && applicationOptions.ignoreButtonsInSensors.Wert)
+					if (channelInstance.channel.Wert > 0 && channelInstance.deviceType.Wert == 1 && applicationOptions.ignoreButtonsInSensors.Wert)
 					{
-						string dataItemString = item3.controlDevice.GetDataItemString("gtin");
-						bool flag = true;
+						string dataItemString = channelInstance.controlDevice.GetDataItemString("gtin");
+						bool unknownCoupler = true;
 						if (!string.IsNullOrEmpty(dataItemString) && !string.IsNullOrEmpty(DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString("shortName", DeviceDataProviderItem.DeviceClass.Coupler, dataItemString)))
 						{
-							flag = false;
+							unknownCoupler = false;
 						}
-						if (flag && item3.controlDevice.controlInstanceContainer.GetElement(0) is ControlInstance controlInstance && (controlInstance.deviceType.Wert == 3 || controlInstance.deviceType.Wert == 4))
+						if (unknownCoupler && channelInstance.controlDevice.controlInstanceContainer.GetElement(0) is ControlInstance controlInstance && (controlInstance.deviceType.Wert == 3 || controlInstance.deviceType.Wert == 4))
 						{
 							continue;
 						}
 					}
-					GetMakeInput_Coupler(item3);
+					GetMakeInput_Coupler(channelInstance);
 				}
 			}
 			inputContainer.UpdateToRealDevice();
@@ -673,9 +673,9 @@ namespace DaliApplication
 			}
 			for (int i = 0; i < inputDevice.inputChannelContainer.Count; i++)
 			{
-				if (inputDevice.inputChannelContainer[i] is InputChannel inputChannel2)
+				if (inputDevice.inputChannelContainer[i] is InputChannel deviceChannel)
 				{
-					GetMakeInput_Coupler(inputChannel2);
+					GetMakeInput_Coupler(deviceChannel);
 				}
 			}
 		}
@@ -840,109 +840,109 @@ namespace DaliApplication
 
 		public bool DesignExchangeGear(AppOutput_BLGear gear1, AppOutput_BLGear gear2)
 		{
-			AppOutput_BLGear appOutput_BLGear = null;
-			AppOutput_BLGear appOutput_BLGear2 = null;
+			AppOutput_BLGear placeholderGear = null;
+			AppOutput_BLGear realGear = null;
 			if (gear1 == null || gear2 == null)
 			{
 				return false;
 			}
 			if (gear1.RealControlGear == null)
 			{
-				appOutput_BLGear = gear1;
+				placeholderGear = gear1;
 			}
 			else
 			{
-				appOutput_BLGear2 = gear1;
+				realGear = gear1;
 			}
 			// Two placeholders cannot be exchanged. This is checked before the suspend, so every
 			// later path reaches CheckChangeCombination.
-			if (gear2.RealControlGear == null && appOutput_BLGear != null)
+			if (gear2.RealControlGear == null && placeholderGear != null)
 			{
 				return false;
 			}
 			CheckChangeCombinationSuspend();
-			if (gear2.RealControlGear != null && appOutput_BLGear == null)
+			if (gear2.RealControlGear != null && placeholderGear == null)
 			{
-				ElementContainer elementContainer = new ElementContainer();
-				ElementContainer elementContainer2 = new ElementContainer();
+				ElementContainer gear1Copies = new ElementContainer();
+				ElementContainer gear2Copies = new ElementContainer();
 				// Without move, each copy only adds links. The containers record just what was
 				// newly added, so DesignCleanUpGear later cuts exactly those from the source. A
 				// user already linked to both gears keeps both.
-				DesignCopyGearConnection(gear1, gear2, flagMove: false, elementContainer);
-				DesignCopyGearConnection(gear2, gear1, flagMove: false, elementContainer2);
-				ElementContainer elementContainer3 = new ElementContainer();
-				ElementContainer elementContainer4 = new ElementContainer();
+				DesignCopyGearConnection(gear1, gear2, flagMove: false, gear1Copies);
+				DesignCopyGearConnection(gear2, gear1, flagMove: false, gear2Copies);
+				ElementContainer gear1ViewBoxes = new ElementContainer();
+				ElementContainer gear2ViewBoxes = new ElementContainer();
 				for (int i = 0; i < gear1.UserCount; i++)
 				{
-					if (gear1.UserGetElement(i) is ViewBox element)
+					if (gear1.UserGetElement(i) is ViewBox gear1ViewBox)
 					{
-						elementContainer3.Add(element);
+						gear1ViewBoxes.Add(gear1ViewBox);
 					}
 				}
 				for (int j = 0; j < gear2.UserCount; j++)
 				{
-					if (gear2.UserGetElement(j) is ViewBox element2)
+					if (gear2.UserGetElement(j) is ViewBox gear2ViewBox)
 					{
-						elementContainer4.Add(element2);
+						gear2ViewBoxes.Add(gear2ViewBox);
 					}
 				}
 				// Both view box lists are taken before either one changes. Swapping in place would
 				// move a box to gear2 and then back to gear1 in the next loop.
-				for (int k = 0; k < elementContainer3.Count; k++)
+				for (int k = 0; k < gear1ViewBoxes.Count; k++)
 				{
-					if (elementContainer3[k] is ViewBox viewBox)
+					if (gear1ViewBoxes[k] is ViewBox gear1ViewBox)
 					{
-						viewBox.Add(gear2);
-						viewBox.Delete(gear1);
+						gear1ViewBox.Add(gear2);
+						gear1ViewBox.Delete(gear1);
 					}
 				}
-				for (int l = 0; l < elementContainer4.Count; l++)
+				for (int l = 0; l < gear2ViewBoxes.Count; l++)
 				{
-					if (elementContainer4[l] is ViewBox viewBox2)
+					if (gear2ViewBoxes[l] is ViewBox gear2ViewBox)
 					{
-						viewBox2.Add(gear1);
-						viewBox2.Delete(gear2);
+						gear2ViewBox.Add(gear1);
+						gear2ViewBox.Delete(gear2);
 					}
 				}
-				DesignCleanUpGear(gear1, elementContainer);
-				DesignCleanUpGear(gear2, elementContainer2);
+				DesignCleanUpGear(gear1, gear1Copies);
+				DesignCleanUpGear(gear2, gear2Copies);
 			}
 			else
 			{
 				if (gear2.RealControlGear == null)
 				{
-					appOutput_BLGear = gear2;
+					placeholderGear = gear2;
 				}
 				else
 				{
-					appOutput_BLGear2 = gear2;
+					realGear = gear2;
 				}
 				// One gear is a placeholder without RealControlGear and the other is real. The
 				// placeholder's users and scenes move to the real gear, its view boxes replace the
 				// real gear's own, and the placeholder is destroyed.
-				DesignCopyGearConnection(appOutput_BLGear, appOutput_BLGear2, flagMove: true);
+				DesignCopyGearConnection(placeholderGear, realGear, flagMove: true);
 				// Each pass must take the box off the gear's user list, or the loop never ends.
 				// Destroy and Delete do that here.
-				while (appOutput_BLGear2.UserGetElementByXmlName("ViewBox") is ViewBox viewBox3)
+				while (realGear.UserGetElementByXmlName("ViewBox") is ViewBox realGearViewBox)
 				{
-					viewBox3.Destroy();
+					realGearViewBox.Destroy();
 				}
-				while (appOutput_BLGear.UserGetElementByXmlName("ViewBox") is ViewBox viewBox4)
+				while (placeholderGear.UserGetElementByXmlName("ViewBox") is ViewBox placeholderViewBox)
 				{
-					viewBox4.Add(appOutput_BLGear2);
-					viewBox4.Delete(appOutput_BLGear);
+					placeholderViewBox.Add(realGear);
+					placeholderViewBox.Delete(placeholderGear);
 				}
 				// The title is read before Destroy. A real gear passed as gear1 takes the
 				// placeholder's title; one passed as gear2 keeps its own.
-				if (appOutput_BLGear2 == gear1)
+				if (realGear == gear1)
 				{
-					string text = appOutput_BLGear.Titel.Text;
-					appOutput_BLGear.Destroy();
-					appOutput_BLGear2.Titel.ValidText = text;
+					string text = placeholderGear.Titel.Text;
+					placeholderGear.Destroy();
+					realGear.Titel.ValidText = text;
 				}
 				else
 				{
-					appOutput_BLGear.Destroy();
+					placeholderGear.Destroy();
 				}
 			}
 			CheckChangeCombination();
@@ -958,9 +958,9 @@ namespace DaliApplication
 			// The walk goes backward because flagMove deletes during it. A user that already holds
 			// the destination is not recorded in copyElements, but it is still cut from the source
 			// when moving.
-			for (int num = gearSource.UserCount - 1; num >= 0; num--)
+			for (int userIndex = gearSource.UserCount - 1; userIndex >= 0; userIndex--)
 			{
-				if (gearSource.UserGetElement(num) is AppOutput appOutput)
+				if (gearSource.UserGetElement(userIndex) is AppOutput appOutput)
 				{
 					if (!appOutput.Contains(gearDestination))
 					{
@@ -977,9 +977,9 @@ namespace DaliApplication
 				}
 			}
 			// Scenes are added with no duplicate check and are always recorded.
-			for (int num2 = gearSource.Count - 1; num2 >= 0; num2--)
+			for (int elementIndex = gearSource.Count - 1; elementIndex >= 0; elementIndex--)
 			{
-				if (gearSource.GetElement(num2) is AppScene appScene)
+				if (gearSource.GetElement(elementIndex) is AppScene appScene)
 				{
 					gearDestination.Add(appScene);
 					if (copyElements != null)
@@ -998,20 +998,20 @@ namespace DaliApplication
 		{
 			// Only links listed in copyElements are cut. The walk goes backward since each Delete
 			// shortens the list.
-			for (int num = gear.UserCount - 1; num >= 0; num--)
+			for (int userIndex = gear.UserCount - 1; userIndex >= 0; userIndex--)
 			{
-				Element element = gear.UserGetElement(num);
-				if (copyElements.Contains(element))
+				Element userElement = gear.UserGetElement(userIndex);
+				if (copyElements.Contains(userElement))
 				{
-					element.Delete(gear);
+					userElement.Delete(gear);
 				}
 			}
-			for (int num2 = gear.Count - 1; num2 >= 0; num2--)
+			for (int elementIndex = gear.Count - 1; elementIndex >= 0; elementIndex--)
 			{
-				Element element2 = gear.GetElement(num2);
-				if (copyElements.Contains(element2))
+				Element childElement = gear.GetElement(elementIndex);
+				if (copyElements.Contains(childElement))
 				{
-					gear.Delete(element2);
+					gear.Delete(childElement);
 				}
 			}
 		}
@@ -1023,8 +1023,8 @@ namespace DaliApplication
 
 		public void DesignExchangeInput(AppInput input1, AppInput input2)
 		{
-			AppInput appInput = null;
-			AppInput appInput2 = null;
+			AppInput placeholderInput = null;
+			AppInput realInput = null;
 			AppApplication appApplication = null;
 			if (input1 == null || input2 == null || input1.Application != input2.Application)
 			{
@@ -1032,15 +1032,15 @@ namespace DaliApplication
 			}
 			if (input1.RealInputChannel == null)
 			{
-				appInput = input1;
+				placeholderInput = input1;
 			}
 			else
 			{
-				appInput2 = input1;
+				realInput = input1;
 			}
 			// Two placeholders cannot be exchanged, so the call does nothing. The same holds for
 			// inputs of different applications or inputs without an application.
-			if (input2.RealInputChannel == null && appInput != null)
+			if (input2.RealInputChannel == null && placeholderInput != null)
 			{
 				return;
 			}
@@ -1050,39 +1050,39 @@ namespace DaliApplication
 				return;
 			}
 			appApplication.CheckChangeCombinationSuspend();
-			if (input2.RealInputChannel != null && appInput == null)
+			if (input2.RealInputChannel != null && placeholderInput == null)
 			{
-				ElementContainer elementContainer = new ElementContainer();
-				ElementContainer elementContainer2 = new ElementContainer();
+				ElementContainer input1Copies = new ElementContainer();
+				ElementContainer input2Copies = new ElementContainer();
 				// When both inputs are real, connections are swapped through recorded copies, and
 				// each source then drops what it handed over.
-				DesignCopyInputConnection(input1, input2, false, elementContainer);
-				DesignCopyInputConnection(input2, input1, false, elementContainer2);
-				DesignCleanUpInput(input1, elementContainer);
-				DesignCleanUpInput(input2, elementContainer2);
+				DesignCopyInputConnection(input1, input2, false, input1Copies);
+				DesignCopyInputConnection(input2, input1, false, input2Copies);
+				DesignCleanUpInput(input1, input1Copies);
+				DesignCleanUpInput(input2, input2Copies);
 			}
 			else
 			{
 				if (input2.RealInputChannel == null)
 				{
-					appInput = input2;
+					placeholderInput = input2;
 				}
 				else
 				{
-					appInput2 = input2;
+					realInput = input2;
 				}
-				DesignCopyInputConnection(appInput, appInput2, true, null);
+				DesignCopyInputConnection(placeholderInput, realInput, true, null);
 				// The placeholder is merged into the real input. A real input passed as input1
 				// takes the placeholder's title, which is read before Destroy.
-				if (appInput2 == input1)
+				if (realInput == input1)
 				{
-					string text = appInput.Titel.Text;
-					appInput.Destroy();
-					appInput2.Titel.ValidText = text;
+					string text = placeholderInput.Titel.Text;
+					placeholderInput.Destroy();
+					realInput.Titel.ValidText = text;
 				}
 				else
 				{
-					appInput.Destroy();
+					placeholderInput.Destroy();
 				}
 			}
 			appApplication.CheckChangeCombination();
