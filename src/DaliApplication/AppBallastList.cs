@@ -264,17 +264,17 @@ namespace DaliApplication
                 section.AddSubSection(table);
                 foreach (Element item in container)
                 {
-                    AppBallastListAddressGroup item2 = item as AppBallastListAddressGroup;
-                    if (item2 != null)
+                    AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                    if (groupItem != null)
                     {
                         row = new ReportSectionRow();
-                        if (item2.typeAddressGroup.Wert == true)
+                        if (groupItem.typeAddressGroup.Wert == true)
                         {
-                            row.AddText("Port " + DaliHelper.PortToString(item2.port.Wert) + ", Group " + item2.addressGroup.Wert.ToString(), false);
+                            row.AddText("Port " + DaliHelper.PortToString(groupItem.port.Wert) + ", Group " + groupItem.addressGroup.Wert.ToString(), false);
                         }
                         else
                         {
-                            row.AddText("Port " + DaliHelper.PortToString(item2.port.Wert) + ", Address " + item2.addressGroup.Wert.ToString(), false);
+                            row.AddText("Port " + DaliHelper.PortToString(groupItem.port.Wert) + ", Address " + groupItem.addressGroup.Wert.ToString(), false);
                         }
                         table.AddRow(row);
                     }
@@ -289,11 +289,11 @@ namespace DaliApplication
                 section.AddSubSection(table);
                 foreach (Element item in container)
                 {
-                    AppBallastList item2 = item as AppBallastList;
-                    if (item2 != null)
+                    AppBallastList linkedList = item as AppBallastList;
+                    if (linkedList != null)
                     {
                         row = new ReportSectionRow();
-                        row.AddText(item2.DebugName);
+                        row.AddText(linkedList.DebugName);
                         table.AddRow(row);
                     }
                 }
@@ -347,13 +347,13 @@ namespace DaliApplication
                 }
 
                 //Gruppe nicht vorhanden, also erstellen 
-                AppBallastListAddressGroup item2 = new AppBallastListAddressGroup();
-                item2.typeAddressGroup.ValidWert = true;
+                AppBallastListAddressGroup groupItem = new AppBallastListAddressGroup();
+                groupItem.typeAddressGroup.ValidWert = true;
                 // The group number is stored as a byte, so callers must keep it in 0 to 255.
-                item2.addressGroup.ValidWert = (byte)group;
-                item2.port.ValidWert = gear.Port;
-                item2.Add(gear);
-                Add(item2);
+                groupItem.addressGroup.ValidWert = (byte)group;
+                groupItem.port.ValidWert = gear.Port;
+                groupItem.Add(gear);
+                Add(groupItem);
             }
         }
         #endregion
@@ -396,18 +396,18 @@ namespace DaliApplication
             {
                 foreach (Element item in container)
                 {
-                    AppBallastList item2 = item as AppBallastList;
-                    if (item2 != null)
+                    AppBallastList linkedList = item as AppBallastList;
+                    if (linkedList != null)
                     {
-                        if (!item2.SceneCatchSceneTitel(list, error))
+                        if (!linkedList.SceneCatchSceneTitel(list, error))
                             return false;
                     }
                     else
                     {
-                        AppBallastListAddressGroup item3 = item as AppBallastListAddressGroup;
-                        if (item3 != null)
+                        AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                        if (groupItem != null)
                         {
-                            if (!item3.SceneCatchSceneTitel(list, error))
+                            if (!groupItem.SceneCatchSceneTitel(list, error))
                                 return false;
                         }
                     }
@@ -422,17 +422,17 @@ namespace DaliApplication
             {
                 foreach (Element item in container)
                 {
-                    AppBallastList item2 = item as AppBallastList;
-                    if (item2 != null)
+                    AppBallastList linkedList = item as AppBallastList;
+                    if (linkedList != null)
                     {
-                        item2.SetSceneNumber(list);
+                        linkedList.SetSceneNumber(list);
                     }
                     else
                     {
-                        AppBallastListAddressGroup item3 = item as AppBallastListAddressGroup;
-                        if (item3 != null)
+                        AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                        if (groupItem != null)
                         {
-                            item3.SetSceneNumber(list);
+                            groupItem.SetSceneNumber(list);
                         }
                     }
                 }
@@ -453,19 +453,19 @@ namespace DaliApplication
             {
                 foreach (Element item in container)
                 {
-                    AppBallastList item2 = item as AppBallastList;
-                    if (item2 != null)
+                    AppBallastList linkedList = item as AppBallastList;
+                    if (linkedList != null)
                     {
-                        ret = item2.GetSceneNumber(titel);
+                        ret = linkedList.GetSceneNumber(titel);
                         if (ret < 16)
                             return ret;
                     }
                     else
                     {
-                        AppBallastListAddressGroup item3 = item as AppBallastListAddressGroup;
-                        if (item3 != null)
+                        AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                        if (groupItem != null)
                         {
-                            ret = item3.GetSceneNumber(titel);
+                            ret = groupItem.GetSceneNumber(titel);
                             if (ret < 16)
                                 return ret;
                         }
@@ -526,17 +526,17 @@ namespace DaliApplication
             uint ret = 0;
             foreach (Element item in container)
             {
-                AppBallastList item2 = item as AppBallastList;
-                if (item2 != null)
+                AppBallastList linkedList = item as AppBallastList;
+                if (linkedList != null)
                 {
-                    ret = ret | item2.GetRelayMask();
+                    ret = ret | linkedList.GetRelayMask();
                 }
                 else
                 {
-                    AppBallastListAddressGroup item3 = item as AppBallastListAddressGroup;
-                    if (item3 != null)
+                    AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                    if (groupItem != null)
                     {
-                        ret = ret | item3.GetRelayMask();
+                        ret = ret | groupItem.GetRelayMask();
                     }
                 }
             }
@@ -573,10 +573,10 @@ namespace DaliApplication
                 }
                 else
                 {
-                    AppBallastListAddressGroup item2 = container[i] as AppBallastListAddressGroup;
-                    if (item2 != null)
+                    AppBallastListAddressGroup groupItem = container[i] as AppBallastListAddressGroup;
+                    if (groupItem != null)
                     {
-                        item2.GetGearProperty(parProperty, ref value, ref valueSet);
+                        groupItem.GetGearProperty(parProperty, ref value, ref valueSet);
                     }
                 }
             }
@@ -675,18 +675,18 @@ namespace DaliApplication
                 {
                     for (int i = 0; i < item.UserCount; i++)
                     {
-                        AppOutput_BLGroup item2 = item.UserGetElement(i) as AppOutput_BLGroup;
-                        if (item2 != null)
+                        AppOutput_BLGroup outputGroup = item.UserGetElement(i) as AppOutput_BLGroup;
+                        if (outputGroup != null)
                         {
                             switch (parPort)
                             {
                                 case 0:
-                                    if (item2.reservePortA.Wert == true)
+                                    if (outputGroup.reservePortA.Wert == true)
                                         return true;
                                     break;
 
                                 case 1:
-                                    if (item2.reservePortB.Wert == true)
+                                    if (outputGroup.reservePortB.Wert == true)
                                         return true;
                                     break;
                             }
@@ -728,18 +728,18 @@ namespace DaliApplication
             for (int i = 0; i < Count; i++)
             {
                 Element item = GetElement(i);
-                AppAction item2 = item as AppAction;
-                if (item2 != null)
+                AppAction action = item as AppAction;
+                if (action != null)
                 {
-                    if (item2.GenerateInteractionQuery(queryId) == true)
+                    if (action.GenerateInteractionQuery(queryId) == true)
                         return true;
                 }
                 else
                 {
-                    AppBallastList item3 = item as AppBallastList;
-                    if (item3 != null)
+                    AppBallastList linkedList = item as AppBallastList;
+                    if (linkedList != null)
                     {
-                        if (item3.GenerateInteractionQuery(queryId) == true)
+                        if (linkedList.GenerateInteractionQuery(queryId) == true)
                             return true;
                     }
                 }
@@ -813,24 +813,24 @@ namespace DaliApplication
             bralatixData.AddBralatixSourceLine(tab, "//BallastList: " + titel.Text);
             foreach (Element item in container)
             {
-                AppBallastListAddressGroup item2 = item as AppBallastListAddressGroup;
-                if (item2 != null)
+                AppBallastListAddressGroup groupItem = item as AppBallastListAddressGroup;
+                if (groupItem != null)
                 {
                     // Only entries whose type, number and port are all valid get configured and
                     // use a slot. Invalid entries are skipped with a warning, so pos and
                     // countBallast count only valid ones.
-                    if (item2.typeAddressGroup.Valid == true && item2.addressGroup.Valid == true && item2.port.Valid == true)
+                    if (groupItem.typeAddressGroup.Valid == true && groupItem.addressGroup.Valid == true && groupItem.port.Valid == true)
                     {
-                        item2.GenerateConfigurateBallast(bralatixData, defaultParameter, error);
+                        groupItem.GenerateConfigurateBallast(bralatixData, defaultParameter, error);
 
-                        if (item2.typeAddressGroup.Wert == true)
+                        if (groupItem.typeAddressGroup.Wert == true)
                         {
-                            ballastlistHeader = (short)((item2.port.Wert << 8) + (64 + item2.addressGroup.Wert));
+                            ballastlistHeader = (short)((groupItem.port.Wert << 8) + (64 + groupItem.addressGroup.Wert));
                             bralatixData.AddBralatixSourceLine(tab, name + "[" + pos.ToString() + "] = 0x" + ballastlistHeader.ToString("X4"));
                         }
                         else
                         {
-                            ballastlistHeader = (short)((item2.port.Wert << 8) + item2.addressGroup.Wert);
+                            ballastlistHeader = (short)((groupItem.port.Wert << 8) + groupItem.addressGroup.Wert);
                             bralatixData.AddBralatixSourceLine(tab, name + "[" + pos.ToString() + "] = 0x" + ballastlistHeader.ToString("X4"));
                         }
                         pos++;
@@ -842,12 +842,12 @@ namespace DaliApplication
                     }
                 }
             }
-            foreach (Element item2 in container)
+            foreach (Element element in container)
             {
-                AppBallastList item3 = item2 as AppBallastList;
-                if (item3 != null)
+                AppBallastList linkedList = element as AppBallastList;
+                if (linkedList != null)
                 {
-                    link = item3.GenerateGetVariableName();
+                    link = linkedList.GenerateGetVariableName();
                     if (link == null)
                         error.AddWarning(titel.Text + " invalid link", this);
                     bralatixData.AddBralatixSourceLine(tab, "SetVariableAddress( " + name + "[" + pos.ToString() + "], " + link + "[0] )");
@@ -939,10 +939,10 @@ namespace DaliApplication
 
                 for (int i = 0; i < Count; i++)
                 {
-                    AppAction_Case item2 = GetElement(i) as AppAction_Case;
-                    if (item2 != null)
+                    AppAction_Case caseAction = GetElement(i) as AppAction_Case;
+                    if (caseAction != null)
                     {
-                        item2.GenerateCaseCheckForIf(bralatixData, ref tab, ref count, error);
+                        caseAction.GenerateCaseCheckForIf(bralatixData, ref tab, ref count, error);
                     }
                 }
                 bralatixData.AddBralatixSourceLine(tab, "RestoreBallastList( " + name + "[] )");
