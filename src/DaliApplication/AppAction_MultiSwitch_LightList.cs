@@ -390,7 +390,7 @@ namespace DaliApplication
         {
             String hstr;
             DataItemDiscriptor itemDiscription = null;
-            DataItemEditor_ListToString list2 = null;
+            DataItemEditor_ListToString actionEditor = null;
 
             // action
             hstr = "action_" + parIndex;
@@ -403,90 +403,90 @@ namespace DaliApplication
             if (itemDiscription != null)
             {
                 itemDiscription.Category = parCategory;
-                list2 = itemDiscription.DataItemEditor as DataItemEditor_ListToString;
-                if (list2 != null)
+                actionEditor = itemDiscription.DataItemEditor as DataItemEditor_ListToString;
+                if (actionEditor != null)
                 {
                     // Regulation options are offered only when a regulation is connected.
                     // setRegulationValue also needs ExpertI rights, unless this state already uses
                     // it, so an existing choice stays selectable for users with lower rights.
                     if (IsRegulationConnected)
                     {
-                        list2.ChangeEnable("startRegulation", true);
-                        list2.ChangeEnable("startRegulationScaled", true);
+                        actionEditor.ChangeEnable("startRegulation", true);
+                        actionEditor.ChangeEnable("startRegulationScaled", true);
                         if (GlobalAccessValue.CheckAccess(AccessRight.ExpertI)
                             || (vstr.Text == "setRegulationValue"))
                         {
-                            list2.ChangeEnable("setRegulationValue", true);
+                            actionEditor.ChangeEnable("setRegulationValue", true);
                         }
                         else
                         {
-                            list2.ChangeEnable("setRegulationValue", false);
+                            actionEditor.ChangeEnable("setRegulationValue", false);
                         }
                     }
                     else
                     {
-                        list2.ChangeEnable("startRegulation", false);
-                        list2.ChangeEnable("startRegulationScaled", false);
-                        list2.ChangeEnable("setRegulationValue", false);
+                        actionEditor.ChangeEnable("startRegulation", false);
+                        actionEditor.ChangeEnable("startRegulationScaled", false);
+                        actionEditor.ChangeEnable("setRegulationValue", false);
                     }
                     // Colour temperature and colour options follow the supported features of the
                     // connected lights. An action already selected is disabled just like the
                     // others.
                     if (this.CheckMiredSupported())
                     {
-                        list2.ChangeEnable("goToColourTemperature", true);
-                        list2.ChangeEnable("goToColourTemperatureAndLevel", true);
+                        actionEditor.ChangeEnable("goToColourTemperature", true);
+                        actionEditor.ChangeEnable("goToColourTemperatureAndLevel", true);
                     }
                     else
                     {
-                        list2.ChangeEnable("goToColourTemperature", false);
-                        list2.ChangeEnable("goToColourTemperatureAndLevel", false);
+                        actionEditor.ChangeEnable("goToColourTemperature", false);
+                        actionEditor.ChangeEnable("goToColourTemperatureAndLevel", false);
                     }
                     if (this.CheckRgbSupported())
                     {
-                        list2.ChangeEnable("goToColour", true);
-                        list2.ChangeEnable("goToColourAndLevel", true);
+                        actionEditor.ChangeEnable("goToColour", true);
+                        actionEditor.ChangeEnable("goToColourAndLevel", true);
                     }
                     else
                     {
-                        list2.ChangeEnable("goToColour", false);
-                        list2.ChangeEnable("goToColourAndLevel", false);
+                        actionEditor.ChangeEnable("goToColour", false);
+                        actionEditor.ChangeEnable("goToColourAndLevel", false);
                     }
                     // SetLastLevel needs ExpertII rights, unless this state already uses it.
                     if (GlobalAccessValue.CheckAccess(AccessRight.ExpertII)
                         || (vstr.Text == "SetLastLevel"))
                     {
-                        list2.ChangeEnable("SetLastLevel", true);
+                        actionEditor.ChangeEnable("SetLastLevel", true);
                     }
                     else
                     {
-                        list2.ChangeEnable("SetLastLevel", false);
+                        actionEditor.ChangeEnable("SetLastLevel", false);
                     }
                     // Once any reachable state uses a level variable action, the three level
                     // variable options are offered in every state, even without ExpertII rights.
                     if (GlobalAccessValue.CheckAccess(AccessRight.ExpertII) || FeatureLevelVariableUsed())
                     {
-                        list2.ChangeEnable("goToLevelVariable", true);
-                        list2.ChangeEnable("StoreLightLevel", true);
-                        list2.ChangeEnable("StoreLightLevelAndUpdate", true);
+                        actionEditor.ChangeEnable("goToLevelVariable", true);
+                        actionEditor.ChangeEnable("StoreLightLevel", true);
+                        actionEditor.ChangeEnable("StoreLightLevelAndUpdate", true);
                     }
                     else
                     {
-                        list2.ChangeEnable("goToLevelVariable", false);
-                        list2.ChangeEnable("StoreLightLevel", false);
-                        list2.ChangeEnable("StoreLightLevelAndUpdate", false);
+                        actionEditor.ChangeEnable("goToLevelVariable", false);
+                        actionEditor.ChangeEnable("StoreLightLevel", false);
+                        actionEditor.ChangeEnable("StoreLightLevelAndUpdate", false);
                     }
 
                     // Effect
                     if (IsEffectConnected)
                     {
-                        list2.ChangeEnable("StartEffect", true);
-                        list2.ChangeEnable("StopEffect", true);
+                        actionEditor.ChangeEnable("StartEffect", true);
+                        actionEditor.ChangeEnable("StopEffect", true);
                     }
                     else
                     {
-                        list2.ChangeEnable("StartEffect", false);
-                        list2.ChangeEnable("StopEffect", false);
+                        actionEditor.ChangeEnable("StartEffect", false);
+                        actionEditor.ChangeEnable("StopEffect", false);
                     }
                 }
                 list.AddItem(itemDiscription);
@@ -1054,8 +1054,8 @@ namespace DaliApplication
                     error.AddError("Inputs for the multi switch must be activated", this);
                     return false;
                 }
-                String tmpName2 = input.GenerateGetVariableName();
-                bralatixData.AddBralatixSourceLine(tab, "If( " + tmpName2 + " != 0 )   //if on");
+                String inputVariableName = input.GenerateGetVariableName();
+                bralatixData.AddBralatixSourceLine(tab, "If( " + inputVariableName + " != 0 )   //if on");
                 // Input n of the switch sets bit n of the state number, so A adds 1, B adds 2 and
                 // C adds 4. With A and C on, the variable ends at 1 + 4 = 5. That selects
                 // action_5, the same index HelperMakeCategory labels "A=1, B=0, C=1".
@@ -1258,12 +1258,12 @@ namespace DaliApplication
                         // The colour is staged in a global array named after the cleaned title,
                         // with red, green and blue at indices 0, 1 and 2. The array is passed to
                         // LightControlListSetRgb before the level is applied.
-                        String hh1 = "$global_Param_" + StringUtil.Cleanup(this.titel.Text);
+                        String rgbArrayName = "$global_Param_" + StringUtil.Cleanup(this.titel.Text);
                         ColorUtil.LongColorNumberToRgb((Int32)virgb_rgb.Wert, ref r, ref g, ref b);
-                        bralatixData.AddBralatixSourceLine(tab + 2, hh1 + "[0] = " + r);
-                        bralatixData.AddBralatixSourceLine(tab + 2, hh1 + "[1] = " + g);
-                        bralatixData.AddBralatixSourceLine(tab + 2, hh1 + "[2] = " + b);
-                        bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListSetRgb( " + lightControlListName + "[], " + hh1 + "[], " + li_fadeTime + ", 1 )");
+                        bralatixData.AddBralatixSourceLine(tab + 2, rgbArrayName + "[0] = " + r);
+                        bralatixData.AddBralatixSourceLine(tab + 2, rgbArrayName + "[1] = " + g);
+                        bralatixData.AddBralatixSourceLine(tab + 2, rgbArrayName + "[2] = " + b);
+                        bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListSetRgb( " + lightControlListName + "[], " + rgbArrayName + "[], " + li_fadeTime + ", 1 )");
                         poLevel = 254;
                         if (vf_level.Valid)
                         {
