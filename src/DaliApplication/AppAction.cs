@@ -32,9 +32,9 @@ namespace DaliApplication
 			{
 				get
 				{
-					foreach (UserItem user2 in user)
+					foreach (UserItem userItem in user)
 					{
-						AppBallastList result = user2.user as AppBallastList;
+						AppBallastList result = userItem.user as AppBallastList;
 						if (result != null)
 						{
 							return result;
@@ -131,17 +131,17 @@ namespace DaliApplication
 									}
 									else
 									{
-										bool flag = false;
+										bool anyOutputActivated = false;
 										for (int i = 0; i < this.Count; i++)
 										{
 											AppOutput appOutput = this.GetElement(i) as AppOutput;
 											if (appOutput != null && appOutput.IsActivated)
 											{
-												flag = true;
+												anyOutputActivated = true;
 												break;
 											}
 										}
-										result = flag;
+										result = anyOutputActivated;
 									}
 								}
 							}
@@ -155,35 +155,35 @@ namespace DaliApplication
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.UserCount; i++)
 					{
 						if (this.UserGetElement(i) is AppInput)
 						{
-							num++;
+							count++;
 						}
 						if (this.UserGetElement(i) is AppOutput)
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			public int InputCountDummyDevice
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.UserCount; i++)
 					{
 						AppInput appInput = this.UserGetElement(i) as AppInput;
 						if (appInput != null && appInput.dummyDevice != null && appInput.dummyDevice.Wert)
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			public virtual bool InputActivated
@@ -212,15 +212,15 @@ namespace DaliApplication
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.Count; i++)
 					{
 						if (this.GetElement(i) is AppOutput)
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			/// <summary>
@@ -232,16 +232,16 @@ namespace DaliApplication
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.UserCount; i++)
 					{
 						AppAction appAction = this.UserGetElement(i) as AppAction;
 						if (appAction != null && !(appAction is AppAction_Case))
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			[Browsable(false)]
@@ -249,15 +249,15 @@ namespace DaliApplication
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.UserCount; i++)
 					{
 						if (this.UserGetElement(i) is AppOutput)
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			[Browsable(false)]
@@ -265,15 +265,15 @@ namespace DaliApplication
 			{
 				get
 				{
-					int num = 0;
+					int count = 0;
 					for (int i = 0; i < this.Count; i++)
 					{
 						if (this.GetElement(i) is AppAction)
 						{
-							num++;
+							count++;
 						}
 					}
-					return num;
+					return count;
 				}
 			}
 			[Browsable(false)]
@@ -471,10 +471,10 @@ namespace DaliApplication
 						AppOutput appOutput = this.GetElement(i) as AppOutput;
 						if (appOutput != null)
 						{
-							int num = 0;
+							int userIndex = 0;
 							while (true)
 							{
-								AppAction appAction = appOutput.UserGetElementByXmlName("AppAction_Pir_LightList", num) as AppAction;
+								AppAction appAction = appOutput.UserGetElementByXmlName("AppAction_Pir_LightList", userIndex) as AppAction;
 								if (appAction == null)
 								{
 									break;
@@ -483,7 +483,7 @@ namespace DaliApplication
 								{
 									return true;
 								}
-								num++;
+								userIndex++;
 							}
 						}
 					}
@@ -535,8 +535,8 @@ namespace DaliApplication
 							{
 								for (int j = 0; j < appOutput.Count; j++)
 								{
-									AppOutput appOutput2 = appOutput.GetElement(j) as AppOutput;
-									if (appOutput2 != null && appOutput2.IsEffectConnected(this.PropActionCase, false))
+									AppOutput groupMember = appOutput.GetElement(j) as AppOutput;
+									if (groupMember != null && groupMember.IsEffectConnected(this.PropActionCase, false))
 									{
 										return true;
 									}
@@ -565,8 +565,8 @@ namespace DaliApplication
 							{
 								for (int j = 0; j < appOutput.Count; j++)
 								{
-									AppOutput appOutput2 = appOutput.GetElement(j) as AppOutput;
-									if (appOutput2 != null && appOutput2.IsEffectConnected(this.PropActionCase, true))
+									AppOutput groupMember = appOutput.GetElement(j) as AppOutput;
+									if (groupMember != null && groupMember.IsEffectConnected(this.PropActionCase, true))
 									{
 										return true;
 									}
@@ -654,10 +654,10 @@ namespace DaliApplication
 						if (appOutput != null)
 						{
 							AppAction appAction = null;
-							int num = 0;
+							int userIndex = 0;
 							while (true)
 							{
-								appAction = (appOutput.UserGetElementByXmlName("AppAction_Regulation_LightList", num) as AppAction);
+								appAction = (appOutput.UserGetElementByXmlName("AppAction_Regulation_LightList", userIndex) as AppAction);
 								if (appAction == null)
 								{
 									break;
@@ -666,12 +666,12 @@ namespace DaliApplication
 								{
 									return true;
 								}
-								num++;
+								userIndex++;
 							}
-							num = 0;
+							userIndex = 0;
 							while (true)
 							{
-								appAction = (appOutput.UserGetElementByXmlName("AppAction_KnxRegulation_LightList", num) as AppAction);
+								appAction = (appOutput.UserGetElementByXmlName("AppAction_KnxRegulation_LightList", userIndex) as AppAction);
 								if (appAction == null)
 								{
 									break;
@@ -680,7 +680,7 @@ namespace DaliApplication
 								{
 									return true;
 								}
-								num++;
+								userIndex++;
 							}
 						}
 					}
@@ -1003,7 +1003,7 @@ namespace DaliApplication
 			public override string ToString()
 			{
 				StringBuilder stringBuilder = new StringBuilder();
-				bool flag = false;
+				bool anyInputWritten = false;
 				stringBuilder.Append(this.Name);
 				stringBuilder.Append(": ");
 				for (int i = 0; i < this.UserCount; i++)
@@ -1011,7 +1011,7 @@ namespace DaliApplication
 					AppInput appInput = this.UserGetElement(i) as AppInput;
 					if (appInput != null)
 					{
-						if (flag)
+						if (anyInputWritten)
 						{
 							stringBuilder.Append(", ");
 						}
@@ -1023,7 +1023,7 @@ namespace DaliApplication
 						{
 							stringBuilder.Append("???");
 						}
-						flag = true;
+						anyInputWritten = true;
 					}
 				}
 				return stringBuilder.ToString();
@@ -1116,22 +1116,22 @@ namespace DaliApplication
 			/// </summary>
 			public override void FillReport(ReportSection parSection, string parFilterString)
 			{
-				ReportSection reportSection = null;
-				ReportSection reportSection2 = null;
-				ReportSection reportSection3 = null;
+				ReportSection parameterSection = null;
+				ReportSection chapterSection = null;
+				ReportSection inputSection = null;
 				ReportSectionRow reportSectionRow = null;
-				string @string = Resource.GetString("IDS_L_Function");
-				string string2 = Resource.GetString("IDS_L_For");
-				reportSection2 = parSection.AddMakeChapter(@string + " " + string2 + ": " + this.Name);
-				reportSection3 = new ReportSection(ReportSection.SectionStyle.Table, true);
-				reportSection3.TableOfContents = true;
-				reportSection3.TitleWithNumber = false;
+				string caption = Resource.GetString("IDS_L_Function");
+				string forCaption = Resource.GetString("IDS_L_For");
+				chapterSection = parSection.AddMakeChapter(caption + " " + forCaption + ": " + this.Name);
+				inputSection = new ReportSection(ReportSection.SectionStyle.Table, true);
+				inputSection.TableOfContents = true;
+				inputSection.TitleWithNumber = false;
 				reportSectionRow = new ReportSectionRow();
 				reportSectionRow.AddText(Resource.GetString("IDS_L_Input"), true);
 				reportSectionRow.AddText(Resource.GetString("IDS_Name"), true);
 				reportSectionRow.AddText(Resource.GetString("IDS_Address") + "/" + Resource.GetString("IDS_Property"), true, ReportSectionRowEntry.TypeTableEntryAlignment.center);
 				reportSectionRow.AddText(Resource.GetString("IDS_P_Comment"), true);
-				reportSection3.AddRow(reportSectionRow);
+				inputSection.AddRow(reportSectionRow);
 				for (int i = 0; i < this.UserCount; i++)
 				{
 					AppInput appInput = this.UserGetElement(i) as AppInput;
@@ -1149,17 +1149,17 @@ namespace DaliApplication
 						{
 							reportSectionRow.AddText(string.Empty);
 						}
-						reportSection3.AddRow(reportSectionRow);
+						inputSection.AddRow(reportSectionRow);
 					}
 				}
-				reportSection2.AddSubSection(reportSection3);
-				reportSection = new ReportSection(ReportSection.SectionStyle.Table, true);
-				@string = Resource.GetString("IDS_Parameter");
-				reportSection.Title = @string;
-				reportSection.TableOfContents = false;
-				this.ReportFillParameter(reportSection, true, false);
-				reportSection2.AddSubSection(reportSection);
-				this.ReportFillExtendedParameter(reportSection2);
+				chapterSection.AddSubSection(inputSection);
+				parameterSection = new ReportSection(ReportSection.SectionStyle.Table, true);
+				caption = Resource.GetString("IDS_Parameter");
+				parameterSection.Title = caption;
+				parameterSection.TableOfContents = false;
+				this.ReportFillParameter(parameterSection, true, false);
+				chapterSection.AddSubSection(parameterSection);
+				this.ReportFillExtendedParameter(chapterSection);
 			}
 
 			/// <summary>
@@ -1248,17 +1248,17 @@ namespace DaliApplication
 							// sequencer and to a mapping.
 							if (appAction_Sequencer != null && appActionMapping != null)
 							{
-								bool flag = false;
+								bool otherInSequence = false;
 								for (int i = 0; i < appActionMapping.Count; i++)
 								{
 									AppAction appAction = appActionMapping.GetElement(i) as AppAction;
 									if (appAction != null && appAction != this && appAction.XmlName == this.XmlName && appAction_Sequencer.Contains(appAction))
 									{
-										flag = true;
+										otherInSequence = true;
 										break;
 									}
 								}
-								if (!flag && MessageBox.Show(Resource.GetString("IDS_Q_DeleteLastIsSequence"), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
+								if (!otherInSequence && MessageBox.Show(Resource.GetString("IDS_Q_DeleteLastIsSequence"), string.Empty, MessageBoxButtons.YesNo) != DialogResult.Yes)
 								{
 									return;
 								}
@@ -1299,46 +1299,46 @@ namespace DaliApplication
 					AppApplication appApplication = this.Application;
 					if (dataItemEditor_ListToString != null && appApplication != null)
 					{
-						List<XmlNameFilter> list = new List<XmlNameFilter>();
-						int num = 0;
-						while (num < this.UserCount)
+						List<XmlNameFilter> inputFilters = new List<XmlNameFilter>();
+						int index = 0;
+						while (index < this.UserCount)
 						{
-							AppInput appInput = this.UserGetElement(num) as AppInput;
+							AppInput appInput = this.UserGetElement(index) as AppInput;
 							if (appInput != null)
 							{
-								list.Add(appInput.ConnectXmlNameFilter);
+								inputFilters.Add(appInput.ConnectXmlNameFilter);
 							}
-							num++;
+							index++;
 						}
-						List<XmlNameFilter> list2 = new List<XmlNameFilter>();
-						num = 0;
-						while (num < this.Count)
+						List<XmlNameFilter> outputFilters = new List<XmlNameFilter>();
+						index = 0;
+						while (index < this.Count)
 						{
-							AppOutput appOutput = this.GetElement(num) as AppOutput;
+							AppOutput appOutput = this.GetElement(index) as AppOutput;
 							if (appOutput != null)
 							{
-								list2.Add(appOutput.ConnectXmlNameFilter);
+								outputFilters.Add(appOutput.ConnectXmlNameFilter);
 							}
-							num++;
+							index++;
 						}
 						// Input and output filters are reduced first so that the connection counts
 						// are taken over the combined set.
-						XmlNameFilter filterInput = appApplication.connectionData.MakeMinimalList(list);
-						XmlNameFilter filterOutput = appApplication.connectionData.MakeMinimalList(list2);
+						XmlNameFilter filterInput = appApplication.connectionData.MakeMinimalList(inputFilters);
+						XmlNameFilter filterOutput = appApplication.connectionData.MakeMinimalList(outputFilters);
 						bool flagExpert = GlobalAccessValue.CheckAccess(AccessRight.ExpertII);
 						// A single possible connection type means there is nothing to switch to,
 						// so the list stays empty.
 						if (appApplication.connectionData.GetConnectionCount(filterInput, filterOutput, true, flagExpert, this.xmlName) > 1)
 						{
-							num = 0;
+							index = 0;
 							while (true)
 							{
-								AppConnectionDataItem connectionDataItem = appApplication.connectionData.GetConnectionDataItem(filterInput, filterOutput, num, true, flagExpert, this.xmlName);
+								AppConnectionDataItem connectionDataItem = appApplication.connectionData.GetConnectionDataItem(filterInput, filterOutput, index, true, flagExpert, this.xmlName);
 								if (connectionDataItem == null)
 								{
 									break;
 								}
-								bool flag = false;
+								bool typeAlreadyConnected = false;
 								// A type already linking any of these inputs to any of these
 								// outputs in the same case is not offered. The current type is
 								// always offered.
@@ -1346,26 +1346,26 @@ namespace DaliApplication
 								{
 									for (int i = 0; i < this.UserCount; i++)
 									{
-										AppInput appInput2 = this.UserGetElement(i) as AppInput;
-										if (appInput2 != null)
+										AppInput connectedInput = this.UserGetElement(i) as AppInput;
+										if (connectedInput != null)
 										{
 											for (int j = 0; j < this.Count; j++)
 											{
-												AppOutput appOutput2 = this.GetElement(j) as AppOutput;
-												if (appOutput2 != null && AppApplication.DesignIsConnectedToElementByAction(appInput2, appOutput2, true, this.PropActionCase, connectionDataItem.xmlNameActionIn))
+												AppOutput connectedOutput = this.GetElement(j) as AppOutput;
+												if (connectedOutput != null && AppApplication.DesignIsConnectedToElementByAction(connectedInput, connectedOutput, true, this.PropActionCase, connectionDataItem.xmlNameActionIn))
 												{
-													flag = true;
+													typeAlreadyConnected = true;
 													break;
 												}
 											}
 										}
 									}
 								}
-								if (!flag)
+								if (!typeAlreadyConnected)
 								{
 									dataItemEditor_ListToString.AddItem(connectionDataItem.xmlNameActionIn, Resource.GetString(connectionDataItem.infoTitle));
 								}
-								num++;
+								index++;
 							}
 						}
 					}
@@ -1385,8 +1385,8 @@ namespace DaliApplication
 			{
 				for (int i = 0; i < this.Count; i++)
 				{
-					AppOutput appOutput2 = this.GetElement(i) as AppOutput;
-					if (appOutput2 != null && appOutput2.IsSameOutput(appOutput))
+					AppOutput connectedOutput = this.GetElement(i) as AppOutput;
+					if (connectedOutput != null && connectedOutput.IsSameOutput(appOutput))
 					{
 						return true;
 					}
@@ -1564,8 +1564,8 @@ namespace DaliApplication
 				}
 				for (int j = 0; j < action.UserCount; j++)
 				{
-					AppAction_Case appAction_Case2 = action.UserGetElement(j) as AppAction_Case;
-					if (appAction_Case2 != null && !this.UserContains(appAction_Case2))
+					AppAction_Case otherCase = action.UserGetElement(j) as AppAction_Case;
+					if (otherCase != null && !this.UserContains(otherCase))
 					{
 						return false;
 					}
@@ -1776,7 +1776,7 @@ namespace DaliApplication
 			/// </summary>
 			public AppAction GenerateHelper_GetNextConnectedActionSwitchCondition(int parIndex)
 			{
-				int num = 0;
+				int conditionIndex = 0;
 				for (int i = 0; i < this.Count; i++)
 				{
 					AppOutput appOutput = this.GetElement(i) as AppOutput;
@@ -1787,11 +1787,11 @@ namespace DaliApplication
 							AppAction appAction = appOutput.UserGetElement(j) as AppAction;
 							if (appAction != null && (appAction.xmlName == "AppAction_Switch_Condition" || appAction.xmlName == "AppAction_LeadingLevel_Condition"))
 							{
-								if (num == parIndex)
+								if (conditionIndex == parIndex)
 								{
 									return appAction;
 								}
-								num++;
+								conditionIndex++;
 							}
 						}
 					}
@@ -2530,17 +2530,17 @@ namespace DaliApplication
 							{
 								if (!(appAction_Switch_LightList.switchMode.Text != "toggleMode"))
 								{
-									bool flag = true;
+									bool sameInputs = true;
 									for (int i = 0; i < this.UserCount; i++)
 									{
-										AppInput appInput2 = this.UserGetElement(i) as AppInput;
-										if (appInput2 != null && !appAction_Switch_LightList.UserContains(appInput2))
+										AppInput ownInput = this.UserGetElement(i) as AppInput;
+										if (ownInput != null && !appAction_Switch_LightList.UserContains(ownInput))
 										{
-											flag = false;
+											sameInputs = false;
 											break;
 										}
 									}
-									if (flag)
+									if (sameInputs)
 									{
 										if (stringContainer == null)
 										{
@@ -2780,9 +2780,9 @@ namespace DaliApplication
 			{
 				if (actionCase == null)
 				{
-					for (int num = 0; num < this.UserCount; num++)
+					for (int userIndex = 0; userIndex < this.UserCount; userIndex++)
 					{
-						if (this.UserGetElement(num) is AppAction_Case)
+						if (this.UserGetElement(userIndex) is AppAction_Case)
 						{
 							return false;
 						}
@@ -2980,26 +2980,26 @@ namespace DaliApplication
 			/// </summary>
 			public DeviceTitel GetMakeScene(string titel)
 			{
-				DeviceTitel result2;
+				DeviceTitel sceneTitel;
 				if (titel == null || titel.Length == 0)
 				{
-					result2 = null;
+					sceneTitel = null;
 				}
 				else
 				{
 					AppApplication application = this.Application;
 					if (application == null)
 					{
-						result2 = null;
+						sceneTitel = null;
 					}
 					else
 					{
 						DeviceTitel deviceTitel = application.DeviceTitelContainer.GetMakeDeviceTitel(TypeDeviceTitelClass.Scene, titel);
 						this.MakeScene(deviceTitel);
-						result2 = deviceTitel;
+						sceneTitel = deviceTitel;
 					}
 				}
-				return result2;
+				return sceneTitel;
 			}
 
 			public virtual void DestroyScene(DeviceTitel deviceTitel)
@@ -3483,8 +3483,8 @@ namespace DaliApplication
 						AppAction appAction = this.GetElement(i) as AppAction;
 						if (appAction != null)
 						{
-							StringContainer connectedRegions2 = appAction.GetConnectedRegions();
-							stringContainer.Add(connectedRegions2);
+							StringContainer connectedRegions = appAction.GetConnectedRegions();
+							stringContainer.Add(connectedRegions);
 						}
 					}
 				}
