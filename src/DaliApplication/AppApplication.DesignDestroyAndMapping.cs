@@ -859,10 +859,10 @@ namespace DaliApplication
                                         int cnt = 0;
                                         for (int k = 0; k < appAction.UserCount; k++)
                                         {
-                                            AppInput appInput2 = appAction.UserGetElement(k) as AppInput;
-                                            if (appInput2 != null)
+                                            AppInput actionInput = appAction.UserGetElement(k) as AppInput;
+                                            if (actionInput != null)
                                             {
-                                                if (appInput2.dummyDevice.Wert == true)
+                                                if (actionInput.dummyDevice.Wert == true)
                                                 {
                                                     cnt++;
                                                 }
@@ -991,30 +991,30 @@ namespace DaliApplication
                                     {
                                         bool conv = false;
 
-                                        // k advances only when appInput2 stayed; moving it shifts
+                                        // k advances only when otherInput stayed; moving it shifts
                                         // the next input into slot k.
-                                        AppInput appInput2 = parDesignInput.GetElement(k) as AppInput;
-                                        if (appInput2 == null)
+                                        AppInput otherInput = parDesignInput.GetElement(k) as AppInput;
+                                        if (otherInput == null)
                                         {
                                             break;
                                         }
-                                        if (parMappingOutput.ExistConnection(appInput2, true, parActionCase) == false)
+                                        if (parMappingOutput.ExistConnection(otherInput, true, parActionCase) == false)
                                         {
-                                            if (String.Compare(appInput.XmlName, appInput2.XmlName, true) == 0)
+                                            if (String.Compare(appInput.XmlName, otherInput.XmlName, true) == 0)
                                             {
                                                 conv = true;
                                             }
-                                            else if (appInput2.ConnectXmlNameFilter.Filter(appAction.XmlName) == true)
+                                            else if (otherInput.ConnectXmlNameFilter.Filter(appAction.XmlName) == true)
                                             {
                                                 conv = true;
                                             }
                                         }
                                         if (conv == true)
                                         {
-                                            appInput2.Add(appAction);
+                                            otherInput.Add(appAction);
 
-                                            RegionCheckAddDevice(parViewBoxRegion, appInput2, -1, -1);
-                                            parDesignInput.Delete(appInput2);
+                                            RegionCheckAddDevice(parViewBoxRegion, otherInput, -1, -1);
+                                            parDesignInput.Delete(otherInput);
                                         }
                                         else
                                         {
