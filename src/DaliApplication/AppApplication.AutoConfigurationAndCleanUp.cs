@@ -320,14 +320,14 @@ namespace DaliApplication
                 {
                     for (int j = appInput.Count; j >= 0; j--)
                     {
-                        AppInput appInput2 = appInput.GetElement(j) as AppInput;
+                        AppInput nestedInput = appInput.GetElement(j) as AppInput;
 
-                        if (appInput2 != null)
+                        if (nestedInput != null)
                         {
-                            string strMessage = "Remove Input: " + appInput2.TitelFull.Text + " from Input: " + appInput.TitelFull.Text;
+                            string strMessage = "Remove Input: " + nestedInput.TitelFull.Text + " from Input: " + appInput.TitelFull.Text;
                             ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, strMessage);
                             result++;
-                            appInput.Delete(appInput2);
+                            appInput.Delete(nestedInput);
                         }
                     }
                 }
@@ -1088,8 +1088,8 @@ namespace DaliApplication
                 ViewBoxes.ViewBoxRegion viewBoxRegion = viewBoxRegionContainer.GetElement(i) as ViewBoxes.ViewBoxRegion;
                 if (viewBoxRegion != null)
                 {
-                    int num = viewBoxRegion.UserCountOfXmlName("Area");
-                    if (num == 0)
+                    int areaCount = viewBoxRegion.UserCountOfXmlName("Area");
+                    if (areaCount == 0)
                     {
                         if (areaNew == null)
                             areaNew = AreaMakeNew();
@@ -1101,7 +1101,7 @@ namespace DaliApplication
 
                         result++;
                     }
-                    else if (num > 1)
+                    else if (areaCount > 1)
                     {
                         while (true)
                         {
@@ -1178,10 +1178,10 @@ namespace DaliApplication
                 DeviceTitel deviceTitelCoupler = DeviceTitelContainer.GetElement(i) as DeviceTitel;
                 if (deviceTitelCoupler != null && deviceTitelCoupler.deviceTitelClass == TypeDeviceTitelClass.InputSubCoupler)
                 {
-                    int index2 = 0;
+                    int channelIndex = 0;
                     while (true)
                     {
-                        DeviceTitel deviceTitelInput = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitelCoupler, index2);
+                        DeviceTitel deviceTitelInput = DeviceTitel.GetDeviceTitelUserByDeviceClass(TypeDeviceTitelClass.InputChannel, deviceTitelCoupler, channelIndex);
                         if (deviceTitelInput == null)
                             break;
 
@@ -1196,7 +1196,7 @@ namespace DaliApplication
                         if (hasDalyFb230 == true && hasDalyCmTouch == true)
                             return true;
 
-                        index2++;
+                        channelIndex++;
 
                     }
                 }
