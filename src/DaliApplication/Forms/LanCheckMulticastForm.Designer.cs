@@ -267,17 +267,17 @@ namespace DaliApplication.Forms
         {
             string text;
             string deviceHeading = Resource.GetString("IDS_L_PC_Tool");
-            ReportSection reportSection2 = null;
-            ReportSection reportSection3 = null;
+            ReportSection rootSection = null;
+            ReportSection resultTable = null;
             ReportSectionRow sectionRow = null;
 
             SetProgressTitle(Resource.GetString("IDS_I_Finish"));
 
-            reportSection2 = new ReportSection();
-            reportSection3 = new ReportSection(ReportSection.SectionStyle.Table, true);
-            reportSection3.Title = string.Empty;
-            reportSection3.TableOfContents = true;
-            reportSection2.AddSubSection(reportSection3);
+            rootSection = new ReportSection();
+            resultTable = new ReportSection(ReportSection.SectionStyle.Table, true);
+            resultTable.Title = string.Empty;
+            resultTable.TableOfContents = true;
+            rootSection.AddSubSection(resultTable);
 
             sectionRow = new ReportSectionRow();
             text = Resource.GetString("IDS_L_Send_Receive");
@@ -293,7 +293,7 @@ namespace DaliApplication.Forms
             text = deviceHeading + Environment.NewLine + "(" + ownIpAddressShow + ")";
             sectionRow.AddText(text, true, ReportSectionRowEntry.TypeTableEntryAlignment.center);
 
-            reportSection3.AddRow(sectionRow);
+            resultTable.AddRow(sectionRow);
 
             for (int devNrZeile = 0; devNrZeile < arrayDimension; devNrZeile++)
             {
@@ -327,13 +327,13 @@ namespace DaliApplication.Forms
                     }
                 }
 
-                reportSection3.AddRow(sectionRow);
+                resultTable.AddRow(sectionRow);
             }
 
-            if (reportSection2 != null)
+            if (rootSection != null)
             {
                 ReportGeneratorHTML reportGenerator = new ReportGeneratorHTML();
-                string generatedHtml = reportGenerator.GenerateHTML(reportSection2);
+                string generatedHtml = reportGenerator.GenerateHTML(rootSection);
                 SetHtml(generatedHtml);
             }
         }
