@@ -145,10 +145,10 @@ namespace DaliApplication {
             }
 
             // clear scene usage of the light control lists ==> clear all list scene numbers
-            for (int index1 = 0; index1 < this.Count; index1++) {
-                AppLightControlList list1 = GetElement(index1) as AppLightControlList;
-                if (list1 != null) {
-                    list1.ExtendedSceneClearSceneNumberUsed();
+            for (int index = 0; index < this.Count; index++) {
+                AppLightControlList lightControlList = GetElement(index) as AppLightControlList;
+                if (lightControlList != null) {
+                    lightControlList.ExtendedSceneClearSceneNumberUsed();
                 }
             }
 
@@ -170,28 +170,28 @@ namespace DaliApplication {
             // collect scene device titles in the light control lists
             AppHelperSceneTitelNumberContainer sceneTitelContainer = new AppHelperSceneTitelNumberContainer();
             // Only lists that contain an AppLightControlList contribute scene titles.
-            for (int index1 = 0; index1 < this.Count; index1++) {
-                AppLightControlList list1 = GetElement(index1) as AppLightControlList;
-                if (list1 != null && list1.GetElementByXmlName("AppLightControlList") != null) {
-                    list1.ExtendedSceneCollectSceneDeviceTitle(sceneTitelContainer);
+            for (int index = 0; index < this.Count; index++) {
+                AppLightControlList lightControlList = GetElement(index) as AppLightControlList;
+                if (lightControlList != null && lightControlList.GetElementByXmlName("AppLightControlList") != null) {
+                    lightControlList.ExtendedSceneCollectSceneDeviceTitle(sceneTitelContainer);
                 }
             }
 
             // First: resolve all LightControlLists with output definition, use collected scene device titles to resolve "sceneNumber"
             for (int index = 0; index < this.Count; index++) {
-                AppLightControlList list1 = GetElement(index) as AppLightControlList;
+                AppLightControlList lightControlList = GetElement(index) as AppLightControlList;
                 // The first failure stops at once. Later lists stay unresolved and their scene
                 // numbers stay cleared.
-                if (list1 != null && list1.GetElementByXmlName("AppLightControlList") != null && !list1.ExtendedSceneResolve(sceneTitelContainer, errorContainer)) {
+                if (lightControlList != null && lightControlList.GetElementByXmlName("AppLightControlList") != null && !lightControlList.ExtendedSceneResolve(sceneTitelContainer, errorContainer)) {
                     return false;
                 }
             }
 
             // Second: resolve all other LightControlLists without output definition, no need of "sceneNumber"
             for (int index = 0; index < this.Count; index++) {
-                AppLightControlList list1 = GetElement(index) as AppLightControlList;
-                if (list1 != null && list1.GetElementByXmlName("AppLightControlList") == null && list1.UserGetElementByXmlName("AppLightControlList") == null
-                    && !list1.ExtendedSceneResolve(null, errorContainer)) {
+                AppLightControlList lightControlList = GetElement(index) as AppLightControlList;
+                if (lightControlList != null && lightControlList.GetElementByXmlName("AppLightControlList") == null && lightControlList.UserGetElementByXmlName("AppLightControlList") == null
+                    && !lightControlList.ExtendedSceneResolve(null, errorContainer)) {
                     return false;
                 }
             }
