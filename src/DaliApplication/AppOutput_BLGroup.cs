@@ -653,15 +653,15 @@ namespace DaliApplication
                            // and every other entry's byte is the profile's position in the
                            // container, so unused profiles leave gaps in the numbering.
                            dierw.Clear();
-                           AppApplication appApplication1 = Application;
-                           if (appApplication1 != null)
+                           AppApplication application = Application;
+                           if (application != null)
                            {
                               dierw.AddItem(255, "-");
-                              for (int i = 0; i < appApplication1.defaultParameter.emergencyLightProfilContainer.list.Count; i++)
+                              for (int i = 0; i < application.defaultParameter.emergencyLightProfilContainer.list.Count; i++)
                               {
-                                 if (appApplication1.defaultParameter.emergencyLightProfilContainer.list[i].used)
+                                 if (application.defaultParameter.emergencyLightProfilContainer.list[i].used)
                                  {
-                                    dierw.AddItem((byte)i, appApplication1.defaultParameter.emergencyLightProfilContainer.list[i].title);
+                                    dierw.AddItem((byte)i, application.defaultParameter.emergencyLightProfilContainer.list[i].title);
                                  }
                               }
                               list.AddItem(di);
@@ -1300,8 +1300,8 @@ namespace DaliApplication
          }
          for (int i = 0; i < this.Count; i++)
          {
-            Element element1 = this.GetElement(i);
-            if (!parGroup.Contains(element1))
+            Element element = this.GetElement(i);
+            if (!parGroup.Contains(element))
             {
                return false;
             }
@@ -1313,16 +1313,16 @@ namespace DaliApplication
          // must all use that same case, or none when this group has none.
          for (int i = 0; i < this.UserCount; i++)
          {
-            AppAction element1 = this.UserGetElement(i) as AppAction;
-            if (element1 != null)
+            AppAction action = this.UserGetElement(i) as AppAction;
+            if (action != null)
             {
-               if (element1.PropActionCase != null)
+               if (action.PropActionCase != null)
                {
                   if (actionCase == null)
                   {
-                     actionCase = element1.PropActionCase;
+                     actionCase = action.PropActionCase;
                   }
-                  else if (actionCase != element1.PropActionCase)
+                  else if (actionCase != action.PropActionCase)
                   {
                      return false;
                   }
@@ -1339,10 +1339,10 @@ namespace DaliApplication
          }
          for (int i = 0; i < parGroup.UserCount; i++)
          {
-            AppAction element1 = parGroup.UserGetElement(i) as AppAction;
-            if (element1 != null)
+            AppAction otherAction = parGroup.UserGetElement(i) as AppAction;
+            if (otherAction != null)
             {
-               if (element1.PropActionCase != actionCase)
+               if (otherAction.PropActionCase != actionCase)
                {
                   return false;
                }
