@@ -573,14 +573,14 @@ namespace DaliApplication
                                     break;
                                 }
 
-                                AppInput item1 = deviceTitelUserCoupler.AppInput;
-                                if (item1 != null)
+                                AppInput channelInput = deviceTitelUserCoupler.AppInput;
+                                if (channelInput != null)
                                 {
                                     // A channel counts if it has a real short address and port, or
                                     // at least a preselected port other than 255; channels that
                                     // have neither add nothing to this coupler's row.
                                     if ((deviceTitelUserCoupler.shortAddress.Valid && deviceTitelUserCoupler.port.Valid) ||
-                                        (item1.preselectPort.Valid && item1.preselectPort.Wert != 255))
+                                        (channelInput.preselectPort.Valid && channelInput.preselectPort.Wert != 255))
                                     {
                                         // A real address and port take precedence over the
                                         // preselection. If both exist, the channel counts as found
@@ -614,25 +614,25 @@ namespace DaliApplication
                                             virt = true;
                                             if (canal == string.Empty)
                                             {
-                                                canal = DaliHelper.PortToString(item1.preselectPort.Wert);
+                                                canal = DaliHelper.PortToString(channelInput.preselectPort.Wert);
                                             }
                                             // A virtual channel may have a preselected port
                                             // without a preselected short address. It then adds
                                             // its zones but no address.
-                                            if (item1.preselectShortAddress.Valid)
+                                            if (channelInput.preselectShortAddress.Valid)
                                             {
                                                 if (Options.GetOptionBool("startWithOne") == true)
                                                 {
-                                                    addresses.Add((item1.preselectShortAddress.Wert + 1).ToString());
+                                                    addresses.Add((channelInput.preselectShortAddress.Wert + 1).ToString());
                                                 }
                                                 else
                                                 {
-                                                    addresses.Add((item1.preselectShortAddress.Wert).ToString());
+                                                    addresses.Add((channelInput.preselectShortAddress.Wert).ToString());
                                                 }
                                             }
                                         }
 
-                                        StringContainer regionsInputCoupler = item1.GetConnectedRegions(false);
+                                        StringContainer regionsInputCoupler = channelInput.GetConnectedRegions(false);
                                         zones.Add(regionsInputCoupler);
                                     }
                                 }
