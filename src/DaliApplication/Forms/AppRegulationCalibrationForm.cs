@@ -120,21 +120,21 @@ namespace DaliApplication.Forms
 
                         if (appActionTwilight != null)
                         {
-                            ListViewItem item2 = new ListViewItem(appActionTwilight.GetConnectedOutputString());
-                            item2.Tag = appActionTwilight;
-                            item2.SubItems.Add(appActionTwilight.GetConnectedInputString(-1));
-                            item2.SubItems.Add(appActionTwilight.GetConnectedRegionsString());
+                            ListViewItem twilightItem = new ListViewItem(appActionTwilight.GetConnectedOutputString());
+                            twilightItem.Tag = appActionTwilight;
+                            twilightItem.SubItems.Add(appActionTwilight.GetConnectedInputString(-1));
+                            twilightItem.SubItems.Add(appActionTwilight.GetConnectedRegionsString());
 
                             if (this.selectAction != null)
                             {
-                                if (appActionTwilight == this.selectAction) item2.Checked = true;
+                                if (appActionTwilight == this.selectAction) twilightItem.Checked = true;
                             }
                             else
                             {
-                                if (!appActionTwilight.ExistRegulationSettings()) item2.Checked = true;
+                                if (!appActionTwilight.ExistRegulationSettings()) twilightItem.Checked = true;
                             }
 
-                            this.listView.Items.Add(item2);
+                            this.listView.Items.Add(twilightItem);
                         }
                     }
 
