@@ -159,7 +159,7 @@ namespace DaliApplication
         {
             string s;
             ReportSection chapterConfigAppl = null;
-            ReportSection section2 = null;
+            ReportSection groupChapter = null;
             ReportSection tableSection = null;
             ReportSectionRow row = null;
 
@@ -170,10 +170,10 @@ namespace DaliApplication
             // and the method returns.
             if (bralatixData == null || !bralatixData.configurationValid.Wert)
             {
-                ReportSectionRow row1 = new ReportSectionRow();
+                ReportSectionRow hintRow = new ReportSectionRow();
                 s = Resource.GetString("IDS_I_NoValidConfigurationData");
-                row1.AddText(s);
-                row1.AddText("<BR>");
+                hintRow.AddText(s);
+                hintRow.AddText("<BR>");
                 s = Resource.GetString("IDS_I_ConfigurationDataFolder");
                 string folder = PathUtil.GetBasePath();
                 // The folder is created when missing so that the path shown in the hint exists.
@@ -183,16 +183,16 @@ namespace DaliApplication
                     Directory.CreateDirectory(folder);
                 }
                 s = string.Format(s, folder);
-                row1.AddText(s);
+                hintRow.AddText(s);
 
 
-                parSection.AddRow(row1);
+                parSection.AddRow(hintRow);
                 return;
             }
 
             for (int iG = 0; iG < outputContainer.Count; iG++)
             {
-                AppOutput_BLGear device1 = null;
+                AppOutput_BLGear firstGear = null;
                 AppOutput_BLGroup group = outputContainer.GetElement(iG) as AppOutput_BLGroup;
 
                 if (group != null)
@@ -200,7 +200,7 @@ namespace DaliApplication
                     if (group.IsUsed)
                     {
                         s = "Group: " + group.Titel.Text;
-                        section2 = chapterConfigAppl.AddMakeChapter(s);
+                        groupChapter = chapterConfigAppl.AddMakeChapter(s);
 
                         List <TypeAddressInfo> addressInfoList = new List <TypeAddressInfo>();
 
@@ -220,20 +220,20 @@ namespace DaliApplication
                                     {
                                         // A negative result stands for "no DALI group". It decides
                                         // whether the row is keyed by group or by short address.
-                                        int group1 = controlGearConfig.GetFirstGroup();
+                                        int firstGroup = controlGearConfig.GetFirstGroup();
 
                                         // eventuell vorhanden?
                                         bool foundIt = false;
                                         for (int iA = 0; iA<addressInfoList.Count; iA++)
                                         {
-                                            if (addressInfoList[iA].port == titel.port.Wert && addressInfoList[iA].group == group1)
+                                            if (addressInfoList[iA].port == titel.port.Wert && addressInfoList[iA].group == firstGroup)
                                             {
                                                 // Gears sharing a port and a DALI group collapse
                                                 // into one report row. Gears with no group (negative
-                                                // group1) count as duplicates only when their short
+                                                // firstGroup) count as duplicates only when their short
                                                 // address also matches, so each ungrouped gear gets
                                                 // its own row.
-                                                if (group1 >= 0 || (addressInfoList[iA].shortAddress == titel.shortAddress.Wert))
+                                                if (firstGroup >= 0 || (addressInfoList[iA].shortAddress == titel.shortAddress.Wert))
                                                 {
                                                     foundIt = true;
                                                     break;
@@ -245,8 +245,8 @@ namespace DaliApplication
                                         {
                                             TypeAddressInfo addressInfo = new TypeAddressInfo();
                                             addressInfo.port = titel.port.Wert;
-                                            addressInfo.group = group1;
-                                            if (group1 < 0)
+                                            addressInfo.group = firstGroup;
+                                            if (firstGroup < 0)
                                             {
                                                 addressInfo.shortAddress = titel.shortAddress.Wert;
                                             }
@@ -261,9 +261,9 @@ namespace DaliApplication
                                             // Only the first gear that produced a new row is kept.
                                             // The scene table below is read from this one gear and
                                             // stands for the whole group.
-                                            if (device1 == null)
+                                            if (firstGear == null)
                                             {
-                                                device1 = gear;
+                                                firstGear = gear;
                                             }
                                         }
                                     }
@@ -278,7 +278,7 @@ namespace DaliApplication
                             tableSection.Title = "DALI Groups/Short Address";
                             tableSection.TableOfContents = true;
                             tableSection.TitleWithNumber = true;
-                            section2.AddSubSection(tableSection);
+                            groupChapter.AddSubSection(tableSection);
                             row = new ReportSectionRow();
                             row.AddText(Resource.GetString("IDS_Port"), true);
                             row.AddText(Resource.GetString("IDS_Groups") + " (0...15)", true);
@@ -308,13 +308,13 @@ namespace DaliApplication
                         }
 
 
-                        if (device1 != null)
+                        if (firstGear != null)
                         {
                             AppScenesTitelList scenesTitelList = new AppScenesTitelList();
-                            scenesTitelList.SetSelectElement(device1);
+                            scenesTitelList.SetSelectElement(firstGear);
                             scenesTitelList.Fill();
 
-                            AppLightControlList lightControlList = device1.UserGetElementByXmlName(AppLightControlList.xmlName) as AppLightControlList;
+                            AppLightControlList lightControlList = firstGear.UserGetElementByXmlName(AppLightControlList.xmlName) as AppLightControlList;
                             if (lightControlList != null)
                             {
                                 if (scenesTitelList.Count > 0)
@@ -340,7 +340,7 @@ namespace DaliApplication
                                                     tableSection.Title = "DALI Scenes";
                                                     tableSection.TableOfContents = true;
                                                     tableSection.TitleWithNumber = true;
-                                                    section2.AddSubSection(tableSection);
+                                                    groupChapter.AddSubSection(tableSection);
                                                     row = new ReportSectionRow();
                                                     row.AddText(Resource.GetString("IDS_Title"), true);
                                                     row.AddText("DALI Szene (0...15)", true);
@@ -358,7 +358,7 @@ namespace DaliApplication
 
                                 }
                             }
-                        } // device1!=null
+                        } // firstGear!=null
 
                     }
 
