@@ -926,9 +926,9 @@ public partial class AppApplication : ElementDataItems
         list.Add("AppAction_MultiSwitch_LightList");
         list.Add("AppAction_Switch_Relay");
 
-        StringContainer list2 = new StringContainer();
-        list2.Add("AppInput_ClockRange");
-        list2.Add("AppInput_Clock2DateRange");
+        StringContainer clockInputNames = new StringContainer();
+        clockInputNames.Add("AppInput_ClockRange");
+        clockInputNames.Add("AppInput_Clock2DateRange");
 
         // find connected actions to output
         for (int index = 0; index < actionMappingContainer.Count; index++)
@@ -953,10 +953,10 @@ public partial class AppApplication : ElementDataItems
 
                 for (int i = 0; i < elementContainer.Count; i++)
                 {
-                    for (int j = 0; j < list2.Count; j++)
+                    for (int j = 0; j < clockInputNames.Count; j++)
                     {
                         // Each action counts once, however many clock inputs it has.
-                        if (elementContainer[i].UserGetElementByXmlName(list2[j]) != null)
+                        if (elementContainer[i].UserGetElementByXmlName(clockInputNames[j]) != null)
                         {
                             foundCount++;
                             break;
@@ -1202,13 +1202,13 @@ public partial class AppApplication : ElementDataItems
     public bool HelperFillBallastLists(ErrorContainer error)
     {
         int actionConnectionCount = 1;
-        bool flag = true;
+        bool anotherPassNeeded = true;
         // The pass counter climbs from 1, and another pass runs while any cluster still has no
         // ballast list. Every PropActionConnectionCount must therefore be at least 1. A cluster
         // whose count is never reached keeps this loop running forever.
-        while (flag == true)
+        while (anotherPassNeeded == true)
         {
-            flag = false;
+            anotherPassNeeded = false;
             foreach (AppActionClusterHelper actionClusterHelperTmp in actionClusterHelperContainer)
             {
                 // Clusters are served in ascending order of connection count. A helper shared by
@@ -1264,7 +1264,7 @@ public partial class AppApplication : ElementDataItems
                     // with number of allocated actionConnectionHelpers
                     if (actionClusterHelperTmp.ballastList == null)
                     {
-                        flag = true;
+                        anotherPassNeeded = true;
                     }
                 }
             }
