@@ -1433,10 +1433,10 @@ namespace DaliApplication
                 bool contains = true;
                 for (int j = 0; j < UserCount; j++)
                 {
-                    AppInput appInput2 = UserGetElement(j) as AppInput;
-                    if (appInput2 != null)
+                    AppInput ownInput = UserGetElement(j) as AppInput;
+                    if (ownInput != null)
                     {
-                        if (actionLightList.UserContains(appInput2) == false)
+                        if (actionLightList.UserContains(ownInput) == false)
                         {
                             contains = false;
                             break;
