@@ -684,8 +684,8 @@ namespace DaliApplication
                 // already exists there, searched at depth 2. Every other case gets a fresh guid.
                 if ((applicationNew.onlyTemplate.Wert == true) && (guid != null) && (string.IsNullOrEmpty(guid.Text) == false))
                 {
-                    Element element2 = applicationNew.GetElementByGuid(guid.Text, 2);
-                    if (element2 == null)
+                    Element existingElement = applicationNew.GetElementByGuid(guid.Text, 2);
+                    if (existingElement == null)
                     {
                         newElement.guid.SetValidString = guid;
                     }
