@@ -1237,10 +1237,10 @@ namespace DaliApplication
 				bralatixData.AddBralatixSourceLine(tab, "LightControlListRegulationCalculateSetPoint( " + lightControlListName + "[], " + variableParameter + "[] )");
 
 				// Calibration error test
-				string variableParameter1 = GenerateGetVariableName("SetpointArray");
+				string setpointArray = GenerateGetVariableName("SetpointArray");
 				// A negative offset in the setpoint array runs an alternating level sequence
 				// before the saved level is restored.
-				bralatixData.AddBralatixSourceLine(tab, "If( " + variableParameter1 + "[0] < 0 )");
+				bralatixData.AddBralatixSourceLine(tab, "If( " + setpointArray + "[0] < 0 )");
 				bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListSetLevel( " + lightControlListName + "[], 84, 0 )");
 				bralatixData.AddBralatixSourceLine(tab + 2, "Delay( 500 )");
 				bralatixData.AddBralatixSourceLine(tab + 2, "LightControlListSetLevel( " + lightControlListName + "[], 254, 0 )");
