@@ -61,17 +61,17 @@ namespace DaliCommunication
 
 		public int GetCountOfType( TypeDeviceTitelClass parDeviceTitelClass )
 		{
-			int num = 0;
+			int count = 0;
 
 			if ( this.container != null ) {
 				foreach ( Element element in this.container ) {
 					if ( (element as DeviceTitel).deviceTitelClass == parDeviceTitelClass ) {
-						num++;
+						count++;
 					}
 				}
 			}
 
-			return num;
+			return count;
 		}
 
 		/// <summary>
@@ -89,16 +89,16 @@ namespace DaliCommunication
 		/// </summary>
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string titel, int index, bool ignoreCase )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( deviceTitelClass != TypeDeviceTitelClass.Undefined && titel != null && titel.Length != 0 && this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == deviceTitelClass ) {
 						if ( string.Compare( deviceTitel.titel.Text, titel, ignoreCase ) == 0 ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -112,16 +112,16 @@ namespace DaliCommunication
 		/// </summary>
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, byte port, byte shortAddress, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.port.Valid && deviceTitel.shortAddress.Valid && deviceTitel.deviceTitelClass == deviceTitelClass ) {
 						if ( deviceTitel.port.Wert == port && deviceTitel.shortAddress.Wert == shortAddress ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -135,16 +135,16 @@ namespace DaliCommunication
 		/// </summary>
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, byte port, byte shortAddress, byte channel, byte deviceType, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == deviceTitelClass && deviceTitel.port.Valid && deviceTitel.shortAddress.Valid && deviceTitel.channel.Valid && deviceTitel.deviceType.Valid ) {
 						if ( deviceTitel.port.Wert == port && deviceTitel.shortAddress.Wert == shortAddress && deviceTitel.channel.Wert == channel && deviceTitel.deviceType.Wert == deviceType ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -159,16 +159,16 @@ namespace DaliCommunication
 		/// </summary>
 		public DeviceTitel GetDevice( string xGtin, string xSerialNumber, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == TypeDeviceTitelClass.ControlGear || deviceTitel.deviceTitelClass == TypeDeviceTitelClass.InputCoupler ) {
 						if ( deviceTitel.xGtin.Valid && deviceTitel.xSerialNumber.Valid && deviceTitel.xGtin.Text == xGtin && deviceTitel.xSerialNumber.Text == xSerialNumber ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -179,15 +179,15 @@ namespace DaliCommunication
 
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string xGtin, string xSerialNumber, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == deviceTitelClass && deviceTitel.xGtin.Valid && deviceTitel.xSerialNumber.Valid && deviceTitel.xGtin.Text == xGtin && deviceTitel.xSerialNumber.Text == xSerialNumber ) {
-						if ( num == index ) {
+						if ( matchIndex == index ) {
 							return deviceTitel;
 						}
 
-						num++;
+						matchIndex++;
 					}
 				}
 			}
@@ -200,16 +200,16 @@ namespace DaliCommunication
 		/// </summary>
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string gtin, string serialNumber, byte deviceIndex, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			if ( this.container != null ) {
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == deviceTitelClass && deviceTitel.xGtin.Valid && deviceTitel.xSerialNumber.Valid && deviceTitel.deviceIndex.Valid ) {
 						if ( deviceTitel.xGtin.Text == gtin && deviceTitel.xSerialNumber.Text == serialNumber && deviceTitel.deviceIndex.Wert == deviceIndex ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -220,7 +220,7 @@ namespace DaliCommunication
 
 		public DeviceTitel GetDevice( TypeDeviceTitelClass deviceTitelClass, string gtin, string serialNumber, byte deviceIndex, byte channel, int index )
 		{
-			int num = 0;
+			int matchIndex = 0;
 			// A deviceIndex of 255 never matches anything.
 			if ( deviceIndex == 255 ) {
 				return null;
@@ -230,11 +230,11 @@ namespace DaliCommunication
 				foreach ( DeviceTitel deviceTitel in this.container ) {
 					if ( deviceTitel.deviceTitelClass == deviceTitelClass && deviceTitel.xGtin.Valid && deviceTitel.xSerialNumber.Valid && deviceTitel.deviceIndex.Valid && deviceTitel.channel.Valid ) {
 						if ( deviceTitel.xGtin.Text == gtin && deviceTitel.xSerialNumber.Text == serialNumber && deviceTitel.deviceIndex.Wert == deviceIndex && deviceTitel.channel.Wert == channel ) {
-							if ( num == index ) {
+							if ( matchIndex == index ) {
 								return deviceTitel;
 							}
 
-							num++;
+							matchIndex++;
 						}
 					}
 				}
@@ -309,25 +309,25 @@ namespace DaliCommunication
 				value += 1;
 			}
 
-			int num = 0;
+			int suffixNumber = 0;
 			// Retries with a growing counter until ExistTitel finds no case-insensitive clash in
 			// the class. With the default gear text, a clash turns "...05" into "...05 1", then
 			// "...05 2". A dlgGenerateGearTitle delegate must also return a different text for
-			// each num, or the loop never ends.
+			// each suffixNumber, or the loop never ends.
 			while ( true ) {
 				string text;
 				switch ( deviceTitel.deviceTitelClass ) {
 					case TypeDeviceTitelClass.ControlGear: {
 						if ( DeviceTitelCenter.dlgGenerateGearTitle != null ) {
-							text = DeviceTitelCenter.dlgGenerateGearTitle( deviceTitel.port.Wert, value, num );
+							text = DeviceTitelCenter.dlgGenerateGearTitle( deviceTitel.port.Wert, value, suffixNumber );
 						}
 						else {
 							text = Resource.GetString( "IDS_Ballast" );
 							text = text + " " + DaliHelper.PortToString( deviceTitel.port.Wert );
 							// D2 pads the address to two digits: 5 becomes "05", 12 stays "12".
 							text += value.ToString( "D2" );
-							if ( num > 0 ) {
-								text = text + " " + num.ToString();
+							if ( suffixNumber > 0 ) {
+								text = text + " " + suffixNumber.ToString();
 							}
 						}
 
@@ -347,8 +347,8 @@ namespace DaliCommunication
 						// number. Address 5, channel 2 gives "...5-2".
 						text += value.ToString();
 						text = text + "-" + deviceTitel.channel.Wert.ToString();
-						if ( num > 0 ) {
-							text = text + " " + num.ToString();
+						if ( suffixNumber > 0 ) {
+							text = text + " " + suffixNumber.ToString();
 						}
 
 						break;
@@ -363,7 +363,7 @@ namespace DaliCommunication
 					return true;
 				}
 
-				num++;
+				suffixNumber++;
 			}
 		}
 
@@ -394,19 +394,19 @@ namespace DaliCommunication
 		/// </summary>
 		public byte GetNextFreeShortAddress( string daliUnitSerialNumber, TypeDeviceTitelClass deviceTitelClass, byte port )
 		{
-			bool[] array = new bool[ 64 ];
+			bool[] usedAddresses = new bool[ 64 ];
 			foreach ( DeviceTitel deviceTitel in this.container ) {
 				if ( deviceTitel.deviceTitelClass == deviceTitelClass ) {
 					if ( deviceTitel.port.Wert == port ) {
 						if ( deviceTitel.shortAddress.Wert < 64 ) {
-							array[ deviceTitel.shortAddress.Wert ] = true;
+							usedAddresses[ deviceTitel.shortAddress.Wert ] = true;
 						}
 					}
 				}
 			}
 
 			for ( byte b = 0 ; b<64 ; b += 1 ) {
-				if ( !array[ b ] ) {
+				if ( !usedAddresses[ b ] ) {
 					return b;
 				}
 			}
@@ -444,15 +444,15 @@ namespace DaliCommunication
 			}
 
 			DeviceTitel deviceTitel = new DeviceTitel( typeDeviceTitelClass );
-			int num = 1;
+			int suffixNumber = 1;
 			string text;
 			while ( true ) {
-				text = titelBaseData.TitelBase + " " + num.ToString();
+				text = titelBaseData.TitelBase + " " + suffixNumber.ToString();
 				if ( this.CheckTitle( ref text, deviceTitel, false ) == "" ) {
 					break;
 				}
 
-				num++;
+				suffixNumber++;
 			}
 
 			deviceTitel.titel.ValidText = text;
@@ -647,16 +647,16 @@ namespace DaliCommunication
 								break;
 							}
 
-							DeviceTitel deviceTitel2 = new DeviceTitel( TypeDeviceTitelClass.InputChannel, xGtin, deviceIndex, channelIndex, plugAndPlayType );
+							DeviceTitel channelTitel = new DeviceTitel( TypeDeviceTitelClass.InputChannel, xGtin, deviceIndex, channelIndex, plugAndPlayType );
 
 							titelStr = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString( "titelBase", parDeviceClass, xGtin, deviceIndex, channelIndex );
 							if ( titelStr == null ) {
 								titelStr = "Channel";
 							}
 
-							AutoTitel( deviceTitel2, titelStr, false, false, true );
-							this.Add( deviceTitel2 );
-							deviceTitel2.Add( parentDeviceTitel );
+							AutoTitel( channelTitel, titelStr, false, false, true );
+							this.Add( channelTitel );
+							channelTitel.Add( parentDeviceTitel );
 						}
 					}
 				}
@@ -688,50 +688,50 @@ namespace DaliCommunication
 		public void UpdateControlDevice( ControlDevice controlDevice )
 		{
 			DeviceTitel deviceTitel = null;
-			DeviceTitel deviceTitel2 = null;
+			DeviceTitel couplerTitel = null;
 
 			if ( controlDevice == null ) {
 				return;
 			}
 
-			StringObject dataItemStringObject = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
-			StringObject dataItemStringObject2 = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
-			StringObject dataItemStringObject3 = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
-			StringObject dataItemStringObject4 = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceCount" ) );
+			StringObject gtinItem = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
+			StringObject serialNumberItem = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
+			StringObject deviceIndexItem = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
+			StringObject deviceCountItem = controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceCount" ) );
 
-			if ( dataItemStringObject != null && dataItemStringObject2 != null && dataItemStringObject3 != null
-				&& dataItemStringObject.status == TypeStringObjcetState.Valid
-				&& dataItemStringObject2.status == TypeStringObjcetState.Valid
-				&& dataItemStringObject3.status == TypeStringObjcetState.Valid
+			if ( gtinItem != null && serialNumberItem != null && deviceIndexItem != null
+				&& gtinItem.status == TypeStringObjcetState.Valid
+				&& serialNumberItem.status == TypeStringObjcetState.Valid
+				&& deviceIndexItem.status == TypeStringObjcetState.Valid
 				&& controlDevice.instanceSize.Valid ) {
 
 				// The coupler is matched on gtin and serial only; deviceIndex is stored on new
 				// records but not compared.
-				deviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlCoupler, dataItemStringObject.text, dataItemStringObject2.text, 0 );
+				deviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlCoupler, gtinItem.text, serialNumberItem.text, 0 );
 				if ( deviceTitel != null ) {
-					deviceTitel2 = (controlDevice.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel);
+					couplerTitel = (controlDevice.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel);
 
 					// Linking again only on a change keeps repeated updates from resending
 					// "titel".
-					if ( deviceTitel2 != deviceTitel ) {
-						if ( deviceTitel2 != null ) {
+					if ( couplerTitel != deviceTitel ) {
+						if ( couplerTitel != null ) {
 							// A replaced record that CanBeCleanedUp is destroyed. Otherwise it
 							// stays, and only links with a different gtin or serial are removed
 							// from the device and its instances.
-							if ( deviceTitel2.CanBeCleanedUp() ) {
-								deviceTitel2.Destroy();
+							if ( couplerTitel.CanBeCleanedUp() ) {
+								couplerTitel.Destroy();
 							}
 							else {
-								RemoveWrongDeviceTitelConnection( controlDevice, TypeDeviceTitelClass.ControlCoupler, dataItemStringObject.text, dataItemStringObject2.text );
+								RemoveWrongDeviceTitelConnection( controlDevice, TypeDeviceTitelClass.ControlCoupler, gtinItem.text, serialNumberItem.text );
 
 								foreach ( ControlInstance controlInstance in controlDevice.controlInstanceContainer ) {
-									RemoveWrongDeviceTitelConnection( controlInstance, TypeDeviceTitelClass.ControlInstance, dataItemStringObject.text, dataItemStringObject2.text );
+									RemoveWrongDeviceTitelConnection( controlInstance, TypeDeviceTitelClass.ControlInstance, gtinItem.text, serialNumberItem.text );
 								}
 							}
 						}
-						deviceTitel2 = deviceTitel;
+						couplerTitel = deviceTitel;
 
-						controlDevice.Add( deviceTitel2 );
+						controlDevice.Add( couplerTitel );
 
 						controlDevice.SendChangeMessage( "titel" );
 					}
@@ -742,18 +742,18 @@ namespace DaliCommunication
 					// detached from their instances, and the coupler is detached from all its
 					// ControlDevices. Then a new coupler is created.
 					foreach ( ControlInstance controlInstance in controlDevice.controlInstanceContainer ) {
-						DeviceTitel deviceTitel3 = controlInstance.DeviceTitel;
-						if ( deviceTitel3 != null ) {
-							controlInstance.Delete( deviceTitel3 );
-							deviceTitel3.SetExisting( false );
+						DeviceTitel instanceTitel = controlInstance.DeviceTitel;
+						if ( instanceTitel != null ) {
+							controlInstance.Delete( instanceTitel );
+							instanceTitel.SetExisting( false );
 
-							DeviceTitel deviceTitel4 = deviceTitel3.PropInputCoupler;
-							if ( deviceTitel4 != null ) {
-								deviceTitel4.SetExisting( false );
+							DeviceTitel instanceCoupler = instanceTitel.PropInputCoupler;
+							if ( instanceCoupler != null ) {
+								instanceCoupler.SetExisting( false );
 								int nr = 0;
 
 								while ( true ) {
-									DeviceTitel subDevice = DeviceTitel.GetDeviceTitelUserByDeviceClass( TypeDeviceTitelClass.ControlInstance, deviceTitel4, nr );
+									DeviceTitel subDevice = DeviceTitel.GetDeviceTitelUserByDeviceClass( TypeDeviceTitelClass.ControlInstance, instanceCoupler, nr );
 									if ( subDevice == null ) {
 										break;
 									}
@@ -766,45 +766,45 @@ namespace DaliCommunication
 
 								nr = 0;
 								while ( true ) {
-									ControlDevice subControlDevice = deviceTitel4.UserGetElementByXmlName( "ControlDevice", nr ) as ControlDevice;
+									ControlDevice subControlDevice = instanceCoupler.UserGetElementByXmlName( "ControlDevice", nr ) as ControlDevice;
 									if ( subControlDevice == null ) {
 										break;
 									}
 
-									subControlDevice.Delete( deviceTitel4 );
+									subControlDevice.Delete( instanceCoupler );
 									nr++;
 								}
 							}
 						}
 					}
 
-					deviceTitel2 = new DeviceTitel( TypeDeviceTitelClass.ControlCoupler );
+					couplerTitel = new DeviceTitel( TypeDeviceTitelClass.ControlCoupler );
 
-					deviceTitel2.xGtin.ValidText = dataItemStringObject.text;
-					deviceTitel2.xSerialNumber.ValidText = dataItemStringObject2.text;
-					deviceTitel2.randomAddress.SetValidUInt32 = controlDevice.RandomAddress;
+					couplerTitel.xGtin.ValidText = gtinItem.text;
+					couplerTitel.xSerialNumber.ValidText = serialNumberItem.text;
+					couplerTitel.randomAddress.SetValidUInt32 = controlDevice.RandomAddress;
 
-					byte deviceIndex = StringUtil.StringToByte( dataItemStringObject3.text );
-					deviceTitel2.deviceIndex.ValidWert = deviceIndex;
+					byte deviceIndex = StringUtil.StringToByte( deviceIndexItem.text );
+					couplerTitel.deviceIndex.ValidWert = deviceIndex;
 					// On a new coupler, existing is cleared rather than set.
-					deviceTitel2.existing.Clear();
+					couplerTitel.existing.Clear();
 
-					String titelStr = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString( "titelBase", DeviceDataProviderItem.DeviceClass.ControlDevice, dataItemStringObject.text );
+					String titelStr = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString( "titelBase", DeviceDataProviderItem.DeviceClass.ControlDevice, gtinItem.text );
 					if ( titelStr == null ) {
 						titelStr = "Coupler";
 					}
-					AutoTitel( deviceTitel2, titelStr, false, true );
-					this.Add( deviceTitel2 );
+					AutoTitel( couplerTitel, titelStr, false, true );
+					this.Add( couplerTitel );
 
-					controlDevice.Add( deviceTitel2 );
+					controlDevice.Add( couplerTitel );
 
-					deviceTitel2.SendChangeMessage( "titel" );
+					couplerTitel.SendChangeMessage( "titel" );
 				}
 
 				// Runs for both found and new couplers, so instance records follow the current
 				// coupler.
 				foreach ( ControlInstance controlInstance in controlDevice.controlInstanceContainer ) {
-					this.UpdateControlDeviceChannel( controlInstance, deviceTitel2 );
+					this.UpdateControlDeviceChannel( controlInstance, couplerTitel );
 				}
 			}
 		}
@@ -984,9 +984,9 @@ namespace DaliCommunication
 				}
 			}
 			else {
-				DeviceTitel deviceTitel2 = null;
-				bool flag = true;
-				int num = 0;
+				DeviceTitel instanceTitel = null;
+				bool isNewRecord = true;
+				int matchIndex = 0;
 
 				// Searches by gtin, serial, deviceIndex and channel when all three identification
 				// items are valid. Otherwise it searches by port, short address, channel and
@@ -994,59 +994,59 @@ namespace DaliCommunication
 				// keeps its title. Lower-level matches are passed over, and a new record is made
 				// instead.
 				while ( true ) {
-					StringObject stringObject = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
-					StringObject stringObject2 = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
-					StringObject stringObject3 = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
+					StringObject gtinItem = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
+					StringObject serialNumberItem = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
+					StringObject deviceIndexItem = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
 					byte deviceIndex = 0;
-					if ( stringObject3 != null && stringObject3.IsValid ) {
-						deviceIndex = StringUtil.StringToByte( stringObject3.text );
+					if ( deviceIndexItem != null && deviceIndexItem.IsValid ) {
+						deviceIndex = StringUtil.StringToByte( deviceIndexItem.text );
 					}
-					if ( stringObject != null && stringObject2 != null && stringObject3 != null && stringObject.IsValid && stringObject2.IsValid && stringObject3.IsValid ) {
-						deviceTitel2 = this.GetDevice( TypeDeviceTitelClass.ControlInstance, stringObject.Text, stringObject2.Text, deviceIndex, controlInstance.channel.Wert, num );
+					if ( gtinItem != null && serialNumberItem != null && deviceIndexItem != null && gtinItem.IsValid && serialNumberItem.IsValid && deviceIndexItem.IsValid ) {
+						instanceTitel = this.GetDevice( TypeDeviceTitelClass.ControlInstance, gtinItem.Text, serialNumberItem.Text, deviceIndex, controlInstance.channel.Wert, matchIndex );
 					}
 					else {
-						deviceTitel2 = this.GetDevice( TypeDeviceTitelClass.ControlInstance, controlInstance.controlDevice.port.Wert, controlInstance.controlDevice.shortAddress.Wert, controlInstance.channel.Wert, controlInstance.deviceType.Wert, num );
+						instanceTitel = this.GetDevice( TypeDeviceTitelClass.ControlInstance, controlInstance.controlDevice.port.Wert, controlInstance.controlDevice.shortAddress.Wert, controlInstance.channel.Wert, controlInstance.deviceType.Wert, matchIndex );
 					}
 
-					if ( deviceTitel2 == null ) {
+					if ( instanceTitel == null ) {
 						break;
 					}
 
-					if ( deviceTitel2.GetDescriptionLevel() >= 2 ) {
-						flag = false;
+					if ( instanceTitel.GetDescriptionLevel() >= 2 ) {
+						isNewRecord = false;
 						break;
 					}
 
-					num++;
+					matchIndex++;
 				}
 
 				String titelStr = null;
 
-				if ( deviceTitel2 == null ) {
-					deviceTitel2 = new DeviceTitel( TypeDeviceTitelClass.ControlInstance );
+				if ( instanceTitel == null ) {
+					instanceTitel = new DeviceTitel( TypeDeviceTitelClass.ControlInstance );
 
-					deviceTitel2.shortAddress.SetValidByte = controlInstance.controlDevice.shortAddress;
-					deviceTitel2.port.SetValidByte = controlInstance.controlDevice.port;
-					deviceTitel2.deviceType.SetValidByte = controlInstance.deviceType;
-					deviceTitel2.channel.SetValidByte = controlInstance.channel;
+					instanceTitel.shortAddress.SetValidByte = controlInstance.controlDevice.shortAddress;
+					instanceTitel.port.SetValidByte = controlInstance.controlDevice.port;
+					instanceTitel.deviceType.SetValidByte = controlInstance.deviceType;
+					instanceTitel.channel.SetValidByte = controlInstance.channel;
 
 					StringObject deviceIndexSO = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
 					if ( deviceIndexSO != null && deviceIndexSO.status == TypeStringObjcetState.Valid ) {
-						deviceTitel2.deviceIndex.ValidWert = Common.StringUtil.StringToByte( deviceIndexSO.text );
+						instanceTitel.deviceIndex.ValidWert = Common.StringUtil.StringToByte( deviceIndexSO.text );
 					}
 				}
 
 				DeviceTitel deviceTitelCoupler = DeviceTitel.GetDeviceTitelByDeviceClass( TypeDeviceTitelClass.ControlCoupler, controlInstance.controlDevice, 0 );
 				if ( deviceTitelCoupler != null ) {
-					deviceTitel2.xGtin.SetValidString = deviceTitelCoupler.xGtin;
-					deviceTitel2.xSerialNumber.SetValidString = deviceTitelCoupler.xSerialNumber;
-					deviceTitel2.dpSerialNumber.SetValidString = deviceTitelCoupler.dpSerialNumber;
-					deviceTitel2.randomAddress.SetValidUInt32 = controlInstance.controlDevice.RandomAddress;
+					instanceTitel.xGtin.SetValidString = deviceTitelCoupler.xGtin;
+					instanceTitel.xSerialNumber.SetValidString = deviceTitelCoupler.xSerialNumber;
+					instanceTitel.dpSerialNumber.SetValidString = deviceTitelCoupler.dpSerialNumber;
+					instanceTitel.randomAddress.SetValidUInt32 = controlInstance.controlDevice.RandomAddress;
 
-					deviceTitel2.port.ValidWert = controlInstance.controlDevice.port.Wert;
-					deviceTitel2.shortAddress.ValidWert = controlInstance.controlDevice.shortAddress.Wert;
+					instanceTitel.port.ValidWert = controlInstance.controlDevice.port.Wert;
+					instanceTitel.shortAddress.ValidWert = controlInstance.controlDevice.shortAddress.Wert;
 
-					deviceTitel2.Add( deviceTitelCoupler );
+					instanceTitel.Add( deviceTitelCoupler );
 
 					StringObject deviceIndexSO = controlInstance.controlDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
 					if ( deviceIndexSO.status == TypeStringObjcetState.Valid ) {
@@ -1084,23 +1084,23 @@ namespace DaliCommunication
 				}
 
 				// A reused record keeps its title; only a new record is named.
-				if ( flag ) {
+				if ( isNewRecord ) {
 					if ( titelStr != null ) {
-						AutoTitel( deviceTitel2, titelStr, false, false, true );
+						AutoTitel( instanceTitel, titelStr, false, false, true );
 					}
 					else {
-						GenerateAutoTitel( deviceTitel2 );
+						GenerateAutoTitel( instanceTitel );
 					}
 				}
 
-				this.Add( deviceTitel2 );
-				controlInstance.Add( deviceTitel2 );
+				this.Add( instanceTitel );
+				controlInstance.Add( instanceTitel );
 
 				// The "titel" message goes out before existing is set, so its listeners still see
 				// the record's previous existing state.
-				deviceTitel2.SendChangeMessage( "titel" );
+				instanceTitel.SendChangeMessage( "titel" );
 
-				deviceTitel2.existing.ValidWert = true;
+				instanceTitel.existing.ValidWert = true;
 
 				// Fired only for a newly attached record, once it is in the container and on the
 				// instance.
@@ -1133,27 +1133,27 @@ namespace DaliCommunication
 			}
 
 			DeviceTitel deviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlInstance, titel, 0 );
-			DeviceTitel deviceTitel2 = controlInstance.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
+			DeviceTitel currentTitel = controlInstance.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
 
-			if ( deviceTitel != null && deviceTitel == deviceTitel2 ) {
+			if ( deviceTitel != null && deviceTitel == currentTitel ) {
 				return true;
 			}
 
-			if ( deviceTitel == null && deviceTitel2 != null ) {
-				deviceTitel2.titel.ValidText = titel;
+			if ( deviceTitel == null && currentTitel != null ) {
+				currentTitel.titel.ValidText = titel;
 				return true;
 			}
 
-			if ( deviceTitel2 != null ) {
-				controlInstance.Delete( deviceTitel2 );
-				deviceTitel2.ClearDescription( false );
+			if ( currentTitel != null ) {
+				controlInstance.Delete( currentTitel );
+				currentTitel.ClearDescription( false );
 				if ( autoCleanUp ) {
-					if ( deviceTitel2.CheckForDestroy_AsControlInstance() ) {
-						deviceTitel2 = null;
+					if ( currentTitel.CheckForDestroy_AsControlInstance() ) {
+						currentTitel = null;
 					}
 				}
-				if ( deviceTitel2 != null ) {
-					deviceTitel2.SendChangeMessage( "toString" );
+				if ( currentTitel != null ) {
+					currentTitel.SendChangeMessage( "toString" );
 				}
 			}
 
@@ -1228,36 +1228,36 @@ namespace DaliCommunication
 		{
 			DeviceTitel usedDeviceTitel = null;
 			DeviceTitel deviceTitel = null;
-			ControlGear controlGear2 = null;
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
+			ControlGear ownerGear = null;
+			bool hasIdentification = false;
+			bool markSerialInvalid = false;
+			bool recordAttached = false;
 
 			if ( controlGear == null ) {
 				return;
 			}
 
-			StringObject dataItemStringObject = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "xGtin" ) );
-			StringObject dataItemStringObject2 = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "xSerialNumber" ) );
-			StringObject dataItemStringObject3 = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "DPSerialNumber" ) );
+			StringObject gtinItem = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "xGtin" ) );
+			StringObject serialNumberItem = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "xSerialNumber" ) );
+			StringObject dpSerialNumberItem = controlGear.GetDataItemStringObject( new DataItemDiscriptor( "DPSerialNumber" ) );
 
 			Int32 nr = 0;
-			if ( dataItemStringObject != null && dataItemStringObject2 != null ) {
-				if ( dataItemStringObject.status == TypeStringObjcetState.Valid && dataItemStringObject2.status == TypeStringObjcetState.Valid ) {
-					flag = true;
+			if ( gtinItem != null && serialNumberItem != null ) {
+				if ( gtinItem.status == TypeStringObjcetState.Valid && serialNumberItem.status == TypeStringObjcetState.Valid ) {
+					hasIdentification = true;
 					nr = 0;
 
 					// Walks every ControlGear or InputCoupler record with this gtin and serial, in
 					// container order, until one is accepted. A rejected record sets deviceTitel
 					// to null, and the loop goes on to the next match through nr.
 					while ( true ) {
-						deviceTitel = this.GetDevice( dataItemStringObject.text, dataItemStringObject2.text, nr );
+						deviceTitel = this.GetDevice( gtinItem.text, serialNumberItem.text, nr );
 						if ( deviceTitel == null ) {
 							// With no identification match, a serial starting with "R_" may still
 							// be matched by port and short address. The record found there is
 							// accepted only if its own serial also starts with "R_". Any other
 							// serial ends the search with no match.
-							if ( dataItemStringObject2.Text.Length < 2 || dataItemStringObject2.Text.Substring( 0, 2 ) != "R_" ) {
+							if ( serialNumberItem.Text.Length < 2 || serialNumberItem.Text.Substring( 0, 2 ) != "R_" ) {
 								break;
 							}
 
@@ -1273,15 +1273,15 @@ namespace DaliCommunication
 							// A record flagged serialNumberInvalid is reused only when the record
 							// at this port and short address has the same gtin and serial and is
 							// attached to no gear or to this one. Otherwise the search ends with
-							// no match, and flag2 carries the mark to the record adopted or
+							// no match, and markSerialInvalid carries the mark to the record adopted or
 							// created below.
 							if ( deviceTitel.serialNumberInvalid.Wert ) {
-								flag2 = true;
+								markSerialInvalid = true;
 								deviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlGear, controlGear.port.Wert, controlGear.shortAddress.Wert, 0 );
 								if ( deviceTitel != null ) {
-									if ( deviceTitel.xGtin.Valid && deviceTitel.xGtin.Text == dataItemStringObject.text && deviceTitel.xSerialNumber.Valid && deviceTitel.xSerialNumber.Text == dataItemStringObject2.Text ) {
-										controlGear2 = (deviceTitel.UserGetElementByXmlName( "ControlGear" ) as ControlGear);
-										if ( controlGear2 == null || controlGear2 == controlGear ) {
+									if ( deviceTitel.xGtin.Valid && deviceTitel.xGtin.Text == gtinItem.text && deviceTitel.xSerialNumber.Valid && deviceTitel.xSerialNumber.Text == serialNumberItem.Text ) {
+										ownerGear = (deviceTitel.UserGetElementByXmlName( "ControlGear" ) as ControlGear);
+										if ( ownerGear == null || ownerGear == controlGear ) {
 											break;
 										}
 									}
@@ -1290,18 +1290,18 @@ namespace DaliCommunication
 								break;
 							}
 
-							controlGear2 = (deviceTitel.UserGetElementByXmlName( "ControlGear" ) as ControlGear);
+							ownerGear = (deviceTitel.UserGetElementByXmlName( "ControlGear" ) as ControlGear);
 							// The record belongs to another gear that still reports the same gtin
 							// and serial, so two devices share one identification. The record is
 							// flagged serialNumberInvalid and skipped. If the other gear now
 							// reports different identification, this gear takes the record over.
-							if ( controlGear2 != null && controlGear2 != controlGear ) {
-								StringObject dataItemStringObject4 = controlGear2.GetDataItemStringObject( new DataItemDiscriptor( "xGtin" ) );
-								StringObject dataItemStringObject5 = controlGear2.GetDataItemStringObject( new DataItemDiscriptor( "xSerialNumber" ) );
-								if ( dataItemStringObject4 != null && dataItemStringObject5 != null ) {
-									if ( dataItemStringObject4.IsValid && dataItemStringObject5.IsValid && deviceTitel.xGtin.Text == dataItemStringObject4.Text && deviceTitel.xSerialNumber.Text == dataItemStringObject5.Text ) {
+							if ( ownerGear != null && ownerGear != controlGear ) {
+								StringObject ownerGtinItem = ownerGear.GetDataItemStringObject( new DataItemDiscriptor( "xGtin" ) );
+								StringObject ownerSerialNumberItem = ownerGear.GetDataItemStringObject( new DataItemDiscriptor( "xSerialNumber" ) );
+								if ( ownerGtinItem != null && ownerSerialNumberItem != null ) {
+									if ( ownerGtinItem.IsValid && ownerSerialNumberItem.IsValid && deviceTitel.xGtin.Text == ownerGtinItem.Text && deviceTitel.xSerialNumber.Text == ownerSerialNumberItem.Text ) {
 										deviceTitel.serialNumberInvalid.ValidWert = true;
-										flag2 = true;
+										markSerialInvalid = true;
 										deviceTitel = null;
 									}
 								}
@@ -1340,24 +1340,24 @@ namespace DaliCommunication
 					controlGear.Add( deviceTitel );
 					controlGear.SendChangeMessage( "titel" );
 					deviceTitel.existing.ValidWert = true;
-					flag3 = true;
+					recordAttached = true;
 				}
 
-				bool flag4 = false;
+				bool addressChanged = false;
 				if ( deviceTitel.port.Wert != controlGear.port.Wert ) {
 					deviceTitel.port.ValidWert = controlGear.port.Wert;
-					flag4 = true;
+					addressChanged = true;
 				}
 				if ( deviceTitel.shortAddress.Wert != controlGear.shortAddress.Wert ) {
 					deviceTitel.shortAddress.ValidWert = controlGear.shortAddress.Wert;
-					flag4 = true;
+					addressChanged = true;
 				}
 
 				// The record moved to a new address. Other ControlGear records at that address are
 				// deleted when CanBeCleanedUp allows; the rest are kept and marked not existing.
 				// nr advances only past kept records, because a deleted match no longer takes up
 				// an index.
-				if ( flag4 ) {
+				if ( addressChanged ) {
 					nr = 0;
 					while ( true ) {
 						usedDeviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlGear, controlGear.port.Wert, controlGear.shortAddress.Wert, nr );
@@ -1390,7 +1390,7 @@ namespace DaliCommunication
 						// only when the generateAutoTitel option is on or the gear reported valid
 						// identification. Otherwise, or when no title can be generated, nothing is
 						// attached and no event fires.
-						if ( Options.GetOptionBool( "generateAutoTitel" ) || flag ) {
+						if ( Options.GetOptionBool( "generateAutoTitel" ) || hasIdentification ) {
 							usedDeviceTitel = new DeviceTitel( TypeDeviceTitelClass.ControlGear, controlGear.port.Wert, controlGear.shortAddress.Wert );
 							if ( this.GenerateAutoTitel( usedDeviceTitel ) ) {
 								usedDeviceTitel.existing.ValidWert = true;
@@ -1398,7 +1398,7 @@ namespace DaliCommunication
 								controlGear.Add( usedDeviceTitel );
 
 								controlGear.SendChangeMessage( "titel" );
-								flag3 = true;
+								recordAttached = true;
 								break;
 							}
 						}
@@ -1412,7 +1412,7 @@ namespace DaliCommunication
 							if ( !controlGear.Contains( usedDeviceTitel ) ) {
 								controlGear.Add( usedDeviceTitel );
 								usedDeviceTitel.existing.ValidWert = true;
-								flag3 = true;
+								recordAttached = true;
 							}
 							break;
 						}
@@ -1423,21 +1423,21 @@ namespace DaliCommunication
 
 				// The gear's identification is stamped on the adopted or new record, so the next
 				// update finds it by gtin and serial instead of by address.
-				if ( flag ) {
-					usedDeviceTitel.xGtin.ValidText = dataItemStringObject.text;
-					usedDeviceTitel.xSerialNumber.ValidText = dataItemStringObject2.text;
+				if ( hasIdentification ) {
+					usedDeviceTitel.xGtin.ValidText = gtinItem.text;
+					usedDeviceTitel.xSerialNumber.ValidText = serialNumberItem.text;
 
-					if ( flag2 ) {
+					if ( markSerialInvalid ) {
 						usedDeviceTitel.serialNumberInvalid.ValidWert = true;
 					}
 					// Without a DPSerialNumber item, the old dpSerialNumber is blanked and marked
 					// invalid so it cannot outlive a device change.
-					if ( dataItemStringObject3 == null ) {
+					if ( dpSerialNumberItem == null ) {
 						usedDeviceTitel.dpSerialNumber.Text = "";
 						usedDeviceTitel.dpSerialNumber.Valid = false;
 					}
 					else {
-						usedDeviceTitel.dpSerialNumber.ValidText = dataItemStringObject3.text;
+						usedDeviceTitel.dpSerialNumber.ValidText = dpSerialNumberItem.text;
 					}
 					usedDeviceTitel.randomAddress.SetValidUInt32 = controlGear.RandomAddress;
 				}
@@ -1445,7 +1445,7 @@ namespace DaliCommunication
 
 			// Listeners are told only when a record was newly attached to this gear, not when an
 			// attached one was just refreshed.
-			if ( flag3 && this.m_OnDeviceTitelAddControlGear != null ) {
+			if ( recordAttached && this.m_OnDeviceTitelAddControlGear != null ) {
 				this.m_OnDeviceTitelAddControlGear( controlGear );
 			}
 		}
@@ -1457,7 +1457,7 @@ namespace DaliCommunication
 		/// </summary>
 		public bool SetTitel( ControlGear controlGear, string titel )
 		{
-			ControlGear controlGear2 = null;
+			ControlGear ownerGear = null;
 			if ( controlGear == null ) {
 				return false;
 			}
@@ -1466,27 +1466,27 @@ namespace DaliCommunication
 			}
 
 			DeviceTitel deviceTitel = this.GetDevice( TypeDeviceTitelClass.ControlGear, titel, 0 );
-			DeviceTitel deviceTitel2 = controlGear.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
+			DeviceTitel currentTitel = controlGear.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
 
-			if ( deviceTitel != null && deviceTitel == deviceTitel2 ) {
+			if ( deviceTitel != null && deviceTitel == currentTitel ) {
 				// The lookup ignores case, so this rewrite only changes casing: "lamp 1" becomes
 				// "Lamp 1".
-				if ( titel != deviceTitel2.titel.Text ) {
-					deviceTitel2.titel.ValidText = titel;
+				if ( titel != currentTitel.titel.Text ) {
+					currentTitel.titel.ValidText = titel;
 				}
 				return true;
 			}
 
-			if ( deviceTitel == null && deviceTitel2 != null ) {
-				deviceTitel2.titel.ValidText = titel;
+			if ( deviceTitel == null && currentTitel != null ) {
+				currentTitel.titel.ValidText = titel;
 				return true;
 			}
 
-			if ( deviceTitel2 != null ) {
-				controlGear.Delete( deviceTitel2 );
-				deviceTitel2.ClearDescription( false );
-				if ( deviceTitel2.CanBeCleanedUp() ) {
-					deviceTitel2.Destroy();
+			if ( currentTitel != null ) {
+				controlGear.Delete( currentTitel );
+				currentTitel.ClearDescription( false );
+				if ( currentTitel.CanBeCleanedUp() ) {
+					currentTitel.Destroy();
 				}
 			}
 
@@ -1494,9 +1494,9 @@ namespace DaliCommunication
 				deviceTitel = this.GetMakeDeviceTitel( TypeDeviceTitelClass.ControlGear, titel );
 			}
 			else {
-				controlGear2 = (deviceTitel.UserGetElementByXmlName( "ControlGear", 0 ) as ControlGear);
-				if ( controlGear2 != null ) {
-					controlGear2.Delete( deviceTitel );
+				ownerGear = (deviceTitel.UserGetElementByXmlName( "ControlGear", 0 ) as ControlGear);
+				if ( ownerGear != null ) {
+					ownerGear.Delete( deviceTitel );
 				}
 			}
 
@@ -1532,8 +1532,8 @@ namespace DaliCommunication
 
 			// Runs only after this gear holds the record, so the other gear is matched again
 			// against the current container.
-			if ( controlGear2 != null ) {
-				this.UpdateControlGear( controlGear2 );
+			if ( ownerGear != null ) {
+				this.UpdateControlGear( ownerGear );
 			}
 
 			return true;
@@ -1636,14 +1636,14 @@ namespace DaliCommunication
 				return;
 			}
 
-			StringObject dataItemStringObject = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
-			StringObject dataItemStringObject2 = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
-			StringObject dataItemStringObject3 = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "DPSerialNumber" ) );
-			StringObject dataItemStringObject4 = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
-			StringObject dataItemStringObject5 = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceCount" ) );
+			StringObject gtinItem = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "gtin" ) );
+			StringObject serialNumberItem = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "serialNumber" ) );
+			StringObject dpSerialNumberItem = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "DPSerialNumber" ) );
+			StringObject deviceIndexItem = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceIndex" ) );
+			StringObject deviceCountItem = inputDevice.memoryBank.GetDataItemStringObject( new DataItemDiscriptor( "deviceCount" ) );
 
-			if ( dataItemStringObject != null && dataItemStringObject2 != null && dataItemStringObject4 != null && dataItemStringObject.status == TypeStringObjcetState.Valid && dataItemStringObject2.status == TypeStringObjcetState.Valid && dataItemStringObject4.status == TypeStringObjcetState.Valid && inputDevice.channelSize.Valid ) {
-				newDeviceTitel = this.GetDevice( TypeDeviceTitelClass.InputCoupler, dataItemStringObject.text, dataItemStringObject2.text, 0 );
+			if ( gtinItem != null && serialNumberItem != null && deviceIndexItem != null && gtinItem.status == TypeStringObjcetState.Valid && serialNumberItem.status == TypeStringObjcetState.Valid && deviceIndexItem.status == TypeStringObjcetState.Valid && inputDevice.channelSize.Valid ) {
+				newDeviceTitel = this.GetDevice( TypeDeviceTitelClass.InputCoupler, gtinItem.text, serialNumberItem.text, 0 );
 				if ( newDeviceTitel != null ) {
 					usedDeviceTitel = inputDevice.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
 
@@ -1655,11 +1655,11 @@ namespace DaliCommunication
 							else {
 								// Besides coupler and channel links, mismatching InputSubCoupler
 								// links are also removed from the device.
-								this.RemoveWrongDeviceTitelConnection( inputDevice, TypeDeviceTitelClass.InputCoupler, dataItemStringObject.text, dataItemStringObject2.text );
-								this.RemoveWrongDeviceTitelConnection( inputDevice, TypeDeviceTitelClass.InputSubCoupler, dataItemStringObject.text, dataItemStringObject2.text );
+								this.RemoveWrongDeviceTitelConnection( inputDevice, TypeDeviceTitelClass.InputCoupler, gtinItem.text, serialNumberItem.text );
+								this.RemoveWrongDeviceTitelConnection( inputDevice, TypeDeviceTitelClass.InputSubCoupler, gtinItem.text, serialNumberItem.text );
 
 								foreach ( InputChannel inputChannel in inputDevice.inputChannelContainer ) {
-									this.RemoveWrongDeviceTitelConnection( inputChannel, TypeDeviceTitelClass.InputChannel, dataItemStringObject.text, dataItemStringObject2.text );
+									this.RemoveWrongDeviceTitelConnection( inputChannel, TypeDeviceTitelClass.InputChannel, gtinItem.text, serialNumberItem.text );
 								}
 							}
 						}
@@ -1710,18 +1710,18 @@ namespace DaliCommunication
 
 					usedDeviceTitel = new DeviceTitel( TypeDeviceTitelClass.InputCoupler );
 
-					usedDeviceTitel.xGtin.ValidText = dataItemStringObject.text;
-					usedDeviceTitel.xSerialNumber.ValidText = dataItemStringObject2.text;
-					usedDeviceTitel.dpSerialNumber.ValidText = dataItemStringObject3.text;
+					usedDeviceTitel.xGtin.ValidText = gtinItem.text;
+					usedDeviceTitel.xSerialNumber.ValidText = serialNumberItem.text;
+					usedDeviceTitel.dpSerialNumber.ValidText = dpSerialNumberItem.text;
 					usedDeviceTitel.randomAddress.SetValidUInt32 = inputDevice.RandomAddress;
 
-					byte deviceIndex = StringUtil.StringToByte( dataItemStringObject4.text );
+					byte deviceIndex = StringUtil.StringToByte( deviceIndexItem.text );
 
 					usedDeviceTitel.deviceIndex.ValidWert = deviceIndex;
 					// On a new coupler, existing is cleared rather than set.
 					usedDeviceTitel.existing.Clear();
 
-					String titelStr = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString( "titelBase", DeviceDataProviderItem.DeviceClass.InputDevice, dataItemStringObject.text );
+					String titelStr = DeviceDataProviderCenter.deviceDataProvider.GetInfoAsString( "titelBase", DeviceDataProviderItem.DeviceClass.InputDevice, gtinItem.text );
 					if ( titelStr == null ) {
 						titelStr = "Coupler";
 					}
@@ -2113,28 +2113,28 @@ namespace DaliCommunication
 			}
 
 			DeviceTitel deviceTitel = this.GetDevice( TypeDeviceTitelClass.InputChannel, titel, 0 );
-			DeviceTitel deviceTitel2 = inputChannel.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
+			DeviceTitel currentTitel = inputChannel.GetElementByXmlName( "DeviceTitel" ) as DeviceTitel;
 
-			if ( deviceTitel != null && deviceTitel == deviceTitel2 ) {
+			if ( deviceTitel != null && deviceTitel == currentTitel ) {
 				return true;
 			}
 
-			if ( deviceTitel == null && deviceTitel2 != null ) {
-				deviceTitel2.titel.ValidText = titel;
+			if ( deviceTitel == null && currentTitel != null ) {
+				currentTitel.titel.ValidText = titel;
 				return true;
 			}
 
-			if ( deviceTitel2 != null ) {
-				inputChannel.Delete( deviceTitel2 );
-				deviceTitel2.ClearDescription(false);
+			if ( currentTitel != null ) {
+				inputChannel.Delete( currentTitel );
+				currentTitel.ClearDescription(false);
 				if ( autoCleanUp ) {
-					if ( deviceTitel2.CheckForDestroy_AsInputChannel() ) {
-						deviceTitel2 = null;
+					if ( currentTitel.CheckForDestroy_AsInputChannel() ) {
+						currentTitel = null;
 					}
 				}
 
-				if ( deviceTitel2 != null ) {
-					deviceTitel2.SendChangeMessage( "toString" );
+				if ( currentTitel != null ) {
+					currentTitel.SendChangeMessage( "toString" );
 				}
 			}
 
