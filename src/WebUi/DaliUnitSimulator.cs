@@ -808,11 +808,11 @@ namespace WebUi
                                 if (controlGear.DeviceTitel != deviceTitel)     // Im älteren Rmn-Format ist das DeviceTitel in der letzten Versionen eingetragen
                                 {
                                     // Das DeviceTitel vom TypeGear ändern, in alten Version kann das Titel bereits als anderes Device vergeben sein
-                                    DeviceTitel deviceTitel2 = controlGear.DeviceTitel;
-                                    if (deviceTitel2 != null)
+                                    DeviceTitel oldDeviceTitel = controlGear.DeviceTitel;
+                                    if (oldDeviceTitel != null)
                                     {
-                                        controlGear.Delete(deviceTitel2);
-                                        deviceTitel2.Destroy();
+                                        controlGear.Delete(oldDeviceTitel);
+                                        oldDeviceTitel.Destroy();
                                     }
                                     controlGear.Add(deviceTitel);
                                 }
@@ -928,8 +928,8 @@ namespace WebUi
                                             controlDevice.randomMid.ValidWert = MakeRandomByte();
                                             controlDevice.randomLow.ValidWert = MakeRandomByte();
 
-                                            DeviceTitel deviceTitel2 = DeviceTitel.GetDeviceTitelByDeviceClass(TypeDeviceTitelClass.ControlCoupler, deviceTitel, 0);
-                                            controlDevice.Add(deviceTitel2);
+                                            DeviceTitel couplerTitel = DeviceTitel.GetDeviceTitelByDeviceClass(TypeDeviceTitelClass.ControlCoupler, deviceTitel, 0);
+                                            controlDevice.Add(couplerTitel);
                                             DaliControlDevice.MemoryBank_ControlDevice memoryBankControlDevice = controlDevice.GetMemoryBank(0);
                                             if (memoryBankControlDevice != null)
                                             {
