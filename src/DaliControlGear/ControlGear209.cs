@@ -254,16 +254,16 @@ namespace DaliControlGear
         // (0xFFFFFF, all 24 bits set) and uint.MaxValue.
         case "p209_ActualRgb":
           {
-            ValidInt32 result2 = new ValidInt32();
+            ValidInt32 actualRgb = new ValidInt32();
             if (p209_Colour.ColourMode == 3)
             {
-              result2.ValidWert = p209_Colour.RgbValue;
+              actualRgb.ValidWert = p209_Colour.RgbValue;
             }
             else
             {
-              result2.ValidWert = 16777215;
+              actualRgb.ValidWert = 16777215;
             }
-            return result2;
+            return actualRgb;
           }
         case "p209_ActualRgbw":
           {
@@ -1722,17 +1722,17 @@ namespace DaliControlGear
     {
       DaliSequence daliSequence = null;
       TypeChangeStepResult result = TypeChangeStepResult.Nothing;
-      ushort num = 0;
+      ushort mired = 0;
       switch (parChangeManager.ActualChangeItem.PropertyId)
       {
         case "p209_ActualMired":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
           // The 16-bit value goes out as two bytes: high with 195, then low with 163. For example,
           // 370 mired sends 1 and 114 (256 + 114). 231 stores it as the temporary colour, and 226
           // then makes it current, the same pair GetDaliItem follows.
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           daliSequence.AddTwoByteCommand(193, 8);
           daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 231);
           daliSequence.AddTwoByteCommand(193, 8);
@@ -1741,9 +1741,9 @@ namespace DaliControlGear
           return TypeChangeStepResult.SendCommand;
         case "p209_MinMired":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           // The byte sent with 197 selects the limit: 0 for MinMired, 1 for MaxMired, 2 for
           // PhysMinMired and 3 for PhysMaxMired. This is the order GetDaliItem reads from dtr2 for
           // Cmd_242.
@@ -1757,9 +1757,9 @@ namespace DaliControlGear
           return TypeChangeStepResult.SendCommand;
         case "p209_MaxMired":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           daliSequence.AddTwoByteCommand(197, 1);
           daliSequence.AddTwoByteCommand(193, 8);
           daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 242);
@@ -1768,9 +1768,9 @@ namespace DaliControlGear
           return TypeChangeStepResult.SendCommand;
         case "p209_PhysMinMired":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           daliSequence.AddTwoByteCommand(197, 2);
           daliSequence.AddTwoByteCommand(193, 8);
           daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 242);
@@ -1779,9 +1779,9 @@ namespace DaliControlGear
           return TypeChangeStepResult.SendCommand;
         case "p209_PhysMaxMired":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           daliSequence.AddTwoByteCommand(197, 3);
           daliSequence.AddTwoByteCommand(193, 8);
           daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 242);
@@ -1806,9 +1806,9 @@ namespace DaliControlGear
         case "p209_MiredScene_14":
         case "p209_MiredScene_15":
           daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-          num = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
-          daliSequence.AddTwoByteCommand(195, (byte)(num >> 8));
-          daliSequence.AddTwoByteCommand(163, (byte)(num & 0xFF));
+          mired = (ushort)parChangeManager.ActualChangeItem.PropertyValue;
+          daliSequence.AddTwoByteCommand(195, (byte)(mired >> 8));
+          daliSequence.AddTwoByteCommand(163, (byte)(mired & 0xFF));
           // Only 231 is sent here. Unlike p209_ActualMired, no 226 follows.
           daliSequence.AddTwoByteCommand(193, 8);
           daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 231);
@@ -1833,16 +1833,16 @@ namespace DaliControlGear
         case "p209_RgbScene_15":
           {
             daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-            int num2 = parChangeManager.ActualChangeItem.PropertyValue;
+            int rgb = parChangeManager.ActualChangeItem.PropertyValue;
             // Bits 16 to 23 go with 163, bits 8 to 15 with 195 and bits 0 to 7 with 197, and bits
             // 24 to 31 are ignored. For example, 0xFF8000 sends 255, 128, 0. The second group
             // sends zeros before 236.
-            byte parData = (byte)((num2 & 0xFF0000) >> 16);
-            byte parData2 = (byte)((num2 & 0xFF00) >> 8);
-            byte parData3 = (byte)(num2 & 0xFF);
-            daliSequence.AddTwoByteCommand(163, parData);
-            daliSequence.AddTwoByteCommand(195, parData2);
-            daliSequence.AddTwoByteCommand(197, parData3);
+            byte red = (byte)((rgb & 0xFF0000) >> 16);
+            byte green = (byte)((rgb & 0xFF00) >> 8);
+            byte blue = (byte)(rgb & 0xFF);
+            daliSequence.AddTwoByteCommand(163, red);
+            daliSequence.AddTwoByteCommand(195, green);
+            daliSequence.AddTwoByteCommand(197, blue);
             daliSequence.AddTwoByteCommand(193, 8);
             daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 235);
             daliSequence.AddTwoByteCommand(163, 0);
@@ -1872,20 +1872,20 @@ namespace DaliControlGear
         case "p209_RgbwScene_15":
           {
             daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-            int num3 = parChangeManager.ActualChangeItem.PropertyValue;
-            byte parData = (byte)((num3 & 0xFF0000) >> 16);
-            byte parData2 = (byte)((num3 & 0xFF00) >> 8);
-            byte parData3 = (byte)(num3 & 0xFF);
+            int rgbw = parChangeManager.ActualChangeItem.PropertyValue;
+            byte red = (byte)((rgbw & 0xFF0000) >> 16);
+            byte green = (byte)((rgbw & 0xFF00) >> 8);
+            byte blue = (byte)(rgbw & 0xFF);
             // Bits 24 to 31 carry the fourth value, which goes with 163 before 236. For example,
             // 0x40FF8000 sends 255, 128, 0 and then 64. The mask with 0xFF000000u works in long
             // arithmetic, so a negative value still yields 0 to 255 here.
-            byte parData4 = (byte)((num3 & 0xFF000000u) >> 24);
-            daliSequence.AddTwoByteCommand(163, parData);
-            daliSequence.AddTwoByteCommand(195, parData2);
-            daliSequence.AddTwoByteCommand(197, parData3);
+            byte white = (byte)((rgbw & 0xFF000000u) >> 24);
+            daliSequence.AddTwoByteCommand(163, red);
+            daliSequence.AddTwoByteCommand(195, green);
+            daliSequence.AddTwoByteCommand(197, blue);
             daliSequence.AddTwoByteCommand(193, 8);
             daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 235);
-            daliSequence.AddTwoByteCommand(163, parData4);
+            daliSequence.AddTwoByteCommand(163, white);
             daliSequence.AddTwoByteCommand(195, 0);
             daliSequence.AddTwoByteCommand(197, 0);
             daliSequence.AddTwoByteCommand(193, 8);
@@ -1896,16 +1896,16 @@ namespace DaliControlGear
         case "p209_ActualRgb":
           {
             daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-            int num4 = parChangeManager.ActualChangeItem.PropertyValue;
-            byte parData = (byte)((num4 & 0xFF0000) >> 16);
-            byte parData2 = (byte)((num4 & 0xFF00) >> 8);
-            byte parData3 = (byte)(num4 & 0xFF);
+            int rgb = parChangeManager.ActualChangeItem.PropertyValue;
+            byte red = (byte)((rgb & 0xFF0000) >> 16);
+            byte green = (byte)((rgb & 0xFF00) >> 8);
+            byte blue = (byte)(rgb & 0xFF);
             // The bytes sent are the ones DT8NormRgb leaves in its ref arguments, not necessarily
             // the raw property bytes. 226 follows so that the new colour becomes current.
-            ColorUtil.DT8NormRgb(ref parData, ref parData2, ref parData3);
-            daliSequence.AddTwoByteCommand(163, parData);
-            daliSequence.AddTwoByteCommand(195, parData2);
-            daliSequence.AddTwoByteCommand(197, parData3);
+            ColorUtil.DT8NormRgb(ref red, ref green, ref blue);
+            daliSequence.AddTwoByteCommand(163, red);
+            daliSequence.AddTwoByteCommand(195, green);
+            daliSequence.AddTwoByteCommand(197, blue);
             daliSequence.AddTwoByteCommand(193, 8);
             daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 235);
             daliSequence.AddTwoByteCommand(193, 8);
@@ -1916,18 +1916,18 @@ namespace DaliControlGear
         case "p209_ActualRgbw":
           {
             daliSequence = new DaliSequence(TypePriority.Change, parChangeManager.DlgDaliSequenceResult);
-            int num5 = parChangeManager.ActualChangeItem.PropertyValue;
-            byte parData = (byte)((num5 & 0xFF0000) >> 16);
-            byte parData2 = (byte)((num5 & 0xFF00) >> 8);
-            byte parData3 = (byte)(num5 & 0xFF);
-            byte parData4 = (byte)((num5 & 0xFF000000u) >> 24);
-            ColorUtil.DT8NormRgb(ref parData, ref parData2, ref parData3, ref parData4);
-            daliSequence.AddTwoByteCommand(163, parData);
-            daliSequence.AddTwoByteCommand(195, parData2);
-            daliSequence.AddTwoByteCommand(197, parData3);
+            int rgbw = parChangeManager.ActualChangeItem.PropertyValue;
+            byte red = (byte)((rgbw & 0xFF0000) >> 16);
+            byte green = (byte)((rgbw & 0xFF00) >> 8);
+            byte blue = (byte)(rgbw & 0xFF);
+            byte white = (byte)((rgbw & 0xFF000000u) >> 24);
+            ColorUtil.DT8NormRgb(ref red, ref green, ref blue, ref white);
+            daliSequence.AddTwoByteCommand(163, red);
+            daliSequence.AddTwoByteCommand(195, green);
+            daliSequence.AddTwoByteCommand(197, blue);
             daliSequence.AddTwoByteCommand(193, 8);
             daliSequence.AddTwoByteCommand(controlGear.HighByteEins, 235);
-            daliSequence.AddTwoByteCommand(163, parData4);
+            daliSequence.AddTwoByteCommand(163, white);
             daliSequence.AddTwoByteCommand(195, 0);
             daliSequence.AddTwoByteCommand(197, 0);
             daliSequence.AddTwoByteCommand(193, 8);
