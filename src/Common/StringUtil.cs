@@ -781,9 +781,9 @@ namespace Common
 
     public static bool StringToIpAddress(string s, ref byte[] ip)
     {
-      string[] array0 = s.Split('.');
-      if (array0 == null) return false;
-      if (array0.Length != 4) return false;
+      string[] octets = s.Split('.');
+      if (octets == null) return false;
+      if (octets.Length != 4) return false;
 
 
       // ip is replaced before the octets are parsed, so on failure the caller holds a partly
@@ -794,7 +794,7 @@ namespace Common
       {
         try
         {
-          ip[i] = byte.Parse(array0[i]);
+          ip[i] = byte.Parse(octets[i]);
         }
         catch
         {
@@ -808,9 +808,9 @@ namespace Common
 
     public static bool StringToIpAddress(string s, byte[] array, int index)
     {
-      string[] array0 = s.Split('.');
-      if (array0 == null) return false;
-      if (array0.Length != 4) return false;
+      string[] octets = s.Split('.');
+      if (octets == null) return false;
+      if (octets.Length != 4) return false;
       if (array == null) return false;
       // The octets go to array[index] through array[index+3]. Octets written before a later one
       // fails stay written.
@@ -821,7 +821,7 @@ namespace Common
       {
         try
         {
-          array[index + i] = byte.Parse(array0[i]);
+          array[index + i] = byte.Parse(octets[i]);
         }
         catch
         {
@@ -856,9 +856,9 @@ namespace Common
     /// </summary>
     public static bool StringToIpAddressInvert(string s, ref byte[] ip)
     {
-      string[] array0 = s.Split('.');
-      if (array0 == null) return false;
-      if (array0.Length != 4) return false;
+      string[] octets = s.Split('.');
+      if (octets == null) return false;
+      if (octets.Length != 4) return false;
 
 
       ip = new byte[4];
@@ -867,7 +867,7 @@ namespace Common
       {
         try
         {
-          ip[i] = byte.Parse(array0[3 - i]);
+          ip[i] = byte.Parse(octets[3 - i]);
         }
         catch
         {
@@ -1124,10 +1124,10 @@ namespace Common
       {
         // x,x
 
-        string[] array40 = parTimeString.Replace("(", "").Replace(")", "").Split(new char[] { ',', '.' });
-        if (array40.Length >= 2)
+        string[] wholeAndTenths = parTimeString.Replace("(", "").Replace(")", "").Split(new char[] { ',', '.' });
+        if (wholeAndTenths.Length >= 2)
         {
-          zehntel = StringToInt(array40[1]);
+          zehntel = StringToInt(wholeAndTenths[1]);
           if (zehntel < 0)
           {
             zehntel = 0;
@@ -1137,10 +1137,10 @@ namespace Common
             zehntel = 9;
           }
         }
-        if (array40.Length >= 1)
+        if (wholeAndTenths.Length >= 1)
         {
           //hh:mm:ss oder hh:mm
-          string[] array = array40[0].Split(':');
+          string[] array = wholeAndTenths[0].Split(':');
           if (array != null)
           {
             if (array.Length == 3)
