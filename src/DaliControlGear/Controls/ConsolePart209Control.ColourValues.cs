@@ -405,10 +405,10 @@ namespace DaliControlGear.Controls
 		/// </summary>
 		private void btn_QueryPrimaryTemporary_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte primaryIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				primaryIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -417,15 +417,15 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryPrimary(num, 0xC3);
+			SendQueryPrimary(primaryIndex, 0xC3);
 		}
 
 		private void btn_QueryPrimaryReport_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte primaryIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				primaryIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -434,15 +434,15 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryPrimary(num, 0xE3);
+			SendQueryPrimary(primaryIndex, 0xE3);
 		}
 
 		private void btn_QueryPrimaryActual_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte primaryIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				primaryIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -451,7 +451,7 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryPrimary(num, 0x03);
+			SendQueryPrimary(primaryIndex, 0x03);
 		}
 
 		/// <summary>
@@ -533,10 +533,10 @@ namespace DaliControlGear.Controls
 
 		private void btn_StorePrimaryTemporary0_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte primaryIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				primaryIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -545,7 +545,7 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendStorePrimary(num);
+			SendStorePrimary(primaryIndex);
 		}
 
 		/// <summary>
@@ -580,10 +580,10 @@ namespace DaliControlGear.Controls
 
 		private void btn_QueryRgbwafTemporary_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte channelIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				channelIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -592,15 +592,15 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryRgbwaf(num, 0xC9);
+			SendQueryRgbwaf(channelIndex, 0xC9);
 		}
 
 		private void btn_QueryRgbwafReport_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte channelIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				channelIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -609,15 +609,15 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryRgbwaf(num, 0xE9);
+			SendQueryRgbwaf(channelIndex, 0xE9);
 		}
 
 		private void btn_QueryRgbwafActual_Click(object sender, EventArgs e)
 		{
-			byte num = 0;
+			byte channelIndex = 0;
 			try
 			{
-				num = byte.Parse((string)((Control)sender).Tag);
+				channelIndex = byte.Parse((string)((Control)sender).Tag);
 			}
 			catch
 			{
@@ -626,7 +626,7 @@ namespace DaliControlGear.Controls
 
 			UpdateInfo(false);
 
-			SendQueryRgbwaf(num, 0x09);
+			SendQueryRgbwaf(channelIndex, 0x09);
 		}
 
 		/// <summary>
@@ -711,12 +711,12 @@ namespace DaliControlGear.Controls
 		/// </summary>
 		private void btn_StoreRgbwafTemporaryRgb_Click(object sender, EventArgs e)
 		{
-			byte num1, num2, num3;
+			byte red, green, blue;
 
 			var window = colorRgbwafControl.GetRgbwafControl(0);
 			if (window != null)
 			{
-				num1 = window.Wert;
+				red = window.Wert;
 			}
 			else
 			{
@@ -725,7 +725,7 @@ namespace DaliControlGear.Controls
 			window = colorRgbwafControl.GetRgbwafControl(1);
 			if (window != null)
 			{
-				num2 = window.Wert;
+				green = window.Wert;
 			}
 			else
 			{
@@ -734,7 +734,7 @@ namespace DaliControlGear.Controls
 			window = colorRgbwafControl.GetRgbwafControl(2);
 			if (window != null)
 			{
-				num3 = window.Wert;
+				blue = window.Wert;
 			}
 			else
 			{
@@ -742,9 +742,9 @@ namespace DaliControlGear.Controls
 			}
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xA3, num1);
-			sequence.AddTwoByteCommand(0xC3, num2);
-			sequence.AddTwoByteCommand(0xC5, num3);
+			sequence.AddTwoByteCommand(0xA3, red);
+			sequence.AddTwoByteCommand(0xC3, green);
+			sequence.AddTwoByteCommand(0xC5, blue);
 			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xEB);
 
@@ -757,12 +757,12 @@ namespace DaliControlGear.Controls
 		/// </summary>
 		private void btn_StoreRgbwafTemporaryWaf_Click(object sender, EventArgs e)
 		{
-			byte num1, num2, num3;
+			byte white, amber, freeColour;
 
 			var window = colorRgbwafControl.GetRgbwafControl(3);
 			if (window != null)
 			{
-				num1 = window.Wert;
+				white = window.Wert;
 			}
 			else
 			{
@@ -771,7 +771,7 @@ namespace DaliControlGear.Controls
 			window = colorRgbwafControl.GetRgbwafControl(4);
 			if (window != null)
 			{
-				num2 = window.Wert;
+				amber = window.Wert;
 			}
 			else
 			{
@@ -780,7 +780,7 @@ namespace DaliControlGear.Controls
 			window = colorRgbwafControl.GetRgbwafControl(5);
 			if (window != null)
 			{
-				num3 = window.Wert;
+				freeColour = window.Wert;
 			}
 			else
 			{
@@ -788,9 +788,9 @@ namespace DaliControlGear.Controls
 			}
 
 			var sequence = new DaliCommunication.DaliSequence(DaliSequenceResult);
-			sequence.AddTwoByteCommand(0xA3, num1);
-			sequence.AddTwoByteCommand(0xC3, num2);
-			sequence.AddTwoByteCommand(0xC5, num3);
+			sequence.AddTwoByteCommand(0xA3, white);
+			sequence.AddTwoByteCommand(0xC3, amber);
+			sequence.AddTwoByteCommand(0xC5, freeColour);
 			sequence.AddTwoByteCommand(0xC1, conDeviceType);
 			sequence.AddTwoByteCommand(selector.HighByteEins, 0xEC);
 
