@@ -517,16 +517,16 @@ namespace DaliControlDevice
 		/// </summary>
 		private int DlgGetProgressChannelItemCount(int parProgressChannelIndex)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < Count; i++)
 			{
 				ControlDevice controlDevice = GetElement(i) as ControlDevice;
 				if (controlDevice != null && controlDevice.port.Valid && controlDevice.port.Wert + 1 == parProgressChannelIndex)
 				{
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		public void CancelProgress()
@@ -694,9 +694,9 @@ namespace DaliControlDevice
 		public void DestroyAllDeviceOnPort(byte port)
 		{
 			// Runs backwards because Destroy removes the device from this container.
-			for (int num = Count - 1; num >= 0; num--)
+			for (int index = Count - 1; index >= 0; index--)
 			{
-				ControlDevice controlDevice = GetElement(num) as ControlDevice;
+				ControlDevice controlDevice = GetElement(index) as ControlDevice;
 				if (controlDevice != null && controlDevice.port.Valid && controlDevice.port.Wert == port)
 				{
 					DeviceTitel deviceTitel = controlDevice.DeviceTitel;
@@ -746,9 +746,9 @@ namespace DaliControlDevice
 						dtr1 = daliItem.thirdByte;
 						if (container != null)
 						{
-							foreach (Element item2 in container)
+							foreach (Element item in container)
 							{
-								((ControlDevice)item2).dtr1.ValidWert = dtr1;
+								((ControlDevice)item).dtr1.ValidWert = dtr1;
 							}
 						}
 						break;
@@ -756,9 +756,9 @@ namespace DaliControlDevice
 						dtr2 = daliItem.thirdByte;
 						if (container != null)
 						{
-							foreach (Element item3 in container)
+							foreach (Element item in container)
 							{
-								((ControlDevice)item3).dtr2.ValidWert = dtr2;
+								((ControlDevice)item).dtr2.ValidWert = dtr2;
 							}
 						}
 						break;
@@ -776,19 +776,19 @@ namespace DaliControlDevice
 			{
 				// Iterates a copy so that devices added or removed while handling the frame do not
 				// disturb the loop.
-				ElementContainer elementContainer3 = CopyContainerIntoElementContainer();
-				for (int j = 0; j < elementContainer3.Count; j++)
+				ElementContainer devicesCopy = CopyContainerIntoElementContainer();
+				for (int j = 0; j < devicesCopy.Count; j++)
 				{
-					(elementContainer3[j] as ControlDevice).GetDaliItem(daliItem, parIecInputDeviceMode);
+					(devicesCopy[j] as ControlDevice).GetDaliItem(daliItem, parIecInputDeviceMode);
 				}
 				break;
 			}
 			case TypCmdAdress.BroadcastUnadressed:
 			{
-				ElementContainer elementContainer2 = CopyContainerIntoElementContainer();
-				for (int i = 0; i < elementContainer2.Count; i++)
+				ElementContainer devicesCopy = CopyContainerIntoElementContainer();
+				for (int i = 0; i < devicesCopy.Count; i++)
 				{
-					ControlDevice controlDevice = elementContainer2[i] as ControlDevice;
+					ControlDevice controlDevice = devicesCopy[i] as ControlDevice;
 					// Only the first device with short address 255 receives an unaddressed
 					// broadcast.
 					if (controlDevice.shortAddress.Wert == 255)
@@ -937,18 +937,18 @@ namespace DaliControlDevice
 
 		public int GetPortControlDeviceCount(byte port)
 		{
-			int num = 0;
+			int count = 0;
 			if (container != null)
 			{
 				foreach (Element item in container)
 				{
 					if (((ControlDevice)item).port.Wert == port)
 					{
-						num++;
+						count++;
 					}
 				}
 			}
-			return num;
+			return count;
 		}
 
 		public override Element GetContainerElement(string xmlName, bool autoTitel, bool makeGuid)
