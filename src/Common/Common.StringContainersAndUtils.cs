@@ -147,13 +147,13 @@ namespace Common
         }
         public string ToStringLimited(int parMaxSize)
         {
-            StringBuilder list0 = null;
+            StringBuilder sbuf = null;
             for (int i = 0; i < data.Count; i++)
             {
-                String list1 = data[i];
-                if (list0 == null)
+                String item = data[i];
+                if (sbuf == null)
                 {
-                    list0 = new StringBuilder();
+                    sbuf = new StringBuilder();
                 }
 
                 else
@@ -162,19 +162,19 @@ namespace Common
                     // length plus the next item, without counting the separator. For
                     // "ab","cd","ef" with a limit of 5 the result is "ab, cd,...". A limit of zero
                     // or less means no limit.
-                    if ((parMaxSize > 0) && ((parMaxSize < list0.Length + list1.Length)))
+                    if ((parMaxSize > 0) && ((parMaxSize < sbuf.Length + item.Length)))
                     {
-                        list0.Append(",...");
+                        sbuf.Append(",...");
                         break;
                     }
-                    list0.Append(", ");
+                    sbuf.Append(", ");
                 }
-                list0.Append(list1);
+                sbuf.Append(item);
             }
 
-            if (list0 != null)
+            if (sbuf != null)
             {
-                return list0.ToString();
+                return sbuf.ToString();
             }
             // An empty list gives null here, while ToString gives an empty string.
             return null;
