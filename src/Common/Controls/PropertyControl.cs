@@ -150,19 +150,19 @@ namespace Common.Controls
                 {
                     for (int i = 0; i < selectElement.Count; i++)
                     {
-                        Element element1 = selectElement[i];
+                        Element childElement = selectElement[i];
                         // When an ElementFilter is set, it takes precedence and the filter
                         // delegate is not consulted.
                         if (elementFilter != null)
                         {
-                            if (!elementFilter.IsUsable(element1))
+                            if (!elementFilter.IsUsable(childElement))
                             {
                                 continue;
                             }
                         }
                         else if (this.dlgPropertyFilterElement != null)
                         {
-                            if (!this.dlgPropertyFilterElement(selectElement, element1))
+                            if (!this.dlgPropertyFilterElement(selectElement, childElement))
                             {
                                 continue;
                             }
@@ -170,7 +170,7 @@ namespace Common.Controls
                         // The key adds the index in the full container, not the position after
                         // filtering, so a child keeps its expander type when filters hide its
                         // siblings.
-                        expanderdata.AddEntry(element1.XmlName + i.ToString(), element1.GetTextInfo("PropertyExpander"), element1, element1.PropertyGridColorStyleId);
+                        expanderdata.AddEntry(childElement.XmlName + i.ToString(), childElement.GetTextInfo("PropertyExpander"), childElement, childElement.PropertyGridColorStyleId);
                     }
                 }
                 // ContainerAndElement lists the children first and the element itself last.
@@ -182,22 +182,22 @@ namespace Common.Controls
                 {
                     for (int i = 0; i < selectElement.UserCount; i++)
                     {
-                        Element element1 = selectElement.UserGetElement(i);
+                        Element userElement = selectElement.UserGetElement(i);
                         if (elementFilter != null)
                         {
-                            if (!elementFilter.IsUsable(element1))
+                            if (!elementFilter.IsUsable(userElement))
                             {
                                 continue;
                             }
                         }
                         else if (this.dlgPropertyFilterElement != null)
                         {
-                            if (!this.dlgPropertyFilterElement(selectElement, element1))
+                            if (!this.dlgPropertyFilterElement(selectElement, userElement))
                             {
                                 continue;
                             }
                         }
-                        expanderdata.AddEntry(element1.XmlName + i.ToString(), element1.GetTextInfo("PropertyExpander"), element1, element1.PropertyGridColorStyleId);
+                        expanderdata.AddEntry(userElement.XmlName + i.ToString(), userElement.GetTextInfo("PropertyExpander"), userElement, userElement.PropertyGridColorStyleId);
                     }
                 }
                 // Delegates compare equal when they share target and method, so these four
