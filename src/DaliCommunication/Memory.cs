@@ -234,7 +234,7 @@ namespace DaliCommunication
                         {
                             if (dataArray.Count > memoryDescriptor.EndAddress)
                             {
-                                String value1 = "";
+                                String dpSerialText = "";
                                 bool flagValid = true;
 
                                 // Bytes are joined with "-" in address order. One invalid byte
@@ -245,9 +245,9 @@ namespace DaliCommunication
                                     {
                                         if (a != memoryDescriptor.StartAddress)
                                         {
-                                            value1 += "-";
+                                            dpSerialText += "-";
                                         }
-                                        value1 += dataArray[a].ToString();
+                                        dpSerialText += dataArray[a].ToString();
                                     }
                                     else
                                     {
@@ -256,7 +256,7 @@ namespace DaliCommunication
                                 }
                                 if (flagValid)
                                 {
-                                    return new StringObject(value1);
+                                    return new StringObject(dpSerialText);
                                 }
                             }
                             break;
