@@ -917,8 +917,8 @@ namespace CytaVik.Professional.Forms {
 
     private void btn_Restart_Click(object sender, EventArgs e) {
       string text = Resource.GetString("IDS_L_SystemRestart");
-      string text2 = Resource.GetString("IDS_Q_SystemRestart");
-      DialogResult result = MessageBox.Show(this, text2, text, MessageBoxButtons.OKCancel);
+      string question = Resource.GetString("IDS_Q_SystemRestart");
+      DialogResult result = MessageBox.Show(this, question, text, MessageBoxButtons.OKCancel);
       if(result != DialogResult.OK) {
         return;
       }
@@ -977,8 +977,8 @@ namespace CytaVik.Professional.Forms {
     /// </summary>
     private void btn_FactoryReset_Click(object sender, EventArgs e) {
       string text = Resource.GetString("IDS_L_FactoryDefault");
-      string text2 = Resource.GetString("IDS_Q_FactoryDefault");
-      DialogResult result = MessageBox.Show(this, text2, text, MessageBoxButtons.OKCancel);
+      string question = Resource.GetString("IDS_Q_FactoryDefault");
+      DialogResult result = MessageBox.Show(this, question, text, MessageBoxButtons.OKCancel);
       if(result != DialogResult.OK) {
         return;
       }
