@@ -423,8 +423,8 @@ namespace Common.Controls
 
                                 for (int i = 0; i < containerElement.Count; i++)
                                 {
-                                    Element element2 = containerElement.GetElement(i);
-                                    AddElement(element2);
+                                    Element childElement = containerElement.GetElement(i);
+                                    AddElement(childElement);
                                 }
                             }
                         }
