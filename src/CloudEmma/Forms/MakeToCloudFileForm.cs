@@ -536,8 +536,8 @@ namespace CloudEmma.Forms
       // The stream length is taken as a share of 131072, rounded to one decimal. A 65536-byte
       // stream gives 50 % and 1000 bytes give 0.8 %. Lengths above 131072 give more than 100 %.
       UInt32 value = (UInt32)application.bralatixData.stream.Length;
-      UInt32 value2 = 131072u;
-      double y = Math.Round((value * 100.0) / value2, 1);
+      UInt32 capacityMax = 131072u;
+      double y = Math.Round((value * 100.0) / capacityMax, 1);
       row.AddText(y.ToString() + " %", false, ReportSectionRowEntry.TypeTableEntryAlignment.right);
       sectionUsage.AddRow(row);
 
