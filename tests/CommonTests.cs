@@ -82,6 +82,18 @@ namespace DaliProfessional.Tests
             Assert.Equal(TypeValidState.Invalid, quiescent.ValidState);
         }
 
+        [Fact]
+        public void DateTimeReplyReportsItsChangeKind()
+        {
+            ValidDateTime clock = new ValidDateTime();
+            DateTime t = new DateTime(2024, 1, 1, 12, 0, 0);
+
+            Assert.Equal(TypeDataChange.Set, clock.ClearSetReplayWithChangeLog(0, TypeReply.Value, t));
+            Assert.Equal(TypeDataChange.Unchange, clock.ClearSetReplayWithChangeLog(1, TypeReply.Value, t));
+            Assert.Equal(TypeDataChange.Change, clock.ClearSetReplayWithChangeLog(2, TypeReply.Value, t.AddMinutes(1)));
+            Assert.Equal(TypeDataChange.Invalid, clock.ClearSetReplayWithChangeLog(3, TypeReply.Invalid, t));
+        }
+
         [Theory]
         [InlineData(new[] { 10, 10 }, ValueRange.TypeValueRangeState.Value, 10u, 10u, "10")]
         [InlineData(new[] { 200, 10, 50 }, ValueRange.TypeValueRangeState.Range, 10u, 200u, "10...200")]

@@ -125,7 +125,7 @@ namespace Common
             wert = DateTime.MinValue;
             base.Clear();
         }
-        public void ClearSetReplayWithChangeLog(uint time, TypeReply replyType, DateTime replyValue)
+        public TypeDataChange ClearSetReplayWithChangeLog(uint time, TypeReply replyType, DateTime replyValue)
         {
             TypeDataChange typeDataChange = TypeDataChange.Nothing;
             // This is read before the state is cleared below, otherwise every reply would look
@@ -161,9 +161,10 @@ namespace Common
                     this.wert = DateTime.MinValue;
                     break;
                 default:
-                    return;
+                    return TypeDataChange.Nothing;
             }
             SendChangeMessage();
+            return typeDataChange;
         }
         public TypeDataChange SetWertWithChangeLog(uint time, DateTime wert)
         {
