@@ -79,5 +79,21 @@ namespace DaliProfessional.Tests
             Assert.Equal("Lamp [1] {2}", parsed.GetPropertyString("name"));
             Assert.True(parsed.GetPropertyBool("ok", false));
         }
+
+        [Fact]
+        public void ControllerDescriptionTextWithQuotesAndLineBreaksIsValidJson()
+        {
+            // AppData.json carries the project's titles to the controller, which reads it as plain JSON.
+            const string title = "Room \"A\" C:\\light\r\nsecond line";
+            var message = new Syrovio.DaliProControl.RemoteLibrary.Util.JsonItem();
+            message.BuildAddProperty("title", title);
+            message.BuildAddProperty("port", 27016);
+
+            byte[] text = System.Text.Encoding.UTF8.GetBytes(message.ToJsonString());
+            var root = System.Xml.Linq.XElement.Load(System.Runtime.Serialization.Json.JsonReaderWriterFactory.CreateJsonReader(text, System.Xml.XmlDictionaryReaderQuotas.Max));
+
+            Assert.Equal(title, (string)root.Element("title"));
+            Assert.Equal(27016, (int)root.Element("port"));
+        }
     }
 }

@@ -551,7 +551,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                         {
                             AddTab(parText, parTab);
                             parText.Append('"');
-                            parText.Append(name);
+                            parText.Append(Escape(name));
                             parText.Append('"');
                             parText.Append(": ");
                             if (parFormatBrackets == false)
@@ -573,7 +573,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                     {
                         AddTab(parText, parTab);
                         parText.Append('"');
-                        parText.Append(name);
+                        parText.Append(Escape(name));
                         parText.Append('"');
                         parText.Append(": ");
                     }
@@ -581,7 +581,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                     {
                         case PropertyType.String:
                             parText.Append('"');
-                            parText.Append(valueString);
+                            parText.Append(Escape(valueString));
                             parText.Append('"');
                             break;
                         case PropertyType.Number:
@@ -607,7 +607,7 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                 case JsonItemType.Array:
                     AddTab(parText, parTab);
                     parText.Append('"');
-                    parText.Append(name);
+                    parText.Append(Escape(name));
                     parText.Append('"');
                     parText.Append(": [");
                     inSubArray = true;
@@ -662,6 +662,13 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
                     parText.Append(Environment.NewLine);
                     break;
             }
+        }
+        /// <summary>
+        /// Text as JSON string content: backslash, quote and line breaks are escaped.
+        /// </summary>
+        private static string Escape(string parText)
+        {
+            return parText == null ? null : parText.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t");
         }
         /// <summary>
         /// Indents by parTab times tabSize spaces: level 3 with tab size 2 gives 6 spaces. A level
