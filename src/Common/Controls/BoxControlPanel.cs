@@ -947,12 +947,17 @@ namespace Common.Controls
           redrawRequired = true;
           return;
         }
-        Graphics graphics = Graphics.FromImage(new Bitmap(10, 10, this.CreateGraphics()));
+        Graphics screenGraphics = this.CreateGraphics();
+        Bitmap measureImage = new Bitmap(10, 10, screenGraphics);
+        Graphics graphics = Graphics.FromImage(measureImage);
         graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
         graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
         CalculatePositions(graphics);
         CalculateConnectors();
         toolTip.CalculateToolTip(graphics);
+        graphics.Dispose();
+        measureImage.Dispose();
+        screenGraphics.Dispose();
        
         this.AutoScrollMinSize = new Size(MaxWidth, MaxHeight);
         this.Invalidate();
