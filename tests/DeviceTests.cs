@@ -269,6 +269,24 @@ namespace DaliProfessional.Tests
                 Assert.Equal("100%", bar.Text);
             }
         }
+        // Device check > LAN input: a colour temperature typed below the colour table's first entry but inside the
+        // slider's limits (1100 K, the limit is 1000 K) is still passed on, and the swatch shows the warmest colour.
+        [Fact]
+        public void ColourTemperatureBelowTheColourTableIsPassedOn()
+        {
+            using (Common.Controls.SliderTuneableWhite2 slider = new Common.Controls.SliderTuneableWhite2())
+            {
+                slider.Minimum = 1000;
+                List<double> sent = new List<double>();
+                slider.OnTwChange += k => sent.Add(k);
+
+                ((NumericUpDown)slider.Controls.Find("numericValue", true)[0]).Value = 1100;
+
+                Assert.Equal(new[] { 1100.0 }, sent);
+                Assert.Equal(Common.Controls.ColorTemperature2RGB.GetColor(1194), slider.Controls.Find("colorSelected", true)[0].BackColor);
+                Assert.Equal(NewLib.Controls.ColorTemperature2RGB.GetColor(1194), NewLib.Controls.ColorTemperature2RGB.GetColor(1100));
+            }
+        }
         // A gear setting changed on a 2-port controller that cannot stop its configuration (here: not connected) is
         // reported as an error, and the next change is still handled, instead of both waiting for good.
         [Fact]

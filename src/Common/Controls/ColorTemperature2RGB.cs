@@ -208,10 +208,14 @@ namespace Common.Controls
                 }
                 idMin = idMax;
             }
+            if (idMin < 0)
+            {
+                idMin = idMax;
+            }
 
             // The same key on both sides gives a portion of 0, avoiding division by zero. Below
-            // the first key, idMin stays -1 and the indexer throws KeyNotFoundException. Above the
-            // last key, both hold the last key and its colour is returned.
+            // the first key, both hold the first key and its colour is returned. Above the last
+            // key, both hold the last key and its colour is returned.
             double iDif = idMax - idMin;
             double jDif = parColorTemperature - idMin;
             double portionSmaller = iDif == 0 ? 0 : jDif / iDif;

@@ -107,7 +107,8 @@ namespace NewLib.Controls
 
             // Keys come out in ascending order. The loop leaves iLow at the largest key not above
             // the input and iHigh at the first key at or above it. Above the last key both equal
-            // 13175, so the last colour is returned unchanged.
+            // 13175, so the last colour is returned unchanged; below the first key both equal
+            // 1194, so the first colour is returned.
             foreach (var item in colorTable)
             {
                 iHigh = item.Key;
@@ -127,12 +128,16 @@ namespace NewLib.Controls
                     iLow = iHigh;
                 }
             }
+            if (iLow < 0)
+            {
+                iLow = iHigh;
+            }
 
             // Example: 3050 lies between 3006 and 3112, so higher = 106, value = 44 and percentage
             // ≈ 0.415.
             double higher = iHigh - iLow;
             double value = parColorTemperature - iLow;
-            // An exact match or an input above the table gives higher == 0. The check avoids 0/0
+            // An exact match or an input outside the table gives higher == 0. The check avoids 0/0
             // and returns the table colour as it is.
             double percentage = higher == 0 ? 0 : value / higher;
 
