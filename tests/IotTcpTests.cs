@@ -74,6 +74,23 @@ namespace DaliProfessional.Tests
             Assert.True(app.CheckExistingNotLocatedGears() && app.CheckExistingNotLocatedInputs(), "the project has the found gear and inputs to name");
         }
 
+        // A search result file read into a project whose unit does not know the gear yet (as opening a cloud file with
+        // the last device search): with automatic device titles off the new gear has no title, and it stays as found.
+        [Fact]
+        public void SearchResultFileKeepsGearWithoutTitle()
+        {
+            bool autoTitle = Common.Options.PropOptionData.generateAutoTitel.Wert;
+            Common.Options.PropOptionData.generateAutoTitel.ValidWert = false;   // Settings: no automatic device titles
+            AppApplicationCenter.applicationContainer.HandlingNew(false, false, false);
+            app = AppApplicationCenter.applicationContainer.GetActualApplication();
+            string xml = "<DeviceItemData gtin=\"4062172114189\" serialNumber=\"1\" searchGear=\"true\" searchPortMask=\"1\">"
+                + "<DeviceItemListBallast><DeviceItemBallast port=\"0\" shortAddress=\"3\" /></DeviceItemListBallast></DeviceItemData>";
+            bool errorData = false;
+            try { Assert.True(app.ImportDeviceData(System.Xml.XmlReader.Create(new StringReader(xml)), ref errorData, true)); }
+            finally { Common.Options.PropOptionData.generateAutoTitel.ValidWert = autoTitle; }
+            Assert.NotNull(app.daliUnit.controlGearContainer.GetDevice(0, 3));
+        }
+
         // DALI device error list: a gear whose memory answers come garbled puts an error section into the search
         // result (invalid reply for its GTIN); the unit keeps it and the list's search page shows it.
         [Fact]

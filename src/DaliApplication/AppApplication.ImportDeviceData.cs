@@ -949,10 +949,6 @@ namespace DaliApplication
         // The daliData flag on the title follows the gear's IsDaliData.
         devTitel.daliData.ValidWert = controlGear.IsDaliData;
       }
-      else
-      {
-        devTitel.daliData.ValidWert = false;
-      }
       // memoryBank may now point to a type-specific bank, so bank 0 is fetched again before the
       // GTIN update.
       memoryBank = controlGear.GetMemoryBank(0x00);
