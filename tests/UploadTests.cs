@@ -462,6 +462,31 @@ namespace DaliProfessional.Tests
             finally { other.Stop(); }
         }
 
+        // The unit description of an IoT upload names the colour channel of each gear in a tunable-white mix.
+        [Fact]
+        public void UnitDescriptionNamesTheWarmAndColdGearOfAMix()
+        {
+            AppApplicationContainer c = AppApplicationCenter.applicationContainer;
+            c.HandlingNew(false, false, false);
+            AppApplication app = c.GetActualApplication();
+            AppCreateHelper helper = new AppCreateHelper(app);
+            helper.AddItemByXmlName("AppOutput_MiredMix", "", 0, 100);
+            helper.list[0].count = 1;
+            helper.AddItemByXmlName("AppOutput_BLGear", "", 0, 100);
+            helper.list[1].count = 2;
+            helper.Create();
+            AppOutput_MiredMix mix = (AppOutput_MiredMix)app.outputContainer.GetElementByXmlName("AppOutput_MiredMix");
+            AppOutput_BLGear warm = (AppOutput_BLGear)app.outputContainer.GetElementByXmlName("AppOutput_BLGear", 0);
+            AppOutput_BLGear cold = (AppOutput_BLGear)app.outputContainer.GetElementByXmlName("AppOutput_BLGear", 1);
+            warm.preselectPort.ValidWert = 0;
+            cold.preselectPort.ValidWert = 0;
+            mix.GroupWarm.Add(warm);
+            mix.GroupCould.Add(cold);
+            Syrovio.DaliProControl.RemoteLibrary.Model.ControlDeviceData data = app.LanGetControlDeviceData(true);
+            Assert.Equal("warm", data.GetUnitItemByTitle(warm.Titel.Text).Part);
+            Assert.Equal("could", data.GetUnitItemByTitle(cold.Titel.Text).Part);   // the program's name of the cold channel (GroupCould)
+        }
+
         // A new import of a unit that is already in the project merges its outputs: a button output stays one.
         [Fact]
         public void AMergeOfAUnitsOutputsKeepsItsButtonOutput()

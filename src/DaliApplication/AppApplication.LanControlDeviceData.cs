@@ -183,11 +183,11 @@ namespace DaliApplication
                                 {
                                     if (AppOutputMiredMix.GroupWarm == groupMiredMix)
                                     {
-                                        colourChannel = "could";
+                                        colourChannel = "warm";
                                     }
                                     else
                                     {
-                                        colourChannel = "warm";
+                                        colourChannel = "could";
                                     }
                                 }
                             }
