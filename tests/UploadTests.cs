@@ -462,6 +462,24 @@ namespace DaliProfessional.Tests
             finally { other.Stop(); }
         }
 
+        // Engineering of a light output whose outputs are part masters, part slaves: a slave output that another helper
+        // also uses is split off into a new helper that keeps the connection map.
+        [Fact]
+        public void SharedSlaveGearIsSplitOffWithItsConnectionMap()
+        {
+            BitMap map = new BitMap();
+            map.SetBit(2);
+            AppActionConnectionHelper helper = new AppActionConnectionHelper(map, TypeActionConnectionClass.OutputBallast, null);
+            AppOutput_BLGear master = new AppOutput_BLGear();
+            AppOutput_BLGear slave = new AppOutput_BLGear { generateSlaveLight = true };
+            helper.Add(master);
+            helper.Add(slave);
+            new AppActionConnectionHelper().Add(slave);
+            AppActionConnectionHelper split = helper.ExtractSlaveGear();
+            Assert.True(split.actionConnectionMap.IfBitSet(2));
+            Assert.True(split.Contains(slave) && !helper.Contains(slave));
+        }
+
         // The unit description of an IoT upload names the colour channel of each gear in a tunable-white mix.
         [Fact]
         public void UnitDescriptionNamesTheWarmAndColdGearOfAMix()

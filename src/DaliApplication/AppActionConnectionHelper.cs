@@ -536,6 +536,7 @@ namespace DaliApplication
 							if( newInstance == null )
 							{
 								newInstance = new AppActionConnectionHelper();
+								newInstance.actionConnectionMap = new BitMap();
 								newInstance.actionConnectionMap.Add( this.actionConnectionMap );
 							}
 							newInstance.Add( appOutput_BL );       // Remove AppOutput_BL from current instance of AppActionConnectionHelper and add it to the new one.
