@@ -1471,6 +1471,7 @@ namespace DaliApplication
 					{
 						parMappingOutput.CheckOutputInRegion(appOutput, parViewBoxRegion);
 						parMappingOutput.Delete(appOutput);
+						i--;                                // the next output has moved into slot i
 					}
 				}
 			}
