@@ -131,7 +131,8 @@ namespace DaliApplication
         }
 
         /// <summary>
-        /// The clone gets a fresh guid. The title is changed only when a copy extension is given,
+        /// The clone gets a fresh guid and the label, source options and access flags of this output.
+        /// The title is changed only when a copy extension is given,
         /// using the application's container if parSystem is one, else this output's own.
         /// </summary>
         public override Element MakeClone(String parCopyExtension, Element parSystem)
@@ -140,6 +141,10 @@ namespace DaliApplication
 
             Guid myGuid = Guid.NewGuid();
             newItem.guid.ValidText = myGuid.ToString();
+            newItem.label.SetValidString = this.label;
+            newItem.useDaliUnit.SetValidBool = this.useDaliUnit;
+            newItem.usePanel.SetValidBool = this.usePanel;
+            newItem.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             if (parCopyExtension != null)
             {
