@@ -130,7 +130,8 @@ namespace DaliApplication
         }
 
         /// <summary>
-        /// The copy gets a new guid. Its title is renamed through the output container only when
+        /// The copy gets a new guid and the label, source options and access flags of this output.
+        /// Its title is renamed through the output container only when
         /// parCopyExtension is not null.
         /// </summary>
         public override Element MakeClone(String parCopyExtension, Element parSystem)
@@ -139,6 +140,10 @@ namespace DaliApplication
 
             Guid myGuid = Guid.NewGuid();
             newItem.guid.ValidText = myGuid.ToString();
+            newItem.label.SetValidString = this.label;
+            newItem.useDaliUnit.SetValidBool = this.useDaliUnit;
+            newItem.usePanel.SetValidBool = this.usePanel;
+            newItem.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             if (parCopyExtension != null)
             {
