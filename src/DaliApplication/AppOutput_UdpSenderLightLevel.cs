@@ -229,13 +229,17 @@ namespace DaliApplication
         /// <returns></returns>
         public override Common.Element MakeClone(String parCopyExtension, Common.Element parSystem)
         {
-            // The clone starts from constructor defaults. Only a new guid and, when a copy
-            // extension is given, a title are set here.
+            // The clone gets a new guid, this output's label, source options and access flags
+            // and, when a copy extension is given, a title.
             AppOutput_UdpSenderLightLevel clone = new AppOutput_UdpSenderLightLevel();
 
             Guid gui = Guid.NewGuid();
             // A fresh guid keeps the clone from sharing identity with the source element.
             clone.guid.ValidText = gui.ToString();
+            clone.label.SetValidString = this.label;
+            clone.useDaliUnit.SetValidBool = this.useDaliUnit;
+            clone.usePanel.SetValidBool = this.usePanel;
+            clone.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             // With a null extension the clone keeps its default title.
             if (parCopyExtension != null)

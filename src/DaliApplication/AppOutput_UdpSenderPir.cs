@@ -129,7 +129,8 @@ namespace DaliApplication
         }
 
         /// <summary>
-        /// A new guid keeps the copy distinct. The title changes only with a copy extension,
+        /// A new guid keeps the copy distinct; label, source options and access flags are copied.
+        /// The title changes only with a copy extension,
         /// through the application's container or else this output's.
         /// </summary>
         public override Element MakeClone(String parCopyExtension, Element parSystem)
@@ -138,6 +139,10 @@ namespace DaliApplication
 
             Guid myGuid = Guid.NewGuid();
             newItem.guid.ValidText = myGuid.ToString();
+            newItem.label.SetValidString = this.label;
+            newItem.useDaliUnit.SetValidBool = this.useDaliUnit;
+            newItem.usePanel.SetValidBool = this.usePanel;
+            newItem.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             if (parCopyExtension != null)
             {

@@ -124,12 +124,16 @@ namespace DaliApplication
         /// <returns></returns>
         public override Common.Element MakeClone(String parCopyExtension, Common.Element parSystem)
         {
-            // The clone starts from constructor defaults, so useDaliUnit is false again. Only guid
-            // and title are set here.
+            // The clone gets a new guid, this output's label, source options and access flags
+            // and, when a copy extension is given, a title.
             AppOutput_UdpSenderSensorValue clone = new AppOutput_UdpSenderSensorValue();
 
             Guid gui = Guid.NewGuid();
             clone.guid.ValidText = gui.ToString();
+            clone.label.SetValidString = this.label;
+            clone.useDaliUnit.SetValidBool = this.useDaliUnit;
+            clone.usePanel.SetValidBool = this.usePanel;
+            clone.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             if (parCopyExtension != null)
             {

@@ -187,12 +187,16 @@ namespace DaliApplication
         /// <returns></returns>
         public override Common.Element MakeClone(String parCopyExtension, Common.Element parSystem)
         {
-            // The clone starts from constructor defaults. Only a new guid and, given an extension,
-            // a title are set.
+            // The clone gets a new guid, this output's label, source options and access flags
+            // and, given an extension, a title.
             AppOutput_UdpSenderState clone = new AppOutput_UdpSenderState();
 
             Guid gui = Guid.NewGuid();
             clone.guid.ValidText = gui.ToString();
+            clone.label.SetValidString = this.label;
+            clone.useDaliUnit.SetValidBool = this.useDaliUnit;
+            clone.usePanel.SetValidBool = this.usePanel;
+            clone.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
 
             if (parCopyExtension != null)
             {
