@@ -144,7 +144,11 @@ namespace DaliApplication.Forms
     if ((application != null) && (application.daliUnit != null))
      application.openFromOsrsdFileName = inputFile;
     else
+    {
      MessageBox.Show("Import not possible.");
+
+     return;
+    }
 
     // open Project and start first configuration
     DialogResult = DialogResult.OK;
