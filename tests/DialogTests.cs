@@ -126,6 +126,40 @@ namespace DaliProfessional.Tests
             Assert.Equal(DialogResult.None, afterOk);
         }
 
+        // Energy-saving relay search: a gear scan that fails (the controller stops answering, or the connection
+        // is gone, while the relays are on for the first scan) still ends the run, so OK can be pressed.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EnergySavingSearchEndsWhenTheGearScanFails(bool connectionLost)
+        {
+            DaliControllerStandIn.Program.AddDevices(standIn, "0:g@0");
+            standIn.Start();
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliUnitCenter.daliUnitContainer.Add(unit);
+            unit.SetAdapter(new DaliCommunication.Adapter.Adapter_LAN { flagInternalAdapter = true, IpAddress = "127.0.0.1", Port = standIn.TcpPort });
+            unit.Open();
+            Assert.True(Pump(() => unit.IsDaliVoltageOk(), 10), "bus voltage");
+            unit.controlGearContainer.GetNewDevice(0, 0);
+            AppApplication app = new AppApplication { daliUnit = unit };
+            AppOutput_Relay relay = (AppOutput_Relay)app.MakeNewOutput("AppOutput_Relay");
+            relay.relayIndex.ValidWert = 1;
+            relay.energySaveRelay.ValidWert = true;
+            object standInBusy = typeof(ControllerStandIn).GetField("sync", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(standIn);
+            bool muted = false, ok = false;
+            string log = null;
+            try
+            {
+                UploadTests.AsUser(() => ok = app.OpenEnergySaveRelaisDialog(),
+                    ("EnergySavingRelayForm", f => f.Controls.Find("btn_Start", true)[0].Enabled, f => Click(f, "btn_Start")),
+                    ("EnergySavingRelayForm", f => f.Controls.Find("text_Out", true)[0].Text.Contains("2 Sekunden"), f => { if (connectionLost) standIn.Stop(); else muted = System.Threading.Monitor.TryEnter(standInBusy, 1000); }),
+                    ("EnergySavingRelayForm", f => f.Controls.Find("btn_Ok", true)[0].Enabled, f => { log = f.Controls.Find("text_Out", true)[0].Text; Click(f, "btn_Ok"); }));
+            }
+            finally { if (muted) System.Threading.Monitor.Exit(standInBusy); }
+            Assert.True(ok);
+            Assert.Contains("Vorgang abgebrochen.", log);
+        }
+
         // Download configuration: the unit the search found is handed over only once it is open, and with the
         // user's "save download as file" tick (read after the dialog has closed).
         [Fact]

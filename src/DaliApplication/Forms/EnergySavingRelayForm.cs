@@ -380,10 +380,11 @@ namespace DaliApplication.Forms
             if (relayScanIndex == 0)
             {
                 textOutControl.TextOut("Alle existierende EVG suchen...");
-                application.daliUnit.controlGearContainer.Scan(255,
+                if (!application.daliUnit.controlGearContainer.Scan(255,
                                                                scanDataItemListList,
                                                                null,
-                                                               new ScanResultEventHandler(DlgScanLevelResult));
+                                                               new ScanResultEventHandler(DlgScanLevelResult)))
+                    DlgScanLevelResult(false, null);
             }
             else
             {
@@ -394,10 +395,11 @@ namespace DaliApplication.Forms
                 else
                 {
                     textOutControl.TextOut("EVG für Relais " + relayScanIndex.ToString() + " suchen...");
-                    localControlGearContainer.Scan(255,
+                    if (!localControlGearContainer.Scan(255,
                                                    scanDataItemListList,
                                                    null,
-                                                   new ScanResultEventHandler(DlgScanLevelResult));
+                                                   new ScanResultEventHandler(DlgScanLevelResult)))
+                        DlgScanLevelResult(false, null);
                 }
             }
         }
@@ -483,6 +485,13 @@ namespace DaliApplication.Forms
                 }
 
                 EnergyRelayScanStep();
+            }
+            else
+            {
+                // A failed scan ends the run as a finished one does: relays set back, levels
+                // written back and OK enabled.
+                textOutControl.TextOut("Vorgang abgebrochen.");
+                Finished();
             }
         }
 
