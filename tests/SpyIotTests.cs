@@ -190,6 +190,26 @@ namespace DaliProfessional.Tests
             Assert.Equal(101, gear.level.Wert);
         }
 
+        // With the spy reading 3-byte frames as input devices', an addressed QUERY STATUS answer reaches the control
+        // device once: one entry in the change log, not two.
+        [Fact]
+        public void AddressedInputDeviceReplyReachesTheDeviceOnce()
+        {
+            DaliItemDescriptionCenter.InitClass();
+            DataChangeLog log = new DataChangeLog();
+            log.recordEnabled.ValidWert = true;
+            DaliControlDevice.ControlDeviceContainer devices = new DaliControlDevice.ControlDeviceContainer(null, new DaliPortContainer(1), log);
+            devices.GetMakeDevice(0, 5);
+            DaliItemGenerator generator = new DaliItemGenerator { iecInputDeviceMode = true };
+            generator.MakeDaliItem(new DaliEvent(0x0B, 0xFE, 0x30) { time = 100, delta = 50, bitSize = 24 });
+            DaliItem reply = generator.MakeDaliItem(new DaliEvent(102, 10, TypeDaliEventType.OneByte, 0x00) { bitSize = 8 });
+            Assert.Equal(TypDaliItemGroup.Reply, reply.group);
+            Assert.Equal(TypCmdAdress.Address, reply.cmdAdressTyp);
+            int before = log.Count;
+            devices.GetDaliItem(reply, true);
+            Assert.Equal(before + 1, log.Count);
+        }
+
         [Fact]
         public void IotGroupStateIsSetOverRest()
         {

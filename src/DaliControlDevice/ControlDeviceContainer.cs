@@ -711,7 +711,8 @@ namespace DaliControlDevice
 
 		public override void GetDaliItem(DaliItem daliItem, bool parIecInputDeviceMode)
 		{
-			if (daliItem.type == TypDaliItemTyp.ThreeByte && (daliItem.cmdAdressTyp == TypCmdAdress.Address || daliItem.cmdAdressTyp == TypCmdAdress.EecSignalScheme_2))
+			// In IEC input-device mode the Address case below hands an addressed frame on.
+			if (daliItem.type == TypDaliItemTyp.ThreeByte && ((daliItem.cmdAdressTyp == TypCmdAdress.Address && !parIecInputDeviceMode) || daliItem.cmdAdressTyp == TypCmdAdress.EecSignalScheme_2))
 			{
 				ControlDevice device = GetDevice(daliItem.port, daliItem.cmdAdressValue);
 				if (device != null)
