@@ -210,6 +210,21 @@ namespace DaliProfessional.Tests
             Assert.Equal(before + 1, log.Count);
         }
 
+        // A device-type answer the spy reads for a gear (emergency min level, halogen failure status, LED gear type)
+        // is recorded in the unit's change log like the gear's own values.
+        [Theory]
+        [InlineData("ControlGear202", TypeCmdNr.Cmd_247)]
+        [InlineData("ControlGear204", TypeCmdNr.Cmd_241)]
+        [InlineData("ControlGear207", TypeCmdNr.Cmd_237)]
+        public void DeviceTypeReplyIsRecordedInTheChangeLog(string part, TypeCmdNr cmd)
+        {
+            DataChangeLog log = new DataChangeLog();
+            log.recordEnabled.ValidWert = true;
+            DaliControlGear.ControlGear gear = new DaliControlGear.ControlGear(new DaliControlGear.ControlGearContainer(new DaliPortContainer(1)), log);
+            gear.GetElementByXmlName(part).GetDaliItem(new DaliItem { group = TypDaliItemGroup.Reply, cmdNr = cmd, reply = 3 }, false);
+            Assert.Equal(1, log.Count);
+        }
+
         [Fact]
         public void IotGroupStateIsSetOverRest()
         {

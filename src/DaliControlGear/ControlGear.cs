@@ -727,13 +727,13 @@ namespace DaliControlGear
             // All device type children exist from the start. CheckDeviceType finds them by XML
             // name and only creates one when it is missing.
             Add(new ControlGear201(this));
-            Add(new ControlGear202(this));
+            Add(new ControlGear202(this, this.dataChangeLog));
             Add(new ControlGear203(this));
-            Add(new ControlGear204(this));
-            Add(new ControlGear205(this));
-            Add(new ControlGear206(this));
-            Add(new ControlGear207(this));
-            Add(new ControlGear208(this));
+            Add(new ControlGear204(this, this.dataChangeLog));
+            Add(new ControlGear205(this, this.dataChangeLog));
+            Add(new ControlGear206(this, this.dataChangeLog));
+            Add(new ControlGear207(this, this.dataChangeLog));
+            Add(new ControlGear208(this, this.dataChangeLog));
             // dataChangeLog is passed on here and to the values below. The constructors that take
             // a log assign it before calling Init for this reason.
             Add(new ControlGear209(this, this.dataChangeLog));
@@ -4623,7 +4623,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear202 = new ControlGear202(this);
+                            paterControlGear202 = new ControlGear202(this, this.dataChangeLog);
                             this.Add(paterControlGear202);
                         }
                         else
@@ -4663,7 +4663,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear204 = new ControlGear204(this);
+                            paterControlGear204 = new ControlGear204(this, this.dataChangeLog);
                             this.Add(paterControlGear204);
                         }
                         else
@@ -4683,7 +4683,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear205 = new ControlGear205(this);
+                            paterControlGear205 = new ControlGear205(this, this.dataChangeLog);
                             this.Add(paterControlGear205);
                         }
                         else
@@ -4703,7 +4703,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear206 = new ControlGear206(this);
+                            paterControlGear206 = new ControlGear206(this, this.dataChangeLog);
                             this.Add(paterControlGear206);
                         }
                         else
@@ -4723,7 +4723,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear207 = new ControlGear207(this);
+                            paterControlGear207 = new ControlGear207(this, this.dataChangeLog);
                             this.Add(paterControlGear207);
                         }
                         else
@@ -4743,7 +4743,7 @@ namespace DaliControlGear
                     {
                         if (parDetected == true)
                         {
-                            paterControlGear208 = new ControlGear208(this);
+                            paterControlGear208 = new ControlGear208(this, this.dataChangeLog);
                             this.Add(paterControlGear208);
                         }
                         else

@@ -208,7 +208,7 @@ namespace DaliControlGear
         }
 
         // ----------------------------------------------------------------------------
-        public ControlGear202(ControlGear controlGear)
+        public ControlGear202(ControlGear controlGear, DataChangeLog dataChangeLog)
         {
             // Creating an instance before Init has run builds the shared list here.
             if (dataItemList == null)
@@ -217,6 +217,7 @@ namespace DaliControlGear
             }
 
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
 
             xmlName = "ControlGear202";
             name = "Emergency light";

@@ -114,7 +114,7 @@ namespace DaliControlGear
             }
         }
 
-        public ControlGear204(ControlGear controlGear)
+        public ControlGear204(ControlGear controlGear, DataChangeLog dataChangeLog)
         {
             // Init has its own null check, so this test only saves the call.
             if (dataItemList == null)
@@ -123,6 +123,7 @@ namespace DaliControlGear
             }
 
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
 
             xmlName = "ControlGear204";
             name = "Halotronic";

@@ -119,13 +119,14 @@ namespace DaliControlGear
         /// name, so the names here must match those added in Init. Only some items are given the
         /// change log.
         /// </summary>
-        public ControlGear205(ControlGear controlGear)
+        public ControlGear205(ControlGear controlGear, Common.DataChangeLog dataChangeLog)
         {
             if (dataItemList == null)
             {
                 Init();
             }
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
             xmlName = "ControlGear205";
             name = "Dimmer";
             p205_Detected = new Common.ValidBool(dataItemList.GetDataItemByName("p205_Detected"), this);

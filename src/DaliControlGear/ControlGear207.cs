@@ -237,7 +237,7 @@ namespace DaliControlGear
         /// <summary>
         /// ControlGear207 constructor 
         /// </summary>
-        public ControlGear207(ControlGear controlGear)
+        public ControlGear207(ControlGear controlGear, DataChangeLog dataChangeLog)
                                             : base()
         {
             // init class if it first be used
@@ -250,6 +250,7 @@ namespace DaliControlGear
 
             // store parameter
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
 
             // set base class name
             this.xmlName = "ControlGear207";

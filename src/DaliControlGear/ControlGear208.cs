@@ -69,12 +69,13 @@ namespace DaliControlGear {
         /*!
              \param controlGear : übergeordnetes ControlGear Element
           */
-        public ControlGear208(ControlGear controlGear) : base() {
+        public ControlGear208(ControlGear controlGear, Common.DataChangeLog dataChangeLog) : base() {
             // Init is called lazily as well, so constructing an instance without a prior Init
             // still finds the descriptors.
             if (dataItemList == null)
                 Init();
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
 
 
             /*******************************************************************/

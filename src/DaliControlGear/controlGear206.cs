@@ -105,7 +105,7 @@ namespace DaliControlGear
         }
 
         //Konstruktor
-        public ControlGear206(ControlGear controlGear)
+        public ControlGear206(ControlGear controlGear, DataChangeLog dataChangeLog)
         {
             //erstmaliges Füllen der DataItemListe
             if (dataItemList == null)
@@ -114,6 +114,7 @@ namespace DaliControlGear
             // Must be set before any scan call, because HighByte and HighByteEins read the short
             // address through it.
             this.controlGear = controlGear;
+            this.dataChangeLog = dataChangeLog;
 
             //Name
             xmlName = "ControlGear206";
