@@ -47,6 +47,7 @@ namespace DaliControlGear
             part209Control.Selector = selector;
             partPmdControl.Selector = selector;
             consoleSyrovioCommandControl.Selector = selector;
+            part102Control.OnUpdateInfo += new UpdateInfoEventHandler(Control_OnUpdateInfo);
             // Removing the SYROVIO page hides it, but its control still receives the selector and
             // port container below. The second Remove finds nothing and has no effect.
             tabControl1.Controls.Remove(tabPage_Syrovio);
@@ -83,7 +84,7 @@ namespace DaliControlGear
 
 
         //==================================================================================================================
-        private void Control_OnUpdateInfo(object sender, bool replyError)
+        private void Control_OnUpdateInfo(object sender, bool replyError, string parError)
         { 
            
             UpdateInfo(replyError);
