@@ -475,10 +475,10 @@ namespace DaliControlDevice
 			if (Count == 0)
 			{
 				scanAfterSearch = true;
+				searchResult = StartScanAfterSearch;
+				scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
 				if (Search(scanPortMask))
 				{
-					searchResult = StartScanAfterSearch;
-					scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
 					return true;
 				}
 				return false;

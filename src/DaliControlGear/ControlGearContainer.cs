@@ -1040,9 +1040,9 @@ namespace DaliControlGear
             if (Count == 0)
             {
                 this.scanAfterSearch = true;
+                searchResult = new ScanResultEventHandler(StartScanAfterSearch);
                 if (Search(this.scanPortMask, false))
                 {
-                    searchResult = new ScanResultEventHandler(StartScanAfterSearch);
                     return true;
                 }
                 return false;

@@ -479,13 +479,12 @@ namespace DaliInputDevice
                 //Die Adapater-Ports werden vor dem Scan nach DALI-Geräten durchsucht.
 
                 this.scanAfterSearch = true;
+                // The handler is assigned before Search sends its first sequences. It must be
+                // in place before the first sequence result calls SearchFinished.
+                searchResult = StartScanAfterSearch;
+                scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
                 if (Search(this.scanPortMask))
                 {
-                    // The handler is assigned after Search has sent its first sequences. It must
-                    // be in place before the first sequence result calls SearchFinished.
-                    searchResult = StartScanAfterSearch;
-                    scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
-
                     return true;
                 }
                 else

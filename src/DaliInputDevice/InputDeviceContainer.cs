@@ -570,10 +570,10 @@ namespace DaliInputDevice
             if (this.Count == 0)
             {
                 scanAfterSearch = true;
+                searchResult = new ScanResultEventHandler(StartScanAfterSearch);
+                scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
                 if (Search(scanPortMask))
                 {
-                    searchResult = new ScanResultEventHandler(StartScanAfterSearch);
-                    scanDontScanPlugPlayTypeZero = propDontScanPlugPlayTypeZero;
                     return true;
                 }
 
