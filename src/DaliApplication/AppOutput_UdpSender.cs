@@ -167,6 +167,16 @@ namespace DaliApplication
 
         }
         /// <summary>
+        /// Copies label, source options and access flags. The id, title and order are not copied here.
+        /// </summary>
+        protected void MakeCloneDefault(AppOutput_UdpSender parOutput)
+        {
+            parOutput.label.SetValidString = this.label;
+            parOutput.useDaliUnit.SetValidBool = this.useDaliUnit;
+            parOutput.usePanel.SetValidBool = this.usePanel;
+            parOutput.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
+        }
+        /// <summary>
         /// Propagates derived changes. usePanel changes the combined flags, the flags change the
         /// access text, and the label changes TitelFull. The base class still receives every
         /// message afterwards.

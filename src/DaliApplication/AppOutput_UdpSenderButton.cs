@@ -141,10 +141,7 @@ namespace DaliApplication
 
             Guid myGuid = Guid.NewGuid();
             newItem.guid.ValidText = myGuid.ToString();
-            newItem.label.SetValidString = this.label;
-            newItem.useDaliUnit.SetValidBool = this.useDaliUnit;
-            newItem.usePanel.SetValidBool = this.usePanel;
-            newItem.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
+            MakeCloneDefault(newItem);
 
             if (parCopyExtension != null)
             {

@@ -236,10 +236,7 @@ namespace DaliApplication
             Guid gui = Guid.NewGuid();
             // A fresh guid keeps the clone from sharing identity with the source element.
             clone.guid.ValidText = gui.ToString();
-            clone.label.SetValidString = this.label;
-            clone.useDaliUnit.SetValidBool = this.useDaliUnit;
-            clone.usePanel.SetValidBool = this.usePanel;
-            clone.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
+            MakeCloneDefault(clone);
 
             // With a null extension the clone keeps its default title.
             if (parCopyExtension != null)

@@ -193,10 +193,7 @@ namespace DaliApplication
 
             Guid gui = Guid.NewGuid();
             clone.guid.ValidText = gui.ToString();
-            clone.label.SetValidString = this.label;
-            clone.useDaliUnit.SetValidBool = this.useDaliUnit;
-            clone.usePanel.SetValidBool = this.usePanel;
-            clone.lanAccessDataLanAccessFlags.SetValidUInt32 = this.lanAccessDataLanAccessFlags;
+            MakeCloneDefault(clone);
 
             if (parCopyExtension != null)
             {
