@@ -204,6 +204,20 @@ namespace DaliProfessional.Tests
             }
         }
 
+        // A memory field shown as A + raw * B: the written raw value is the shown value scaled back, rounded to a whole number.
+        [Theory]
+        [InlineData(0.1, "2.5", new byte[] { 25 })]
+        [InlineData(1.0, "300", new byte[] { 0x2C, 0x01 })]
+        public void NumberFieldWritesTheShownValueScaledBack(double b, string text, byte[] raw)
+        {
+            DataItemEditor_Number editor = new DataItemEditor_Number(0, 1000, 0, b, DataItemEditor_Number.TypeResolution.Decimals_1, null);
+            string error = null;
+            byte[] written = null;
+
+            Assert.True(editor.SetDataItem(ref text, ref error, ref written));
+            Assert.Equal(raw, written);
+        }
+
         [Fact]
         public void DimmingCurvePointsAndInverse()
         {

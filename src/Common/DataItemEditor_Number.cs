@@ -900,17 +900,16 @@ namespace Common
                 // as a whole word.
                 dValue = Common.StringUtil.StringToDouble(parValueString.Trim(sTrim.ToCharArray()));
             }
-            // Only whole numbers are written, and negative values become 0.
-            dValue = Math.Round(dValue, 0);
-
+            // Negative values become 0.
             if (dValue < 0)
             {
                 dValue = 0;
             }
 
-            // db is the raw value. d applies the scaling again, so the text written back shows the
-            // value that raw number stands for, e.g. A = 0, B = 0.1 and "25" give db = 250.
-            db = ((dValue - A) / B);
+            // db is the raw value, rounded to a whole number. d applies the scaling again, so the text
+            // written back shows the value that raw number stands for, e.g. A = 0, B = 0.1 and "2.5"
+            // give db = 25.
+            db = Math.Round((dValue - A) / B, 0);
             d = A + (B * db);
 
             if ((unitString == null) || (unitString == string.Empty))
@@ -922,7 +921,6 @@ namespace Common
                 parValueString = d.ToString() + " " + unitString;
             }
 
-            // A fractional raw value is truncated.
             qw = (UInt64)(db);
 
             qwPower = 256;
