@@ -1771,17 +1771,16 @@ namespace Common.Controls
             }
             break;
           case MouseButtons.Right:
-            ContextMenuStrip contextMenu = null;
-            CallBoxContextMenue(nextSelectedControl, nextSelectedData);
+            ContextMenuStrip contextMenu = CallBoxContextMenue(nextSelectedControl, nextSelectedData);
 
-            // Menu choice: on empty space, the panel's ControlMenu. On a box with data, that
-            // data's menu. If the box has no data or its menu yields null, the panel's ControlMenu
-            // is used.
-            if (nextSelectedControl == null)
+            // Menu choice: the menu the delegate returns. Without one, on empty space, the panel's
+            // ControlMenu. On a box with data, that data's menu. If the box has no data or its menu
+            // yields null, the panel's ControlMenu is used.
+            if (contextMenu == null && nextSelectedControl == null)
             {
               contextMenu = controlMenu.GetContextMenu();
             }
-            else
+            else if (contextMenu == null)
             {
               if (nextSelectedData != null)
               {
