@@ -2072,7 +2072,8 @@ namespace Common.Controls
               break;
             case PositionType.RelativePosManaged:
               // Fractions of the current panel size. Example: Width 400 and parPosXCol 0.25 give X
-              // = 100. Width and height are applied only when not negative.
+              // = 100. Width and height are applied only when not negative, and a negative position
+              // becomes 0.
               if (parWidth >= 0)
               {
                 width = (int)(this.Width * parWidth);
@@ -2083,8 +2084,8 @@ namespace Common.Controls
                 height = (int)(this.Height * parHeight);
                 parBox.SetHeightScreen(height);
               }
-              colPosX = (int)(this.Width * parPosXCol);
-              rowPosY = (int)(this.Height * parPosYRow);
+              colPosX = parPosXCol >= 0 ? (int)(this.Width * parPosXCol) : 0;
+              rowPosY = parPosYRow >= 0 ? (int)(this.Height * parPosYRow) : 0;
               break;
             case PositionType.ScreenPos:
             case PositionType.ScreenPosManaged:
