@@ -2750,6 +2750,21 @@ namespace Common.Controls
                 }
                 newRow.boxColumns[posXCol].boxControlList.Add(parBox);
                 boxPosList.Insert(posYRow, newRow);
+                // The box takes the inserted row's indices, and the boxes of the shifted rows
+                // their new row index, reported as in GridCleanUp.
+                for (int i = posYRow; i < boxPosList.Count; i++)
+                {
+                  for (int j = 0; j < boxPosList[i].boxColumns.Count; j++)
+                  {
+                    foreach (BoxControl boxControl in boxPosList[i].boxColumns[j].boxControlList)
+                    {
+                      if (boxControl.SetPositionGrid(j, i) && boxControl != parBox)
+                      {
+                        CallBoxPositionChanged(boxControl);
+                      }
+                    }
+                  }
+                }
               }
               retVal = true;
               break;
