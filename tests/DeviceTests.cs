@@ -181,9 +181,11 @@ namespace DaliProfessional.Tests
         }
 
         // Emergency page (202): QUERY EMERGENCY MIN LEVEL (247) and QUERY EMERGENCY MAX LEVEL (248) each fill their
-        // own box (the page had them the other way round).
-        [Fact]
-        public void EmergencyTerminalShowsMinAndMaxLevel()
+        // own box (the page had them the other way round); also when read all at once from the page's context menu.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EmergencyTerminalShowsMinAndMaxLevel(bool fromMenu)
         {
             Start("0:m@0");
             DaliControllerStandIn.ControlGear gear = (DaliControllerStandIn.ControlGear)standIn.Bus(0).Devices[0];
@@ -194,9 +196,15 @@ namespace DaliProfessional.Tests
                 DaliControlGear.ControlGearEd2TerminalControl terminal = new DaliControlGear.ControlGearEd2TerminalControl { DaliPortContainer = unit.daliPortContainer };
                 form.Controls.Add(terminal);
                 form.Show();
+                if (fromMenu)
+                {
+                    Control page = terminal.Controls.Find("btn_QueryMinEmergencyLevel", true)[0];
+                    while (page.ContextMenuStrip == null) page = page.Parent;   // a right click goes up to the first control with a menu
+                    page.ContextMenuStrip.Items["menuItem_ReadlDeviceTypeParameter"].PerformClick();
+                }
                 foreach (string name in new[] { "MinEmergencyLevel", "MaxEmergencyLevel" })
                 {
-                    ClickOnItsPage(terminal, "btn_Query" + name);
+                    if (!fromMenu) ClickOnItsPage(terminal, "btn_Query" + name);
                     Common.Controls.ByteControl level = (Common.Controls.ByteControl)terminal.Controls.Find("byteControl_" + name, true)[0];
                     byte expected = name.StartsWith("Min") ? gear.EmergencyMin : gear.EmergencyMax;
                     Assert.True(Pump(() => level.WertIntern == expected, 10), name + " shown, is " + level.WertIntern);   // Wert would set a cleared box to its default

@@ -3152,6 +3152,7 @@ namespace DaliControlGear
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ContextMenuStrip = this.contextMenu;
 			this.Controls.Add(this.tabControl1);
 			this.Name = "DeviceTyp1Control";
 			this.Size = new System.Drawing.Size(354, 478);
