@@ -242,8 +242,8 @@ namespace DaliApplication
         }
 
         CaptureInputAndOutput(daliUnit);
-        Db.BroadcastMessageCenter.Send(this, "suspendStop", Db.ChangeMessage.IndexCounter);
       }
+      Db.BroadcastMessageCenter.Send(this, "suspendStop", Db.ChangeMessage.IndexCounter);
 
       return flagOk;
     }
