@@ -416,8 +416,8 @@ namespace DaliApplication
 			}
 		}
 		/// <summary>
-		/// Dali inputs sort by full title. Two non-Dali inputs compare as equal, so the comparison
-		/// leaves their relative order to the sort.
+		/// Dali inputs sort by full title ahead of the non-Dali inputs. Two non-Dali inputs compare
+		/// as equal, so the comparison leaves their relative order to the sort.
 		/// </summary>
 		private int CompareByIndex( Element x, Element y )
 		{
@@ -427,9 +427,9 @@ namespace DaliApplication
 			if( xx != null && yy != null )
 			{
 				if( xx.InputFamily != AppInput.TypeInputFamily.Dali 
-					&& yy.InputFamily != AppInput.TypeInputFamily.Dali )
+					|| yy.InputFamily != AppInput.TypeInputFamily.Dali )
 				{
-					return 0;
+					return ( yy.InputFamily == AppInput.TypeInputFamily.Dali ).CompareTo( xx.InputFamily == AppInput.TypeInputFamily.Dali );
 				}
 			}
 			return x.TitelFull.Text.CompareTo( y.TitelFull.Text );
