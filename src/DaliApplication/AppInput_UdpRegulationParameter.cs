@@ -133,6 +133,7 @@ namespace DaliApplication
       AppInput_UdpRegulationParameter input = new AppInput_UdpRegulationParameter();
       Guid guid = Guid.NewGuid();
       input.guid.ValidText = guid.ToString();
+      MakeCloneDefault(input);
 
       if(parCopyExtension != null) {
         AppInputContainer inputContainer = null;

@@ -134,6 +134,7 @@ namespace DaliApplication
       AppInput_UdpTimeSlider input = new AppInput_UdpTimeSlider();
       Guid guid = Guid.NewGuid();
       input.guid.ValidText = guid.ToString();
+      MakeCloneDefault(input);
 
       if(parCopyExtension != null) {
         AppInputContainer inputContainer = null;
