@@ -352,6 +352,13 @@ namespace DaliProfessional.Tests
             search.CancelSelectGear();
         }
 
+        // The name list of an empty unit (no records yet) hands out short address 0 as the first free one.
+        [Fact]
+        public void EmptyNameListGivesShortAddress0()
+        {
+            Assert.Equal(0, new DeviceTitelContainer().GetNextFreeShortAddress(null, TypeDeviceTitelClass.ControlGear, 0));
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]

@@ -395,11 +395,13 @@ namespace DaliCommunication
 		public byte GetNextFreeShortAddress( string daliUnitSerialNumber, TypeDeviceTitelClass deviceTitelClass, byte port )
 		{
 			bool[] usedAddresses = new bool[ 64 ];
-			foreach ( DeviceTitel deviceTitel in this.container ) {
-				if ( deviceTitel.deviceTitelClass == deviceTitelClass ) {
-					if ( deviceTitel.port.Wert == port ) {
-						if ( deviceTitel.shortAddress.Wert < 64 ) {
-							usedAddresses[ deviceTitel.shortAddress.Wert ] = true;
+			if ( this.container != null ) {
+				foreach ( DeviceTitel deviceTitel in this.container ) {
+					if ( deviceTitel.deviceTitelClass == deviceTitelClass ) {
+						if ( deviceTitel.port.Wert == port ) {
+							if ( deviceTitel.shortAddress.Wert < 64 ) {
+								usedAddresses[ deviceTitel.shortAddress.Wert ] = true;
+							}
 						}
 					}
 				}
