@@ -359,6 +359,32 @@ namespace DaliProfessional.Tests
             Assert.Equal(0, new DeviceTitelContainer().GetNextFreeShortAddress(null, TypeDeviceTitelClass.ControlGear, 0));
         }
 
+        /// <summary>Memory bank 0 of an input device: GTIN 0x123456789A01 (bytes 3..8), serial 42 (11..14), device
+        /// index 0 (18); read from the device, or typed into the bank before it was read.</summary>
+        static void Identify(DaliInputDevice.InputDevice device, bool typedNotRead)
+        {
+            byte[] bank = { 0, 0, 0, 0x12, 0x34, 0x56, 0x78, 0x9A, 1, 0, 0, 0, 0, 0, 42, 0, 0, 1, 0 };
+            for (int a = 3; a < bank.Length; a++)
+                if (typedNotRead) device.memoryBank.ChangeValue(a, bank[a]); else device.memoryBank.SetMemoryValue(a, bank[a], false);
+        }
+
+        // An input device whose identification is known gets a new coupler record, also when one of its channels was
+        // named before (that channel's record has no coupler).
+        [Theory]
+        [InlineData(true, false)]
+        public void IdentifiedInputDeviceGetsACouplerRecord(bool namedChannel, bool typedNotRead)
+        {
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliInputDevice.InputDevice device = unit.inputDeviceContainer.GetMakeDevice(0, 5);
+            device.SetChannelSize(1);
+            if (namedChannel) Assert.True(unit.deviceTitelContainer.SetTitel(device.GetInputChannel(1, false), "Hall"));
+            Identify(device, typedNotRead);
+            unit.deviceTitelContainer.UpdateInputDevice(device);
+            DeviceTitel coupler = DeviceTitel.GetDeviceTitelByDeviceClass(TypeDeviceTitelClass.InputCoupler, device, 0);
+            Assert.NotNull(coupler);
+            Assert.Equal("42", coupler.xSerialNumber.Text);
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]

@@ -1681,31 +1681,32 @@ namespace DaliCommunication
 							deviceTitel.SetExisting( false );
 
 							DeviceTitel deviceTitelCoupler = deviceTitel.PropInputCoupler;
+							if ( deviceTitelCoupler != null ) {
+								deviceTitelCoupler.SetExisting( false );
 
-							deviceTitelCoupler.SetExisting( false );
-
-							int nr = 0;
-							while ( true ) {
-								DeviceTitel subDevice = DeviceTitel.GetDeviceTitelUserByDeviceClass( TypeDeviceTitelClass.InputChannel, deviceTitelCoupler, nr );
-								if ( subDevice == null ) {
-									break;
-								}
-								InputChannel subInputChannel = subDevice.UserGetElementByXmlName( "InputChannel" ) as InputChannel;
-								if ( subInputChannel != null ) {
-									subInputChannel.Delete( subDevice );
-								}
-								nr++;
-							}
-
-							nr = 0;
-							while ( true ) {
-								InputDevice subInputDevice = deviceTitelCoupler.UserGetElementByXmlName( "InputDevice", nr ) as InputDevice;
-								if ( subInputDevice == null ) {
-									break;
+								int nr = 0;
+								while ( true ) {
+									DeviceTitel subDevice = DeviceTitel.GetDeviceTitelUserByDeviceClass( TypeDeviceTitelClass.InputChannel, deviceTitelCoupler, nr );
+									if ( subDevice == null ) {
+										break;
+									}
+									InputChannel subInputChannel = subDevice.UserGetElementByXmlName( "InputChannel" ) as InputChannel;
+									if ( subInputChannel != null ) {
+										subInputChannel.Delete( subDevice );
+									}
+									nr++;
 								}
 
-								subInputDevice.Delete( deviceTitelCoupler );
-								nr++;
+								nr = 0;
+								while ( true ) {
+									InputDevice subInputDevice = deviceTitelCoupler.UserGetElementByXmlName( "InputDevice", nr ) as InputDevice;
+									if ( subInputDevice == null ) {
+										break;
+									}
+
+									subInputDevice.Delete( deviceTitelCoupler );
+									nr++;
+								}
 							}
 						}
 					}
