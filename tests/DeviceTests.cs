@@ -368,10 +368,12 @@ namespace DaliProfessional.Tests
                 if (typedNotRead) device.memoryBank.ChangeValue(a, bank[a]); else device.memoryBank.SetMemoryValue(a, bank[a], false);
         }
 
-        // An input device whose identification is known gets a new coupler record, also when one of its channels was
-        // named before (that channel's record has no coupler).
+        // An input device whose identification is known gets a new coupler record: also when one of its channels was
+        // named before (that channel's record has no coupler), and when the identification was typed into the bank
+        // before it was read (the bank then gives no DP serial number).
         [Theory]
         [InlineData(true, false)]
+        [InlineData(false, true)]
         public void IdentifiedInputDeviceGetsACouplerRecord(bool namedChannel, bool typedNotRead)
         {
             unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();

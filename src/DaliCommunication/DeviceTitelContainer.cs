@@ -1715,7 +1715,9 @@ namespace DaliCommunication
 
 					usedDeviceTitel.xGtin.ValidText = gtinItem.text;
 					usedDeviceTitel.xSerialNumber.ValidText = serialNumberItem.text;
-					usedDeviceTitel.dpSerialNumber.ValidText = dpSerialNumberItem.text;
+					if ( dpSerialNumberItem != null ) {
+						usedDeviceTitel.dpSerialNumber.ValidText = dpSerialNumberItem.text;
+					}
 					usedDeviceTitel.randomAddress.SetValidUInt32 = inputDevice.RandomAddress;
 
 					byte deviceIndex = StringUtil.StringToByte( deviceIndexItem.text );
