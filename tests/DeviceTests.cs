@@ -387,6 +387,26 @@ namespace DaliProfessional.Tests
             Assert.Equal("42", coupler.xSerialNumber.Text);
         }
 
+        // A gateway coupler's panel (memory bank 2: panel GTIN bytes 3..8, serial 9..16), typed into the bank before
+        // it was read, gives the coupler a panel record (the bank then gives no DP panel serial number).
+        [Fact]
+        public void TypedPanelIdentificationGivesAPanelRecord()
+        {
+            unit = new CytaVik.Professional.DaliUnit_Professional_4P_4R();
+            DaliInputDevice.InputDevice device = unit.inputDeviceContainer.GetMakeDevice(0, 5);
+            device.SetChannelSize(1);
+            Identify(device, false);
+            ulong gateway = ulong.Parse(DeviceDataProvider.Gtin_DaliPro_EcuGateway);
+            for (int a = 0; a < 6; a++) device.memoryBank.SetMemoryValue(3 + a, (byte)(gateway >> (40 - 8 * a)), false);
+            unit.deviceTitelContainer.UpdateInputDevice(device);
+            DeviceDataProviderCenter.deviceDataProvider.UpdateGtin(device);
+            MemoryBank panelBank = device.GetMemoryBank(2);
+            for (int a = 3; a <= 16; a++) panelBank.ChangeValue(a, (byte)a);
+            DeviceTitel panel = DeviceTitel.GetDeviceTitelByDeviceClass(TypeDeviceTitelClass.InputPanel, device, 0);
+            Assert.NotNull(panel);
+            Assert.Equal(panelBank.GetDataItemStringObject(new Common.DataItemDiscriptor("panelSerialNumber")).text, panel.xSerialNumber.Text);
+        }
+
         // An older (v0) coupler channel in signal mode sends its own signal frame; with the spy reading 3-byte frames
         // as such couplers' (the spy panel's choice on a bus with both kinds) it reaches the channel as its last event.
         [Fact]

@@ -2066,7 +2066,9 @@ namespace DaliCommunication
 
 					usedDeviceTitel.xGtin.ValidText = panelGtin.text;
 					usedDeviceTitel.xSerialNumber.ValidText = panelSerialNumber.text;
-					usedDeviceTitel.dpSerialNumber.ValidText = DPPanelSerialNumber.text;
+					if ( DPPanelSerialNumber != null ) {
+						usedDeviceTitel.dpSerialNumber.ValidText = DPPanelSerialNumber.text;
+					}
 					usedDeviceTitel.randomAddress.SetValidUInt32 = inputDevice.RandomAddress;
 
 					DeviceTitel coupler = DeviceTitel.GetDeviceTitelByDeviceClass( TypeDeviceTitelClass.InputCoupler, inputDevice, 0 );
