@@ -210,6 +210,24 @@ namespace DaliProfessional.Tests
             Assert.Equal(before + 1, log.Count);
         }
 
+        // A spied input device instance command is addressed by the top three bits of its instance byte: 000 instance
+        // number, 100 instance group, 110 instance type, 001 feature on an instance number; the low five bits are that
+        // number, group or type. Here QUERY INSTANCE TYPE to short address 5 (its description stands for any instance command).
+        [Theory]
+        [InlineData(0x03, TypeControlDeviceAddressScheme.InstanceNumber)]
+        [InlineData(0x83, TypeControlDeviceAddressScheme.InstanceGroup)]
+        [InlineData(0xC3, TypeControlDeviceAddressScheme.InstanceType)]
+        [InlineData(0x23, TypeControlDeviceAddressScheme.FeatureOnInstanceNumberLevel)]
+        public void InstanceByteGivesItsAddressScheme(byte instanceByte, TypeControlDeviceAddressScheme scheme)
+        {
+            DaliItemDescriptionCenter.InitClass();
+            DaliItem item = new DaliItemGenerator { iecInputDeviceMode = true }.MakeDaliItem(new DaliEvent(0x0B, instanceByte, 0x80) { time = 100, delta = 50, bitSize = 24 });
+            item.descriptionItem = DaliItemDescriptionCenter.GetDescription(TypeCmdNr.Cmd_IecII_80, 0);
+            byte param = 0;
+            Assert.Equal(scheme, item.GetControlDeviceAddressScheme(ref param));
+            Assert.Equal(3, param);
+        }
+
         // A device-type answer the spy reads for a gear (emergency min level, halogen failure status, LED gear type)
         // is recorded in the unit's change log like the gear's own values.
         [Theory]

@@ -2577,7 +2577,7 @@ namespace DaliCommunication
             {
                 if (descriptionItem.typeCmdGroup == TypeCmdGroup.IecInput)
                 {
-                    switch (channel)
+                    switch (lowByte)
                     {
                         case 0b11111001:
                             wsTypeControlDeviceAddressScheme = TypeControlDeviceAddressScheme.FeatureBroadcast;
@@ -2595,7 +2595,7 @@ namespace DaliCommunication
                             wsTypeControlDeviceAddressScheme = TypeControlDeviceAddressScheme.Device;
                             break;
                         default:
-                            byte type = (byte) (0b11100000 & channel);
+                            byte type = (byte) (0b11100000 & lowByte);
                             switch (type)
                             {
                                 case 0b00000000:
