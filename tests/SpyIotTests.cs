@@ -211,13 +211,15 @@ namespace DaliProfessional.Tests
         }
 
         // A spied input device instance command is addressed by the top three bits of its instance byte: 000 instance
-        // number, 100 instance group, 110 instance type, 001 feature on an instance number; the low five bits are that
-        // number, group or type. Here QUERY INSTANCE TYPE to short address 5 (its description stands for any instance command).
+        // number, 100 instance group, 110 instance type, 001 feature on an instance number, 011 feature on an instance
+        // type; the low five bits are that number, group or type. Here QUERY INSTANCE TYPE to short address 5 (its
+        // description stands for any instance command).
         [Theory]
         [InlineData(0x03, TypeControlDeviceAddressScheme.InstanceNumber)]
         [InlineData(0x83, TypeControlDeviceAddressScheme.InstanceGroup)]
         [InlineData(0xC3, TypeControlDeviceAddressScheme.InstanceType)]
         [InlineData(0x23, TypeControlDeviceAddressScheme.FeatureOnInstanceNumberLevel)]
+        [InlineData(0x63, TypeControlDeviceAddressScheme.FeatureOnInstanceTypeLevel)]
         public void InstanceByteGivesItsAddressScheme(byte instanceByte, TypeControlDeviceAddressScheme scheme)
         {
             DaliItemDescriptionCenter.InitClass();

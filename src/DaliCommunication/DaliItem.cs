@@ -2620,7 +2620,7 @@ namespace DaliCommunication
                                     break;
                                 case 0b01100000:
                                     parParam = (byte)(channel & 0b00011111);
-                                    wsTypeControlDeviceAddressScheme = TypeControlDeviceAddressScheme.FeatureOnInstanceNumberLevel;
+                                    wsTypeControlDeviceAddressScheme = TypeControlDeviceAddressScheme.FeatureOnInstanceTypeLevel;
                                     break;
                             }
                             break;
