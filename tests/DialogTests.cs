@@ -160,6 +160,30 @@ namespace DaliProfessional.Tests
             Assert.Contains("Vorgang abgebrochen.", log);
         }
 
+        // Device settings of a REST adapter opened without a unit: a confirmed restart or factory reset takes the
+        // connection down and disables the buttons that need it, as it does with a unit.
+        [Theory]
+        [InlineData("btn_Restart", "btn_Ok")]
+        [InlineData("btn_FactoryReset", "btn_Restart")]
+        public void DeviceSettingsWithoutAUnitDisableTheirButtonsAfterRestartOrReset(string button, string disabled)
+        {
+            standIn.RestPort = 0;
+            standIn.V1Port = -1;
+            standIn.Start();
+            string ip = "127.0.0.1:" + standIn.RestPort;
+            CytaVik.Professional.Forms.IotDeviceSettingsForm form = new CytaVik.Professional.Forms.IotDeviceSettingsForm();
+            form.SetData(new CloudEmma.RestDeviceAdapter("admin", "admin", ip, CloudEmma.RestDeviceAdapter.Login("https://" + ip, "admin", "admin")), null);
+            UploadTests.AsUser(() => form.ShowDialog(),
+                ("IotDeviceSettingsForm", f => true, f =>
+                {
+                    ((TabControl)f.Controls.Find("tabControl1", true)[0]).SelectedTab = (TabPage)f.Controls.Find("tabPage_Advanced", true)[0];
+                    Click(f, button);
+                }),
+                ("MessageBoxForm", f => true, f => f.DialogResult = DialogResult.OK),
+                ("IotDeviceSettingsForm", f => !f.Controls.Find(disabled, true)[0].Enabled, f => f.Close()));
+            form.Dispose();
+        }
+
         // Download configuration: the unit the search found is handed over only once it is open, and with the
         // user's "save download as file" tick (read after the dialog has closed).
         [Fact]

@@ -966,8 +966,8 @@ namespace CytaVik.Professional.Forms {
 
       if(daliUnit != null) {
         daliUnit.Close();
+        daliUnit.SendChangeMessage("isOnline");
       }
-      daliUnit.SendChangeMessage("isOnline");
 
       btn_Ok.Enabled = false;
     }
@@ -1008,8 +1008,8 @@ namespace CytaVik.Professional.Forms {
           daliUnit.Close();
           // The unit's certificate is cleared only on factory reset, not on restart.
           daliUnit.ClearCertificate();
+          daliUnit.SendChangeMessage("isOnline");
         }
-        daliUnit.SendChangeMessage("isOnline");
 
         // Disables every action that needs the device, because the adapter has just been
         // destroyed.
