@@ -152,6 +152,18 @@ namespace DaliProfessional.Tests
             Assert.Equal("3.12.0", d.FirmwareVersion);
         }
 
+        // A text the remote library sends reads back the same where it is received (UTF-8): ASCII keeps its bytes,
+        // a name with an umlaut or a euro sign keeps them.
+        [Theory]
+        [InlineData("PC Show", "50-43-20-53-68-6F-77-00")]
+        [InlineData("Büro € Show", "42-C3-BC-72-6F-20-E2-82-AC-20-53-68-6F-77-00")]
+        public void TextSentByTheRemoteLibraryReadsBackTheSame(string text, string bytes)
+        {
+            byte[] data = Syrovio.DaliProControl.RemoteLibrary.Util.BinaryUtils.StringToBinary(text);
+            Assert.Equal(bytes, BitConverter.ToString(data));
+            Assert.Equal(text, Syrovio.DaliProControl.RemoteLibrary.Util.BinaryUtils.BinaryToString(data, 0));
+        }
+
         [Fact]
         public void AUnitWhoseDescriptionWasReadIsNotReadAgainWhenItAnnouncesItselfAgain()
         {

@@ -188,24 +188,23 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
         /// </summary>
         public static bool StringToBinary(string s, byte[] data, int offset)
         {
-             // Each char keeps only its low byte: 'é' (U+00E9) becomes E9, and chars above U+00FF
-             // lose their high byte. No UTF-8 encoding is applied, unlike the decoding in
-             // BinaryToString.
-             if (s == null || data == null || s.Length > data.Length - offset)
+             // The text is UTF-8 encoded, as BinaryToString decodes it: 'é' (U+00E9) becomes C3 A9,
+             // ASCII stays one byte per char.
+             if (s == null || data == null || Encoding.UTF8.GetByteCount(s) > data.Length - offset)
             {
                 return false;
             }
 
-            char[] chars = s.ToCharArray();
+            byte[] bytes = Encoding.UTF8.GetBytes(s);
 
-            for (int i = 0; i < s.Length; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
-                data[i + offset] = (byte)chars[i];
+                data[i + offset] = bytes[i];
             }
 
-            if (data.Length > s.Length)
+            if (data.Length > bytes.Length)
             {
-                data[s.Length + offset] = 0x00;
+                data[bytes.Length + offset] = 0x00;
             }
 
             return true;
@@ -217,9 +216,9 @@ namespace Syrovio.DaliProControl.RemoteLibrary.Util
         /// </summary>
         public static byte[] StringToBinary(string s)
         {
-            // The extra byte holds the terminating zero. s must not be null, because its Length is
-            // read here before the overload's null check.
-            byte[] data = new byte[s.Length + 1];
+            // The extra byte holds the terminating zero. s must not be null, because its UTF-8
+            // length is read here before the overload's null check.
+            byte[] data = new byte[Encoding.UTF8.GetByteCount(s) + 1];
 
             if (StringToBinary(s, data, 0))
             {
