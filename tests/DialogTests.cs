@@ -160,12 +160,12 @@ namespace DaliProfessional.Tests
             Assert.Contains("Vorgang abgebrochen.", log);
         }
 
-        // Device settings of a REST adapter opened without a unit: a confirmed restart or factory reset takes the
-        // connection down and disables the buttons that need it, as it does with a unit.
+        // Device settings of a REST adapter opened without a unit: its reading ends (the activity indicator stops), and
+        // a confirmed restart or factory reset takes the connection down and disables the buttons that need it.
         [Theory]
         [InlineData("btn_Restart", "btn_Ok")]
         [InlineData("btn_FactoryReset", "btn_Restart")]
-        public void DeviceSettingsWithoutAUnitDisableTheirButtonsAfterRestartOrReset(string button, string disabled)
+        public void DeviceSettingsWithoutAUnitFinishReadingAndDisableTheirButtonsAfterRestartOrReset(string button, string disabled)
         {
             standIn.RestPort = 0;
             standIn.V1Port = -1;
@@ -174,7 +174,7 @@ namespace DaliProfessional.Tests
             CytaVik.Professional.Forms.IotDeviceSettingsForm form = new CytaVik.Professional.Forms.IotDeviceSettingsForm();
             form.SetData(new CloudEmma.RestDeviceAdapter("admin", "admin", ip, CloudEmma.RestDeviceAdapter.Login("https://" + ip, "admin", "admin")), null);
             UploadTests.AsUser(() => form.ShowDialog(),
-                ("IotDeviceSettingsForm", f => true, f =>
+                ("IotDeviceSettingsForm", f => !f.Controls.Find("progressControl", true)[0].Visible, f =>
                 {
                     ((TabControl)f.Controls.Find("tabControl1", true)[0]).SelectedTab = (TabPage)f.Controls.Find("tabPage_Advanced", true)[0];
                     Click(f, button);

@@ -471,7 +471,7 @@ namespace CytaVik.Professional.Forms {
           DlgUpdateCurrentVersion(parRestDeviceResult);
         }
 
-        if(daliUnit.CheckIfFeatureSupported(DaliCommunication.TypeFeatureSupported.CentralEMail)) {
+        if(daliUnit != null && daliUnit.CheckIfFeatureSupported(DaliCommunication.TypeFeatureSupported.CentralEMail)) {
           ScanEMail();
         } else {
           ScanUploadProgress();
